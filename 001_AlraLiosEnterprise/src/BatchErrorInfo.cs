@@ -1,0 +1,150 @@
+namespace AlraLios.Enterprise
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	using AlraLios.Enterprise.Internal;
+
+	[ClassInterface(ClassInterfaceType.None)]
+	[Guid("22FA079A-D1F2-42aa-9E13-557F245E9C3D")]
+	public partial class BatchErrorInfo: MarshalByRefObject, IDisposable, ISExtBatchErrInfo
+	{
+		/// <summary>
+		/// Produces an independently releasable wrapper over the same native batch error object.
+		/// </summary>
+		internal ISExtBatchErrInfo Interface
+		{
+			get
+			{
+				IntPtr iUnknown = Marshal.GetIUnknownForObject(this.m_Impl);
+				object transparentProxy = Marshal.GetTypedObjectForIUnknown(iUnknown, this.m_Impl.GetType());
+				Marshal.Release(iUnknown);
+
+				ISExtBatchErrInfo o = new BatchErrorInfo((AlraLios.Enterprise.Internal.ISExtBatchErrInfo)transparentProxy);
+				return o;
+			}
+		}
+		public AlraLios.Enterprise.Internal.BatchErrorInfo COM_CLASS
+		{
+			get
+			{
+				return ((AlraLios.Enterprise.Internal.BatchErrorInfo)(this.m_Impl));
+			}
+		}
+
+		public AlraLios.Enterprise.Internal.ISExtBatchErrInfo COM_INTERFACE
+		{
+			get
+			{
+				return (this.m_Impl);
+			}
+		}
+			
+		internal BatchErrorInfo(AlraLios.Enterprise.Internal.ISExtBatchErrInfo impl)
+		{
+			this.m_Impl = impl;
+		}
+		
+		/// <summary>
+		/// impl must be a BatchErrorInfo wrapper; the native object is shared between both
+		/// wrappers.
+		/// </summary>
+		public BatchErrorInfo(ISExtBatchErrInfo impl)
+		{
+			this.m_Impl = ((BatchErrorInfo)impl).COM_INTERFACE;
+		}
+
+		/// <summary>
+		/// In case Dispose() is not called or is not concluded before an instance
+		/// is destructed. Generally neither necessary nor sufficient. Making sure
+		/// so by *calling* a method upon m_Impl would only complicate things.
+		/// </summary>
+		~BatchErrorInfo()
+		{
+			Dispose();
+		}
+		
+		///<summary>
+		///		Toprovide explicit deterministic finalization mechanism to estabilish tight control
+		///		over resource acquisition and release. See .Net framework as reference.		
+		///</summary>
+		public virtual void Dispose()
+		{
+			if (m_Impl != null)
+			{
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			}
+			GC.SuppressFinalize(this);
+		}				
+		
+		/// <summary>
+		/// The three item properties return untyped native values unchanged; callers must cast
+		/// them.
+		/// </summary>
+		public object FailedItems
+		{
+
+			get
+			{
+				object pVal;
+				
+				if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
+				try
+				{
+
+					pVal = m_Impl.FailedItems;
+				}
+				finally
+				{
+					GC.KeepAlive(m_Impl);
+				}
+
+				return pVal;
+			}
+		}
+		public object FailureCodes
+		{
+
+			get
+			{
+				object pVal;
+				
+				if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
+				try
+				{
+
+					pVal = m_Impl.FailureCodes;
+				}
+				finally
+				{
+					GC.KeepAlive(m_Impl);
+				}
+
+				return pVal;
+			}
+
+		}
+		public object UntriedItems
+		{
+
+			get
+			{
+				object pVal;
+				
+				if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
+				try
+				{
+
+					pVal = m_Impl.UntriedItems;
+				}
+				finally
+				{
+					GC.KeepAlive(m_Impl);
+				}
+
+				return pVal;
+			}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace AlraLios.Enterprise
+{
+	/// <summary>
+	/// ISErrorStringsEnum
+	/// </summary>
+	public interface ISErrorStringsEnum
+	{
+		int Count { get; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace AlraLios.Enterprise
+{
+	/// <summary>
+	/// Summary description for ISExtendedErrorHelper.
+	/// </summary>
+	public interface ISExtendedErrorHelper
+	{
+		AlraLios.Enterprise.ExtendedErrorInfo GetEnterpriseError();
+	}
+}

@@ -1,0 +1,119 @@
+namespace AlraLios.Enterprise
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	using AlraLios.Enterprise.Internal;
+	[ClassInterface(ClassInterfaceType.None)]
+	[Guid("96F8F1E8-C3AA-43aa-B3AB-66F107947504")]
+	public partial class SystemInfoProperty: MarshalByRefObject, IDisposable, ISSystemInfoProperty
+	{
+		internal ISSystemInfoProperty Interface
+		{
+			get
+			{
+				IntPtr iUnknown = Marshal.GetIUnknownForObject(this.m_Impl);
+				object transparentProxy = Marshal.GetTypedObjectForIUnknown(iUnknown, this.m_Impl.GetType());
+				Marshal.Release(iUnknown);
+
+				ISSystemInfoProperty o = new SystemInfoProperty((AlraLios.Enterprise.Internal.ISSystemInfoProperty)transparentProxy);
+				return o;
+			}
+		}
+		public AlraLios.Enterprise.Internal.SystemInfoProperty COM_CLASS
+		{
+			get
+			{
+				return ((AlraLios.Enterprise.Internal.SystemInfoProperty)(this.m_Impl));
+			}
+		}
+
+		public AlraLios.Enterprise.Internal.ISSystemInfoProperty COM_INTERFACE
+		{
+			get
+			{
+				return (this.m_Impl);
+			}
+		}
+			
+		internal SystemInfoProperty(AlraLios.Enterprise.Internal.ISSystemInfoProperty impl)
+		{
+			this.m_Impl = impl;
+		}
+		
+		public SystemInfoProperty(ISSystemInfoProperty impl)
+		{
+			this.m_Impl = ((SystemInfoProperty)impl).COM_INTERFACE;
+		}
+
+		/// <summary>
+		/// In case Dispose() is not called or is not concluded before an instance
+		/// is destructed. Generally neither necessary nor sufficient. Making sure
+		/// so by *calling* a method upon m_Impl would only complicate things.
+		/// </summary>
+		~SystemInfoProperty()
+		{
+			Dispose();
+		}
+		
+		///<summary>
+		///		Toprovide explicit deterministic finalization mechanism to estabilish tight control
+		///		over resource acquisition and release. See .Net framework as reference.		
+		///</summary>
+		public virtual void Dispose()
+		{
+			if (m_Impl != null)
+			{
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			}
+			GC.SuppressFinalize(this);
+		}				
+		
+		/// <summary>
+		/// Returns the native value as received; no conversion is applied here.
+		/// </summary>
+		public object Value
+		{
+
+			get
+			{
+				object pValue;
+				
+				if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
+				try
+				{
+
+					pValue = m_Impl.Value;
+				}
+				finally
+				{
+					GC.KeepAlive(m_Impl);
+				}
+
+				return pValue;
+			}
+		}
+		public string Name
+		{
+
+			get
+			{
+				string pName;
+				
+				if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
+				try
+				{
+
+					pName = m_Impl.Name;
+				}
+				finally
+				{
+					GC.KeepAlive(m_Impl);
+				}
+
+				return pName;
+			}
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace AlraLios.Enterprise.WebControls
+{
+	/// <summary>
+	/// Selects the CSV export behaviour.
+	/// </summary>
+	public enum CsvExportModeType : byte
+	{
+		Legacy,
+		Standard
+	}
+}

@@ -1,0 +1,12 @@
+namespace AlraLios.Enterprise.WebControls
+{
+	/// <summary>
+	/// Which hierarchy items are browsed by.
+	/// </summary>
+	public enum Hierarchy : byte
+	{
+		None,
+		Folder,
+		Category
+	}
+}

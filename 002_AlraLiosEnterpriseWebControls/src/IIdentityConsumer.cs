@@ -1,0 +1,10 @@
+namespace AlraLios.Enterprise.WebControls
+{
+    /// <summary>
+    /// Implemented by controls that need the current Identity.
+    /// </summary>
+    internal interface IIdentityConsumer
+    {
+        Identity Identity { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace AlraLios.Enterprise.WebControls
+{
+	/// <summary>
+	/// Which picture is shown for an item.
+	/// </summary>
+	public enum Image : byte
+	{
+		None,
+		Icon,
+		Thumbnail
+	}
+}

@@ -1,0 +1,13 @@
+namespace AlraLios.Enterprise.WebControls
+{
+	/// <summary>
+	/// Kind of row within the items grid.
+	/// </summary>
+	public enum ItemsGridRowType : byte
+	{
+		Header,
+		Pager,
+		Item,
+		AlternatingItem
+	}
+}

@@ -1,0 +1,11 @@
+namespace AlraLios.Enterprise.WebControls
+{
+	/// <summary>
+	/// Server used to process a report.
+	/// </summary>
+	public enum ReportServerType : byte
+	{
+        ReportApplicationServer,
+        PageServer
+	}
+}

@@ -1,0 +1,100 @@
+namespace AlraLios.Enterprise
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using AlraLios.Enterprise.Internal;
+
+	public partial class BatchSecurityItem: MarshalByRefObject, IDisposable, ISBatchSecurityItem
+	{
+
+		/// <summary>
+		/// Returns a separately disposable wrapper over a new runtime callable wrapper.
+		/// </summary>
+		internal ISBatchSecurityItem Interface
+		{
+			get
+			{
+				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
+				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
+					this.m_Impl.GetType());
+				// Releases the added IUnknown reference so it does not leak.
+				System.Runtime.InteropServices.Marshal.Release(p);
+				return new BatchSecurityItem((AlraLios.Enterprise.Internal.ISBatchSecurityItem)obj);
+			}
+		}
+
+		internal BatchSecurityItem (AlraLios.Enterprise.Internal.ISBatchSecurityItem impl)
+		{
+			m_Impl = impl;
+		}
+
+		// This member doesn't have a namespace scoped public wrapper but we need it public
+
+		public AlraLios.Enterprise.Internal.BatchSecurityItem COM_CLASS
+		{
+			get	
+			{
+				return((AlraLios.Enterprise.Internal.BatchSecurityItem)m_Impl);
+			}
+		}
+		// This member doesn't have a namespace scoped public wrapper but we need it public
+
+		public AlraLios.Enterprise.Internal.ISBatchSecurityItem COM_INTERFACE
+		{
+			get	
+			{
+				return(m_Impl);
+			}
+		}
+		/// <summary>
+		/// Shares the COM reference of another BatchSecurityItem; disposing either releases it for
+		/// both.
+		/// </summary>
+		public BatchSecurityItem (ISBatchSecurityItem impl)
+		{
+			m_Impl = ((AlraLios.Enterprise.BatchSecurityItem) impl).COM_INTERFACE;
+		}
+
+		~BatchSecurityItem(){Dispose();}
+		public virtual void Dispose()
+		{
+			// Guard makes Dispose idempotent across the finalizer and explicit calls.
+			if (m_Impl != null)
+			{
+				Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			}
+			GC.SuppressFinalize(this);
+		}
+		public  int ObjectID
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				int rvalue = m_Impl.ObjectID;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+		public  int RightID
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				int rvalue = m_Impl.RightID;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+		public  string  Kind
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				string rvalue = m_Impl.Kind;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+	}
+}

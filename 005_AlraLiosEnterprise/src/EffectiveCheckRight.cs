@@ -1,0 +1,120 @@
+namespace AlraLios.Enterprise
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using AlraLios.Enterprise.Internal;
+
+	public partial class EffectiveCheckRight: MarshalByRefObject, IDisposable, ISEffectiveRight
+	{
+
+		/// <summary>
+		/// Gives an independently disposable copy over its own runtime callable wrapper.
+		/// </summary>
+		internal ISEffectiveRight Interface
+		{
+			get
+			{
+				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
+				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
+					this.m_Impl.GetType());
+				// The temporary IUnknown reference is released once the typed object exists.
+				System.Runtime.InteropServices.Marshal.Release(p);
+				return new EffectiveCheckRight((AlraLios.Enterprise.Internal.ISEffectiveRight)obj);
+			}
+		}
+
+		internal EffectiveCheckRight (AlraLios.Enterprise.Internal.ISEffectiveRight impl)
+		{
+			m_Impl = impl;
+		}
+
+		// This member doesn't have a namespace scoped public wrapper but we need it public
+
+		public AlraLios.Enterprise.Internal.EffectiveCheckRight COM_CLASS
+		{
+			get	
+			{
+				return((AlraLios.Enterprise.Internal.EffectiveCheckRight)m_Impl);
+			}
+		}
+		// This member doesn't have a namespace scoped public wrapper but we need it public
+
+		public AlraLios.Enterprise.Internal.ISEffectiveRight COM_INTERFACE
+		{
+			get	
+			{
+				return(m_Impl);
+			}
+		}
+		/// <summary>
+		/// Accepts only the concrete EffectiveCheckRight and shares its COM reference with it.
+		/// </summary>
+		public EffectiveCheckRight (ISEffectiveRight impl)
+		{
+			m_Impl = ((AlraLios.Enterprise.EffectiveCheckRight) impl).COM_INTERFACE;
+		}
+
+		~EffectiveCheckRight(){Dispose();}
+		public virtual void Dispose()
+		{
+			// Null check keeps finalizer and explicit Dispose from releasing twice.
+			if (m_Impl != null)
+			{
+				Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			}
+			GC.SuppressFinalize(this);
+		}
+		public  string  Description
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				string rvalue = m_Impl.Description;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+		public  int ID
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				int rvalue = m_Impl.ID;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+		public  bool Owner
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				bool rvalue = m_Impl.Owner;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+		public  bool Granted
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				// Read-only here, unlike ExplicitRight, whose Granted can be set.
+				bool rvalue = m_Impl.Granted;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+		public  bool Inherited
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				bool rvalue = m_Impl.Inherited;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+	}
+}

@@ -1,0 +1,80 @@
+namespace AlraLios.Enterprise
+{
+	using System;
+	using System.Runtime.InteropServices;
+	using AlraLios.Enterprise.Internal;
+
+	public partial class ExplicitRole: MarshalByRefObject, IDisposable, ISExplicitRole
+	{
+
+		/// <summary>
+		/// Produces an independent wrapper so the caller's Dispose does not affect this instance.
+		/// </summary>
+		internal ISExplicitRole Interface
+		{
+			get
+			{
+				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
+				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
+					this.m_Impl.GetType());
+				// Drops the extra reference added when the IUnknown pointer was obtained.
+				System.Runtime.InteropServices.Marshal.Release(p);
+				return new ExplicitRole((AlraLios.Enterprise.Internal.ISExplicitRole)obj);
+			}
+		}
+
+		internal ExplicitRole (AlraLios.Enterprise.Internal.ISExplicitRole impl)
+		{
+			m_Impl = impl;
+		}
+
+		// This member doesn't have a namespace scoped public wrapper but we need it public
+
+		public AlraLios.Enterprise.Internal.ExplicitRole COM_CLASS
+		{
+			get	
+			{
+				return((AlraLios.Enterprise.Internal.ExplicitRole)m_Impl);
+			}
+		}
+		// This member doesn't have a namespace scoped public wrapper but we need it public
+
+		public AlraLios.Enterprise.Internal.ISExplicitRole COM_INTERFACE
+		{
+			get	
+			{
+				return(m_Impl);
+			}
+		}
+		/// <summary>
+		/// Shares the COM reference of another ExplicitRole; disposing one releases it for both.
+		/// </summary>
+		public ExplicitRole (ISExplicitRole impl)
+		{
+			m_Impl = ((AlraLios.Enterprise.ExplicitRole) impl).COM_INTERFACE;
+		}
+
+		~ExplicitRole(){Dispose();}
+		public virtual void Dispose()
+		{
+			// Guard lets Dispose run from both the caller and the finalizer without releasing
+			// twice.
+			if (m_Impl != null)
+			{
+				Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			}
+			GC.SuppressFinalize(this);
+		}
+		public  int ID
+		{
+			get
+			{
+				if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
+				int rvalue = m_Impl.ID;
+				GC.KeepAlive(m_Impl);
+				return rvalue;
+			}
+		}
+	}
+}

@@ -1,0 +1,107 @@
+namespace AlraLios.Enterprise.Desktop
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+#pragma warning disable 0618
+
+    [ComVisible(true), Guid("1E2AEB26-48C0-45c3-8D79-DDC29ABD8F7C")]
+    public partial class ActualServiceConfigProperties : MarshalByRefObject, IDisposable, IActualServiceConfigProperties
+    {
+        /// <summary>
+        /// Each call returns a new ActualConfigProperty wrapper, or null when COM returns none. The
+        /// caller owns the wrapper and must dispose it.
+        /// </summary>
+        public ActualConfigProperty Add([In, MarshalAs(UnmanagedType.BStr)] string bstrPropName)
+        {
+            if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
+
+            Internal.IActualConfigProperty __ret = m_Impl.Add(bstrPropName);
+            GC.KeepAlive(m_Impl);
+            return __ret != null ? new ActualConfigProperty(__ret) : null;
+        }
+        public ActualConfigProperty get_Item([In, MarshalAs(UnmanagedType.BStr)] string bstrPropName)
+        {
+            if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
+
+            Internal.IActualConfigProperty __ret = m_Impl.get_Item(bstrPropName);
+            GC.KeepAlive(m_Impl);
+            return __ret != null ? new ActualConfigProperty(__ret) : null;
+        }
+
+        /// <summary>
+        /// The names come back as the raw COM object without conversion, so the caller must cast
+        /// them.
+        /// </summary>
+        public object PropNames
+        {
+            get
+            {
+                if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
+                object __ret = m_Impl.PropNames;
+                GC.KeepAlive(m_Impl);
+                return __ret;
+            }
+        }
+        #region construction/destruction
+
+        /// <summary>
+        /// Works only when impl is an ActualServiceConfigProperties, otherwise the cast throws. The
+        /// COM reference is shared with the source wrapper, so disposing either releases it for
+        /// both.
+        /// </summary>
+        public ActualServiceConfigProperties(IActualServiceConfigProperties impl)
+        {
+            m_Impl = ((ActualServiceConfigProperties)impl).COM_INTERFACE;
+        }
+
+        ~ActualServiceConfigProperties()
+        {
+            Dispose();
+        }
+        /// <summary>
+        /// Idempotent: the release runs only while m_Impl is non-null, and SuppressFinalize stops
+        /// the finalizer from releasing again.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (m_Impl != null)
+            {
+                Marshal.ReleaseComObject(m_Impl);
+                m_Impl = null;
+            }
+
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+
+        #region ICOMObject Members
+        internal IActualServiceConfigProperties Interface
+        {
+            get
+            {
+                // Builds a wrapper over a separate runtime callable wrapper, so disposing it
+                // leaves this one usable. Release balances the AddRef done by
+                // GetIUnknownForObject.
+                IntPtr pUnk = Marshal.GetIUnknownForObject(m_Impl);
+                object __tmp = Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+                Marshal.Release(pUnk);
+                return new ActualServiceConfigProperties((Internal.IActualServiceConfigProperties)__tmp);
+            }
+        }
+        public Internal.ActualServiceConfigProperties COM_CLASS
+        {
+            get { return (Internal.ActualServiceConfigProperties)m_Impl; }
+        }
+        public Internal.IActualServiceConfigProperties COM_INTERFACE
+        {
+            get { return m_Impl; }
+        }
+        internal ActualServiceConfigProperties(Internal.IActualServiceConfigProperties impl)
+        {
+            m_Impl = impl;
+        }
+
+        #endregion
+    }
+}

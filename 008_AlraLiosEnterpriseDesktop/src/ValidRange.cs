@@ -1,0 +1,151 @@
+namespace AlraLios.Enterprise.Desktop
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	//
+	// Implementation of: AlraLios.Enterprise.Desktop.ValidRange
+	//
+	public partial class ValidRange : MarshalByRefObject, System.IDisposable, IValidRange
+	{
+		/// <summary>
+		/// Independent wrapper over the same native range so each can be disposed on its own.
+		/// </summary>
+		internal IValidRange Interface
+		{
+			get
+			{
+				// The reference added here is released right after the typed object is created.
+				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
+				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				Marshal.Release(ptr);
+				object wrapper = new ValidRange((AlraLios.Enterprise.Desktop.Internal.IValidRange)re_created);
+				return (IValidRange)wrapper;
+			}
+		}
+
+		public AlraLios.Enterprise.Desktop.Internal.ValidRange COM_CLASS
+		{
+			get
+			{
+				return (AlraLios.Enterprise.Desktop.Internal.ValidRange)m_Impl;
+			}
+		}
+
+		public AlraLios.Enterprise.Desktop.Internal.IValidRange COM_INTERFACE
+		{
+			get
+			{
+				return m_Impl;
+			}
+		}
+
+		internal ValidRange(AlraLios.Enterprise.Desktop.Internal.IValidRange impl)
+		{
+			m_Impl=impl;
+		}
+
+		/// <summary>
+		/// Only another ValidRange is accepted; the cast throws otherwise, and the native range is
+		/// shared.
+		/// </summary>
+		public ValidRange(IValidRange impl)
+		{
+			m_Impl=((ValidRange)impl).COM_INTERFACE;
+		}
+
+		~ValidRange()
+		{
+			Dispose();
+		}
+
+		public virtual void Dispose()
+		{
+			if(m_Impl!=null)
+			{
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				m_Impl=null;
+			}
+
+			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// Integer and double accessors coexist; check IsDouble to know which pair holds the range.
+		/// </summary>
+		public int GetMinInteger()
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			int returnValue=m_Impl.GetMinInteger();
+			GC.KeepAlive(m_Impl);
+			return returnValue;
+		}
+
+
+		public double GetMinDouble()
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			double returnValue=m_Impl.GetMinDouble();
+			GC.KeepAlive(m_Impl);
+			return returnValue;
+		}
+
+
+		public int GetMaxInteger()
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			int returnValue=m_Impl.GetMaxInteger();
+			GC.KeepAlive(m_Impl);
+			return returnValue;
+		}
+
+
+		public double GetMaxDouble()
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			double returnValue=m_Impl.GetMaxDouble();
+			GC.KeepAlive(m_Impl);
+			return returnValue;
+		}
+
+
+		/// <summary>
+		/// Minimum and maximum go to the native side unchecked; this wrapper does not enforce min
+		/// &lt;= max.
+		/// </summary>
+		public void SetIntegerRange(int lMin, int lMax)
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			m_Impl.SetIntegerRange(lMin,lMax);
+			GC.KeepAlive(m_Impl);
+		}
+
+
+		public void SetDoubleRange(double dblMin, double dblMax)
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			m_Impl.SetDoubleRange(dblMin,dblMax);
+			GC.KeepAlive(m_Impl);
+		}
+
+
+		/// <summary>
+		/// True when the range holds double bounds, such as one set through SetDoubleRange or
+		/// AddDouble.
+		/// </summary>
+		public bool IsDouble()
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			bool returnValue=m_Impl.IsDouble();
+			GC.KeepAlive(m_Impl);
+			return returnValue;
+		}
+	}
+}

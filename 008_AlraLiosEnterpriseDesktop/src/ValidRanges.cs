@@ -1,0 +1,138 @@
+namespace AlraLios.Enterprise.Desktop
+{
+	using System;
+	using System.Runtime.InteropServices;
+
+	//
+	// Implementation of: AlraLios.Enterprise.Desktop.ValidRanges
+	//
+	public partial class ValidRanges : MarshalByRefObject, System.IDisposable, IValidRanges
+	{
+		/// <summary>
+		/// Independent wrapper over the same native ranges object, disposable on its own.
+		/// </summary>
+		internal IValidRanges Interface
+		{
+			get
+			{
+				// The added reference is released once the typed object has been obtained.
+				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
+				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				Marshal.Release(ptr);
+				object wrapper = new ValidRanges((AlraLios.Enterprise.Desktop.Internal.IValidRanges)re_created);
+				return (IValidRanges)wrapper;
+			}
+		}
+
+		public AlraLios.Enterprise.Desktop.Internal.ValidRanges COM_CLASS
+		{
+			get
+			{
+				return (AlraLios.Enterprise.Desktop.Internal.ValidRanges)m_Impl;
+			}
+		}
+
+		public AlraLios.Enterprise.Desktop.Internal.IValidRanges COM_INTERFACE
+		{
+			get
+			{
+				return m_Impl;
+			}
+		}
+
+		internal ValidRanges(AlraLios.Enterprise.Desktop.Internal.IValidRanges impl)
+		{
+			m_Impl=impl;
+		}
+
+		/// <summary>
+		/// Only another ValidRanges is accepted; the native object is shared, not copied.
+		/// </summary>
+		public ValidRanges(IValidRanges impl)
+		{
+			m_Impl=((ValidRanges)impl).COM_INTERFACE;
+		}
+
+		~ValidRanges()
+		{
+			Dispose();
+		}
+
+		public virtual void Dispose()
+		{
+			if(m_Impl!=null)
+			{
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				m_Impl=null;
+			}
+
+			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// Bounds go to the native side unchecked here; a null result yields null, otherwise a new
+		/// wrapper the caller owns.
+		/// </summary>
+		public ValidRange AddInteger(int lMin, int lMax)
+		{
+			AlraLios.Enterprise.Desktop.Internal.IValidRange tmp;
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+			tmp=m_Impl.AddInteger(lMin,lMax);
+			GC.KeepAlive(m_Impl);
+			if (tmp==null)return null;
+			else return new ValidRange(tmp);
+		}
+
+
+		public ValidRange AddDouble(double dblMin, double dblMax)
+		{
+			AlraLios.Enterprise.Desktop.Internal.IValidRange tmp;
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+			tmp=m_Impl.AddDouble(dblMin,dblMax);
+			GC.KeepAlive(m_Impl);
+			if (tmp==null)return null;
+			else return new ValidRange(tmp);
+		}
+
+
+		/// <summary>
+		/// Passes the range's COM_CLASS, so a null range throws NullReferenceException before the
+		/// native call, and a range built over a different native type fails the cast.
+		/// </summary>
+		public void Remove(ValidRange ppIValidRangeObj)
+		{
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+			m_Impl.Remove(ppIValidRangeObj.COM_CLASS);
+			GC.KeepAlive(m_Impl);
+		}
+
+
+		/// <summary>
+		/// The index is not range-checked here; out-of-range handling is left to the native
+		/// indexer.
+		/// </summary>
+		public ValidRange GetItem(int lIndex)
+		{
+			AlraLios.Enterprise.Desktop.Internal.IValidRange tmp;
+			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+			tmp=m_Impl[lIndex];
+			GC.KeepAlive(m_Impl);
+			if (tmp==null)return null;
+			else return new ValidRange(tmp);
+		}
+
+
+		public int Count
+		{
+			get
+			{
+				if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
+
+				int returnValue=m_Impl.Count;
+				GC.KeepAlive(m_Impl);
+				return returnValue;
+			}
+		}
+	}
+}

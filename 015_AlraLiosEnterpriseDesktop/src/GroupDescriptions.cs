@@ -1,0 +1,116 @@
+using System;
+using System.Collections;
+using AlraLios.Enterprise.Desktop.Internal;
+namespace AlraLios.Enterprise.Desktop
+{
+	public interface ISGroupDescriptions
+	{
+		string this[object index] {get;}
+		int Count {get;}
+	}
+
+	public partial class GroupDescriptions : MarshalByRefObject,IDisposable, IEnumerable, ISGroupDescriptions
+	{
+
+		/// <summary>
+		/// Returns a separate wrapper over a fresh typed object that the caller must dispose; the
+		/// IUnknown obtained for it is released at once.
+		/// </summary>
+		internal ISGroupDescriptions Interface 
+		{ 
+	get
+	{
+		IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
+		object typedObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()); 
+		System.Runtime.InteropServices.Marshal.Release(iUnknown); 
+
+		return (ISGroupDescriptions)(new GroupDescriptions((AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions)typedObj));
+
+	}
+	}
+
+	public AlraLios.Enterprise.Desktop.Internal.GroupDescriptions COM_CLASS{ get { return (AlraLios.Enterprise.Desktop.Internal.GroupDescriptions)(m_Impl); } }
+
+		public AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions COM_INTERFACE{ get { return m_Impl; } }
+
+
+		internal GroupDescriptions(AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions impl) 
+		{
+			m_Impl = impl;	
+		}
+
+
+		/// <summary>
+		/// impl must be a GroupDescriptions instance, or the cast throws; both wrappers then hold
+		/// one COM reference between them.
+		/// </summary>
+		public GroupDescriptions(ISGroupDescriptions impl) 
+		{
+			m_Impl = ((GroupDescriptions)impl).COM_INTERFACE;
+		}
+
+		~GroupDescriptions()
+		{
+			Dispose();
+		}
+
+
+		/// <summary>
+		/// This has no disposal check, so calling it after Dispose gives NullReferenceException
+		/// instead of ObjectDisposedException.
+		/// </summary>
+		public IEnumerator GetEnumerator()
+		{ 
+			IEnumerator retVal = m_Impl.GetEnumerator();
+			GC.KeepAlive(m_Impl);
+			return retVal;
+		}
+
+		public virtual void Dispose()
+		{			
+			if(m_Impl != null)
+			{
+				// Because one runtime-callable wrapper is shared, this release can invalidate
+				// other wrappers over the same object.
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			} 
+			GC.SuppressFinalize(this);		
+		}
+
+
+		public string this[object index]
+		{ 
+			get 
+			{ 				
+				if(m_Impl == null)
+				{
+					throw new ObjectDisposedException(this.GetType().ToString());
+				}
+
+				// The object index goes straight to COM, and the returned string comes from the
+				// server as it stands.
+				return m_Impl[index];
+
+			}
+		}
+
+
+		public int Count
+		{ 
+			get 
+			{ 				
+				if(m_Impl == null)
+				{
+					throw new ObjectDisposedException(this.GetType().ToString());
+				}
+
+				int retVal = m_Impl.Count;
+				GC.KeepAlive(m_Impl);
+				return retVal;  				
+			}
+		}
+
+
+	}
+}

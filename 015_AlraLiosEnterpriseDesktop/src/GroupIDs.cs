@@ -1,0 +1,116 @@
+using System;
+using System.Collections;
+using AlraLios.Enterprise.Desktop.Internal;
+namespace AlraLios.Enterprise.Desktop
+{
+	public interface ISGroupIDs
+	{
+		int this[object index] {get;}
+		int Count {get;}
+	}
+
+	public partial class GroupIDs : MarshalByRefObject,IDisposable, IEnumerable, ISGroupIDs
+	{
+
+		/// <summary>
+		/// Returns an independent wrapper over a fresh typed object; the temporary IUnknown
+		/// reference is released right after use.
+		/// </summary>
+		internal ISGroupIDs Interface 
+		{ 
+	get
+	{
+		IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
+		object typedObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()); 
+		System.Runtime.InteropServices.Marshal.Release(iUnknown); 
+
+		return (ISGroupIDs)(new GroupIDs((AlraLios.Enterprise.Desktop.Internal.ISGroupIDs)typedObj));
+
+	}
+	}
+
+	public AlraLios.Enterprise.Desktop.Internal.GroupIDs COM_CLASS{ get { return (AlraLios.Enterprise.Desktop.Internal.GroupIDs)(m_Impl); } }
+
+		public AlraLios.Enterprise.Desktop.Internal.ISGroupIDs COM_INTERFACE{ get { return m_Impl; } }
+
+
+		internal GroupIDs(AlraLios.Enterprise.Desktop.Internal.ISGroupIDs impl) 
+		{
+			m_Impl = impl;	
+		}
+
+
+		/// <summary>
+		/// impl must be a GroupIDs instance, or the cast throws; the new wrapper shares the same
+		/// COM reference.
+		/// </summary>
+		public GroupIDs(ISGroupIDs impl) 
+		{
+			m_Impl = ((GroupIDs)impl).COM_INTERFACE;
+		}
+
+		~GroupIDs()
+		{
+			Dispose();
+		}
+
+
+		/// <summary>
+		/// No disposal check here: after Dispose, m_Impl is null and this throws
+		/// NullReferenceException. The enumerator comes from the COM object.
+		/// </summary>
+		public IEnumerator GetEnumerator()
+		{ 
+			IEnumerator retVal = m_Impl.GetEnumerator();
+			GC.KeepAlive(m_Impl);
+			return retVal;
+		}
+
+		public virtual void Dispose()
+		{			
+			if(m_Impl != null)
+			{
+				// Releasing here also affects any wrapper built from this one through the public
+				// constructor.
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				m_Impl = null;
+			} 
+			GC.SuppressFinalize(this);		
+		}
+
+
+		public int this[object index]
+		{ 
+			get 
+			{ 				
+				if(m_Impl == null)
+				{
+					throw new ObjectDisposedException(this.GetType().ToString());
+				}
+
+				// The index is passed to the COM object untouched; what keys it accepts and how a
+				// miss is reported depend on that object.
+				return m_Impl[index];
+
+			}
+		}
+
+
+		public int Count
+		{ 
+			get 
+			{ 				
+				if(m_Impl == null)
+				{
+					throw new ObjectDisposedException(this.GetType().ToString());
+				}
+
+				int retVal = m_Impl.Count;
+				GC.KeepAlive(m_Impl);
+				return retVal;  				
+			}
+		}
+
+
+	}
+}

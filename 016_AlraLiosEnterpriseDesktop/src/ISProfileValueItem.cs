@@ -1,0 +1,9 @@
+namespace AlraLios.Enterprise.Desktop
+{
+    public interface ISProfileValueItem
+    {
+        string ValueItemValue { set; get; }
+    }
+
+
+}

@@ -1,0 +1,112 @@
+namespace AlraLios.Enterprise.Admin
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using COMAdmin = AlraLios.Enterprise.Admin.Internal;
+
+    public partial class FRSAdminFile : MarshalByRefObject, IDisposable, ISFRSAdminFile
+    {
+        /// <summary>
+        /// Wraps a new typed object for the same COM instance; Release undoes the AddRef taken by
+        /// GetIUnknownForObject.
+        /// </summary>
+        internal ISFRSAdminFile Interface
+        {
+            get
+            {
+                IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
+                Object Typed = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+                Marshal.Release(pUnk);
+                Object NetImpl = new FRSAdminFile((COMAdmin.ISFRSAdminFile)Typed);
+                return ((ISFRSAdminFile)NetImpl);
+            }
+        }
+
+        public COMAdmin.FRSAdminFile COM_CLASS
+        {
+            get
+            {
+                return (COMAdmin.FRSAdminFile)this.m_Impl;
+            }
+        }
+
+        public COMAdmin.ISFRSAdminFile COM_INTERFACE
+        {
+            get
+            {
+                return this.m_Impl;
+            }
+        }
+
+        internal FRSAdminFile(COMAdmin.ISFRSAdminFile impl)
+        {
+            this.m_Impl = impl;
+        }
+
+        /// <summary>
+        /// impl must be an FRSAdminFile, or the cast throws; both wrappers then share one RCW.
+        /// </summary>
+        public FRSAdminFile(ISFRSAdminFile impl)
+        {
+            this.m_Impl = ((FRSAdminFile)impl).COM_INTERFACE;
+        }
+
+        /// <summary>
+        /// Runs only when Dispose was never called.
+        /// </summary>
+        ~FRSAdminFile()
+        {
+            this.Dispose();
+        }
+
+        public virtual void Dispose()
+        {
+            if (this.m_Impl != null)
+            {
+                // Affects every wrapper that shares this RCW, including ones built from it by the
+                // public constructor.
+                Marshal.ReleaseComObject(this.m_Impl);
+                this.m_Impl = null;
+            }
+            GC.SuppressFinalize(this);
+        }
+
+        public string Filename
+        {
+            get
+            {
+                if (this.m_Impl == null)
+                    throw new ObjectDisposedException(this.GetType().ToString());
+                string retVal = this.m_Impl.Filename;
+                // Keeps this wrapper reachable until the property read returns, so finalization
+                // cannot release the COM object during the call.
+                GC.KeepAlive(this.m_Impl);
+                return retVal;
+            }
+        }
+
+        public int Readers
+        {
+            get
+            {
+                if (this.m_Impl == null)
+                    throw new ObjectDisposedException(this.GetType().ToString());
+                int retVal = this.m_Impl.Readers;
+                GC.KeepAlive(this.m_Impl);
+                return retVal;
+            }
+        }
+
+        public int Writers
+        {
+            get
+            {
+                if (this.m_Impl == null)
+                    throw new ObjectDisposedException(this.GetType().ToString());
+                int retVal = this.m_Impl.Writers;
+                GC.KeepAlive(this.m_Impl);
+                return retVal;
+            }
+        }
+    }
+}

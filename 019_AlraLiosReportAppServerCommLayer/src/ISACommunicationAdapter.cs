@@ -1,0 +1,71 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using AlraLios.ReportAppServer.CommonObjectModel;
+
+namespace AlraLios.ReportAppServer.CommLayer
+{
+	/// <summary>
+	/// Dual interface. DispIds are not contiguous, and late-bound callers dispatch by number, so
+	/// keep each one exactly as it is.
+	/// </summary>
+	[ComImport,
+	Guid("C09955CD-4555-11D3-9D7F-00902741EE80"),
+	TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
+	public interface ISACommunicationAdapter
+	{
+		[DispId(1)]
+		void Connect([In, MarshalAs(UnmanagedType.BStr)] string sServerName);
+
+		/// <summary>
+		/// The request detail is passed as a raw IUnknown, so any COM object can be handed through
+		/// untyped.
+		/// </summary>
+		[DispId(2)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		ISAResultInfo Request([In] int nRequestId, [In] int nOptions, [In, MarshalAs(UnmanagedType.BStr)] string sAgentId, [In, MarshalAs(UnmanagedType.Interface)] SecurityContext pSecurityContext, [In, MarshalAs(UnmanagedType.IUnknown)] object punkRequestDetail);
+
+		[DispId(4)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		ISACommunicationAdapter Clone();
+
+		[DispId(11)]
+		void Disconnect();
+
+		/// <summary>
+		/// The server name comes back through a ref BSTR rather than a return value, so the
+		/// caller's string is replaced.
+		/// </summary>
+		[DispId(12)]
+		void ConnectedServerName([MarshalAs(UnmanagedType.BStr)] ref System.String pbstrServerName);
+	}
+
+	[ComImport,
+	Guid("C006876B-44FE-4DA6-B74E-C18A549FD680"),
+	ClassInterface(ClassInterfaceType.None),
+	TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	public class HTTPCommunicationAdapterClass : ISACommunicationAdapter, HTTPCommunicationAdapter, ISupportErrorInfo
+	{
+		/*--------Methods from ISACommunicationAdapter--------*/
+		[DispId(1)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Connect([In, MarshalAs(UnmanagedType.BStr)] string sServerName);
+		[DispId(2)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern ISAResultInfo Request([In] int nRequestId, [In] int nOptions, [In, MarshalAs(UnmanagedType.BStr)] string sAgentId, [In, MarshalAs(UnmanagedType.Interface)] SecurityContext pSecurityContext, [In, MarshalAs(UnmanagedType.IUnknown)] object punkRequestDetail);
+		[DispId(4)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern ISACommunicationAdapter Clone();
+		[DispId(11)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void Disconnect();
+		[DispId(12)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void ConnectedServerName([MarshalAs(UnmanagedType.BStr)] ref System.String pbstrServerName);
+		/*--------Methods from ISupportErrorInfo--------*/
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
+	}
+}

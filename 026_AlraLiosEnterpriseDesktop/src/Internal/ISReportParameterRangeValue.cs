@@ -1,0 +1,28 @@
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Internal SDK Interface - Do Not Use
+    /// </summary>
+    [ComImport, Guid("41EF15A0-5683-11D3-A5F8-00A0C9A40F1D"), TypeLibType((short) 0x1040)]
+    public interface ISReportParameterRangeValue : ISReportParameterValue
+    {
+        /// <summary>
+        /// Redeclared from the base interface with the same DispIds 4 and 5, so late-bound calls
+        /// reach the same members.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        string MakeDisplayString();
+        /// <summary>
+        /// LCID is a Windows locale identifier that selects the formatting culture for the display
+        /// text.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        string MakeDisplayStringLocale([In] int LCID);
+    }
+}

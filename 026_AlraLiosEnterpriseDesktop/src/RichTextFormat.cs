@@ -1,0 +1,172 @@
+using System;
+using AlraLios.Enterprise;
+using AlraLios.Enterprise.Desktop.Internal;
+namespace AlraLios.Enterprise.Desktop
+{
+    public partial class RichTextFormat: System.MarshalByRefObject, System.IDisposable, ISRichTextFormat
+    {
+        #region Constructors and Destructors
+        /// <summary>
+        /// Gives the caller an independently disposable wrapper over a fresh runtime callable
+        /// wrapper for the same native rich text settings.
+        /// </summary>
+        internal ISRichTextFormat Interface
+        {
+            get
+            {
+                // The reference added by GetIUnknownForObject is dropped by the Release that
+                // follows.
+                IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)m_Impl);
+                object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                System.Runtime.InteropServices.Marshal.Release(obj);
+                object    impl     =  new RichTextFormat((AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat)typedObj);
+
+                return (ISRichTextFormat)impl;
+            }
+
+        }
+
+        public  AlraLios.Enterprise.Desktop.Internal.RichTextFormat COM_CLASS
+        {
+            get
+            {
+                return (AlraLios.Enterprise.Desktop.Internal.RichTextFormat) m_Impl;
+            }
+        }
+        public  AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat COM_INTERFACE
+        {
+            get
+            {
+                return (AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat) m_Impl;
+            }
+        }
+        /// <summary>
+        /// Fails with InvalidCastException unless the factory's native object supports
+        /// ISRichTextFormat.
+        /// </summary>
+        public RichTextFormat( FormatInfoFactory existingObject)
+        {
+            IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
+            object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType());
+            // Release undoes the reference GetIUnknownForObject took. The typed wrapper holds its
+            // own reference.
+            System.Runtime.InteropServices.Marshal.Release(obj);
+            this.m_Impl =   (AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat) typedObj;
+        }
+
+        public static explicit operator RichTextFormat(FormatInfoFactory existingObject)
+        {
+            return new RichTextFormat(existingObject);
+        }
+
+        internal RichTextFormat(AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat impl) { this.m_Impl = impl; }
+
+        /// <summary>
+        /// Requires a RichTextFormat instance, and any other implementation fails the cast. The
+        /// native reference is shared, so disposing either wrapper affects both.
+        /// </summary>
+        public RichTextFormat( ISRichTextFormat impl)
+        {
+            this.m_Impl = ((RichTextFormat)impl).COM_INTERFACE;
+        }
+
+        /// <summary>
+        /// Runs Dispose when the caller skipped it.
+        /// </summary>
+        ~RichTextFormat()
+        {
+            Dispose();
+        }
+
+        /// <summary>
+        /// Idempotent, because m_Impl is nulled after the release. Properties then throw
+        /// ObjectDisposedException.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (m_Impl != null)
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
+                this.m_Impl = null;
+    }
+            // Prevents a second Dispose from the finalizer.
+            System.GC.SuppressFinalize(this);
+        }
+        #endregion
+        #region IFormatInfo Interface
+
+        public bool ExportAllPages 
+        { 
+            get 
+            { 
+                // This null check is how disposal is detected for every property.
+                if ( m_Impl == null )
+                          throw new ObjectDisposedException(this.GetType().ToString());
+                bool    localResult = m_Impl.ExportAllPages;
+                // KeepAlive prevents finalization from releasing m_Impl while the native call is
+                // still running.
+                System.GC.KeepAlive((object)m_Impl);
+                return localResult;
+             }
+
+            set
+            {
+
+                if (m_Impl == null)
+                    throw new ObjectDisposedException(this.GetType().ToString());
+                m_Impl.ExportAllPages = value;
+                System.GC.KeepAlive((object)m_Impl);
+            }
+
+ }
+
+        /// <summary>
+        /// The page range is not validated here, for example when the start page is after the end
+        /// page.
+        /// </summary>
+        public int StartPageNumber 
+        { 
+            get 
+            { 
+                if ( m_Impl == null )
+                          throw new ObjectDisposedException(this.GetType().ToString());
+                int    localResult = m_Impl.StartPageNumber;
+                System.GC.KeepAlive((object)m_Impl);
+                return localResult;
+             }
+
+            set
+            {
+
+                if (m_Impl == null)
+                    throw new ObjectDisposedException(this.GetType().ToString());
+                m_Impl.StartPageNumber = value;
+                System.GC.KeepAlive((object)m_Impl);
+            }
+
+ }
+
+        public int EndPageNumber 
+        { 
+            get 
+            { 
+                if ( m_Impl == null )
+                          throw new ObjectDisposedException(this.GetType().ToString());
+                int    localResult = m_Impl.EndPageNumber;
+                System.GC.KeepAlive((object)m_Impl);
+                return localResult;
+             }
+
+            set
+            {
+
+                if (m_Impl == null)
+                    throw new ObjectDisposedException(this.GetType().ToString());
+                m_Impl.EndPageNumber = value;
+                System.GC.KeepAlive((object)m_Impl);
+            }
+
+ }
+        #endregion
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using AlraLios.FenraBex.TSLV;
+using AlraLios.Shared;
+namespace AlraLios.FenraBex.EPFPageObjectFactory
+{
+    internal class EPFReportOptions
+    {
+        private short m_ZoomFactor = 1;
+        private bool m_ShowGroupTree = true;
+
+        internal EPFReportOptions()
+        { 
+        }
+
+        internal short ZoomFactor
+        {
+            get { return m_ZoomFactor; }
+            set { m_ZoomFactor = value; }
+        }
+           
+        internal bool ShowGroupTree
+        {
+            get { return m_ShowGroupTree; }
+            set { m_ShowGroupTree = value; }
+        }
+ 
+        /// <summary>
+        /// The flag byte comes before the zoom factor in the stream. Both are read before either
+        /// field is set, so a failed read changes nothing.
+        /// </summary>
+        internal bool load(TSLVReader tslvReader)
+        {
+            bool readOk = false;
+
+            Byte flag = tslvReader.ReadByte(out readOk);
+            if (!readOk) return readOk;
+            short zoomfactor = tslvReader.ReadInt16(out readOk);
+            if(!readOk) return readOk;
+            // Bit 0x01 shows the group tree.
+            m_ShowGroupTree = ((flag & 0x01) != 0) ? true : false;
+            m_ZoomFactor = zoomfactor;
+            
+            return readOk;
+        }
+
+    }
+}

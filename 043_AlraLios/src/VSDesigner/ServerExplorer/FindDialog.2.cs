@@ -1,0 +1,141 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace AlraLios.VSDesigner.ServerExplorer
+{
+	/// <summary>
+	/// Prompt for search text. FindText changes only on OK. Cancel leaves its previous value, which
+	/// starts out empty.
+	/// </summary>
+	public class FindDialog : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.Button		m_buttonOK;
+		private System.Windows.Forms.Button		m_buttonCancel;
+		private System.Windows.Forms.Label		m_labelFindText;
+		private System.Windows.Forms.TextBox	m_textboxFindText;
+		private string							m_sFindText = string.Empty;
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+		
+		public FindDialog()
+		{
+			InitializeComponent();
+			// Enter triggers OK and Esc triggers Cancel. Both buttons also set DialogResult, so
+			// ShowDialog reports which one closed the dialog.
+			AcceptButton = m_buttonOK;
+			CancelButton = m_buttonCancel;
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if ( components != null ) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+			#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.m_labelFindText = new System.Windows.Forms.Label();
+			this.m_textboxFindText = new System.Windows.Forms.TextBox();
+			this.m_buttonOK = new System.Windows.Forms.Button();
+			this.m_buttonCancel = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// m_labelFindText
+			// 
+			this.m_labelFindText.Location = new System.Drawing.Point(8, 8);
+			this.m_labelFindText.Name = "m_labelFindText";
+			this.m_labelFindText.Size = new System.Drawing.Size(296, 16);
+			this.m_labelFindText.TabIndex = 0;
+			this.m_labelFindText.Text = VSShellSys.GetString("IDS_SERVEREXPLORER_FINDDLG_FINDTEXT_LABEL");
+			// 
+			// m_textboxFindText
+			// 
+			this.m_textboxFindText.Location = new System.Drawing.Point(8, 32);
+			this.m_textboxFindText.Name = "m_textboxFindText";
+			this.m_textboxFindText.Size = new System.Drawing.Size(296, 20);
+			this.m_textboxFindText.TabIndex = 1;
+			this.m_textboxFindText.Text = "";
+			// 
+			// m_buttonOK
+			// 
+			this.m_buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.m_buttonOK.Location = new System.Drawing.Point(152, 72);
+			this.m_buttonOK.Name = "m_buttonOK";
+			this.m_buttonOK.TabIndex = 2;
+			this.m_buttonOK.Text = VSShellSys.GetString("IDS_SERVEREXPLORER_CE_LOGINDLG_OK");
+			this.m_buttonOK.Click += new System.EventHandler(this.OnOKButtonClick);
+			// 
+			// m_buttonCancel
+			// 
+			this.m_buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.m_buttonCancel.Location = new System.Drawing.Point(232, 72);
+			this.m_buttonCancel.Name = "m_buttonCancel";
+			this.m_buttonCancel.TabIndex = 3;
+			this.m_buttonCancel.Text = VSShellSys.GetString("IDS_SERVEREXPLORER_CE_LOGINDLG_CANCEL");
+			this.m_buttonCancel.Click += new System.EventHandler(this.OnCancelButtonClick);
+			// 
+			// FindDialog
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(312, 101);
+			this.Controls.Add(this.m_buttonCancel);
+			this.Controls.Add(this.m_buttonOK);
+			this.Controls.Add(this.m_textboxFindText);
+			this.Controls.Add(this.m_labelFindText);
+			this.Name = "Form1";
+			this.Text = VSShellSys.GetString("IDS_SERVEREXPLORER_FINDDLG_TITLE");
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main() 
+		{
+			Application.Run(new FindDialog());
+		}
+
+		private void OnOKButtonClick(object sender, System.EventArgs e)
+		{
+			// The text is copied before Close so the caller can still read it after the dialog
+			// ends.
+			FindText = m_textboxFindText.Text;
+			Close();
+		}
+
+		private void OnCancelButtonClick(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
+		public string FindText
+		{
+			get { return m_sFindText; }
+			set { m_sFindText = value; }
+		}
+	}
+}
