@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using AlraLios.Shared;
+using AlraLios.Enterprise;
 using System.Collections;
 namespace AlraLios.ReportAppServer.Prompting
 {

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds the product, its examples and its tests, then runs the tests under Mono.
+set -e
+cd "$(dirname "$0")"
+rm -f tests/results.xml
+dotnet build tests/AlraLios.Tests.csproj -nologo -v q
+export MONO_IOMAP=all
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/AlraLios.Tests.dll -noshadow -xml tests/results.xml
