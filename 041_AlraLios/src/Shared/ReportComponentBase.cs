@@ -1,4 +1,3 @@
-using AlraLios.ReportAppServer.DataDefModel;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;

@@ -1,0 +1,103 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+
+namespace AlraLios.Shared
+{
+    /// <summary>
+    /// Names one report part: the object and the data context it shows.
+    /// </summary>
+    [CLSCompliant(true)]
+    [XmlRoot]
+    public class ReportPartID
+    {
+        [XmlAttribute] public string ObjectName;
+        [XmlAttribute] public string DataContext;
+        [XmlAttribute] public string ReportUri;
+    }
+
+    [CLSCompliant(true)]
+    [XmlRoot]
+    [XmlInclude(typeof(ReportPartID))]
+    public class ReportPartIDs : ArrayList
+    {
+        public new ReportPartID this[int index]
+        {
+            get { return (ReportPartID)base[index]; }
+            set { base[index] = value; }
+        }
+    }
+
+    /// <summary>
+    /// Carries ReportPartIDs in a web service response.
+    /// </summary>
+    [CLSCompliant(true)]
+    [XmlRoot]
+    public class ReportPartIDsHolder
+    {
+        [XmlArrayItem(typeof(ReportPartID))] public ReportPartIDs ReportPartIDs;
+    }
+
+    [CLSCompliant(true)]
+    [XmlRoot]
+    public class ReportPartNavigationResult
+    {
+        [XmlAttribute] public int PageNumber;
+        [XmlAttribute] public int SectionNumber;
+        [XmlElement(IsNullable = true)] public TotallerNodeID DrillDownContext;
+    }
+
+    /// <summary>
+    /// Asks for report parts, a page of them at a time.
+    /// </summary>
+    [CLSCompliant(true)]
+    [XmlRoot]
+    public class ReportPartRequestContext : RequestContext
+    {
+        [XmlArrayItem(typeof(ReportPartID))] public ReportPartIDs ReportPartIDs = new ReportPartIDs();
+        [XmlAttribute] public string Bookmark;
+        [XmlAttribute] public bool SearchForward = true;
+        [XmlAttribute] public int PageNumber;
+        [XmlAttribute] public int PageSize;
+
+        public ReportPartRequestContext()
+        {
+        }
+
+        public ReportPartRequestContext(RequestContext context) : base(context)
+        {
+        }
+    }
+
+    [CLSCompliant(true)]
+    [XmlRoot]
+    public class DrillReportPartRequestContext : RequestContext
+    {
+        [XmlArrayItem(typeof(ReportPartID))] public ReportPartIDs ReportPartIDs = new ReportPartIDs();
+        [XmlAttribute] public int XOffset;
+        [XmlAttribute] public int YOffset;
+
+        public DrillReportPartRequestContext()
+        {
+        }
+
+        public DrillReportPartRequestContext(RequestContext context) : base(context)
+        {
+        }
+    }
+
+    [CLSCompliant(true)]
+    [XmlRoot]
+    public class ReportPartNavigationRequest : RequestContext
+    {
+        [XmlElement(IsNullable = true)] public ReportPartID ReportPart;
+    }
+
+    /// <summary>
+    /// The SOAP header in which a web service client names its version.
+    /// </summary>
+    public class ReportServiceVersionHeader : System.Web.Services.Protocols.SoapHeader
+    {
+        public string Version;
+    }
+}
