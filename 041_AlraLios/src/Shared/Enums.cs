@@ -478,6 +478,7 @@ namespace AlraLios.Shared
     [System.CLSCompliant(true)]
     public enum ReportObjectInstanceKind
     {
+        UnknownKind = 0,
         FieldObjectInstance = 1,
         FieldInstanceInGridObject = 2,
         NumericFieldObjectInstance = 3,
@@ -580,6 +581,10 @@ namespace AlraLios.Shared
         IsUnderlaySection = 2,
         BackColor = 3,
         StyleSheet = 4,
+        SectionOption_CanGrow = 5,
+        SectionOption_SuppressBlank = 6,
+        SectionOption_HasAlterData = 7,
+        SectionOption_KeepTogether = 8,
     }
 
     [System.CLSCompliant(true)]

@@ -14,6 +14,11 @@ namespace AlraLios.Shared
         [XmlAttribute] public string ObjectName;
         [XmlAttribute] public string DataContext;
         [XmlAttribute] public string ReportUri;
+
+        public virtual object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 
     [CLSCompliant(true)]

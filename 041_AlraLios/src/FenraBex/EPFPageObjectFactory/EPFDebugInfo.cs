@@ -44,17 +44,17 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         internal bool load(TSLVReader tslvReader)
         {
-            bool readOk = false;
+            bool err = false;
 
-            m_nPrintJobID = tslvReader.Read8_16(out readOk);
-            if (!readOk) return readOk;
-            m_nProcessID = tslvReader.Read16_32(out readOk);
-            if (!readOk) return readOk;
-            m_sDataDateTimeStamp = tslvReader.ReadString(out readOk); 
-            if (!readOk) return readOk;
-            m_nDebugRecordID = tslvReader.ReadInt32(out readOk);
-            if (!readOk) return readOk;
-            return readOk;
+            m_nPrintJobID = tslvReader.Read8_16(ref err);
+            if (!err) return err;
+            m_nProcessID = tslvReader.Read16_32(ref err);
+            if (!err) return err;
+            m_sDataDateTimeStamp = tslvReader.ReadString(ref err); 
+            if (!err) return err;
+            m_nDebugRecordID = tslvReader.ReadInt32(ref err);
+            if (!err) return err;
+            return err;
         }
 
     }

@@ -118,27 +118,27 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         internal bool load(TSLVReader tslvReader, TSLVHeaderData headerData, AlraLios.Shared.ImageFormat imageType)
         {
             m_ImageFormatType = imageType;
-            bool loaded = false;
-            m_Index = tslvReader.Read8_16(out loaded);
-            if (loaded == false)
-                return loaded;
+            bool err = false;
+            m_Index = tslvReader.Read8_16(ref err);
+            if (err)
+                return err;
             // The index is stored in one byte when it is 0x7f or less and in two bytes otherwise,
             // so those bytes are taken off the record length. For example, a record length of 1000
             // with index 200 leaves a 998-byte image block.
             int blockSize = headerData.byteValueLength - (m_Index > 0x7f ? 2 : 1);
-            loaded = loadImage(tslvReader, blockSize);
-            if (loaded == false)
-                return loaded;
-            return loaded;
+            err = loadImage(tslvReader, blockSize);
+            if (err)
+                return err;
+            return err;
         }
 
         virtual protected bool loadImage(TSLVReader tslvReader, int blockSize)
         {
-            bool loaded = false;
+            bool err = false;
             byte[] buffer = new byte[blockSize];
-            buffer = tslvReader.ReadBlock(blockSize, out loaded);
-            if(loaded == false)
-                return loaded;
+            buffer = tslvReader.ReadBlock(blockSize, ref err);
+            if(err)
+                return err;
 
             BITMAPFILEHEADER bmfh = createBitmapFileHeader(buffer);
 
@@ -166,7 +166,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
                 log.Error("Unable to load the bitmap", e);
             }
 
-            return loaded;
+            return err;
         }
     }
 }

@@ -41,31 +41,31 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 
         virtual internal bool load(TSLVReader tslvReader, PageObjectFactory factory)
         {
-            bool readOk = false;
-            m_TopLeftOffsetInPage = tslvReader.ReadTwipPoint(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_BottomRightOffsetInPage = tslvReader.ReadTwipPoint(out readOk);
-            if (readOk == false)
-                return readOk;
+            bool err = false;
+            m_TopLeftOffsetInPage = tslvReader.ReadTwipPoint(ref err);
+            if (err)
+                return err;
+            m_BottomRightOffsetInPage = tslvReader.ReadTwipPoint(ref err);
+            if (err)
+                return err;
 
             // The next three values are indexes into the report's object list and the factory's
             // format and adornment tables, and they are read in that order. Out-of-range report
             // indexes yield null.
-            short nReportObject = tslvReader.Read8_16(out readOk);
-            if (readOk == false)
-                return readOk;
+            short nReportObject = tslvReader.Read8_16(ref err);
+            if (err)
+                return err;
             m_ReportObject = factory.getCurReport().getNthReportObject(nReportObject);
-            nReportObject = tslvReader.Read8_16(out readOk);
-            if (readOk == false)
-                return readOk;
+            nReportObject = tslvReader.Read8_16(ref err);
+            if (err)
+                return err;
             m_ObjectFormat = factory.getNthObjectFormat(nReportObject);
-            nReportObject = tslvReader.Read8_16(out readOk);
-            if (readOk == false)
-                return readOk;
+            nReportObject = tslvReader.Read8_16(ref err);
+            if (err)
+                return err;
             m_Adornment = factory.getNthAdornment(nReportObject);
             
-            return readOk;
+            return err;
         }
 
     }

@@ -28,29 +28,29 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         override internal  bool load(TSLVReader tslvReader, PageObjectFactory factory)
         {
-            bool readOk = false;
-            readOk = base.load(tslvReader, factory);
-            if (readOk == false)
-                return readOk;
-            readOk = loadToolTip(tslvReader);
-            if (readOk == false)
-                return readOk;
-            readOk = loadHyperLink(tslvReader);
-            if (readOk == false)
-                return readOk;
+            bool err = false;
+            err = base.load(tslvReader, factory);
+            if (err)
+                return err;
+            err = loadToolTip(tslvReader);
+            if (err)
+                return err;
+            err = loadHyperLink(tslvReader);
+            if (err)
+                return err;
             // The bookmark block is only present in the stream when one of these flags is set, so
             // reading it unconditionally would shift every following field.
             if (HasReportPartBookmark || HasReportPartDrillDown)
             {
                 // load the reportpart bookmark and drill down level
-                readOk = loadReportPartBookmark(tslvReader, factory);
-                if (readOk == false)
+                err = loadReportPartBookmark(tslvReader, factory);
+                if (err)
                 {
-                    return readOk;
+                    return err;
                 }
             }
-            readOk = loadContentHeight(tslvReader);
-            return readOk;
+            err = loadContentHeight(tslvReader);
+            return err;
         }
 
 

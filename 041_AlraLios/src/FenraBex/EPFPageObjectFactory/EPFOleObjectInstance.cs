@@ -29,17 +29,17 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         internal override bool loadOleImageFlagsIfNeeded(TSLVReader tslvReader)
         {
-            bool readOk = false;
+            bool err = false;
             //
             //Read 16 bit flag representing image flags.
             //
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
-                tslvReader.ReadInt16(out readOk);
-                if (readOk == false)
-                    return readOk;
+                tslvReader.ReadInt16(ref err);
+                if (err)
+                    return err;
             }
-            return readOk;
+            return err;
         }
     }
 

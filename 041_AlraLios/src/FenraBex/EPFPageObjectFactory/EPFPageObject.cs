@@ -101,32 +101,32 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         internal bool load(TSLVReader tslvReader)
         {
-            bool readOk = false;
-            m_Size = tslvReader.ReadTwipSize(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_Margins.leftMargin = tslvReader.ReadTwip(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_Margins.topMargin = tslvReader.ReadTwip(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_Margins.rightMargin = tslvReader.ReadTwip(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_Margins.bottomMargin = tslvReader.ReadTwip(out readOk);
-            if (readOk == false)
-                return readOk;
+            bool err = false;
+            m_Size = tslvReader.ReadTwipSize(ref err);
+            if (err)
+                return err;
+            m_Margins.leftMargin = tslvReader.ReadTwip(ref err);
+            if (err)
+                return err;
+            m_Margins.topMargin = tslvReader.ReadTwip(ref err);
+            if (err)
+                return err;
+            m_Margins.rightMargin = tslvReader.ReadTwip(ref err);
+            if (err)
+                return err;
+            m_Margins.bottomMargin = tslvReader.ReadTwip(ref err);
+            if (err)
+                return err;
             // Page numbers are variable-width values of 16 or 32 bits.
-            m_PageNumber = tslvReader.Read16_32(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_LastPageNumber = tslvReader.Read16_32(out readOk);
-            if (readOk == false)
-                return readOk;
-            Byte flag = tslvReader.ReadByte(out readOk);
-            if (readOk == false)
-                return readOk;
+            m_PageNumber = tslvReader.Read16_32(ref err);
+            if (err)
+                return err;
+            m_LastPageNumber = tslvReader.Read16_32(ref err);
+            if (err)
+                return err;
+            Byte flag = tslvReader.ReadByte(ref err);
+            if (err)
+                return err;
             // Flag bits: 0x01 last page, 0x02 last page known, 0x04 total page count missing, 0x08
             // page contains placeholders.
             m_LastPage = ((flag & 0x01) != 0);
@@ -135,9 +135,9 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
             m_ContainPlaceHolders = ((flag & 0x08) != 0);
             
             // This value is reserved and is read only to keep the stream position aligned.
-            tslvReader.Read8_16(out readOk); //reserved
-            if (readOk == false)
-                return readOk;
+            tslvReader.Read8_16(ref err); //reserved
+            if (err)
+                return err;
 //
 //            This is how we are doing versioned loading.  The optional stuff we want to
 //            add on to the data stream is added to the end of the page object (or reportObject)
@@ -145,40 +145,40 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 //
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
-                m_PhysSize = tslvReader.ReadTwipSize(out readOk);
-                if (readOk == false)
-                    return readOk;
+                m_PhysSize = tslvReader.ReadTwipSize(ref err);
+                if (err)
+                    return err;
             }
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
                 // This value is consumed and ignored, but it must still be read so the
                 // report-definition block that follows lines up.
-                Int32 data = tslvReader.ReadInt32(out readOk); //the table helper pointer... not used..
-                if (readOk == false)
-                    return readOk;
+                Int32 data = tslvReader.ReadInt32(ref err); //the table helper pointer... not used..
+                if (err)
+                    return err;
             }
 
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
-                m_RptDefPageSize =  tslvReader.ReadTwipSize(out readOk);
-                if (readOk == false)
-                    return readOk;
-                m_RptDefPageMargins.leftMargin = tslvReader.ReadTwip(out readOk);
-                if (readOk == false)
-                    return readOk;
-                m_RptDefPageMargins.topMargin = tslvReader.ReadTwip(out readOk);
-                if (readOk == false)
-                    return readOk;
-                m_RptDefPageMargins.rightMargin = tslvReader.ReadTwip(out readOk);
-                if (readOk == false)
-                    return readOk;
-                m_RptDefPageMargins.bottomMargin = tslvReader.ReadTwip(out readOk);
-                if (readOk == false)
-                    return readOk;
+                m_RptDefPageSize =  tslvReader.ReadTwipSize(ref err);
+                if (err)
+                    return err;
+                m_RptDefPageMargins.leftMargin = tslvReader.ReadTwip(ref err);
+                if (err)
+                    return err;
+                m_RptDefPageMargins.topMargin = tslvReader.ReadTwip(ref err);
+                if (err)
+                    return err;
+                m_RptDefPageMargins.rightMargin = tslvReader.ReadTwip(ref err);
+                if (err)
+                    return err;
+                m_RptDefPageMargins.bottomMargin = tslvReader.ReadTwip(ref err);
+                if (err)
+                    return err;
                 flag = 0;
-                flag = tslvReader.ReadByte(out readOk);
-                if (readOk == false)
-                    return readOk;
+                flag = tslvReader.ReadByte(ref err);
+                if (err)
+                    return err;
                 // Bit 0x01 set means portrait, and clear means landscape.
                 m_PageOrientation = ((flag & 0x01) != 0) ? PaperOrientation.Portrait : PaperOrientation.Landscape;
             }
@@ -195,7 +195,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
                 m_RptDefPageMargins = m_Margins;
                 m_PageOrientation = (height >= width) ? PaperOrientation.Portrait : PaperOrientation.Landscape;
             }
-            return readOk;
+            return err;
         }
     }
 }

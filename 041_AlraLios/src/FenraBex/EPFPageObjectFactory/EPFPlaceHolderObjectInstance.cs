@@ -29,19 +29,19 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         internal bool loadPlaceHolder(TSLVReader tslvReader)
         {
-            bool readOk = false;
-            m_OffsetInSection = tslvReader.ReadTwipPoint(out readOk);
-            if (readOk == false)
-                return readOk;
-            m_Size = tslvReader.ReadTwipSize(out readOk);
-            if (readOk == false)
-                return readOk;
+            bool err = false;
+            m_OffsetInSection = tslvReader.ReadTwipPoint(ref err);
+            if (err)
+                return err;
+            m_Size = tslvReader.ReadTwipSize(ref err);
+            if (err)
+                return err;
             //
             //Read project 9.5 tool tip if there are more bytes to read...
             //
             if (tslvReader.UnreadBytesForCurRec() > 0)
-                m_ToolTip = tslvReader.ReadString(out readOk);
-            return readOk;
+                m_ToolTip = tslvReader.ReadString(ref err);
+            return err;
         }
  }
 }

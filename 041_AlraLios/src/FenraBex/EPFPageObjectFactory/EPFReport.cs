@@ -130,14 +130,14 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         internal bool load(TSLVReader tslvReader)
         {
-            bool loaded = false;
+            bool err = false;
             
-            m_ReportBlockIndex = tslvReader.Read8_16(out loaded);
-            if (loaded == false)
-                return loaded;
-            m_nImageInstances = tslvReader.Read8_16(out loaded);
+            m_ReportBlockIndex = tslvReader.Read8_16(ref err);
+            if (err)
+                return err;
+            m_nImageInstances = tslvReader.Read8_16(ref err);
             
-            return loaded;
+            return err;
         }
     }
 }

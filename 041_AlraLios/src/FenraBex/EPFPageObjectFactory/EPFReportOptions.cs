@@ -30,17 +30,17 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
         /// </summary>
         internal bool load(TSLVReader tslvReader)
         {
-            bool readOk = false;
+            bool err = false;
 
-            Byte flag = tslvReader.ReadByte(out readOk);
-            if (!readOk) return readOk;
-            short zoomfactor = tslvReader.ReadInt16(out readOk);
-            if(!readOk) return readOk;
+            Byte flag = tslvReader.ReadByte(ref err);
+            if (!err) return err;
+            short zoomfactor = tslvReader.ReadInt16(ref err);
+            if(!err) return err;
             // Bit 0x01 shows the group tree.
             m_ShowGroupTree = ((flag & 0x01) != 0) ? true : false;
             m_ZoomFactor = zoomfactor;
             
-            return readOk;
+            return err;
         }
 
     }

@@ -77,31 +77,31 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 
         internal bool load(TSLVReader tslvReader)
         {
-            bool readOk = false;
+            bool err = false;
 
             // The whole block is optional. An empty record returns false and leaves every field at
             // its default.
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
-                m_sGroupPath = tslvReader.ReadString(out readOk);
-                if (!readOk) return readOk;
-                m_sGroupName = tslvReader.ReadString(out readOk);
-                if (!readOk) return readOk;
-                m_nDrillDownLevel = tslvReader.Read8_16(out readOk);
-                if (!readOk) return readOk;
-                m_sReportName = tslvReader.ReadString(out readOk);
-                if (!readOk) return readOk;
-                m_nContainingPageN = tslvReader.Read16_32(out readOk);
-                if (!readOk) return readOk;
-                m_sContainingGroupPath = tslvReader.ReadString(out readOk);
-                if (!readOk) return readOk;
-                m_sContainingGroupName = tslvReader.ReadString(out readOk);
-                if (!readOk) return readOk;
-                m_nXOffset = tslvReader.Read16_32(out readOk);
-                if (!readOk) return readOk;
-                m_nYOffset = tslvReader.Read16_32(out readOk);
+                m_sGroupPath = tslvReader.ReadString(ref err);
+                if (!err) return err;
+                m_sGroupName = tslvReader.ReadString(ref err);
+                if (!err) return err;
+                m_nDrillDownLevel = tslvReader.Read8_16(ref err);
+                if (!err) return err;
+                m_sReportName = tslvReader.ReadString(ref err);
+                if (!err) return err;
+                m_nContainingPageN = tslvReader.Read16_32(ref err);
+                if (!err) return err;
+                m_sContainingGroupPath = tslvReader.ReadString(ref err);
+                if (!err) return err;
+                m_sContainingGroupName = tslvReader.ReadString(ref err);
+                if (!err) return err;
+                m_nXOffset = tslvReader.Read16_32(ref err);
+                if (!err) return err;
+                m_nYOffset = tslvReader.Read16_32(ref err);
             }
-            return readOk;
+            return err;
         }
     }
 }

@@ -2142,7 +2142,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
                     // SubreportObjectInstance
                     case 66:
                         EPFSubreportObjectInstance newSubRptObject = new EPFSubreportObjectInstance();
-                        foundRecord = newSubRptObject.loadSubreportInstance(tslvReader, this, false);
+                        foundRecord = newSubRptObject.loadSubreportInstance(tslvReader, this);
                         curReportObjInstances = m_CurrentSection.ReportObjectInstances;
                         curReportObjInstances.Add(newSubRptObject);
                         break;
@@ -2216,8 +2216,8 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
                     // OnDemand Subreport
                     case 80:
                         // Embedded SubreportObjectInstance
-                        EPFSubreportObjectInstance newEmbeddedRptObject = new EPFSubreportObjectInstance();
-                        foundRecord = newEmbeddedRptObject.loadSubreportInstance(tslvReader, this, true);
+                        EPFOOPSubreportObjectInstance newEmbeddedRptObject = new EPFOOPSubreportObjectInstance();
+                        foundRecord = newEmbeddedRptObject.loadOOPSubreportInstance(tslvReader, this);
                         curReportObjInstances = m_CurrentSection.ReportObjectInstances;
                         curReportObjInstances.Add(newEmbeddedRptObject);
                         break;
