@@ -8,7 +8,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 	/// <summary>
 	/// A field value placed on a page (record 48), until it becomes a FieldObjectInstance, or a
 	/// NumericFieldObjectInstance for a number. The record holds, after the common instance
-	/// fields: font index 8_16, field format index 8_16 (-1 none), line count 8_16 and each line
+	/// fields: font index 8_16, field format index 8_16 (0x7fff none), line count 8_16 and each line
 	/// as a String; then, each optional: tooltip, hyperlink, flags byte (0x01 raw value follows,
 	/// as EPFReportObjectInstance.loadRawData reads it), the report part bookmark (when flagged),
 	/// the field value data context index 8_16, the numeric parts (flags byte: 0x01 fixed left
@@ -94,7 +94,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 
 			index = tslvReader.Read8_16(ref hasError);
 			if (hasError) return hasError;
-			if (index >= 0 && index < 0x7fff)
+			if (index != 0x7fff)
 				m_FieldFormat = factory.getNthFieldFormat(index);
 
 			short nLines = tslvReader.Read8_16(ref hasError);
