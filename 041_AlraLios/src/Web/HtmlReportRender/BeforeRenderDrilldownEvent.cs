@@ -1,7 +1,6 @@
 using System;
 
 using AlraLios.Shared;
-using AlraLios.Web.Events;
 
 using System.Web.UI;
 

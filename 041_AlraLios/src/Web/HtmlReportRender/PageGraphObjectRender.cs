@@ -1,9 +1,6 @@
 using AlraLios.FenraBex.ViewerObjectModel;
 using System.Web.UI;
-using AlraLios.HTMLRender.Properties;
-using AlraLios.HTMLRender.Common;
 using log4net;
-using AlraLios.HTMLRender.RenderJavaScript;
 namespace AlraLios.Web.HtmlReportRender
 {
 	/// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Web.UI;
-using AlraLios.HTMLRender.Common;
 using AlraLios.FenraBex.ViewerObjectModel;
-using AlraLios.HTMLRender.Properties;
 
 namespace AlraLios.Web.HtmlReportRender
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Web.UI;
-using AlraLios.Shared.ImageUtility;
 using AlraLios.FenraBex.ViewerObjectModel;
 using AlraLios.Shared;
 
-using GeneralUtils = AlraLios.FenraBex.Engine.Utils;
-using ImageType = AlraLios.Shared.ImageUtility.ImageType;
 
 namespace AlraLios.Web.HtmlReportRender
 {

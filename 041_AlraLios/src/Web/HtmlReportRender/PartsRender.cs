@@ -4,7 +4,6 @@ namespace AlraLios.Web.HtmlReportRender
 	using System.Text;
 	using System.Web;
 	using System.Web.UI;
-	using AlraLios.FenraBex.Engine;
 	using AlraLios.Shared;
 	using AlraLios.FenraBex.ViewerObjectModel;
 	

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Text;
 using AlraLios.FenraBex.ViewerObjectModel;
 using AlraLios.Shared;
-using AlraLios.Web.Object;
 using System.Drawing;
 using System.Web.UI;
 

@@ -5,8 +5,6 @@ using System.Text;
 using log4net;
 using AlraLios.FenraBex.ViewerObjectModel;
 using AlraLios.Shared;
-using AlraLios.Web.Object;
-using AlraLios.Web.Events;
 using System.Web.UI;
 
 namespace AlraLios.Web.HtmlReportRender

@@ -4,11 +4,8 @@ using System.Security.Permissions;
 using System.Web;
 using System.Web.UI;
 using AlraLios;
-using AlraLios.FenraBex.Engine;
 using AlraLios.ReportSource;
 using AlraLios.Shared;
-using AlraLios.Web.Json;
-using AlraLios.Web.Properties;
 
 namespace AlraLios.Web.HtmlReportRender
 {
