@@ -105,6 +105,23 @@ namespace AlraLios.Shared
         }
 
         /// <summary>
+        /// "key=value&amp;..." with each value URL-encoded, in the order of the keys.
+        /// </summary>
+        public static string UrlEncodeDictionary(IDictionary values)
+        {
+            ArrayList keys = new ArrayList(values.Keys);
+            keys.Sort(StringComparer.Ordinal);
+            StringBuilder sb = new StringBuilder();
+            foreach (object key in keys)
+            {
+                if (sb.Length > 0)
+                    sb.Append('&');
+                sb.Append(key).Append('=').Append(System.Web.HttpUtility.UrlEncode(Convert.ToString(values[key], CultureInfo.InvariantCulture)));
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
         /// Both null, or the same keys with equal values.
         /// </summary>
         public static bool AreHashtablesEqual(Hashtable a, Hashtable b)

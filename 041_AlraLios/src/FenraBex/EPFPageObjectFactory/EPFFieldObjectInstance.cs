@@ -13,7 +13,8 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 	/// as EPFReportObjectInstance.loadRawData reads it), the report part bookmark (when flagged),
 	/// the field value data context index 8_16, the numeric parts (flags byte: 0x01 fixed left
 	/// aligned left, 0x02 fixed right aligned right; Strings prefix, fixed left, fixed right,
-	/// suffix; Twips reserved for each, in that order) and the content height 16_32.
+	/// suffix; then the text each keeps room for, Strings in the same order) and the content height
+	/// 16_32.
 	/// </summary>
 	internal class EPFFieldObjectInstance : EPFReportObjectInstance
 	{
@@ -23,7 +24,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 		protected bool m_HasNumericParts = false;
 		protected byte m_NumericFlags = 0;
 		protected string[] m_NumericParts = new string[4];
-		protected int[] m_NumericReserves = new int[4];
+		protected string[] m_NumericReserves = new string[4];
 
 		internal EPFFieldObjectInstance()
 		{
@@ -141,7 +142,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 				for (int i = 0; i < 4 && !hasError; i++)
 					m_NumericParts[i] = tslvReader.ReadString(ref hasError);
 				for (int i = 0; i < 4 && !hasError; i++)
-					m_NumericReserves[i] = tslvReader.ReadTwip(ref hasError);
+					m_NumericReserves[i] = tslvReader.ReadString(ref hasError);
 				if (hasError) return hasError;
 			}
 

@@ -58,7 +58,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 	/// <summary>
 	/// A coloured band of grid rows (record 54) or columns (55): offset TwipPoint and size
 	/// TwipSize, in section coordinates; back colour UInt32 (0x00BBGGRR, 0xFFFFFFFF none); flags
-	/// byte (0x01 grand total).
+	/// byte (0x01 grand total); the row (or column) it starts at 8_16.
 	/// </summary>
 	internal class EPFGridRowColumnArea
 	{
@@ -67,6 +67,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 		protected Color m_BackColor = Color.Transparent;
 		protected bool m_IsRow = false;
 		protected bool m_GrandTotal = false;
+		protected short m_RowOrColumnN = 0;
 
 		internal bool loadGridRowColumnArea(TSLVReader tslvReader, bool isRow)
 		{
@@ -82,6 +83,7 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 				m_BackColor = Color.FromArgb((int)(clr & 0xFF), (int)((clr >> 8) & 0xFF), (int)((clr >> 16) & 0xFF));
 			byte flags = tslvReader.ReadByte(ref hasError);
 			m_GrandTotal = (flags & 0x01) != 0;
+			m_RowOrColumnN = tslvReader.Read8_16(ref hasError);
 			return hasError;
 		}
 
@@ -90,7 +92,8 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 			area.Offset = new TwipPoint(m_Offset.X - grid.OffsetInSection.X, m_Offset.Y - grid.OffsetInSection.Y);
 			area.Size = m_Size;
 			area.BackColor = m_BackColor;
-			area.IsRow = m_IsRow;
+			area.IsForRow = m_IsRow;
+			area.RowOrColumnNumber = m_RowOrColumnN;
 			area.GrandTotal = m_GrandTotal;
 		}
 
@@ -195,13 +198,16 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 
 	/// <summary>
 	/// A Flash object placed on a page (record 112): the record of EPFImageObjectInstance, its
-	/// image index naming a SWF image (record 113), then, optional, a flags byte (0x01 embedded)
-	/// and the Flash variables String.
+	/// image index naming a SWF image (record 113), then, optional: a flags byte (0x01 embedded),
+	/// the location String of a linked movie, and the count 8_16 of the movie's variables followed
+	/// by each one's name and value Strings.
 	/// </summary>
 	internal class EPFFlashObjectInstance : EPFImageObjectInstance
 	{
 		private bool m_IsEmbedded = false;
-		private string m_FlashVars = null;
+		private string m_SWFLocation = null;
+		private string[] m_ParamNames = new string[0];
+		private string[] m_ParamValues = new string[0];
 
 		internal EPFFlashObjectInstance()
 		{
@@ -218,7 +224,21 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 				if (hasError) return hasError;
 			}
 			if (tslvReader.UnreadBytesForCurRec() > 0)
-				m_FlashVars = tslvReader.ReadString(ref hasError);
+			{
+				m_SWFLocation = tslvReader.ReadString(ref hasError);
+				if (hasError) return hasError;
+			}
+			if (tslvReader.UnreadBytesForCurRec() > 0)
+			{
+				short count = tslvReader.Read8_16(ref hasError);
+				m_ParamNames = new string[count];
+				m_ParamValues = new string[count];
+				for (int i = 0; i < count && !hasError; i++)
+				{
+					m_ParamNames[i] = tslvReader.ReadString(ref hasError);
+					m_ParamValues[i] = tslvReader.ReadString(ref hasError);
+				}
+			}
 			return hasError;
 		}
 
@@ -227,7 +247,9 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 			base.getInstanceProperties(instance);
 			FlashObjectInstance flash = (FlashObjectInstance)instance;
 			flash.IsEmbedded = m_IsEmbedded;
-			flash.FlashVars = m_FlashVars;
+			flash.SWFLocation = m_SWFLocation;
+			flash.ParamNames.AddRange(m_ParamNames);
+			flash.ParamValues.AddRange(m_ParamValues);
 			EPFSwfImage swf = m_Report != null ? m_Report.getNthSwfImage(m_ImageIndex) : null;
 			if (swf != null)
 				flash.PictureData = swf.PictureData;

@@ -34,6 +34,26 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         {
             get { return m_ReportObjectInstances; }
         }
+
+        public int NumberOfRowGroups
+        {
+            get { return m_ReportObject is GridObject ? ((GridObject)m_ReportObject).NRowGroups : 0; }
+        }
+
+        public int NumberOfColumnGroups
+        {
+            get { return m_ReportObject is GridObject ? ((GridObject)m_ReportObject).NColumnGroups : 0; }
+        }
+
+        public bool RowGroupIndentationEnabled
+        {
+            get { return m_ReportObject is GridObject && ((GridObject)m_ReportObject).RowGroupIndentationEnabled; }
+        }
+
+        public bool ColumnGroupIndentationEnabled
+        {
+            get { return m_ReportObject is GridObject && ((GridObject)m_ReportObject).ColumnGroupIndentationEnabled; }
+        }
     }
 
     /// <summary>
@@ -73,8 +93,13 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         public TwipPoint Offset { get; set; }
         public TwipSize Size { get; set; }
         public Color BackColor { get; set; } = Color.Transparent;
-        public bool IsRow { get; set; }
+        public bool IsForRow { get; set; }
         public bool GrandTotal { get; set; }
+
+        /// <summary>
+        /// The row (or column) the band starts at.
+        /// </summary>
+        public short RowOrColumnNumber { get; set; }
     }
 
     /// <summary>

@@ -46,6 +46,40 @@ namespace AlraLios.FenraBex.ViewerObjectModel
             m_BoxObjectInstances.Add(box);
         }
 
+        public int boxInstancesN
+        {
+            get { return m_BoxObjectInstances.Count; }
+        }
+
+        public BoxObjectInstance getBoxObjectInstance(int index)
+        {
+            return m_BoxObjectInstances[index];
+        }
+
+        public int lineInstancesN
+        {
+            get { return m_LineObjectInstances.Count; }
+        }
+
+        public LineObjectInstance getLineObjectInstance(int index)
+        {
+            return m_LineObjectInstances[index];
+        }
+
+        /// <summary>
+        /// The height of the page without the page header and footer (those not underlaid).
+        /// </summary>
+        public int getPageHeightWithoutRenderPageSection()
+        {
+            int height = Size.Height;
+            foreach (SectionInstance section in m_SectionInstances)
+            {
+                if ((section.Kind == AreaSectionKind.PageHeader || section.Kind == AreaSectionKind.PageFooter) && !section.IsUnderlaySection)
+                    height -= section.Size.Height;
+            }
+            return height;
+        }
+
         public TwipSize Size { get; set; }
         public PageMargins Margins { get; set; }
         public TwipSize PhysSize { get; set; }

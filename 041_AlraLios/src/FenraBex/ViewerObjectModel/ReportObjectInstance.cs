@@ -66,6 +66,19 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         /// </summary>
         public bool Highlight { get; set; }
 
+        /// <summary>
+        /// The page is rendered for export rather than for viewing.
+        /// </summary>
+        public bool ForExport { get; set; }
+
+        /// <summary>
+        /// The object ends on this page (it is not split at the bottom).
+        /// </summary>
+        public bool HasObjectEnded
+        {
+            get { return !SplitAtBottom; }
+        }
+
         public virtual bool findString(string searchString, ref int nInstancesToIgnore)
         {
             return false;
@@ -196,10 +209,14 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         public string FixedLeft { get; set; } = string.Empty;
         public string FixedRight { get; set; } = string.Empty;
         public string Suffix { get; set; } = string.Empty;
-        public int PrefixReserve { get; set; }
-        public int FixedLeftReserve { get; set; }
-        public int FixedRightReserve { get; set; }
-        public int SuffixReserve { get; set; }
+
+        /// <summary>
+        /// The text each part keeps room for (its widest value), so that aligned numbers line up.
+        /// </summary>
+        public string PrefixReserve { get; set; } = string.Empty;
+        public string FixedLeftReserve { get; set; } = string.Empty;
+        public string FixedRightReserve { get; set; } = string.Empty;
+        public string SuffixReserve { get; set; } = string.Empty;
         public bool LeftAlignFixedLeft { get; set; }
         public bool RightAlignFixedRight { get; set; }
     }
@@ -291,7 +308,17 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         }
 
         public bool IsEmbedded { get; set; }
-        public string FlashVars { get; set; }
+
+        /// <summary>
+        /// Where a linked (not embedded) movie is found.
+        /// </summary>
+        public string SWFLocation { get; set; }
+
+        /// <summary>
+        /// The names and values (strings) of the variables handed to the movie.
+        /// </summary>
+        public ArrayList ParamNames { get; } = new ArrayList();
+        public ArrayList ParamValues { get; } = new ArrayList();
     }
 
     /// <summary>
@@ -309,6 +336,21 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         public int CornerEllipseWidth { get; set; }
         public int CornerEllipseHeight { get; set; }
         public bool HasDropShadow { get; set; }
+
+        /// <summary>
+        /// How far the drop shadow stands out, in twips.
+        /// </summary>
+        public int DropShadowWidth { get; set; } = 60;
+
+        /// <summary>
+        /// A round-cornered box is drawn as a picture.
+        /// </summary>
+        public Bitmap bitmap { get; set; }
+
+        public bool isRoundCorner()
+        {
+            return CornerEllipseWidth > 0 || CornerEllipseHeight > 0;
+        }
     }
 
     /// <summary>

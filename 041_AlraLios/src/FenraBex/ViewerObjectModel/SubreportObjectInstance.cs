@@ -18,6 +18,12 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         }        
 
         /// <summary>
+        /// An on-demand subreport shows as a link with DisplayString; an embedded one as its page.
+        /// </summary>
+        public bool IsOnDemandSubreport { get; set; }
+        public string DisplayString { get; set; }
+
+        /// <summary>
         /// Searches the subreport page for the string.
         /// </summary>
         /// <param name="searchString">string to search for</param>

@@ -92,7 +92,7 @@ namespace AlraLios.Web.HtmlReportRender
 			if (Z_Index != 25)
 			{				
 				// Z_Index 25 is skipped so no z-index style is written for it.
-				writer.AddStyleAttribute(FW_MEDIUM, Z_Index.ToString());
+				writer.AddStyleAttribute(HtmlTextWriterStyle.ZIndex, Z_Index.ToString());
 			}
 			ReportObjectRender.writeUserAttribute(beforeRenderObjectEvent, writer);
 
