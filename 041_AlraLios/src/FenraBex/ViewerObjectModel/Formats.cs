@@ -57,6 +57,30 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         public int DoubleLineBreadth { get; set; }
         public TwipSize CornerEllipse { get; set; }
         public uint DefaultVector { get; set; }
+
+        /// <summary>
+        /// Twips per device pixel of the surface the adornment is drawn on.
+        /// </summary>
+        public int TwipsPerPixel { get; set; } = 15;
+
+        /// <summary>
+        /// The rectangles (twips) an adornment is drawn in around an object's content: padded is
+        /// where the edges run (the content, widened by the line gap on the sides that are not
+        /// tight when PadContentRect is set), outer is what the fill covers (the same), inner is
+        /// where the inner stroke of a double edge runs, and offset is the size of the drop
+        /// shadow (three pixels, or none).
+        /// </summary>
+        public void calcRects(TwipRect content, out Rectangle outerRect, out Rectangle innerRect, out Rectangle paddedRect, out Size offset)
+        {
+            int padX = PadContentRect && !TightHorizontal ? LineGap : 0;
+            int padY = PadContentRect && !TightVertical ? LineGap : 0;
+            paddedRect = new Rectangle(content.left - padX, content.top - padY,
+                content.getWidth() + 2 * padX, content.getHeight() + 2 * padY);
+            outerRect = paddedRect;
+            int inset = System.Math.Max(ThinPenWidth, TwipsPerPixel) + DoubleLineSpacing;
+            innerRect = Rectangle.Inflate(paddedRect, -inset, -inset);
+            offset = DropShadow ? new Size(3 * TwipsPerPixel, 3 * TwipsPerPixel) : Size.Empty;
+        }
     }
 
     /// <summary>
