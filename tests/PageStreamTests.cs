@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using AlraLios.FenraBex.EMFServerMessageFactory;
 using AlraLios.FenraBex.EPFPageObjectFactory;
 using AlraLios.FenraBex.ETFTotallerTreeFactory;
 using AlraLios.FenraBex.ViewerObjectModel;
@@ -130,6 +131,25 @@ namespace AlraLios.Tests
             TotallerTreeNode toronto = root.getNthSubgroup(0).getNthSubgroup(0);
             Assert.Equal("Toronto", toronto.GroupName);
             Assert.Equal("/[Canada]/[Toronto]", toronto.GroupNamePath);
+        }
+
+        [Fact]
+        public void ReadsServerMessages()
+        {
+            TslvWriter w = new TslvWriter();
+            w.E16(40000).S("Logon failed").R(500);
+            w.E16(5).R(501);
+            w.E8(1).E16(2).S("USA").R(502);
+            w.B(1).R(504).R(0);
+
+            ServerMessageFactory factory = new ServerMessageFactory();
+            System.Collections.ArrayList messages = factory.GetMessages(w.Stream());
+
+            Assert.Equal(3, messages.Count);
+            Assert.Equal("Logon failed", ((ServerErrorMessage)messages[0]).ErrorMsg);
+            Assert.Equal(5, ((ServerPageNumberMessage)messages[1]).PageNumber);
+            Assert.Equal(2, ((ServerGroupPathMessage)messages[2]).GroupPath[0]);
+            Assert.True(factory.LogonPromptingNeeded);
         }
 
         [Fact]

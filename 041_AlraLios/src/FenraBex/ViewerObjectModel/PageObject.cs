@@ -153,6 +153,24 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         }
 
         /// <summary>
+        /// Whether a section of the page belongs to the group.
+        /// </summary>
+        public bool findGroup(TotallerNodeID nodeID)
+        {
+            foreach (SectionInstance section in m_SectionInstances)
+            {
+                if (section.TotallerNodeID != null && section.TotallerNodeID.matchID(nodeID))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The hyperlinks embedded in text (EmbeddedHTMLTag), where the page drawing records them.
+        /// </summary>
+        public System.Collections.ArrayList EmbeddedHTMLTags { get; } = new System.Collections.ArrayList();
+
+        /// <summary>
         /// Lets go of the pictures the page holds.
         /// </summary>
         public void CleanUpContent()
