@@ -135,5 +135,117 @@ namespace AlraLios.Shared
                     return false;
             return true;
         }
+
+        public const string RAS_SCHEME = "ras://";
+        public const string RASSDK_SCHEME = "rassdk://";
+        public const string ENTERPRISE_SCHEME = "enterprise://";
+        public const string ENTERPRISE_CUID = "cuid://";
+        public const string ENTERPRISE_RUID = "ruid://";
+
+        /// <summary>
+        /// The viewer control of the request being handled on this thread.
+        /// </summary>
+        [ThreadStatic] public static System.Web.UI.Control CurrentControl;
+
+        /// <summary>
+        /// The locale of the request being handled on this thread (0: none given).
+        /// </summary>
+        [ThreadStatic] public static int RequestLcid;
+
+        /// <summary>
+        /// How many default values of a parameter are offered at most; a negative number means
+        /// all of them.
+        /// </summary>
+        public static int MaxParameterDefaultValues = -1;
+
+        /// <summary>
+        /// The page layout the viewers show unless told otherwise.
+        /// </summary>
+        public static DocumentViewType DocumentViewType = DocumentViewType.PrintLayout;
+
+        /// <summary>
+        /// The text shown while a report is processed; null for the viewer's own.
+        /// </summary>
+        public static string ProcessingIndicatorText;
+
+        /// <summary>
+        /// Clears what this thread keeps for the request it handled.
+        /// </summary>
+        public static void ResetThreadStaticMembers()
+        {
+            CurrentControl = null;
+            RequestLcid = 0;
+        }
+
+        /// <summary>
+        /// A report named on an enterprise server (by address, CUID or RUID).
+        /// </summary>
+        public static bool IsEnterpriseUri(string uri)
+        {
+            return uri != null && (uri.StartsWith(ENTERPRISE_SCHEME, StringComparison.OrdinalIgnoreCase)
+                || uri.StartsWith(ENTERPRISE_CUID, StringComparison.OrdinalIgnoreCase)
+                || uri.StartsWith(ENTERPRISE_RUID, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// A report opened through the report application server's SDK.
+        /// </summary>
+        public static bool IsRasSdkUri(string uri)
+        {
+            return uri != null && uri.StartsWith(RASSDK_SCHEME, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public static string StripOffQueryString(string uri)
+        {
+            int query = uri.IndexOf('?');
+            return query < 0 ? uri : uri.Substring(0, query);
+        }
+
+        /// <summary>
+        /// Characters as the user counts them: a surrogate pair is one.
+        /// </summary>
+        public static int GetCodePointCount(string s)
+        {
+            return new StringInfo(s).LengthInTextElements;
+        }
+
+        public static string GetBooleanString(bool value)
+        {
+            return value ? Boolean.TrueString : Boolean.FalseString;
+        }
+
+        public static bool GetBooleanValue(string s)
+        {
+            return Boolean.Parse(s.Trim());
+        }
+
+        /// <summary>
+        /// A text object the user can sort the report by (it names a sort field).
+        /// </summary>
+        public static bool IsSortable(AlraLios.FenraBex.ViewerObjectModel.TextObjectInstance textObject)
+        {
+            return !StringIsEmpty(textObject.SortFieldFormulaName);
+        }
+
+        /// <summary>
+        /// The attributes of a connection as name to value.
+        /// </summary>
+        public static Hashtable ConvertDbConnectionAttributesToHashtable(DbConnectionAttributes attributes)
+        {
+            Hashtable table = new Hashtable();
+            if (attributes != null && attributes.Collection != null)
+                foreach (NameValuePair2 pair in attributes.Collection)
+                    table[pair.Name] = pair.Value;
+            return table;
+        }
+
+        public static DbConnectionAttributes ConvertHashtableToDbConnectionAttributes(Hashtable table)
+        {
+            DbConnectionAttributes attributes = new DbConnectionAttributes();
+            if (table != null)
+                foreach (DictionaryEntry e in table)
+                    attributes.Collection.Set(e.Key, e.Value);
+            return attributes;
+        }
     }
 }
