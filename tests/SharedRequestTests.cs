@@ -85,6 +85,29 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ARequestWithParameterValuesTravelsAsXml()
+        {
+            ExportRequestContext request = new ExportRequestContext();
+            ParameterField field = new ParameterField();
+            field.ParameterFieldName = "Region";
+            field.CurrentValues.AddValue("West");
+            field.CurrentValues.AddRange(1, 9, RangeBoundType.BoundInclusive, RangeBoundType.NoBound);
+            request.ReportState.ParameterFieldInfo.Add(field);
+            request.ExportInfo = new ExportOptions();
+            request.ExportInfo.FormatOptions = new ExcelFormatOptions();
+
+            System.Xml.Serialization.XmlSerializer xml = new System.Xml.Serialization.XmlSerializer(typeof(ExportRequestContext));
+            StringWriter text = new StringWriter();
+            xml.Serialize(text, request);
+            ExportRequestContext back = (ExportRequestContext)xml.Deserialize(new StringReader(text.ToString()));
+
+            ParameterValues values = ((ParameterField)back.ReportState.ParameterFieldInfo[0]).CurrentValues;
+            Assert.Equal("West", ((ParameterDiscreteValue)values[0]).Value);
+            Assert.True(values[1].IsRange);
+            Assert.IsType<ExcelFormatOptions>(back.ExportInfo.FormatOptions);
+        }
+
+        [Fact]
         public void JsonTellsAnExplicitNullFromAValue()
         {
             JsonObject json = new JsonObject("{'a': null, 'b': [1, 2.5, \"x\\u0041\"], 'c': true}");

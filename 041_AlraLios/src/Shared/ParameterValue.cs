@@ -26,7 +26,6 @@ namespace AlraLios.Shared
             get { return m_Kind == DiscreteOrRangeKind.RangeValue; }
         }
 
-        [XmlAttribute]
         public abstract string Description { get; set; }
     }
 }
