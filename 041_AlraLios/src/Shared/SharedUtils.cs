@@ -195,6 +195,23 @@ namespace AlraLios.Shared
             return uri != null && uri.StartsWith(RASSDK_SCHEME, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>
+        /// Text made safe to stand in a URL or a quoted script string, as the page's script
+        /// encodes it (encodeURIComponent, quotes included); null stays null.
+        /// </summary>
+        public static string Encode(string text)
+        {
+            return text == null ? null : Uri.EscapeDataString(text).Replace("'", "%27");
+        }
+
+        /// <summary>
+        /// Reverses Encode (and the page script's encodeURIComponent).
+        /// </summary>
+        public static object Decode(string text)
+        {
+            return text == null ? null : Uri.UnescapeDataString(text);
+        }
+
         public static string StripOffQueryString(string uri)
         {
             int query = uri.IndexOf('?');
