@@ -30,6 +30,49 @@ namespace AlraLios.FenraBex.TSLV
     /// PageObjectFactory.loadEPF names the loader of each EPF record type, TotallerTreeFactory.loadETF
     /// each ETF one, ServerMessageFactory.loadMessages each message. Optional trailing fields are
     /// read only while UnreadBytesForCurRec() is above 0, so a writer may stop after any of them.
+    /// The records of a plain page, in stream order (fields before '|' required, after it optional;
+    /// tests/PageStreamTests.cs Page() writes one):
+    ///   3  report          8_16 block index, 8_16 image count
+    ///   13 font            UInt32 (unused), String face, String script, Byte charset, Byte pitch,
+    ///                      UInt32 font type, Twip size, Twip printer height, UInt32 flags (0x2
+    ///                      italic, 0x4 underline, 0x8 strike-out), UInt32 weight, UInt32 colour
+    ///                      0x00BBGGRR (0xFFFFFFFF none) | Byte rotated, UInt32 vector
+    ///   14 object format   Byte flags (0x1 visible, 0x2 split adornment, 0x4 can grow), Enum
+    ///                      horizontal alignment | 8_16 rotation, Int16 style sheet (-1 none),
+    ///                      UInt32 vector, Enum vertical alignment
+    ///   15 adornment       Enum left, right, top, bottom edge styles, Byte flags, UInt32 fore and
+    ///                      back colours, Twip line width, Enum fill, Enum drawing type, Twips line
+    ///                      gap, thin pen, single breadth, double spacing, double breadth | TwipSize
+    ///                      corner ellipse, UInt32 vector
+    ///   26 field object / 27 text object / 43 line object / 44 box object: TwipPoint offset,
+    ///                      TwipSize size, 4 Twips margins (left, top, right, bottom), then 26:
+    ///                      String field name, Enum value type, Byte flags (low nibble definition
+    ///                      type, 0x10 constant, 0x20 print time), String tooltip, String name;
+    ///                      27: String tooltip, String name | Int32 sort group, String sort field;
+    ///                      43: Byte flags (0x1 horizontal) | String name; 44: Byte flags | String
+    ///                      name. Objects are numbered in the order of these records.
+    ///   9  page            TwipSize, 4 Twips margins, 16_32 page number, 16_32 last page number,
+    ///                      Byte flags (0x1 last page, 0x2 last page known, 0x4 total unknown,
+    ///                      0x8 placeholders), 8_16 reserved | see EPFPageObject.load
+    ///   46 section start   TwipPoint offset in page, TwipSize, UInt32 back colour, Byte kind
+    ///                      (0x01 group header, 0x02 group footer, 0x04 report header, 0x08 report
+    ///                      footer, 0x10 page header, 0x20 page footer, 0x40 detail; 0x80
+    ///                      underlay), 8_16 group index for group headers and footers (record 76)
+    ///   47 section end
+    ///   every object instance starts with: Byte flags (0x1 split at top, 0x2 split at bottom,
+    ///                      0x4 bounds follow, 0x8 visible, 0x10 and 0x20 report part bookmark,
+    ///                      0x40 content height follows), 8_16 object format, 8_16 adornment,
+    ///                      8_16 object | TwipPoint offset and TwipSize (bounds flag), 16_32
+    ///                      content height (flag)
+    ///   49 text instance   the start, 8_16 first line, 8_16 last line | String tooltip, String
+    ///                      hyperlink, ...; then 30 paragraph (Enum alignment, Twips first-line,
+    ///                      left and right indent), 32 text line, 35 text element (8_16 font,
+    ///                      String text) records, and 50 to close the text
+    ///   48 field instance  see EPFFieldObjectInstance
+    ///   67 line / 68 box   TwipPoint top left, TwipPoint bottom right (page), 8_16 object, 8_16
+    ///                      object format, 8_16 adornment; 68 adds Byte (0x1 top closed, 0x2
+    ///                      bottom closed)
+    ///   0  end of the stream
     ///
     /// Every read takes a flag that it sets to true when the value runs past the end of the
     /// current record or of the stream (it never sets it back to false); the value read is then 0,
