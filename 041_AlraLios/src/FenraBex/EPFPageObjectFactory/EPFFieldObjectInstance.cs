@@ -31,29 +31,6 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 			m_Kind = ReportObjectInstanceKind.FieldObjectInstance;
 		}
 
-		private bool IsNumeric
-		{
-			get
-			{
-				FieldObject fieldObject = m_ReportObject as FieldObject;
-				if (fieldObject == null)
-					return false;
-				switch (fieldObject.ValueType)
-				{
-					case FieldValueType.Int8sField:
-					case FieldValueType.Int8uField:
-					case FieldValueType.Int16sField:
-					case FieldValueType.Int16uField:
-					case FieldValueType.Int32sField:
-					case FieldValueType.Int32uField:
-					case FieldValueType.NumberField:
-					case FieldValueType.CurrencyField:
-						return true;
-				}
-				return false;
-			}
-		}
-
 		internal override void getInstanceProperties(ReportObjectInstance instance)
 		{
 			base.getInstanceProperties(instance);
@@ -79,7 +56,8 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
 
 		internal override ReportObjectInstance getObjectInstance()
 		{
-			FieldObjectInstance instance = IsNumeric ? new NumericFieldObjectInstance() : new FieldObjectInstance();
+			FieldObject fieldObject = m_ReportObject as FieldObject;
+			FieldObjectInstance instance = fieldObject != null && fieldObject.IsNumeric ? new NumericFieldObjectInstance() : new FieldObjectInstance();
 			getInstanceProperties(instance);
 			return instance;
 		}

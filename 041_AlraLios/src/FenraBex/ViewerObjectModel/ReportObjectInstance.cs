@@ -138,22 +138,7 @@ namespace AlraLios.FenraBex.ViewerObjectModel
 
         public bool IsFieldNumeric
         {
-            get
-            {
-                switch (ValueType)
-                {
-                    case FieldValueType.Int8sField:
-                    case FieldValueType.Int8uField:
-                    case FieldValueType.Int16sField:
-                    case FieldValueType.Int16uField:
-                    case FieldValueType.Int32sField:
-                    case FieldValueType.Int32uField:
-                    case FieldValueType.NumberField:
-                    case FieldValueType.CurrencyField:
-                        return true;
-                }
-                return false;
-            }
+            get { return m_ReportObject is FieldObject && ((FieldObject)m_ReportObject).IsNumeric; }
         }
 
         public override bool canDrillDown()

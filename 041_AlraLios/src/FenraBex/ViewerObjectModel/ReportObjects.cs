@@ -12,6 +12,29 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         internal FieldDefinitionType DefinitionType { get; set; }
         internal bool ConstantField { get; set; }
         internal bool PrintTimeField { get; set; }
+
+        /// <summary>
+        /// The field holds a number (an integer, a number or a currency).
+        /// </summary>
+        internal bool IsNumeric
+        {
+            get
+            {
+                switch (ValueType)
+                {
+                    case FieldValueType.Int8sField:
+                    case FieldValueType.Int8uField:
+                    case FieldValueType.Int16sField:
+                    case FieldValueType.Int16uField:
+                    case FieldValueType.Int32sField:
+                    case FieldValueType.Int32uField:
+                    case FieldValueType.NumberField:
+                    case FieldValueType.CurrencyField:
+                        return true;
+                }
+                return false;
+            }
+        }
     }
 
     internal class LineObject : ReportObject
