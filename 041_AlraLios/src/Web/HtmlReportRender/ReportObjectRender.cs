@@ -398,18 +398,23 @@ namespace AlraLios.Web.HtmlReportRender
 			return true;
 		}
 
+		/// <summary>
+		/// The CSS border style of a line style, as the adornment style sheet writes it: a missing
+		/// edge is written only as the outset of a drop shadow.
+		/// </summary>
 		protected void addBorderStyleAttribute(LineStyle lineStyle, HtmlTextWriterStyle key, bool hasDropShadow, CrystalHtmlTextWriter writer)
 		{
-			string style;
+			string style = null;
 			switch (lineStyle)
 			{
-				case LineStyle.SingleLine: style = hasDropShadow ? "outset" : "solid"; break;
+				case LineStyle.SingleLine: style = "solid"; break;
 				case LineStyle.DoubleLine: style = "double"; break;
 				case LineStyle.DashLine: style = "dashed"; break;
 				case LineStyle.DotLine: style = "dotted"; break;
-				default: style = "none"; break;
+				default: if (hasDropShadow) style = "outset"; break;
 			}
-			writer.AddStyleAttribute(key, style);
+			if (style != null)
+				writer.AddStyleAttribute(key, style);
 		}
 
 		protected bool HasHyperLink(ReportObjectInstance reportObject)
