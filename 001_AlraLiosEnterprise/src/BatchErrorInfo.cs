@@ -9,6 +9,7 @@ namespace AlraLios.Enterprise
 	[Guid("22FA079A-D1F2-42aa-9E13-557F245E9C3D")]
 	public partial class BatchErrorInfo: MarshalByRefObject, IDisposable, ISExtBatchErrInfo
 	{
+		private AlraLios.Enterprise.Internal.ISExtBatchErrInfo m_Impl;
 		/// <summary>
 		/// Produces an independently releasable wrapper over the same native batch error object.
 		/// </summary>
@@ -72,7 +73,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

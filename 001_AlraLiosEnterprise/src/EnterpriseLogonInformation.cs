@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("33F28D23-2018-405b-A283-773239435803")]
 	public partial class EnterpriseLogonInformation: MarshalByRefObject, IDisposable, ISEnterpriseLogonInformation
 	{
+		private AlraLios.Enterprise.Internal.ISEnterpriseLogonInformation m_Impl;
 		/// <summary>
 		/// Returns a separately owned wrapper over a proxy for the same native logon-information
 		/// object.
@@ -72,7 +73,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

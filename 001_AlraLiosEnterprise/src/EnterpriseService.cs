@@ -55,7 +55,7 @@ public class EnterpriseService: MarshalByRefObject, IDisposable
    {
       if(m_Impl != null)
       {
-         Marshal.ReleaseComObject(m_Impl);
+         if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
          m_Impl = null;
       }
       GC.SuppressFinalize(this);

@@ -14,6 +14,7 @@ namespace AlraLios.Enterprise
    [Serializable()]
 public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterpriseSession, ISerializable
 {
+		private AlraLios.Enterprise.Internal.ISEnterpriseSession m_Impl;
    /// <summary>
    /// Returns a second session wrapper over the same COM object, with its own reference. The
    /// temporary IUnknown pointer is released straight away.
@@ -71,7 +72,7 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
    {
       if(m_Impl != null)
       {
-         Marshal.ReleaseComObject(m_Impl);
+         if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
          m_Impl = null;
       }
       GC.SuppressFinalize(this);
@@ -342,7 +343,7 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
          throw new ObjectDisposedException(this.GetType().ToString());
       }
 
-      impl = m_Impl.get_ServiceNames(serverName, type);
+      impl = m_Impl.get_ServiceNames(serverName, (AlraLios.Enterprise.Internal.CeServiceType)type);
       GC.KeepAlive(m_Impl);
       
       if(impl == null)

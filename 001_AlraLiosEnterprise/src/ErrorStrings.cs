@@ -14,6 +14,7 @@ namespace AlraLios.Enterprise
    
 public partial class ErrorStrings: MarshalByRefObject, IDisposable, IEnumerable, ISErrorStringsEnum
 {
+		private AlraLios.Enterprise.Internal.ISErrorStringsEnum m_Impl;
    /// <summary>
    /// Returns a second wrapper over the same COM object through a fresh IUnknown pointer. The
    /// temporary reference is released once the typed object has been obtained.
@@ -80,7 +81,7 @@ public partial class ErrorStrings: MarshalByRefObject, IDisposable, IEnumerable,
    {
       if(m_Impl != null)
       {
-         Marshal.ReleaseComObject(m_Impl);
+         if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
          m_Impl = null;
       }
       GC.SuppressFinalize(this);

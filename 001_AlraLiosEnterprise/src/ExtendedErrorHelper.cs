@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("1AC2F3BC-4528-49ab-B23A-5379CB0DC4A3")]
 	public partial class ExtendedErrorHelper: MarshalByRefObject, IDisposable, ISExtendedErrorHelper
 	{
+		private AlraLios.Enterprise.Internal.ISExtendedErrorHelper m_Impl;
 		/// <summary>
 		/// Returns a wrapper owning its own proxy reference to the helper's native object.
 		/// </summary>
@@ -70,7 +71,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("4A381B15-BA6C-4dc6-A6DE-FFE26022EABE")]
 	public partial class ExtendedErrorInfo: MarshalByRefObject, IDisposable, ISExtendedErrorInfo
 	{
+		private AlraLios.Enterprise.Internal.ISExtendedErrorInfo m_Impl;
 		/// <summary>
 		/// Returns a wrapper over a new proxy; disposing it releases only that proxy reference.
 		/// </summary>
@@ -71,7 +72,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -181,7 +182,7 @@ namespace AlraLios.Enterprise
 				try
 				{
 
-					pVal = m_Impl.Discriminant;
+					pVal = (AlraLios.Enterprise.CeSupplErrDiscr)m_Impl.Discriminant;
 				}
 				finally
 				{

@@ -1,4 +1,4 @@
-namespace AlraLios.Enterprise
+namespace AlraLios.Enterprise.Internal
 {
     using System;
     using System.Runtime.CompilerServices;

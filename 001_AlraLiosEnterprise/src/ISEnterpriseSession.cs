@@ -88,12 +88,12 @@ namespace AlraLios.Enterprise
 			get;
 		}
 
-		AlraLios.Enterprise.Internal.CeAPSVersion APSVersion
+		AlraLios.Enterprise.CeAPSVersion APSVersion
 		{
 			get; 
 		}
 
-		AlraLios.Enterprise.Internal.CeEnterpriseVersion EnterpriseVersion
+		AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion
 		{
 			get;
 		}

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("1850B1B3-647A-4f3e-8C5A-89E9E9BE4DAB")]
 	public partial class LanguageMgr: MarshalByRefObject, IDisposable, ISLanguageMgr
 	{
+		private AlraLios.Enterprise.Internal.ISLanguageMgr m_Impl;
 		internal ISLanguageMgr Interface
 		{
 			get
@@ -64,7 +65,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise
    
 public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonTokenMgr
    {
+		private AlraLios.Enterprise.Internal.ISLogonTokenMgr m_Impl;
       /// <summary>
       /// Returns a second wrapper over the same token manager, with its own reference. The
       /// temporary IUnknown pointer is released straight away.
@@ -72,7 +73,7 @@ public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonToke
       {
          if(m_Impl != null)
          {
-            Marshal.ReleaseComObject(m_Impl);
+            if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
          }
          GC.SuppressFinalize(this);

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("840626E1-E595-4b91-A318-0543462189AD")]
 	public partial class Lsids: MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISLsids
 	{
+		private AlraLios.Enterprise.Internal.ISLsids m_Impl;
 		internal ISLsids Interface
 		{
 			get
@@ -86,7 +87,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

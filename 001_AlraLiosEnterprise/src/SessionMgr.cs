@@ -15,6 +15,7 @@ namespace AlraLios.Enterprise
 	[Guid("8B6985FE-C195-44a6-A337-C92A57B82F67")]
 	public partial class SessionMgr: MarshalByRefObject, IDisposable, ISSessionMgr
 	{
+		private AlraLios.Enterprise.Internal.ISSessionMgr m_Impl;
 		/// <summary>
 		/// Hands back a fresh wrapper over a proxy for the same native object, so disposing the
 		/// returned wrapper releases that proxy rather than this instance's m_Impl.
@@ -49,6 +50,15 @@ namespace AlraLios.Enterprise
 			}
 		}
 			
+		/// <summary>
+		/// Creates the native session manager; on this machine that is the stand-in enterprise
+		/// server's session manager (stubs/Enterprise).
+		/// </summary>
+		public SessionMgr()
+		{
+			this.m_Impl = new AlraLios.Stubs.Enterprise.SessionMgrStandIn();
+		}
+
 		/// <summary>
 		/// Takes ownership of impl: Dispose releases it with ReleaseComObject, so the caller must
 		/// not release it again.
@@ -90,7 +100,7 @@ namespace AlraLios.Enterprise
 			// every later member call into ObjectDisposedException.
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -103,7 +113,7 @@ namespace AlraLios.Enterprise
 		public EnterpriseSession Logon(string userName, string password, string cMSName, string authentication)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -124,7 +134,7 @@ namespace AlraLios.Enterprise
 		public EnterpriseSession LogonWithToken(string token)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -161,7 +171,7 @@ namespace AlraLios.Enterprise
 		public EnterpriseSession GetSession(string serializedEnterpriseSession)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -201,7 +211,7 @@ namespace AlraLios.Enterprise
 		public EnterpriseSession LogonTrustedPrincipal(AlraLios.Enterprise.TrustedPrincipal trustedPrincipal)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -226,7 +236,7 @@ namespace AlraLios.Enterprise
 			AlraLios.Enterprise.EnterpriseLogonInformation logonInfo)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -249,7 +259,7 @@ namespace AlraLios.Enterprise
 			AlraLios.Enterprise.EnterpriseLogonInformation logonInfo)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -269,7 +279,7 @@ namespace AlraLios.Enterprise
 		public EnterpriseLogonInformation CreateLogonInfo()
 		{
 
-			ISEnterpriseLogonInformation pLogonInfo;
+			AlraLios.Enterprise.Internal.ISEnterpriseLogonInformation pLogonInfo;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -288,7 +298,7 @@ namespace AlraLios.Enterprise
 		public EnterpriseSession LogonToCMSWithToken(string aPSName, string token)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try
@@ -309,7 +319,7 @@ namespace AlraLios.Enterprise
 			EnterpriseLogonInformation logonInfo)
 		{
 
-			ISEnterpriseSession pSessionResult;
+			AlraLios.Enterprise.Internal.ISEnterpriseSession pSessionResult;
 			
 			if (m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
 			try

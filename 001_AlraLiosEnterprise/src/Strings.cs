@@ -14,6 +14,7 @@ namespace AlraLios.Enterprise
    
 public partial class Strings: MarshalByRefObject,IDisposable, IEnumerable, ISStringEnum
 {
+		private AlraLios.Enterprise.Internal.ISStringEnum m_Impl;
    /// <summary>
    /// Returns a second wrapper over the same COM object, obtained through a fresh IUnknown pointer.
    /// The temporary reference from GetIUnknownForObject is released right away, and the new wrapper
@@ -82,7 +83,7 @@ public partial class Strings: MarshalByRefObject,IDisposable, IEnumerable, ISStr
    {
       if(m_Impl != null)
       {
-         Marshal.ReleaseComObject(m_Impl);
+         if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
          m_Impl = null;
       }
       GC.SuppressFinalize(this);

@@ -14,6 +14,7 @@ namespace AlraLios.Enterprise
    
 public partial class SystemInfoProperties: MarshalByRefObject, IDisposable, IEnumerable, ISSystemInfoProperties
    {
+      private AlraLios.Enterprise.Internal.ISSystemInfoProperties m_Impl;
       /// <summary>
       /// Returns a second wrapper over the same properties object, with its own reference. The
       /// temporary IUnknown pointer is released straight away.
@@ -116,7 +117,7 @@ public partial class SystemInfoProperties: MarshalByRefObject, IDisposable, IEnu
       {
          if(m_Impl != null)
          {
-            Marshal.ReleaseComObject(m_Impl);
+            if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
          }
          GC.SuppressFinalize(this);

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("96F8F1E8-C3AA-43aa-B3AB-66F107947504")]
 	public partial class SystemInfoProperty: MarshalByRefObject, IDisposable, ISSystemInfoProperty
 	{
+		private AlraLios.Enterprise.Internal.ISSystemInfoProperty m_Impl;
 		internal ISSystemInfoProperty Interface
 		{
 			get
@@ -64,7 +65,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise
 	[Guid("A290FF43-6AAE-4c52-8EEB-629FBAD6F90E")]
 	public partial class TrustedPrincipal: MarshalByRefObject, IDisposable, ISTrustedPrincipal
 	{
+		private AlraLios.Enterprise.Internal.ISTrustedPrincipal m_Impl;
 		/// <summary>
 		/// Same proxy-wrapping pattern as the other wrappers: the result owns its own proxy
 		/// reference.
@@ -72,7 +73,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

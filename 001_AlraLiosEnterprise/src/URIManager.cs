@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise
             // The null check makes repeated Dispose calls harmless.
             if (this.m_Impl != null)
             {
-                Marshal.ReleaseComObject(this.m_Impl);
+                if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 // Clearing the field keeps a released reference from being used; any later
                 // ObjectFromURI call then throws NullReferenceException.
                 this.m_Impl = null;

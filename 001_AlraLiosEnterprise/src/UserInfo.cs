@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise
    
 public partial class UserInfo: MarshalByRefObject, IDisposable, ISUserInfo
    {
+		private AlraLios.Enterprise.Internal.ISUserInfo m_Impl;
       /// <summary>
       /// Returns a second wrapper over the same COM user object, with its own reference. The
       /// temporary IUnknown pointer is released straight away.
@@ -73,7 +74,7 @@ public partial class UserInfo: MarshalByRefObject, IDisposable, ISUserInfo
       {
          if(m_Impl != null)
          {
-            Marshal.ReleaseComObject(m_Impl);
+            if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
          }
          GC.SuppressFinalize(this);
@@ -91,6 +92,14 @@ public partial class UserInfo: MarshalByRefObject, IDisposable, ISUserInfo
          // progress.
          GC.KeepAlive(m_Impl);
          return retValue;
+      }   
+   
+      public void SetSecondaryCredential(String name, String theValue)
+      {
+         if(m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
+      
+         m_Impl[name] = theValue;
+         GC.KeepAlive(m_Impl);
       }   
    
       public String GetProfileString(String propertyName)

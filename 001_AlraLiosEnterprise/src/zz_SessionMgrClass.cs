@@ -1,4 +1,4 @@
-namespace AlraLios.Enterprise
+namespace AlraLios.Enterprise.Internal
 {
     using System;
     using System.ComponentModel;
@@ -32,6 +32,9 @@ namespace AlraLios.Enterprise
         public virtual extern ISEnterpriseSession LogonWithTokenEx([MarshalAs(UnmanagedType.BStr), In] string token, [MarshalAs(UnmanagedType.Interface), In] ISEnterpriseLogonInformation logonInfo);
         [DispId(0x6002000b), EditorBrowsable(EditorBrowsableState.Never), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ISEnterpriseLogonInformation CreateLogonInfo();
+        public virtual extern ISEnterpriseSession LogonToCMSWithToken([MarshalAs(UnmanagedType.BStr), In] string aPSName, [MarshalAs(UnmanagedType.BStr), In] string token);
+        public virtual extern ISEnterpriseSession LogonToCMSWithTokenEx([MarshalAs(UnmanagedType.BStr), In] string aPSName, [MarshalAs(UnmanagedType.BStr), In] string token, [MarshalAs(UnmanagedType.Interface), In] ISEnterpriseLogonInformation logonInfo);
+        public virtual extern string UnpackString([MarshalAs(UnmanagedType.BStr), In] string bstrInputStr);
 
         [DispId(0x60020004), EditorBrowsable(EditorBrowsableState.Never)]
         public virtual extern ISStringEnum InstalledAuthProgIds { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class PluginSecurityInfo : System.MarshalByRefObject,IDisposable,ISPluginSecurityInfo
 	{
+		private AlraLios.Enterprise.Internal.ISPluginSecurityInfo m_Impl;
 		internal ISPluginSecurityInfo Interface
 		{
 			get
@@ -65,7 +66,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				// Nulling the field makes every later property access throw
 				// ObjectDisposedException.
 				m_Impl = null;
@@ -140,6 +141,7 @@ namespace AlraLios.Enterprise
 
 	public partial class RootFolderIDs : System.MarshalByRefObject,IDisposable,IEnumerable,ISRootFolderIDs
 	{
+		private AlraLios.Enterprise.Internal.ISRootFolderIDs m_Impl;
 		internal ISRootFolderIDs Interface
 		{
 			get
@@ -198,7 +200,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -237,6 +239,7 @@ namespace AlraLios.Enterprise
 
 	public partial class PluginRole : System.MarshalByRefObject,IDisposable,ISPluginRole
 	{
+		private AlraLios.Enterprise.Internal.ISPluginRole m_Impl;
 		internal ISPluginRole Interface
 		{
 			get
@@ -286,7 +289,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -61,6 +61,27 @@ namespace AlraLios.Enterprise.Internal
 		[return: MarshalAs(UnmanagedType.BStr)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		string get_TrustedToken([In] [MarshalAs(UnmanagedType.Struct)] object inputStrings, [In] [MarshalAs(UnmanagedType.BStr)] string timeStamp);
+	
+		// Members the wrapper calls that the type library import left out.
+		AlraLios.Enterprise.CeLocale Locale { get; set; }
+		AlraLios.Enterprise.CeTimeZone TimeZone { get; set; }
+		string APSName { get; }
+		string ClusterName { get; }
+		ISStringEnum ClusterMembers { get; }
+		ISLogonTokenMgr LogonTokenMgr { get; }
+		ISUserInfo UserInfo { get; }
+		ISPluginManager PluginManager { get; }
+		ISSystemInfoProperties SystemInfoProperties { get; }
+		ISStringEnum ServerNames { get; }
+		string SessionCUID { get; }
+		int TimeOffSet { get; }
+		AlraLios.Enterprise.CeAPSVersion APSVersion { get; }
+		AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get; }
+		string CMSName { get; }
+		string SerializedSession { get; }
+		string SessionURI { get; }
+		AlraLios.Enterprise.CeLocale EffectivePreferredViewingLocale { get; }
+		object this[string serverName, string serviceName] { get; }
 	}
 	
 	/// <summary>
@@ -84,6 +105,7 @@ namespace AlraLios.Enterprise.Internal
 			"")]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		new System.Collections.IEnumerator GetEnumerator();
+		int Count { get; }
 	}
 	
 	/// <summary>

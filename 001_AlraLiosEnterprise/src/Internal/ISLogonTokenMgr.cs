@@ -32,5 +32,6 @@ namespace AlraLios.Enterprise.Internal
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020005)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string CreateWCATokenEx([In, MarshalAs(UnmanagedType.BStr)] string ClientComputerName, [In] int ValidMinutes, [In] int ValidNumOfLogons);
+        string DefaultToken { get; }
     }
 }

@@ -34,5 +34,7 @@ namespace AlraLios.Enterprise.Internal
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [MethodImpl(MethodImplOptions.InternalCall)]
         IEnumerator GetEnumerator();
+        int this[object index] { get; }
+        int Count { get; }
     }
 }

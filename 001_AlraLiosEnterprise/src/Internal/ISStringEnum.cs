@@ -29,5 +29,7 @@ namespace AlraLios.Enterprise.Internal
 		[TypeLibFuncAttribute(1)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie="", MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new System.Collections.IEnumerator GetEnumerator();
+		string this[object index] { get; }
+		int Count { get; }
 	}
 }

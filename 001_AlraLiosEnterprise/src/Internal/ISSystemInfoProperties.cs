@@ -12,6 +12,10 @@ namespace AlraLios.Enterprise.Internal
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface ISSystemInfoProperties : System.Collections.IEnumerable
 	{
+		// Members the wrapper calls that the type library import left out.
+		ISSystemInfoProperty this[object index] { get; }
+		int Count { get; }
+
 		[TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(0x60020000)]

@@ -10,6 +10,10 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.ComImport()]
     public interface ISPluginInfo
     {
+        // Members the wrappers call (left out of the type library import).
+        string ProgID { get; }
+        string Category { get; }
+
         /// <summary>
         /// The picture is returned as a VARIANT and surfaces as object; callers cast it themselves.
         /// </summary>

@@ -10,6 +10,9 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.ComImport()]
     public interface ISPluginManager
     {
+        // Called by the wrapper; left out of the type library import.
+        object get_PluginInterface(object plgkey);
+
         /// <summary>
         /// SpecialName with the get_ prefix marks this as a COM property getter. Its DispId must
         /// stay as the type library defines it, or late-bound callers reach the wrong member.

@@ -9,6 +9,9 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.ComImport()]
     public interface ISPluginRights: System.Collections.IEnumerable
     {
+        PluginRight this[object index] { get; }
+        int Count { get; }
+
         /// <summary>
         /// The out parameter holds a single PluginRight, so request one element per call;
         /// NumReturned reports how many were actually filled.

@@ -8,6 +8,9 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.TypeLibTypeAttribute((short)0x1040)]
     public interface ISPluginRoles: System.Collections.IEnumerable
     {
+        PluginRole this[object index] { get; }
+        int Count { get; }
+
         /// <summary>
         /// Only one PluginRole fits in the out slot, so request one at a time and check NumReturned
         /// for the end of the list.

@@ -9,6 +9,9 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.ComImport()]
     public interface ISPlugins: System.Collections.IEnumerable
     {
+        PluginInfo this[object index] { get; }
+        int Count { get; }
+
         /// <summary>
         /// The out slot holds one PluginInfo, so request one per call; plNumRet gives the count
         /// actually returned.

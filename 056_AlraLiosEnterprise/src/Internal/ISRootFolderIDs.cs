@@ -9,6 +9,9 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.ComImport()]
     public interface ISRootFolderIDs: System.Collections.IEnumerable
     {
+        int this[object index] { get; }
+        int Count { get; }
+
         /// <summary>
         /// folderId receives a single int, so request one id per call; NumberReturned tells whether
         /// one was produced.

@@ -7,8 +7,10 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.Guid("785BD7E6-4134-4A48-A0BF-D1120C25FEA1")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImport()]
-    public class PluginInfoClass : AlraLios.Enterprise.Internal.ISPluginInfo, AlraLios.Enterprise.PluginInfo
+    public class PluginInfoClass : AlraLios.Enterprise.Internal.ISPluginInfo, PluginInfo
     {
+        public virtual extern string Category { get; }
+        public virtual extern string ProgID { get; }
         // Methods
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]

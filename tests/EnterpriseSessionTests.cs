@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.InteropServices;
+using AlraLios.Enterprise;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    [Collection("EnterpriseServer")]
+    public class EnterpriseSessionTests
+    {
+        [Fact]
+        public void LogsOnByPasswordAndRefusesAWrongOne()
+        {
+            SessionMgr mgr = new SessionMgr();
+            EnterpriseSession session = mgr.Logon("alice", "secret", "localhost", "secEnterprise");
+            Assert.Equal("alice", session.UserInfo.UserName);
+            COMException ex = Assert.Throws<COMException>(() => mgr.Logon("alice", "wrong", "localhost", "secEnterprise"));
+            Assert.Equal((int)CeErrorSession.ceErrorSessionPassword, ex.ErrorCode);
+        }
+
+        [Fact]
+        public void LogsOnWithATokenThatAllowsOneLogon()
+        {
+            SessionMgr mgr = new SessionMgr();
+            EnterpriseSession session = mgr.Logon("alice", "secret", "localhost", "secEnterprise");
+            string token = session.LogonTokenMgr.CreateLogonTokenEx("", 10, 1);
+            Assert.Equal("alice", mgr.LogonWithToken(token).UserInfo.UserName);
+            Assert.Throws<COMException>(() => mgr.LogonWithToken(token));
+        }
+
+        [Fact]
+        public void RebuildsASerializedSessionUntilLogoff()
+        {
+            SessionMgr mgr = new SessionMgr();
+            EnterpriseSession session = mgr.Logon("Administrator", "", "localhost", "secEnterprise");
+            string serialized = session.SerializedSession;
+            Assert.Equal(session.SessionCUID, mgr.GetSession(serialized).SessionCUID);
+            session.Logoff();
+            Assert.Throws<COMException>(() => mgr.GetSession(serialized));
+        }
+
+        [Fact]
+        public void ListsInstalledPlugins()
+        {
+            EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");
+            Plugins dest = session.PluginManager.GetPlugins("Dest");
+            Assert.Equal(3, dest.Count);
+            Assert.Equal("WeltaRen.Report", session.PluginManager.GetPluginInfo("Report").ProgID);
+        }
+    }
+}
