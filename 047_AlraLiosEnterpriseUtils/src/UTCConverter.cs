@@ -16,6 +16,9 @@ public interface ISUTCConverter
     string ConvertToUTC([System.Runtime.InteropServices.InAttribute()] System.DateTime DateTime, [System.Runtime.InteropServices.InAttribute()] AlraLios.Enterprise.Internal.CeTimeZone CurrentTimeZone);
 }
 
+/// <summary>The coclass interface of the native converter (the wrapper's COM_CLASS type).</summary>
+public interface UTCConverter : ISUTCConverter {}
+
 /// <summary>
 /// Coclass for the COM converter; the GUID must match the registered component or activation fails.
 /// </summary>
@@ -34,6 +37,15 @@ public class UTCConverterClass : ISUTCConverter, UTCConverter {
 
 public partial class UTCConverter : System.MarshalByRefObject, System.IDisposable, ISUTCConverter
 {
+    private AlraLios.Enterprise.Utils.Internal.ISUTCConverter m_Impl;
+
+    /// <summary>
+    /// Creates the native converter; on this machine the stand-in in stubs/Enterprise.
+    /// </summary>
+    public UTCConverter()
+    {
+        m_Impl = new AlraLios.Stubs.Enterprise.UTCConverterStandIn();
+    }
     
     internal ISUTCConverter Interface
     {
@@ -114,7 +126,7 @@ public partial class UTCConverter : System.MarshalByRefObject, System.IDisposabl
         {
             // Decrements the RCW count; setting the field to null afterwards marks the wrapper
             // disposed and stops a second release.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
         }
         System.GC.SuppressFinalize(this);    // this object does not need to be finalized
@@ -134,7 +146,7 @@ public partial class UTCConverter : System.MarshalByRefObject, System.IDisposabl
         // COM object.
         if( m_Impl == null )
             throw new System.ObjectDisposedException(this.GetType().ToString());
-        string retValue = m_Impl.ConvertToUTC(dateTime, currentTimeZone);
+        string retValue = m_Impl.ConvertToUTC(dateTime, (AlraLios.Enterprise.Internal.CeTimeZone)currentTimeZone);
         // Keeps the RCW reachable until the COM call returns, so the finalizer cannot release it
         // mid-call.
         System.GC.KeepAlive( m_Impl );

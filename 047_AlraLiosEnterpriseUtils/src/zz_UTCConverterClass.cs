@@ -22,3 +22,8 @@ namespace AlraLios.Enterprise.Utils {
         public virtual extern string ConvertToUTC([System.Runtime.InteropServices.InAttribute()] System.DateTime DateTime, [System.Runtime.InteropServices.InAttribute()] CeTimeZone CurrentTimeZone);
     }
 }
+
+namespace AlraLios.Enterprise.Utils {
+    /// <summary>Marker of the native converter class that the ComImport declaration stands for.</summary>
+    public interface UTCConverterCoclass {}
+}
