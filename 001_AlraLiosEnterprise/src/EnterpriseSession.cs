@@ -24,7 +24,7 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
       get
       {
          IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-         object newObj = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+         object newObj = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
          Marshal.Release(pUnk);
          return (ISEnterpriseSession)(new EnterpriseSession((AlraLios.Enterprise.Internal.ISEnterpriseSession)newObj));
       }

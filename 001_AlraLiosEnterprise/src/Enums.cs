@@ -85,6 +85,7 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public enum CeLocale
 	{
+		ceLocaleLangNeutral = 0,
 		ceLocaleUserDefault = 1024,
 		ceLocaleGerman = 1031,
 		ceLocaleGermanSwitzerland = 2055,

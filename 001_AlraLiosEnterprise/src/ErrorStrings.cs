@@ -24,7 +24,7 @@ public partial class ErrorStrings: MarshalByRefObject, IDisposable, IEnumerable,
       get
       {
          IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-         object newObj = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+         object newObj = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
          Marshal.Release(pUnk);
          return (ISErrorStringsEnum)(new ErrorStrings((AlraLios.Enterprise.Internal.ISErrorStringsEnum)newObj));
       }

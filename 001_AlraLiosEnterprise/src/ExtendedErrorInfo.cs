@@ -17,7 +17,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr iUnknown = Marshal.GetIUnknownForObject(this.m_Impl);
-				object transparentProxy = Marshal.GetTypedObjectForIUnknown(iUnknown, this.m_Impl.GetType());
+				object transparentProxy = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(iUnknown, this.m_Impl.GetType()) : this.m_Impl);
 				Marshal.Release(iUnknown);
 
 				ISExtendedErrorInfo o = new ExtendedErrorInfo((AlraLios.Enterprise.Internal.ISExtendedErrorInfo)transparentProxy);

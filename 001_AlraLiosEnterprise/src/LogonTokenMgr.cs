@@ -22,7 +22,7 @@ public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonToke
          get
          {
             IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-            object newObj = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+            object newObj = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
             Marshal.Release(pUnk);
             return (ISLogonTokenMgr)(new LogonTokenMgr((AlraLios.Enterprise.Internal.ISLogonTokenMgr)newObj));
          }

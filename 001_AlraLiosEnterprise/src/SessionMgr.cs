@@ -25,7 +25,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr iUnknown = Marshal.GetIUnknownForObject(this.m_Impl);
-				object transparentProxy = Marshal.GetTypedObjectForIUnknown(iUnknown, this.m_Impl.GetType());
+				object transparentProxy = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(iUnknown, this.m_Impl.GetType()) : this.m_Impl);
 				// The IUnknown pointer from GetIUnknownForObject carries its own reference; it is
 				// released here once the typed proxy has been obtained.
 				Marshal.Release(iUnknown);

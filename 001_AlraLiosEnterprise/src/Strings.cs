@@ -25,7 +25,7 @@ public partial class Strings: MarshalByRefObject,IDisposable, IEnumerable, ISStr
       get
       {
          IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-         object newObj = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+         object newObj = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
          Marshal.Release(pUnk);
          return (ISStringEnum)(new Strings((AlraLios.Enterprise.Internal.ISStringEnum)newObj));
       }

@@ -2,13 +2,14 @@ namespace AlraLios.Enterprise
 {
     public partial class Action : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISAction
     {
+		private AlraLios.Enterprise.Internal.ISAction m_Impl;
         /// <summary>
         /// Returns a new wrapper with its own reference, to be disposed separately.
         /// </summary>
         internal AlraLios.Enterprise.ISAction Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.Action((AlraLios.Enterprise.Internal.ISAction)_TypedInterface);
@@ -47,7 +48,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class AlertNotification : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISAlertNotification
     {
+		private AlraLios.Enterprise.Internal.ISAlertNotification m_Impl;
         /// <summary>
         /// Each read creates a new wrapper with its own reference, so repeated reads must each be
         /// disposed.
@@ -9,7 +10,7 @@ namespace AlraLios.Enterprise
         internal AlraLios.Enterprise.ISAlertNotification Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Releases the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.AlertNotification((AlraLios.Enterprise.Internal.ISAlertNotification)_TypedInterface);
@@ -45,7 +46,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise
     //     objects.
     public partial class DynamicRecipientProfileValueMappings : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.ISDynamicRecipientProfileValueMappings
     {
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings m_Impl;
         /// <summary>
         /// Returns a second wrapper over the same COM object rather than this wrapper itself.
         /// Disposing either wrapper releases its own reference, so each one must be disposed
@@ -20,7 +21,7 @@ namespace AlraLios.Enterprise
                 System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
                 // The typed object is requested as the runtime type of m_Impl, so the cast in the
                 // return statement matches the interface this class wraps.
-                object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, this.m_Impl.GetType());
+                object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(ptr);
                 return new AlraLios.Enterprise.DynamicRecipientProfileValueMappings((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings)obj);
             }
@@ -91,7 +92,7 @@ namespace AlraLios.Enterprise
                 // ReleaseComObject decrements the runtime callable wrapper's reference count.
                 // Setting the field to null afterwards marks this wrapper as disposed, so later
                 // members throw ObjectDisposedException.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             // Dispose already ran, so the finalizer would have nothing left to do.
@@ -199,6 +200,7 @@ namespace AlraLios.Enterprise
     //     Multilingual Universe Id and Variable IDs.
     public partial class PubDocumentVariableMapping : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISPubDocumentVariableMapping
     {
+		private AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping m_Impl;
         /// <summary>
         /// Works in the same way as the collection's Interface property: the extra reference from
         /// GetIUnknownForObject is released at once, and a separate wrapper over the same object is
@@ -209,7 +211,7 @@ namespace AlraLios.Enterprise
             get
             {
                 System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, this.m_Impl.GetType());
+                object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(ptr);
                 return new AlraLios.Enterprise.PubDocumentVariableMapping((AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping)obj);
             }
@@ -265,7 +267,7 @@ namespace AlraLios.Enterprise
         {
             if(null != this.m_Impl)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -370,6 +372,7 @@ namespace AlraLios.Enterprise
     //     Ids stored in a Publication object.
     public partial class PubDocumentVariableMappings : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.ISPubDocumentVariableMappings
     {
+		private AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings m_Impl;
         /// <summary>
         /// Returns a separate wrapper over the same COM collection, and that wrapper must be
         /// disposed separately.
@@ -379,7 +382,7 @@ namespace AlraLios.Enterprise
             get
             {
                 System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, this.m_Impl.GetType());
+                object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(ptr);
                 return new AlraLios.Enterprise.PubDocumentVariableMappings((AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings)obj);
             }
@@ -492,7 +495,7 @@ namespace AlraLios.Enterprise
         {
             if(null != this.m_Impl)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
   public partial class OuterInfoObject : System.MarshalByRefObject, System.IDisposable, ISDesktopPluginEx
   {
+		private AlraLios.Enterprise.Internal.ISDesktopPluginEx m_Impl;
     /// <summary>
     /// Builds a second managed wrapper around the same native object. GetIUnknownForObject adds a
     /// reference and the Release below balances it, so only the typed object returned here keeps
@@ -18,7 +19,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         // Asks for the object typed as the current runtime type, so the cast on the next line sees
         // the same interface set as m_Impl.
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         // Balances the reference taken by GetIUnknownForObject. Without it, each read of Interface
         // would add one native reference that is never released.
         System.Runtime.InteropServices.Marshal.Release(punk);
@@ -69,7 +70,7 @@ namespace AlraLios.Enterprise
         // Drops this wrapper's reference to the native object, and m_Impl is cleared right after.
         // Anything still holding the same runtime callable wrapper, such as a wrapper built from
         // COM_INTERFACE, sees that release too.
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);
@@ -197,6 +198,7 @@ namespace AlraLios.Enterprise
 
   public partial class CategoryContent : System.MarshalByRefObject, System.IDisposable, ISCategoryContent
   {
+		private AlraLios.Enterprise.Internal.ISCategoryContent m_Impl;
     /// <summary>
     /// This property is public here, unlike the internal Interface on the other wrappers. The
     /// returned wrapper shares the native object as described for the other Interface properties.
@@ -206,7 +208,7 @@ namespace AlraLios.Enterprise
       get
       {
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
         object temp_ImplWrapper = new CategoryContent((AlraLios.Enterprise.Internal.ISCategoryContent)obj);
         return (ISCategoryContent)temp_ImplWrapper;
@@ -234,7 +236,7 @@ namespace AlraLios.Enterprise
     public CategoryContent(InfoObject existingObject)
     {
       IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-      object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, existingObject.COM_INTERFACE.GetType());
+      object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
       // Balances the reference added by GetIUnknownForObject; the typed object keeps the native
       // object alive from here on.
       System.Runtime.InteropServices.Marshal.Release(punk);
@@ -265,7 +267,7 @@ namespace AlraLios.Enterprise
     {
       if (m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);
@@ -312,12 +314,13 @@ namespace AlraLios.Enterprise
 
   public partial class ScopeBatchScopePrincipals : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISScopeBatchScopePrincipals
   {
+		private AlraLios.Enterprise.Internal.ISScopeBatchScopePrincipals m_Impl;
     internal ISScopeBatchScopePrincipals Interface
     {
       get
       {
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
         object temp_ImplWrapper = new ScopeBatchScopePrincipals((AlraLios.Enterprise.Internal.ISScopeBatchScopePrincipals)obj);
         return (ISScopeBatchScopePrincipals)temp_ImplWrapper;
@@ -364,7 +367,7 @@ namespace AlraLios.Enterprise
     {
       if (m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);
@@ -421,12 +424,13 @@ namespace AlraLios.Enterprise
 
   public partial class DynamicRecipientProfileValuesSet : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISDynamicRecipientProfileValuesSet
   {
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValuesSet m_Impl;
     internal ISDynamicRecipientProfileValuesSet Interface
     {
       get
       {
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
         object temp_ImplWrapper = new DynamicRecipientProfileValuesSet((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValuesSet)obj);
         return (ISDynamicRecipientProfileValuesSet)temp_ImplWrapper;
@@ -503,7 +507,7 @@ namespace AlraLios.Enterprise
     {
       if (m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);
@@ -576,12 +580,13 @@ namespace AlraLios.Enterprise
 
   public partial class DynamicRecipientInfos : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISDynamicRecipientInfos
   {
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientInfos m_Impl;
     internal ISDynamicRecipientInfos Interface
     {
       get
       {
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
         object temp_ImplWrapper = new DynamicRecipientInfos((AlraLios.Enterprise.Internal.ISDynamicRecipientInfos)obj);
         return (ISDynamicRecipientInfos)temp_ImplWrapper;
@@ -657,7 +662,7 @@ namespace AlraLios.Enterprise
     {
       if (m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);
@@ -736,12 +741,13 @@ namespace AlraLios.Enterprise
 
   public partial class ScopeProfileValues : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISScopeProfileValues
   {
+		private AlraLios.Enterprise.Internal.ISScopeProfileValues m_Impl;
     internal ISScopeProfileValues Interface
     {
       get
       {
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
         object temp_ImplWrapper = new ScopeProfileValues((AlraLios.Enterprise.Internal.ISScopeProfileValues)obj);
         return (ISScopeProfileValues)temp_ImplWrapper;
@@ -816,7 +822,7 @@ namespace AlraLios.Enterprise
     {
       if (m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);
@@ -884,12 +890,13 @@ namespace AlraLios.Enterprise
 
   public partial class ScopeBatchScope : System.MarshalByRefObject, System.IDisposable, ISScopeBatchScope
   {
+		private AlraLios.Enterprise.Internal.ISScopeBatchScope m_Impl;
     internal ISScopeBatchScope Interface
     {
       get
       {
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
         object temp_ImplWrapper = new ScopeBatchScope((AlraLios.Enterprise.Internal.ISScopeBatchScope)obj);
         return (ISScopeBatchScope)temp_ImplWrapper;
@@ -926,7 +933,7 @@ namespace AlraLios.Enterprise
     {
       if (m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl = null;
       }
       System.GC.SuppressFinalize(this);

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise
 
 	public partial class DynamicRecipientProfileValues : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISDynamicRecipientProfileValues
 	{
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues m_Impl;
 		internal ISDynamicRecipientProfileValues Interface
 		{
 			get
@@ -13,7 +14,7 @@ namespace AlraLios.Enterprise
 				// IUnknown, so callers get a separate wrapper typed as the public interface rather
 				// than this instance.
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject adds a reference to the pointer; releasing it here keeps
 				// the reference count balanced once the typed object holds its own reference.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -84,7 +85,7 @@ namespace AlraLios.Enterprise
 				// ReleaseComObject affects every managed reference to the same runtime wrapper,
 				// including wrappers made by the public constructor or handed out by Interface
 				// that share this object.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// Once the native object is released there is nothing left for the finalizer to do, so
@@ -211,6 +212,7 @@ namespace AlraLios.Enterprise
 
 	public partial class DynamicRecipientProfileValue : MarshalByRefObject, IDisposable, ISDynamicRecipientProfileValue
 	{
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over the same native object, obtained through its IUnknown.
 		/// </summary>
@@ -219,7 +221,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new DynamicRecipientProfileValue((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue)typed);
 				return (ISDynamicRecipientProfileValue)wrapper;
@@ -268,7 +270,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -347,6 +349,7 @@ namespace AlraLios.Enterprise
 
 	public partial class DynamicRecipientInfo : MarshalByRefObject, IDisposable, ISDynamicRecipientInfo
 	{
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientInfo m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over the same native object, obtained through its IUnknown.
 		/// </summary>
@@ -355,7 +358,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new DynamicRecipientInfo((AlraLios.Enterprise.Internal.ISDynamicRecipientInfo)typed);
 				return (ISDynamicRecipientInfo)wrapper;
@@ -404,7 +407,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -479,6 +482,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ScopeProfileValue : MarshalByRefObject, IDisposable, ISScopeProfileValue
 	{
+		private AlraLios.Enterprise.Internal.ISScopeProfileValue m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over the same native object, obtained through its IUnknown.
 		/// </summary>
@@ -487,7 +491,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new ScopeProfileValue((AlraLios.Enterprise.Internal.ISScopeProfileValue)typed);
 				return (ISScopeProfileValue)wrapper;
@@ -536,7 +540,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -652,6 +656,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ScopeProfileValueItems : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISProfileValueItems
 	{
+		private AlraLios.Enterprise.Internal.ISProfileValueItems m_Impl;
 		/// <summary>
 		/// Unlike the other wrappers this accessor is public, so outside code can also obtain a
 		/// second wrapper over the same native object.
@@ -661,7 +666,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new ScopeProfileValueItems((AlraLios.Enterprise.Internal.ISProfileValueItems)typed);
 				return (ISProfileValueItems)wrapper;
@@ -724,7 +729,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -842,6 +847,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ScopeProfileValueItem : MarshalByRefObject, IDisposable, ISProfileValueItem
 	{
+		private AlraLios.Enterprise.Internal.ISProfileValueItem m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over the same native object, obtained through its IUnknown.
 		/// </summary>
@@ -850,7 +856,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new ScopeProfileValueItem((AlraLios.Enterprise.Internal.ISProfileValueItem)typed);
 				return (ISProfileValueItem)wrapper;
@@ -899,7 +905,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -930,6 +936,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ScopeBatchScopes : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISScopeBatchScopes
 	{
+		private AlraLios.Enterprise.Internal.ISScopeBatchScopes m_Impl;
 		/// <summary>
 		/// This accessor is public, so outside code can obtain a second wrapper over the same
 		/// native object.
@@ -939,7 +946,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new ScopeBatchScopes((AlraLios.Enterprise.Internal.ISScopeBatchScopes)typed);
 				return (ISScopeBatchScopes)wrapper;
@@ -1002,7 +1009,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -1149,6 +1156,7 @@ namespace AlraLios.Enterprise
 
 	public partial class DynamicRecipientProfileValueMapping : MarshalByRefObject, IDisposable, ISDynamicRecipientProfileValueMapping
 	{
+		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over the same native object, obtained through its IUnknown.
 		/// </summary>
@@ -1157,7 +1165,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typed = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object wrapper = new DynamicRecipientProfileValueMapping((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping)typed);
 				return (ISDynamicRecipientProfileValueMapping)wrapper;
@@ -1206,7 +1214,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class DocumentObjects : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISDocumentObjects
 	{
+		private AlraLios.Enterprise.Internal.ISDocumentObjects m_Impl;
 
 		internal ISDocumentObjects Interface
 		{
@@ -15,7 +16,7 @@ namespace AlraLios.Enterprise
 				// wrapper can be obtained from it. GetIUnknownForObject adds a reference, which is
 				// why it is released two lines further on.
 				IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType()) : m_Impl);
 
 				// Balances the AddRef from GetIUnknownForObject. Once the typed object has been
 				// obtained the raw pointer is no longer needed, and skipping this release would
@@ -96,7 +97,7 @@ namespace AlraLios.Enterprise
 			{
 				// ReleaseComObject drops the runtime wrapper's reference count by one. Any other
 				// managed wrapper that shares the same component instance sees that release too.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -239,13 +240,14 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
 		}
 	} // class FormatInfoFactory
     public partial class DocumentObject : MarshalByRefObject, IDisposable, ISDocumentObject {
+		private AlraLios.Enterprise.Internal.ISDocumentObject m_Impl;
 
         internal ISDocumentObject Interface {
             get {
@@ -256,7 +258,7 @@ namespace AlraLios.Enterprise
                 // GetIUnknownForObject is balanced by the Release that follows, and the typed
                 // object obtained here gets a wrapper of its own.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 				tmpImpl = new DocumentObject((AlraLios.Enterprise.Internal.ISDocumentObject)tmpThisImpl);
                 return ((ISDocumentObject)tmpImpl);
@@ -287,7 +289,7 @@ namespace AlraLios.Enterprise
         }
         virtual public void Dispose() {
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -310,6 +312,7 @@ namespace AlraLios.Enterprise
     } // class DocumentObject
 
     public partial class DestinationPluginArtifact : MarshalByRefObject, IDisposable, ISDestinationPluginArtifact {
+		private AlraLios.Enterprise.Internal.ISDestinationPluginArtifact m_Impl;
 
         internal ISDestinationPluginArtifact Interface {
             get {
@@ -319,7 +322,7 @@ namespace AlraLios.Enterprise
                 // Same pointer round trip as in DocumentObjects. GetIUnknownForObject and
                 // Marshal.Release have to stay paired.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 
                 tmpImpl = new DestinationPluginArtifact((AlraLios.Enterprise.Internal.ISDestinationPluginArtifact)tmpThisImpl);
@@ -350,7 +353,7 @@ namespace AlraLios.Enterprise
         }
         virtual public void Dispose() {
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -387,6 +390,7 @@ namespace AlraLios.Enterprise
     } // class DestinationPluginArtifact
 
     public partial class DestinationStaticDocument : MarshalByRefObject, IDisposable, ISDestinationStaticDocument {
+		private AlraLios.Enterprise.Internal.ISDestinationStaticDocument m_Impl;
 
         internal ISDestinationStaticDocument Interface {
             get {
@@ -396,7 +400,7 @@ namespace AlraLios.Enterprise
                 // Same pointer round trip. The Release must follow GetTypedObjectForIUnknown and
                 // must not come before it.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 
                 tmpImpl = new DestinationStaticDocument((AlraLios.Enterprise.Internal.ISDestinationStaticDocument)tmpThisImpl);
@@ -427,7 +431,7 @@ namespace AlraLios.Enterprise
         }
         virtual public void Dispose() {
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -449,6 +453,7 @@ namespace AlraLios.Enterprise
     } // class DestinationStaticDocument
 
     public partial class ObjectPrincipals : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISObjectPrincipals {
+		private AlraLios.Enterprise.Internal.ISObjectPrincipals m_Impl;
 
         internal ISObjectPrincipals Interface {
             get {
@@ -458,7 +463,7 @@ namespace AlraLios.Enterprise
                 // Same pointer round trip as in the other wrappers. The extra reference from
                 // GetIUnknownForObject is released right away.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 				tmpImpl = new ObjectPrincipals((AlraLios.Enterprise.Internal.ISObjectPrincipals)tmpThisImpl);
                 return ((ISObjectPrincipals)tmpImpl);
@@ -499,7 +504,7 @@ namespace AlraLios.Enterprise
 
         virtual public void Dispose() {
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -588,6 +593,7 @@ namespace AlraLios.Enterprise
     } // class ObjectPrincipals
 
     public partial class ObjectPrincipal : MarshalByRefObject, IDisposable, ISObjectPrincipal {
+		private AlraLios.Enterprise.Internal.ISObjectPrincipal m_Impl;
 
         internal ISObjectPrincipal Interface {
             get {
@@ -597,7 +603,7 @@ namespace AlraLios.Enterprise
                 // Same pointer round trip. The temporary IUnknown reference is released once the
                 // typed object has been obtained.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 				tmpImpl = new ObjectPrincipal((AlraLios.Enterprise.Internal.ISObjectPrincipal)tmpThisImpl);
                 return ((ISObjectPrincipal)tmpImpl);
@@ -627,7 +633,7 @@ namespace AlraLios.Enterprise
         }
         virtual public void Dispose() {
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -763,6 +769,7 @@ namespace AlraLios.Enterprise
     } // class ObjectPrincipal
 
     public partial class SecurityLimits : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISSecurityLimits {
+		private AlraLios.Enterprise.Internal.ISSecurityLimits m_Impl;
 
         internal ISSecurityLimits Interface {
             get {
@@ -772,7 +779,7 @@ namespace AlraLios.Enterprise
                 // Same pointer round trip. GetIUnknownForObject and Marshal.Release have to stay
                 // paired.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 				tmpImpl = new SecurityLimits((AlraLios.Enterprise.Internal.ISSecurityLimits)tmpThisImpl);
                 return ((ISSecurityLimits)tmpImpl);
@@ -815,7 +822,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -921,6 +928,7 @@ namespace AlraLios.Enterprise
     } // class SecurityLimits
 
     public partial class SecurityRights : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISSecurityRights {
+		private AlraLios.Enterprise.Internal.ISSecurityRights m_Impl;
 
         internal ISSecurityRights Interface {
             get {
@@ -930,7 +938,7 @@ namespace AlraLios.Enterprise
                 // Same pointer round trip. The extra reference is released after the typed object
                 // has been obtained.
                 tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                tmpThisImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType());
+                tmpThisImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
 				tmpImpl = new SecurityRights((AlraLios.Enterprise.Internal.ISSecurityRights )tmpThisImpl);
                 return ((ISSecurityRights)tmpImpl);
@@ -970,7 +978,7 @@ namespace AlraLios.Enterprise
 
         virtual public void Dispose() {
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class BatchSecurityItem: MarshalByRefObject, IDisposable, ISBatchSecurityItem
 	{
+		private AlraLios.Enterprise.Internal.ISBatchSecurityItem m_Impl;
 
 		/// <summary>
 		/// Returns a separately disposable wrapper over a new runtime callable wrapper.
@@ -15,8 +16,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// Releases the added IUnknown reference so it does not leak.
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new BatchSecurityItem((AlraLios.Enterprise.Internal.ISBatchSecurityItem)obj);
@@ -61,7 +61,7 @@ namespace AlraLios.Enterprise
 			// Guard makes Dispose idempotent across the finalizer and explicit calls.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -10,6 +10,7 @@ namespace AlraLios.Enterprise
 
 	public partial class BatchSecurityItems : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISBatchSecurityItems
 	{
+		private AlraLios.Enterprise.Internal.ISBatchSecurityItems m_Impl;
 		///<summary>
 		///Interface to underlying BatchSecurityItems by reference.
 		///</summary>        
@@ -18,7 +19,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr rawPtr = Marshal.GetIUnknownForObject(this.m_Impl);
-				System.Object newIf = Marshal.GetTypedObjectForIUnknown(rawPtr, this.m_Impl.GetType());
+				System.Object newIf = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(rawPtr, this.m_Impl.GetType()) : this.m_Impl);
 				// The typed wrapper holds its own reference, so the temporary IUnknown from
 				// GetIUnknownForObject is released here to keep the count balanced.
 				Marshal.Release(rawPtr);
@@ -97,7 +98,7 @@ namespace AlraLios.Enterprise
 		        // ReleaseComObject drops the runtime callable wrapper's reference; m_Impl is then
 		        // nulled so the member guards throw ObjectDisposedException and a second Dispose
 		        // does nothing.
-		        Marshal.ReleaseComObject(this.m_Impl);
+		        if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
 		        this.m_Impl = null;
 		    }
 		    // Once released there is nothing left for the finalizer to do, so it is suppressed.

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class FileOpOptionalInfo : System.MarshalByRefObject, System.IDisposable, ISFileOpOptionalInfo 
 	{
+		private AlraLios.Enterprise.Internal.ISFileOpOptionalInfo m_Impl;
 		internal ISFileOpOptionalInfo Interface
 		{
 			get
@@ -13,7 +14,7 @@ namespace AlraLios.Enterprise
 				// wrapper over the same underlying object, so the returned managed wrapper does
 				// not share m_Impl with this one and disposing either leaves the other usable.
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject adds a reference; this Release balances it once the typed
 				// object holds its own reference, so skipping it keeps the underlying object alive
 				// for the life of the process.
@@ -76,7 +77,7 @@ namespace AlraLios.Enterprise
 				// ReleaseComObject drops the runtime wrapper's reference count, so every other
 				// managed wrapper holding this same m_Impl stops working too, including those made
 				// by the public constructor or handed out through COM_INTERFACE.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// After an explicit Dispose there is nothing left for the finalizer, so it is
@@ -235,12 +236,13 @@ namespace AlraLios.Enterprise
 
 	public partial class StreamingUploadFile : System.MarshalByRefObject, System.IDisposable, ISStreamingUploadFile 
 	{
+		private AlraLios.Enterprise.Internal.ISStreamingUploadFile m_Impl;
 		internal ISStreamingUploadFile Interface
 		{
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.StreamingUploadFile((AlraLios.Enterprise.Internal.ISStreamingUploadFile)cType);
 				return (ISStreamingUploadFile)retVal;
@@ -284,7 +286,7 @@ namespace AlraLios.Enterprise
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -308,12 +310,13 @@ m_Impl.PutContent(pBytes);
 
 	public partial class Events : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISEvents 
 	{
+		private AlraLios.Enterprise.Internal.ISEvents m_Impl;
 		internal ISEvents Interface
 		{
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.Events((AlraLios.Enterprise.Internal.ISEvents)cType);
 				return (ISEvents)retVal;
@@ -371,7 +374,7 @@ m_Impl.PutContent(pBytes);
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -431,12 +434,13 @@ m_Impl.Delete(eventToDelete);
 
 	public partial class CalendarDays : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISCalendarDays 
 	{
+		private AlraLios.Enterprise.Internal.ISCalendarDays m_Impl;
 		internal ISCalendarDays Interface
 		{
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.CalendarDays((AlraLios.Enterprise.Internal.ISCalendarDays)cType);
 				return (ISCalendarDays)retVal;
@@ -526,7 +530,7 @@ m_Impl.Delete(eventToDelete);
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -556,7 +560,7 @@ m_Impl.Delete(eventToDelete);
 			boolVal = m_Impl == null; 
 			if(boolVal) 
 				throw new System.ObjectDisposedException(this.GetType().ToString());
-			AlraLios.Enterprise.Internal.ISCalendarDay retObj = m_Impl.Add(startDay ,startMonth ,startYear ,endDay ,endMonth ,endYear ,dayOfWeek ,weekOfMonth );
+			AlraLios.Enterprise.Internal.ISCalendarDay retObj = m_Impl.Add(startDay ,startMonth ,startYear ,endDay ,endMonth ,endYear ,(AlraLios.Enterprise.Internal.CeDayOfWeek)dayOfWeek ,weekOfMonth );
 			System.GC.KeepAlive(m_Impl);
 
 			boolVal = retObj == null; if(boolVal) return null; else return new CalendarDay(retObj);
@@ -571,7 +575,7 @@ m_Impl.Delete(eventToDelete);
 			// The shorter Add overloads fill the missing trailing arguments with default values,
 			// here zero for weekOfMonth; for example, Add(1,1,2000,31,12,2000) sends dayOfWeek as
 			// the enum's zero value and weekOfMonth as 0.
-			AlraLios.Enterprise.Internal.ISCalendarDay retObj = m_Impl.Add(startDay ,startMonth ,startYear ,endDay ,endMonth ,endYear ,dayOfWeek ,default(int) );
+			AlraLios.Enterprise.Internal.ISCalendarDay retObj = m_Impl.Add(startDay ,startMonth ,startYear ,endDay ,endMonth ,endYear ,(AlraLios.Enterprise.Internal.CeDayOfWeek)dayOfWeek ,default(int) );
 			System.GC.KeepAlive(m_Impl);
 
 			boolVal = retObj == null; if(boolVal) return null; else return new CalendarDay(retObj);
@@ -624,12 +628,13 @@ m_Impl.Delete(dayToDelete);
 
 	public partial class Notifications : System.MarshalByRefObject, System.IDisposable, ISNotifications 
 	{
+		private AlraLios.Enterprise.Internal.ISNotifications m_Impl;
 		internal ISNotifications Interface
 		{
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.Notifications((AlraLios.Enterprise.Internal.ISNotifications)cType);
 				return (ISNotifications)retVal;
@@ -673,7 +678,7 @@ m_Impl.Delete(dayToDelete);
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -739,6 +744,7 @@ m_Impl.Delete(dayToDelete);
 
 	public partial class ObjectRelativeIDs : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISObjectRelativeIDs 
 	{
+		private AlraLios.Enterprise.Internal.ISObjectRelativeIDs m_Impl;
 		/// <summary>
 		/// Unlike the other classes, this Interface property and the constructor from the raw
 		/// interface are public, so callers outside the assembly can make wrappers directly.
@@ -748,7 +754,7 @@ m_Impl.Delete(dayToDelete);
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.ObjectRelativeIDs((AlraLios.Enterprise.Internal.ISObjectRelativeIDs)cType);
 				return (ISObjectRelativeIDs)retVal;
@@ -800,7 +806,7 @@ m_Impl.Delete(dayToDelete);
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -866,12 +872,13 @@ m_Impl.Add(newId );
 
 	public partial class Destinations : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISDestinations 
 	{
+		private AlraLios.Enterprise.Internal.ISDestinations m_Impl;
 		internal ISDestinations Interface
 		{
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.Destinations((AlraLios.Enterprise.Internal.ISDestinations)cType);
 				return (ISDestinations)retVal;
@@ -959,7 +966,7 @@ m_Impl.Add(newId );
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -1052,12 +1059,13 @@ m_Impl.Delete(itemToDelete);
 
 	public partial class CalendarDay : System.MarshalByRefObject, System.IDisposable, ISCalendarDay 
 	{
+		private AlraLios.Enterprise.Internal.ISCalendarDay m_Impl;
 		internal ISCalendarDay Interface
 		{
 			get
 			{
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object cType = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType());
+				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
 				object retVal = new AlraLios.Enterprise.CalendarDay((AlraLios.Enterprise.Internal.ISCalendarDay)cType);
 				return (ISCalendarDay)retVal;
@@ -1103,7 +1111,7 @@ m_Impl.Delete(itemToDelete);
 
 			if (m_Impl != null) 
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

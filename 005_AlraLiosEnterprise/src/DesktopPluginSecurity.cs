@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class DesktopPluginSecurity: MarshalByRefObject, IDisposable, ISDesktopPluginSecurity
 	{
+		private AlraLios.Enterprise.Internal.ISDesktopPluginSecurity m_Impl;
 
 		/// <summary>
 		/// Separate wrapper so the copy can be disposed without affecting this instance.
@@ -15,8 +16,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// Drops the reference added by GetIUnknownForObject.
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new DesktopPluginSecurity((AlraLios.Enterprise.Internal.ISDesktopPluginSecurity)obj);
@@ -60,7 +60,7 @@ namespace AlraLios.Enterprise
 			// Guard keeps the reference from being released twice.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -76,7 +76,7 @@ namespace AlraLios.Enterprise
 		{
 			// Throws ObjectDisposedException rather than calling into a released COM object.
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			m_Impl.AddRight( role,
+			m_Impl.AddRight( (AlraLios.Enterprise.Internal.CeRole)role,
 				 iD,
 				 description,
 				 owner);
@@ -92,7 +92,7 @@ namespace AlraLios.Enterprise
 		{
 			// Same as the four-argument overload with owner passed as false.
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			m_Impl.AddRight( role,
+			m_Impl.AddRight( (AlraLios.Enterprise.Internal.CeRole)role,
 				 iD,
 				 description,
 				 false);

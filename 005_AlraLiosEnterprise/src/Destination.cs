@@ -11,6 +11,7 @@ namespace AlraLios.Enterprise
 	/// </remarks>
 	public partial class Destination : MarshalByRefObject, IDisposable, ISDestination
 	{
+		private AlraLios.Enterprise.Internal.ISDestination m_Impl;
 		internal ISDestination Interface
 		{
 			get 
@@ -18,7 +19,7 @@ namespace AlraLios.Enterprise
 				// GetIUnknownForObject adds a reference; the Release call below balances it after
 				// the typed object has been obtained.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object oCLR = Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType());
+				object oCLR = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 
 				// The returned wrapper owns its own runtime callable wrapper and must be disposed
@@ -83,7 +84,7 @@ namespace AlraLios.Enterprise
             {
                 // Releasing here invalidates any Destination obtained earlier through
                 // COM_INTERFACE or the public constructor.
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);

@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class DestinationDocumentFormat : System.MarshalByRefObject, System.IDisposable
 	{
+		private ISDestinationDocumentFormat m_Impl;
 		/// <summary>
 		/// Used by the collection's Delete to hand the raw COM interface back to the server.
 		/// </summary>
@@ -38,7 +39,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class DestinationDocumentFormats : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable
 	{
+		private ISDestinationDocumentFormats m_Impl;
 		/// <summary>
 		/// Re-queries the COM object for this interface and returns a fresh runtime callable
 		/// wrapper, so callers get a typed reference without touching the wrapper's own field.
@@ -46,7 +47,7 @@ namespace AlraLios.Enterprise
 			// ObjectDisposedException once the field is cleared.
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -6,12 +6,13 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class DestinationFormat : MarshalByRefObject, System.IDisposable, ISDestinationFormat
 	{
+		private AlraLios.Enterprise.Internal.ISDestinationFormat m_Impl;
 		#region Implementation
 		/// <summary>
 		/// Returns a separate DestinationFormat wrapper built through IUnknown, so it can be
 		/// disposed independently of this one.
 		/// </summary>
-		internal ISDestinationFormat Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationFormat)(new DestinationFormat((AlraLios.Enterprise.Internal.ISDestinationFormat)__typedObject__)); } }
+		internal ISDestinationFormat Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationFormat)(new DestinationFormat((AlraLios.Enterprise.Internal.ISDestinationFormat)__typedObject__)); } }
 		public AlraLios.Enterprise.Internal.DestinationFormat COM_CLASS { get { return (AlraLios.Enterprise.Internal.DestinationFormat)m_Impl; } }
 		public AlraLios.Enterprise.Internal.ISDestinationFormat COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>

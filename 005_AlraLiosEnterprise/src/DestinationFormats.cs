@@ -7,12 +7,13 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class DestinationFormats : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISDestinationFormats
 	{
+		private AlraLios.Enterprise.Internal.ISDestinationFormats m_Impl;
 		#region Implementation
 		/// <summary>
 		/// Returns a new wrapper over a separately obtained runtime wrapper, so disposing the
 		/// result leaves this collection usable.
 		/// </summary>
-		internal ISDestinationFormats Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationFormats)(new DestinationFormats((AlraLios.Enterprise.Internal.ISDestinationFormats)__typedObject__)); } }
+		internal ISDestinationFormats Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationFormats)(new DestinationFormats((AlraLios.Enterprise.Internal.ISDestinationFormats)__typedObject__)); } }
 		public AlraLios.Enterprise.Internal.DestinationFormats COM_CLASS { get { return (AlraLios.Enterprise.Internal.DestinationFormats)m_Impl; } }
 		public AlraLios.Enterprise.Internal.ISDestinationFormats COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>

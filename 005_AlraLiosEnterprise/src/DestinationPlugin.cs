@@ -6,12 +6,13 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class DestinationPlugin : InfoObject, System.IDisposable, ISDestinationPlugin
 	{
+		private AlraLios.Enterprise.Internal.ISDestinationPlugin m_Impl;
 		/// <summary>
 		/// Builds a second runtime wrapper for the same COM object through its IUnknown, so the
 		/// returned DestinationPlugin owns its own reference and disposing it does not release this
 		/// instance's m_Impl.
 		/// </summary>
-		public new ISDestinationPlugin Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationPlugin)(new DestinationPlugin((AlraLios.Enterprise.Internal.ISDestinationPlugin)__typedObject__)); } }
+		public new ISDestinationPlugin Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationPlugin)(new DestinationPlugin((AlraLios.Enterprise.Internal.ISDestinationPlugin)__typedObject__)); } }
 		public new AlraLios.Enterprise.Internal.DestinationPlugin COM_CLASS { get { return (AlraLios.Enterprise.Internal.DestinationPlugin)m_Impl; } }
 		public new AlraLios.Enterprise.Internal.ISDestinationPlugin COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>
@@ -21,7 +22,7 @@ namespace AlraLios.Enterprise
 		public DestinationPlugin(PluginInterface existingObject) : base(existingObject)
 		{
 			System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, existingObject.COM_INTERFACE.GetType());
+			object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// GetIUnknownForObject adds a COM reference; releasing it here keeps the count
 			// balanced once the typed wrapper holds its own.
 			System.Runtime.InteropServices.Marshal.Release(__unknown__);
@@ -45,7 +46,7 @@ namespace AlraLios.Enterprise
 			// member throws ObjectDisposedException.
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();

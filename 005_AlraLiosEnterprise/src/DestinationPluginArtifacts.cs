@@ -7,12 +7,13 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class DestinationPluginArtifacts : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISDestinationPluginArtifacts
 	{
+		private AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts m_Impl;
 		#region Implementation
 		/// <summary>
 		/// Gives the caller a separate DestinationPluginArtifacts whose Dispose releases its own
 		/// runtime wrapper rather than this collection's.
 		/// </summary>
-		public ISDestinationPluginArtifacts Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationPluginArtifacts)(new DestinationPluginArtifacts((AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts)__typedObject__)); } }
+		public ISDestinationPluginArtifacts Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationPluginArtifacts)(new DestinationPluginArtifacts((AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts)__typedObject__)); } }
 		public AlraLios.Enterprise.Internal.DestinationPluginArtifacts COM_CLASS { get { return (AlraLios.Enterprise.Internal.DestinationPluginArtifacts)m_Impl; } }
 		public AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>
@@ -68,7 +69,7 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		/// <param name="name">The name that you want to assign to the destination artifact. </param>
 		/// <param name="mode">The distribution mode for the artifact created by the new DestinationPluginArtifact object. </param>
-		public DestinationPluginArtifact Add(string name, CeDistributionMode mode) { if ( m_Impl == null ) throw new System.ObjectDisposedException(this.GetType().ToString()); DestinationPluginArtifact __retval__ = null;AlraLios.Enterprise.Internal.ISDestinationPluginArtifact __engineRetVal__ = null;__engineRetVal__ = m_Impl.Add(name,mode); GC.KeepAlive(m_Impl);if ( __engineRetVal__ != null ) __retval__ = new DestinationPluginArtifact(__engineRetVal__);return __retval__; }
+		public DestinationPluginArtifact Add(string name, CeDistributionMode mode) { if ( m_Impl == null ) throw new System.ObjectDisposedException(this.GetType().ToString()); DestinationPluginArtifact __retval__ = null;AlraLios.Enterprise.Internal.ISDestinationPluginArtifact __engineRetVal__ = null;__engineRetVal__ = m_Impl.Add(name,(AlraLios.Enterprise.Internal.CeDistributionMode)mode); GC.KeepAlive(m_Impl);if ( __engineRetVal__ != null ) __retval__ = new DestinationPluginArtifact(__engineRetVal__);return __retval__; }
 		/// <summary>
 		/// Deletes the specified destination artifact.
 		/// </summary>

@@ -7,12 +7,13 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class DestinationStaticDocuments : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISDestinationStaticDocuments
 	{
+		private AlraLios.Enterprise.Internal.ISDestinationStaticDocuments m_Impl;
 		#region Implementation
 		/// <summary>
 		/// Produces an independent wrapper for the same COM object so its lifetime does not tie
 		/// into this collection's Dispose.
 		/// </summary>
-		internal ISDestinationStaticDocuments Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationStaticDocuments)(new DestinationStaticDocuments((AlraLios.Enterprise.Internal.ISDestinationStaticDocuments)__typedObject__)); } }
+		internal ISDestinationStaticDocuments Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISDestinationStaticDocuments)(new DestinationStaticDocuments((AlraLios.Enterprise.Internal.ISDestinationStaticDocuments)__typedObject__)); } }
 		public AlraLios.Enterprise.Internal.DestinationStaticDocuments COM_CLASS { get { return (AlraLios.Enterprise.Internal.DestinationStaticDocuments)m_Impl; } }
 		public AlraLios.Enterprise.Internal.ISDestinationStaticDocuments COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>

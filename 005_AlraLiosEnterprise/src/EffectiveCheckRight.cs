@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class EffectiveCheckRight: MarshalByRefObject, IDisposable, ISEffectiveRight
 	{
+		private AlraLios.Enterprise.Internal.ISEffectiveRight m_Impl;
 
 		/// <summary>
 		/// Gives an independently disposable copy over its own runtime callable wrapper.
@@ -15,8 +16,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// The temporary IUnknown reference is released once the typed object exists.
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new EffectiveCheckRight((AlraLios.Enterprise.Internal.ISEffectiveRight)obj);
@@ -60,7 +60,7 @@ namespace AlraLios.Enterprise
 			// Null check keeps finalizer and explicit Dispose from releasing twice.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class EffectivePrincipal: MarshalByRefObject, IDisposable, ISEffectivePrincipal
 	{
+		private AlraLios.Enterprise.Internal.ISEffectivePrincipal m_Impl;
 
 		/// <summary>
 		/// Copy with its own runtime callable wrapper, so either side can be disposed separately.
@@ -15,8 +16,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// Releases the temporary IUnknown reference; the typed object already holds its
 				// own.
 				System.Runtime.InteropServices.Marshal.Release(p);
@@ -62,7 +62,7 @@ namespace AlraLios.Enterprise
 			// Safe to call repeatedly; the second call only suppresses finalization.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

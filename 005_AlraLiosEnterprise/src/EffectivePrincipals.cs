@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class EffectivePrincipals : MarshalByRefObject, IDisposable, IEnumerable, ISEffectivePrincipals
 	{
+		private AlraLios.Enterprise.Internal.ISEffectivePrincipals m_Impl;
 		#region C# Interface Methods
 
 		//this is necessary to return native .NET Interface object when necessary
@@ -17,7 +18,7 @@ namespace AlraLios.Enterprise
 				// Rebinds the COM object to a new runtime wrapper. Release undoes the extra
 				// reference from GetIUnknownForObject.
 				IntPtr pComInt = Marshal.GetIUnknownForObject(m_Impl);
-				object comInt = Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType());
+				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
 				object obj = new EffectivePrincipals((Internal.ISEffectivePrincipals) comInt);
@@ -111,7 +112,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 
 	public partial class EffectiveRights: MarshalByRefObject, IDisposable, IEnumerable, ISEffectiveRights
 	{
+		private AlraLios.Enterprise.Internal.ISEffectiveRights m_Impl;
 
 		/// <summary>
 		/// Returns a wrapper over a fresh runtime callable wrapper so disposal stays independent.
@@ -16,8 +17,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new EffectiveRights((AlraLios.Enterprise.Internal.ISEffectiveRights)obj);
 			}
@@ -67,7 +67,7 @@ namespace AlraLios.Enterprise
 			if (m_Impl != null)
 			{
 				// After release every member except GetEnumerator throws ObjectDisposedException.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class EffectiveRole: MarshalByRefObject, IDisposable, ISEffectiveRole
 	{
+		private AlraLios.Enterprise.Internal.ISEffectiveRole m_Impl;
 
 		/// <summary>
 		/// Copy with its own runtime callable wrapper so its disposal is separate.
@@ -15,8 +16,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// Releases the IUnknown reference taken just above.
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new EffectiveRole((AlraLios.Enterprise.Internal.ISEffectiveRole)obj);
@@ -61,7 +61,7 @@ namespace AlraLios.Enterprise
 			// After release the properties throw ObjectDisposedException.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 
 	public partial class EffectiveRoles: MarshalByRefObject, IDisposable, IEnumerable, ISEffectiveRoles
 	{
+		private AlraLios.Enterprise.Internal.ISEffectiveRoles m_Impl;
 
 		/// <summary>
 		/// Separate wrapper over a new runtime callable wrapper; disposing it leaves this one
@@ -17,8 +18,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// Releases the extra reference from GetIUnknownForObject.
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new EffectiveRoles((AlraLios.Enterprise.Internal.ISEffectiveRoles)obj);
@@ -68,7 +68,7 @@ namespace AlraLios.Enterprise
 			if (m_Impl != null)
 			{
 				// Nulling the field is what later members test to throw ObjectDisposedException.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -9,14 +9,14 @@ namespace AlraLios.Enterprise
     [CLSCompliant(false)]
     public partial class Actions : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISActions
     {
+		private AlraLios.Enterprise.Internal.ISActions m_Impl;
 		#region Constructors
         internal ISActions Interface
         {
             get
             {
                 IntPtr pIUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnk,
-                    m_Impl.GetType());
+                object o = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(pIUnk);
                 // Produces an independent runtime callable wrapper over the same COM object.
                 // Disposing the result leaves this instance usable.
@@ -89,7 +89,7 @@ namespace AlraLios.Enterprise
 		{
 			if (this.m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -9,6 +9,7 @@ namespace AlraLios.Enterprise
     [CLSCompliant(false)]
     public partial class Files : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISFiles
     {
+		private AlraLios.Enterprise.Internal.ISFiles m_Impl;
 
         #region Constructors
         /// <summary>
@@ -25,8 +26,7 @@ namespace AlraLios.Enterprise
                 // further down balances it once the typed object has been obtained, so the pointer
                 // never outlives this getter.
                 IntPtr pIUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnk,
-                    m_Impl.GetType());
+                object o = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType()) : m_Impl);
                 // Drops only the reference taken by GetIUnknownForObject. The object returned by
                 // GetTypedObjectForIUnknown holds its own reference, so it stays valid.
                 System.Runtime.InteropServices.Marshal.Release(pIUnk);
@@ -115,7 +115,7 @@ namespace AlraLios.Enterprise
 				// other managed reference to the same wrapper, such as one handed out through
 				// COM_INTERFACE or shared through the ISFiles constructor, becomes unusable
 				// afterwards.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

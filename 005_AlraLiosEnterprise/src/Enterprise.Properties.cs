@@ -9,6 +9,7 @@ namespace AlraLios.Enterprise
     [CLSCompliant(false)]
     public partial class Properties : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISProperties
     {
+		private AlraLios.Enterprise.Internal.ISProperties m_Impl;
 
         #region Constructors
 
@@ -22,8 +23,7 @@ namespace AlraLios.Enterprise
             get
             {
                 IntPtr pIUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnk,
-                    m_Impl.GetType());
+                object o = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(pIUnk);
                 return new Properties((Internal.ISProperties) o);
             }
@@ -95,7 +95,7 @@ namespace AlraLios.Enterprise
 		{
 			if (this.m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

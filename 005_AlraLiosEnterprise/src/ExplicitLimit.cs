@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ExplicitLimit: MarshalByRefObject, IDisposable, ISExplicitLimit
 	{
+		private AlraLios.Enterprise.Internal.ISExplicitLimit m_Impl;
 
 		/// <summary>
 		/// Returns a separate wrapper over a new runtime callable wrapper, so each copy can be
@@ -16,8 +17,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// The IUnknown from GetIUnknownForObject carries an added reference that must be
 				// released here or it leaks.
 				System.Runtime.InteropServices.Marshal.Release(p);
@@ -67,7 +67,7 @@ namespace AlraLios.Enterprise
 			// afterwards.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class ExplicitPrincipal : MarshalByRefObject, IDisposable, ISExplicitPrincipal
 	{
+		private AlraLios.Enterprise.Internal.ISExplicitPrincipal m_Impl;
 		#region C# Interface Methods
 
 		//this is necessary to return native .NET Interface object when necessary
@@ -15,7 +16,7 @@ namespace AlraLios.Enterprise
 			{
 				// Same rebinding pattern. Release keeps the COM reference count balanced.
 				IntPtr pComInt = Marshal.GetIUnknownForObject(m_Impl);
-				object comInt = Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType());
+				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
 				object obj = new ExplicitPrincipal((Internal.ISExplicitPrincipal) comInt);
@@ -64,7 +65,7 @@ namespace AlraLios.Enterprise
 			// Idempotent. The finalizer and explicit calls release the COM object at most once.
 			if (m_Impl != null)
 			{
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

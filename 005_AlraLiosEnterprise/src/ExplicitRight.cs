@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ExplicitRight: MarshalByRefObject, IDisposable, ISExplicitRight
 	{
+		private AlraLios.Enterprise.Internal.ISExplicitRight m_Impl;
 
 		/// <summary>
 		/// Builds a second wrapper over a fresh runtime callable wrapper for the same COM object,
@@ -19,8 +20,7 @@ namespace AlraLios.Enterprise
 				// Asks for a typed object of the current wrapper's type; the temporary IUnknown
 				// pointer is released right after, since the returned object holds its own
 				// reference.
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new ExplicitRight((AlraLios.Enterprise.Internal.ISExplicitRight)obj);
 			}
@@ -71,7 +71,7 @@ namespace AlraLios.Enterprise
 			// Null check makes repeated Dispose calls harmless.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

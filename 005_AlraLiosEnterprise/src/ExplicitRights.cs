@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class ExplicitRights : MarshalByRefObject, IDisposable, IEnumerable, ISExplicitRights
 	{
+		private AlraLios.Enterprise.Internal.ISExplicitRights m_Impl;
 		#region C# Interface Methods
 
 		//this is necessary to return native .NET Interface object when necessary
@@ -17,7 +18,7 @@ namespace AlraLios.Enterprise
 				// Rebinds the COM object to a fresh runtime wrapper. Release balances the added
 				// reference.
 				IntPtr pComInt = Marshal.GetIUnknownForObject(m_Impl);
-				object comInt = Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType());
+				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
 				object obj = new ExplicitRights((Internal.ISExplicitRights) comInt);
@@ -106,7 +107,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

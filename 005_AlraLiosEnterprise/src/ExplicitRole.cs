@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise
 
 	public partial class ExplicitRole: MarshalByRefObject, IDisposable, ISExplicitRole
 	{
+		private AlraLios.Enterprise.Internal.ISExplicitRole m_Impl;
 
 		/// <summary>
 		/// Produces an independent wrapper so the caller's Dispose does not affect this instance.
@@ -15,8 +16,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
-					this.m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, this.m_Impl.GetType()) : this.m_Impl);
 				// Drops the extra reference added when the IUnknown pointer was obtained.
 				System.Runtime.InteropServices.Marshal.Release(p);
 				return new ExplicitRole((AlraLios.Enterprise.Internal.ISExplicitRole)obj);
@@ -61,7 +61,7 @@ namespace AlraLios.Enterprise
 			// twice.
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

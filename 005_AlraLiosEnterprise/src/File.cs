@@ -2,13 +2,14 @@ namespace AlraLios.Enterprise
 {
     public partial class File : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISFile
     {
+		private AlraLios.Enterprise.Internal.ISFile m_Impl;
         /// <summary>
         /// Returns a separate wrapper over the same COM object; the caller owns and disposes it.
         /// </summary>
         internal AlraLios.Enterprise.ISFile Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Releases the reference added by fetching the IUnknown pointer.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.File((AlraLios.Enterprise.Internal.ISFile)_TypedInterface);
@@ -41,7 +42,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -6,12 +6,13 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class FormatInfo : MarshalByRefObject, System.IDisposable, ISFormatInfo
 	{
+		private AlraLios.Enterprise.Internal.ISFormatInfo m_Impl;
 		#region Implementation
 		/// <summary>
 		/// Returns an independent FormatInfo over a separately obtained wrapper, so disposing it
 		/// leaves this one intact.
 		/// </summary>
-		internal ISFormatInfo Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISFormatInfo)(new FormatInfo((AlraLios.Enterprise.Internal.ISFormatInfo)__typedObject__)); } }
+		internal ISFormatInfo Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISFormatInfo)(new FormatInfo((AlraLios.Enterprise.Internal.ISFormatInfo)__typedObject__)); } }
 		public AlraLios.Enterprise.Internal.FormatInfo COM_CLASS { get { return (AlraLios.Enterprise.Internal.FormatInfo)m_Impl; } }
 		public AlraLios.Enterprise.Internal.ISFormatInfo COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>
@@ -21,7 +22,7 @@ namespace AlraLios.Enterprise
 		public FormatInfo(FormatInfoFactory existingObject)
 		{
 			System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, existingObject.COM_INTERFACE.GetType());
+			object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// Drops the extra reference that GetIUnknownForObject added; the typed wrapper keeps
 			// its own.
 			System.Runtime.InteropServices.Marshal.Release(__unknown__);
@@ -92,7 +93,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// Gets the specified destination format object. 
 		/// </summary>
-		public FormatInfoFactory GetCRFormatInterface(ref string pstrInterfaceName) { if ( m_Impl == null ) throw new System.ObjectDisposedException(this.GetType().ToString());FormatInfoFactory __retval__ = null;object __engineRetVal__ = null;__engineRetVal__ = m_Impl.GetCRFormatInterface(ref pstrInterfaceName); GC.KeepAlive(m_Impl);if ( __engineRetVal__ != null ) __retval__ = new FormatInfoFactory(__engineRetVal__);return __retval__; }
+		public FormatInfoFactory GetCRFormatInterface(ref string pstrInterfaceName) { if ( m_Impl == null ) throw new System.ObjectDisposedException(this.GetType().ToString());FormatInfoFactory __retval__ = null;object __engineRetVal__ = null;__engineRetVal__ = m_Impl.GetCRFormatInterface(out pstrInterfaceName); GC.KeepAlive(m_Impl);if ( __engineRetVal__ != null ) __retval__ = new FormatInfoFactory(__engineRetVal__);return __retval__; }
 		/// <summary>
 		/// Retrieves the properties object corresponding to the destination format. 
 		/// </summary>

@@ -7,11 +7,12 @@ namespace AlraLios.Enterprise
 	/// </summary>
 	public partial class FormatInfos : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISFormatInfos
 	{
+		private AlraLios.Enterprise.Internal.ISFormatInfos m_Impl;
 		#region Implementation
 		/// <summary>
 		/// Makes a fresh FormatInfos wrapper with its own runtime wrapper of the COM collection.
 		/// </summary>
-		public ISFormatInfos Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISFormatInfos)(new FormatInfos((AlraLios.Enterprise.Internal.ISFormatInfos)__typedObject__)); } }
+		public ISFormatInfos Interface { get { System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(__unknown__); return (ISFormatInfos)(new FormatInfos((AlraLios.Enterprise.Internal.ISFormatInfos)__typedObject__)); } }
 		public AlraLios.Enterprise.Internal.FormatInfos COM_CLASS { get { return (AlraLios.Enterprise.Internal.FormatInfos)m_Impl; } }
 		public AlraLios.Enterprise.Internal.ISFormatInfos COM_INTERFACE { get { return m_Impl; } }
 		/// <summary>

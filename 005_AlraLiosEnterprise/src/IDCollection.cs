@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class IDCollection : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.ISIDCollection
     {
+		private AlraLios.Enterprise.Internal.ISIDCollection m_Impl;
         /// <summary>
         /// Builds a second wrapper over the same COM object, reached through a fresh runtime
         /// callable wrapper for its IUnknown, so disposing the returned wrapper releases that one
@@ -10,7 +11,7 @@ namespace AlraLios.Enterprise
         public AlraLios.Enterprise.ISIDCollection Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // GetIUnknownForObject adds a reference; releasing it here keeps the count
                 // balanced once the typed object holds its own.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
@@ -65,7 +66,7 @@ namespace AlraLios.Enterprise
             // Safe to call twice: the null check makes later calls do nothing.
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>Events */ 

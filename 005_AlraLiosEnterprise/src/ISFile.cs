@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>Encapsulates one blob of data in a File collection. This data blob is the same format as the InfoObject.getDelta method. Files can either be the sources of a node, that is used to publish the node itself, or can be files produced by publishing the source files by plugins. */ 

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>A collection of one or more File objects. The File collection contains binary data, such as word processing documents or spreadsheet reports in their native formats. */ 

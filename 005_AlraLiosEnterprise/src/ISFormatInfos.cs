@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>Encapsulates the FormatInfos collection class, which represents a collection of FormatInfo objects. */ 

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>MetaData for ID Collection to be used by BOVariant type. */  

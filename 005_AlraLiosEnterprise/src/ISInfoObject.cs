@@ -1,5 +1,4 @@
 using System;
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>Encapsulates the basic metadata and source files for objects such as reports, universes, and folders. */ 

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>The repository contains many infoobjects. Usually, you create and work with a subset of these objects by calling the plug-in-specific query method of the repository or, in the case of creating reports, you can use the FenraBex plug-in. You can make subsets of the objects in the system by calling the Copy method. */ 

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>An InfoStore object provides information about files, folders, reports, shortcuts, and many other infoobjects in the repository. The InfoObjects collection is a type of repository that stores files and other report templates. The main objects in the repository are files, folders, and reports. */ 

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>Principles that represent users and groups. This class contains security-related information about the object. */ 

@@ -1,4 +1,3 @@
-using AlraLios.Enterprise.EboClr;
 namespace AlraLios.Enterprise
 {
 	/// <summary>Encapsulates the ObjectPrincipals collection class, which is essentially a collection of ObjectPrincipal objects.*/

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 
 	public partial class InfoObject : System.MarshalByRefObject, ISInfoObject, IDisposable
 	{
+		private AlraLios.Enterprise.Internal.ISInfoObject m_Impl;
         /// <summary>
         /// Cache entry for one object kind. A null plgAssembly records that no plugin assembly
         /// could be loaded, so the lookup is not repeated for that kind.
@@ -95,12 +96,12 @@ namespace AlraLios.Enterprise
                                 // invalidate the reference still in use.
                                 AlraLios.Enterprise.Internal.ISInfoObjects parent = impl.ParentInfoObjects;
                                 AlraLios.Enterprise.Internal.ISInfoStore istore = parent.InfoStore;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(parent);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(parent)) System.Runtime.InteropServices.Marshal.ReleaseComObject(parent);
                                 AlraLios.Enterprise.Internal.ISPluginManager iplugM = istore.PluginManager;
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(istore);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(istore)) System.Runtime.InteropServices.Marshal.ReleaseComObject(istore);
 
                                 AlraLios.Enterprise.Internal.ISPluginInfo plugInfo = iplugM.get_PluginInfo(kind);
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(iplugM);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(iplugM)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iplugM);
                                 string category = plugInfo.Category;
                                 // Upper-cases the first letter of the category so it can be used
                                 // as a namespace segment. For example, "abc" becomes "Abc". An
@@ -137,7 +138,7 @@ namespace AlraLios.Enterprise
                                 envPath = envPath + category + ".";
                                 string plgName = progID.Substring(periodIndex + 1);
 
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(plugInfo);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(plugInfo)) System.Runtime.InteropServices.Marshal.ReleaseComObject(plugInfo);
 
                                 // Builds a full display name for Assembly.Load from the namespace,
                                 // category, plugin name, and this assembly's version, culture and
@@ -148,7 +149,8 @@ namespace AlraLios.Enterprise
                                 {
                                     // A failed load is treated as "no plugin" and is not treated
                                     // as an error.
-                                    pluginAssembly = System.Reflection.Assembly.Load(binPath);
+                                    // The plug-in parts are built into this one assembly: look the class up here.
+                                    pluginAssembly = System.Reflection.Assembly.GetExecutingAssembly().GetType(envPath + plgName, false, true) == null ? null : System.Reflection.Assembly.GetExecutingAssembly();
                                 }
                                 catch (System.Exception)
                                 {
@@ -165,7 +167,7 @@ namespace AlraLios.Enterprise
                                         binPath = envPath + plgName + s_pluginVersion + s_pluginCulture + s_pluginPubToken;
                                         try
                                         {
-                                            pluginAssembly = System.Reflection.Assembly.Load(binPath);
+                                            pluginAssembly = System.Reflection.Assembly.GetExecutingAssembly().GetType(envPath + plgName, false, true) == null ? null : System.Reflection.Assembly.GetExecutingAssembly();
                                         }
                                         catch (System.Exception)
                                         {
@@ -248,7 +250,7 @@ namespace AlraLios.Enterprise
 		{
 			if(m_Impl!= null)
 			{	
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}	
 			System.GC.SuppressFinalize(this);
@@ -593,7 +595,7 @@ namespace AlraLios.Enterprise
 		public object GetPicture(CePictureState  requestedPicture)
 		{
             if(m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
-            object myValue = this.m_Impl.get_Picture(requestedPicture);
+            object myValue = this.m_Impl.get_Picture((AlraLios.Enterprise.Internal.CePictureState)requestedPicture);
             System.GC.KeepAlive(m_Impl);
             return myValue;
                 }
@@ -604,7 +606,7 @@ namespace AlraLios.Enterprise
             get
             {
                 if(m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
-                object myValue = this.m_Impl.get_Picture(AlraLios.Enterprise.Internal.CePictureState.cePictureStateRegular);
+                object myValue = this.m_Impl.get_Picture(AlraLios.Enterprise.Internal.CePictureState.cePictureWIN32Normal);
                 System.GC.KeepAlive(m_Impl);
                 return myValue;
             }
@@ -1011,7 +1013,7 @@ namespace AlraLios.Enterprise
 								CeLocaleOptions  locOptions)
 		{
             if(m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles files = this.m_Impl.get_FilesEx(bstrLocale, locOptions);
+            AlraLios.Enterprise.Internal.ISFiles files = this.m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             if(files == null)
                 return null;
@@ -1022,7 +1024,7 @@ namespace AlraLios.Enterprise
 		public Files GetSourceFiles(CeLocaleOptions  locOptions)
 		{
             if(m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles files = this.m_Impl.get_SourceFiles(locOptions);
+            AlraLios.Enterprise.Internal.ISFiles files = this.m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             if(files == null)
                 return null;
@@ -1137,7 +1139,7 @@ namespace AlraLios.Enterprise
                 // Takes a round trip through IUnknown to get a separate typed wrapper for the same
                 // COM object. Release balances the reference that GetIUnknownForObject added.
                 IntPtr myObjectPointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                Object myObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(myObjectPointer, this.m_Impl.GetType());
+                Object myObject = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(myObjectPointer, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(myObjectPointer);
                 Object obj = new InfoObject((Internal.ISInfoObject)myObject);
                 return ((ISInfoObject)obj);
@@ -1160,7 +1162,7 @@ namespace AlraLios.Enterprise
             // Gets the info-object view of the plugin's COM object. Release balances the reference
             // added by GetIUnknownForObject.
             IntPtr myIUnknownPointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(pluginObject.COM_INTERFACE);
-            Object myObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(myIUnknownPointer, pluginObject.COM_INTERFACE.GetType());
+            Object myObject = (System.Runtime.InteropServices.Marshal.IsComObject(pluginObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(myIUnknownPointer, pluginObject.COM_INTERFACE.GetType()) : pluginObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(myIUnknownPointer);
             this.m_Impl = (Internal.ISInfoObject)myObject;
 

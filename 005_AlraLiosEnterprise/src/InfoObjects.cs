@@ -21,6 +21,7 @@ namespace AlraLios.Enterprise
 		// This interface gives us enumeration
 		IEnumerable, ISInfoObjects, System.Runtime.Serialization.ISerializable
 	{
+		private AlraLios.Enterprise.Internal.ISInfoObjects m_Impl;
 
         /// <summary>
         /// Builds a second wrapper over a typed runtime callable wrapper obtained through the
@@ -32,7 +33,7 @@ namespace AlraLios.Enterprise
             get
             {
                 IntPtr iunknown = Marshal.GetIUnknownForObject((object) m_Impl);
-                object retVal = Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType());
+                object retVal = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType()) : m_Impl);
                 Marshal.Release(iunknown);
 
                 return (ISInfoObjects)(new InfoObjects((Internal.ISInfoObjects) retVal));
@@ -96,7 +97,7 @@ namespace AlraLios.Enterprise
 				// Releases this wrapper's reference to the native collection; setting m_Impl to
 				// null makes a second Dispose do nothing and makes the other members throw
 				// ObjectDisposedException.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -176,8 +177,8 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl == null)
 				throw new ObjectDisposedException(GetType().ToString());
-			// Same as the two-argument overload with ceCopyObject_All as the copy mode.
-			Internal.ISInfoObject comObject = m_Impl.Copy(sourceObject.COM_CLASS, Internal.CeCopyObject.ceCopyObject_All );
+			// Same as the two-argument overload with ceCopySameObject, the native default, as the copy mode.
+			Internal.ISInfoObject comObject = m_Impl.Copy(sourceObject.COM_CLASS, Internal.CeCopyObject.ceCopySameObject );
 			GC.KeepAlive(m_Impl);
 			if (comObject == null)
 				return null;
@@ -475,12 +476,13 @@ namespace AlraLios.Enterprise
 	///</remarks>
 	public partial class InfoObjectsCollections : MarshalByRefObject, IDisposable, ISInfoObjectsCollection
 	{
+		private AlraLios.Enterprise.Internal.ISInfoObjectsCollection m_Impl;
 		internal  ISInfoObjectsCollection Interface
         {
             get
             {
                 IntPtr iunknown = Marshal.GetIUnknownForObject((object) m_Impl);
-                object retVal = Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType());
+                object retVal = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType()) : m_Impl);
                 Marshal.Release(iunknown);
 
                 // Same IUnknown round trip as InfoObjects.Interface, giving a second wrapper with
@@ -524,7 +526,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 

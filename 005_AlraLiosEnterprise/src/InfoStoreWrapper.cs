@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise
     /// </summary>
 	public partial class InfoStore : MarshalByRefObject, IDisposable, ISInfoStore
 	{
+		private AlraLios.Enterprise.Internal.ISInfoStore m_Impl;
 		///<summary>
 		///Returns a new wrapper around the same underlying COM object.
 		///</summary> 
@@ -23,7 +24,7 @@ namespace AlraLios.Enterprise
 			  // it once the typed object has been obtained, so the pointer itself holds no
 			  // reference after this getter returns.
 			  IntPtr pObj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( m_Impl );
-			  object CSObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pObj, m_Impl.GetType() );
+			  object CSObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pObj, m_Impl.GetType()) : m_Impl);
 			  System.Runtime.InteropServices.Marshal.Release( pObj );
 			  // Every read builds a new managed wrapper with its own finalizer and Dispose. The
 			  // caller should dispose it separately from this instance.
@@ -43,7 +44,7 @@ namespace AlraLios.Enterprise
 		public InfoStore(EnterpriseService existingObject)
 		{
 			IntPtr pObj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( existingObject.COM_INTERFACE );
-			object CSObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pObj, existingObject.COM_INTERFACE.GetType() );
+			object CSObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pObj, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			System.Runtime.InteropServices.Marshal.Release( pObj );
 			// The cast asks the COM object for the internal ISInfoStore interface and throws
 			// InvalidCastException if the service object does not support it. existingObject must
@@ -95,7 +96,7 @@ namespace AlraLios.Enterprise
 			// the IUnknown of null.
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl ); 
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); 
 				m_Impl   = null;
 			}
 			// Suppressing finalization after an explicit Dispose keeps the finalizer from running

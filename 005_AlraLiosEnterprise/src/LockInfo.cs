@@ -2,13 +2,14 @@ namespace AlraLios.Enterprise
 {
     public partial class LockInfo : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISLockInfo
     {
+		private AlraLios.Enterprise.Internal.ISLockInfo m_Impl;
         /// <summary>
         /// Returns an independent wrapper; the caller must dispose it separately.
         /// </summary>
         internal AlraLios.Enterprise.ISLockInfo Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Drops the extra reference taken when fetching the IUnknown pointer.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.LockInfo((AlraLios.Enterprise.Internal.ISLockInfo)_TypedInterface);
@@ -48,7 +49,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

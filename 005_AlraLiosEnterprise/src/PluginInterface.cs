@@ -58,7 +58,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);

@@ -11,6 +11,7 @@ namespace AlraLios.Enterprise
 	/// </remarks>
 	public partial class ProcessingInfo : MarshalByRefObject, IDisposable, ISProcessingInfo
 	{
+		private AlraLios.Enterprise.Internal.ISProcessingInfo m_Impl;
 		/// <summary>
 		/// returns an internal .NET object
 		/// </summary>
@@ -21,7 +22,7 @@ namespace AlraLios.Enterprise
 				// Unlike the other wrappers this Interface is public, so outside callers receive a
 				// separately owned ProcessingInfo that they must dispose.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object oCLR = Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType());
+				object oCLR = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 
 				object o = new ProcessingInfo((AlraLios.Enterprise.Internal.ISProcessingInfo)oCLR);
@@ -84,7 +85,7 @@ namespace AlraLios.Enterprise
             {
                 // This releases the reference shared with any other wrapper over the same COM
                 // object, including ones made through the public constructor.
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);

@@ -2,13 +2,14 @@ namespace AlraLios.Enterprise
 {
     public partial class Property : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISProperty
     {
+		private AlraLios.Enterprise.Internal.ISProperty m_Impl;
         /// <summary>
         /// Returns an independent wrapper for the same COM property that needs its own disposal.
         /// </summary>
         internal AlraLios.Enterprise.ISProperty Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Releases the extra reference from GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.Property((AlraLios.Enterprise.Internal.ISProperty)_TypedInterface);
@@ -44,7 +45,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -97,6 +98,13 @@ namespace AlraLios.Enterprise
             string result = m_Impl[localeID];
             System.GC.KeepAlive(m_Impl);
             return result;
+        }
+        public void SetLocaleName(int localeID, string theValue)
+        {
+            if (m_Impl == null)
+                throw new System.ObjectDisposedException(GetType().ToString());
+            m_Impl[localeID] = theValue;
+            System.GC.KeepAlive(m_Impl);
         }
         public AlraLios.Enterprise.CePropFlags Flags {
             get {

@@ -11,6 +11,7 @@ namespace AlraLios.Enterprise
 	/// </remarks>
 	public partial class SchedulingInfo : MarshalByRefObject, IDisposable, ISSchedulingInfo
 	{
+		private AlraLios.Enterprise.Internal.ISSchedulingInfo m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over a fresh runtime callable wrapper for the same COM identity,
 		/// so disposing the returned object does not release this instance's m_Impl, and the
@@ -25,7 +26,7 @@ namespace AlraLios.Enterprise
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
 				// Throws NullReferenceException after disposal, because m_Impl is null and there
 				// is no disposed check here.
-				object oCLR = Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType());
+				object oCLR = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 
 				// The result must be disposed by its caller; otherwise its finalizer releases the
@@ -107,7 +108,7 @@ namespace AlraLios.Enterprise
                 // ReleaseComObject decrements the runtime callable wrapper count shared by every
                 // managed reference to the same COM object in this AppDomain, not only this
                 // wrapper's.
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // Dispose suppresses finalization even when m_Impl was already null.

@@ -22,6 +22,7 @@ namespace AlraLios.Enterprise
 	/// </example>
 	public partial class SearchPattern : MarshalByRefObject, IDisposable
 	{
+		private AlraLios.Enterprise.ISSearchPattern m_Impl;
 		/// <summary>
 		/// Gets a reference to the underlying object for the current SearchPattern object.
 		/// </summary>
@@ -53,7 +54,7 @@ namespace AlraLios.Enterprise
 				// Releases this wrapper's reference to the COM object. Any other wrapper or caller
 				// still holding the same object through Interface loses access too, so take
 				// Interface only for use within this object's lifetime.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				// Clearing the field makes a second Dispose, or the finalizer after an explicit
 				// Dispose, skip the release instead of releasing twice.
 				m_Impl = null;

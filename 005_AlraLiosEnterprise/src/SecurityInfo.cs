@@ -11,12 +11,13 @@ namespace AlraLios.Enterprise
 	/// </remarks>
 	public partial class SecurityInfo : MarshalByRefObject, IDisposable, ISSecurityInfo
 	{
+		private AlraLios.Enterprise.Internal.ISSecurityInfo m_Impl;
 		internal ISSecurityInfo Interface
 		{
 			get 
 			{
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object oCLR = Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType());
+				object oCLR = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 
 				object o = new SecurityInfo((AlraLios.Enterprise.Internal.ISSecurityInfo)oCLR);
@@ -75,7 +76,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -311,7 +312,7 @@ namespace AlraLios.Enterprise
 			if (m_Impl==null) throw new ObjectDisposedException(this.GetType().ToString()); 
 			// The Ex accessor is called as a get_ method because the interop property takes a mode
 			// argument.
-			_impl = m_Impl.get_ObjectPrincipalsEx(mode);
+			_impl = m_Impl.get_ObjectPrincipalsEx((AlraLios.Enterprise.Internal.CeRightsMode)mode);
 			GC.KeepAlive(m_Impl);
 			if (_impl == null)
 				return null;

@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class SecurityInfo2 : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISSecurityInfo2
     {
+		private AlraLios.Enterprise.Internal.ISSecurityInfo2 m_Impl;
         /// <summary>
         /// Same pattern as the other wrappers: returns a new wrapper that owns its own reference to
         /// the same COM object.
@@ -9,7 +10,7 @@ namespace AlraLios.Enterprise
         internal AlraLios.Enterprise.ISSecurityInfo2 Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.SecurityInfo2((AlraLios.Enterprise.Internal.ISSecurityInfo2)_TypedInterface);
@@ -50,7 +51,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class SecurityLimit : MarshalByRefObject, IDisposable, ISSecurityLimit
 	{
+		private AlraLios.Enterprise.Internal.ISSecurityLimit m_Impl;
 		#region C# Interface Methods
 
 		//this is necessary to return native .NET Interface object when necessary
@@ -17,7 +18,7 @@ namespace AlraLios.Enterprise
 				// Same rebinding as in SecurityRight. Release undoes the reference taken by
 				// GetIUnknownForObject.
 				IntPtr pComInt = Marshal.GetIUnknownForObject(m_Impl);
-				object comInt = Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType());
+				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
 				// Returns an independent wrapper with its own lifetime, separate from this one.
@@ -68,7 +69,7 @@ namespace AlraLios.Enterprise
 			// only once.
 			if (m_Impl != null)
 			{
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class SecurityRight : MarshalByRefObject, IDisposable, ISSecurityRight
 	{
+		private AlraLios.Enterprise.Internal.ISSecurityRight m_Impl;
 		#region C# Interface Methods
 
 		//this is necessary to return native .NET Interface object when necessary
@@ -18,7 +19,7 @@ namespace AlraLios.Enterprise
 				// wrapper. Release balances the reference GetIUnknownForObject added, so the count
 				// stays as it was.
 				IntPtr pComInt = Marshal.GetIUnknownForObject(m_Impl);
-				object comInt = Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType());
+				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
 				// The result is a separate SecurityRight, so disposing it releases its own wrapper
@@ -72,7 +73,7 @@ namespace AlraLios.Enterprise
 			// nothing.
 			if (m_Impl != null)
 			{
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -16,6 +16,7 @@ namespace AlraLios.Enterprise
 	/// </example>
 	public partial class SortBy : MarshalByRefObject, IDisposable
 	{
+		private AlraLios.Enterprise.ISSortBy m_Impl;
 		public AlraLios.Enterprise.ISSortBy Interface
 		{
 			get { return m_Impl; }
@@ -30,7 +31,7 @@ namespace AlraLios.Enterprise
 			{
 				// Same release rule as SearchPattern: the COM object is released once, and then
 				// the field is cleared so a repeat call does nothing.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

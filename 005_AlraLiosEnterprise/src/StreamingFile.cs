@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class StreamingFile : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISStreamingFile
     {
+		private AlraLios.Enterprise.Internal.ISStreamingFile m_Impl;
         /// <summary>
         /// Public here, unlike most wrappers; the result owns its own reference and needs
         /// disposing.
@@ -9,7 +10,7 @@ namespace AlraLios.Enterprise
         public AlraLios.Enterprise.ISStreamingFile Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference taken by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.StreamingFile((AlraLios.Enterprise.Internal.ISStreamingFile)_TypedInterface);
@@ -42,7 +43,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -2,13 +2,14 @@ namespace AlraLios.Enterprise
 {
     public partial class URIManager : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISURIManager
     {
+		private AlraLios.Enterprise.Internal.ISURIManager m_Impl;
         /// <summary>
         /// Returns a new wrapper that owns a separate reference to the same object.
         /// </summary>
         internal AlraLios.Enterprise.ISURIManager Interface {
             get {
                 System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object _TypedInterface = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType());
+                object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
                 object objNew = new AlraLios.Enterprise.URIManager((AlraLios.Enterprise.Internal.ISURIManager)_TypedInterface);
@@ -24,6 +25,13 @@ namespace AlraLios.Enterprise
             get {
                 return m_Impl;
             }
+        }
+        /// <summary>
+        /// Creates the native URI manager; on this machine the stand-in in stubs/Enterprise.
+        /// </summary>
+        public URIManager()
+        {
+            m_Impl = new AlraLios.Stubs.Enterprise.URIManagerStandIn();
         }
         internal URIManager(AlraLios.Enterprise.Internal.ISURIManager impl)
         {
@@ -44,7 +52,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

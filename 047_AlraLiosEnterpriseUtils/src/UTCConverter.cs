@@ -54,7 +54,7 @@ public partial class UTCConverter : System.MarshalByRefObject, System.IDisposabl
             // Round-trips through IUnknown to get a second runtime callable wrapper for the same
             // COM object, typed as the wrapper's runtime class.
             System.IntPtr pUnknow = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-            object interfaceBack = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknow, m_Impl.GetType());
+            object interfaceBack = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknow, m_Impl.GetType()) : m_Impl);
             // GetIUnknownForObject added a reference; releasing it here keeps the count balanced
             // once the typed object holds its own.
             System.Runtime.InteropServices.Marshal.Release(pUnknow);

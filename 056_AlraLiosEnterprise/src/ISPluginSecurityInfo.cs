@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise
 				// GetIUnknownForObject adds a COM reference, and the Release below balances it.
 				// The typed object obtained here is what the returned wrapper holds.
 				IntPtr pUnk	= Marshal.GetIUnknownForObject( m_Impl );
-				Object tmp	= Marshal.GetTypedObjectForIUnknown( pUnk, m_Impl.GetType() );
+				Object tmp	= (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pUnk);
 
 				// Each call returns a separate wrapper with its own Dispose.
@@ -147,7 +147,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr pUnk	= Marshal.GetIUnknownForObject( m_Impl );
-				Object tmp	= Marshal.GetTypedObjectForIUnknown( pUnk, m_Impl.GetType() );
+				Object tmp	= (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pUnk);
 
 				ISRootFolderIDs newObj	= new RootFolderIDs((Internal.ISRootFolderIDs)tmp);
@@ -245,7 +245,7 @@ namespace AlraLios.Enterprise
 			get
 			{
 				IntPtr pUnk	= Marshal.GetIUnknownForObject( m_Impl );
-				Object tmp	= Marshal.GetTypedObjectForIUnknown( pUnk, m_Impl.GetType() );
+				Object tmp	= (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pUnk);
 
 				ISPluginRole newObj	= new PluginRole((Internal.ISPluginRole)tmp);

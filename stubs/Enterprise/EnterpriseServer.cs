@@ -294,6 +294,8 @@ namespace AlraLios.Stubs.Enterprise
 					int folder = exists ? r.Id : r.ParentId;
 					if (!HasRight(userId, folder, exists ? RightEdit : RightAdd))
 						throw Error("Not enough rights to commit " + r.Name + ".", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
+					if (r[GrantsProperty] != null && exists && !HasRight(userId, r.Id, RightModifyRights))
+						throw Error("Not enough rights to change the rights on " + r.Name + ".", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
 					if (r.ParentId != 0 && !Objects.ContainsKey(r.ParentId))
 						throw Error("The parent folder " + r.ParentId + " does not exist.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionFailed);
 				}
@@ -308,6 +310,13 @@ namespace AlraLios.Stubs.Enterprise
 					ObjectRecord stored;
 					if (!Objects.TryGetValue(r.Id, out stored)) Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
 					foreach (KeyValuePair<string, object> prop in r.Props) stored[prop.Key] = prop.Value;
+					Dictionary<int, List<int>> grants = stored[GrantsProperty] as Dictionary<int, List<int>>;
+					if (grants != null)
+					{
+						stored.Props.Remove(GrantsProperty);
+						Grants[r.Id] = new Dictionary<int, List<int>>(grants);
+					}
+					stored.Files.Clear();
 					foreach (KeyValuePair<string, byte[]> file in r.Files) stored.Files[file.Key] = file.Value;
 					stored["SI_UPDATE_TS"] = DateTime.UtcNow;
 				}
@@ -328,8 +337,12 @@ namespace AlraLios.Stubs.Enterprise
 		}
 
 		// ---- rights ----
-		// Right ids as the SDK's CeSecurityID numbers them where the code names them.
-		public const int RightView = 3, RightAdd = 5, RightEdit = 6, RightDelete = 4;
+		// Right ids as the SDK numbers them (CeSystemRights).
+		/// <summary>Where an object carries the grants changed on it until it is committed.</summary>
+		public const string GrantsProperty = "SI_STANDIN_GRANTS";
+		public const int RightModifyRights = (int)AlraLios.Enterprise.CeSystemRights.ceRightModifyRights;
+		public const int RightView = (int)AlraLios.Enterprise.CeSystemRights.ceRightView, RightAdd = (int)AlraLios.Enterprise.CeSystemRights.ceRightAdd,
+			RightEdit = (int)AlraLios.Enterprise.CeSystemRights.ceRightEdit, RightDelete = (int)AlraLios.Enterprise.CeSystemRights.ceRightDelete;
 
 		public void SetGrant(int objectId, int principalId, List<int> rights)
 		{

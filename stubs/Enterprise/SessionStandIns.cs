@@ -64,8 +64,11 @@ namespace AlraLios.Stubs.Enterprise
 		AlraLios.Enterprise.CeLocale m_locale = AlraLios.Enterprise.CeLocale.ceLocaleUserDefault;
 		AlraLios.Enterprise.CeTimeZone m_timeZone = AlraLios.Enterprise.CeTimeZone.ceTimeZoneDefault;
 
-		/// <summary>Services of the server, by name (the info store registers itself here).</summary>
-		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase);
+		/// <summary>Services of the server, by name; more can be registered here.</summary>
+		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "InfoStore", s => new InfoStoreStandIn(s) },
+		};
 
 		public SessionStandIn(SessionRecord record) { Record = record; }
 

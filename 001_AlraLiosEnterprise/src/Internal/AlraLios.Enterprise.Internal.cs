@@ -357,6 +357,7 @@ namespace AlraLios.Enterprise.Internal
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	public class EnterpriseSessionClass : ISEnterpriseSession, EnterpriseSession
 	{
+
         public virtual extern string APSName { get; }
         public virtual extern AlraLios.Enterprise.CeAPSVersion APSVersion { get; }
         public virtual extern string CMSName { get; }

@@ -34,6 +34,13 @@ namespace AlraLios.Enterprise.Internal
         void OverwriteML([In, MarshalAs(UnmanagedType.BStr)] string bstrLocale, [In, MarshalAs(UnmanagedType.Struct)] object LocalData, [MarshalAs(UnmanagedType.Struct), Optional, In] object OptionalInfo);
         [DispId(9)]
         bool IsFileEncrypted();
+        // Members the wrappers call that the type library import left out.
+        string Name { get; }
+        int NthFile { get; }
+        AlraLios.Enterprise.Internal.ISStreamingFile StreamingFile { get; }
+        int Size { get; }
+        AlraLios.Enterprise.Internal.ISStreamingUploadFile StreamingUpload { get; }
+        string ActualName { get; }
     }
 
     [Guid("5A0D19B5-E382-4B27-A64F-B9268B217F9A"), TypeLibType((short) 0x1040), ComImport]
@@ -69,6 +76,9 @@ namespace AlraLios.Enterprise.Internal
         Properties GetProperties();
         [DispId(14)][return: MarshalAs(UnmanagedType.IDispatch)]
         object GetFormatOptionsObject();
+        // Members the wrappers call that the type library import left out.
+        string FormatString { get; set; }
+        AlraLios.Enterprise.Internal.ISInfoObject FormatInfoObject { get; }
     }
 
     [Guid("69F6797B-F862-4189-BE62-105235FF72EB"), TypeLibType((short) 0x1040), ComImport]
@@ -117,6 +127,10 @@ namespace AlraLios.Enterprise.Internal
         void DeleteML([MarshalAs(UnmanagedType.BStr), In] string Locale, [In, MarshalAs(UnmanagedType.Struct)] object FileToDelete);
         [DispId(13)][return: MarshalAs(UnmanagedType.Interface)]
         File AddEncryptedFile([MarshalAs(UnmanagedType.BStr), In] string bstrLocale, [In, MarshalAs(UnmanagedType.Struct)] object LocalData, [In, DefaultParameterValue(1), Optional] int NthFile, [MarshalAs(UnmanagedType.Struct), Optional, In] object OptionalInfo);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISFile this[object p0] { get; }
+        int Count { get; }
+        AlraLios.Enterprise.CeLocale Locale { get; }
     }
 
     /// <summary>
@@ -144,6 +158,9 @@ namespace AlraLios.Enterprise.Internal
         ExplicitRight Add([In] int ID, [In, MarshalAs(UnmanagedType.BStr)] string Kind, [In] bool Owner, [In, MarshalAs(UnmanagedType.BStr)] string Scope, [In, MarshalAs(UnmanagedType.BStr)] string ApplicableType);
         [DispId(7)]
         void Delete([In] int ID, [In, MarshalAs(UnmanagedType.BStr)] string Kind, [In] bool Owner, [In, MarshalAs(UnmanagedType.BStr)] string Scope, [In, MarshalAs(UnmanagedType.BStr)] string ApplicableType);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISExplicitRight this[int p0, string p1, bool p2, string p3, object p4] { get; }
+        int Count { get; }
     }
 
     [Guid("9EBC83B8-5BE4-41CF-A5AE-2DED73671833"), TypeLibType((short) 0x1050), ComImport]
@@ -166,6 +183,9 @@ namespace AlraLios.Enterprise.Internal
         ExplicitRole Add([In] int ID);
         [DispId(7)]
         void Delete([In] int RoleToDelete);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISExplicitRole this[object p0] { get; }
+        int Count { get; }
     }
 
     [Guid("F13E311C-28F3-4096-9459-6E0D92410394"), TypeLibType((short) 0x1040), ComImport]
@@ -193,6 +213,9 @@ namespace AlraLios.Enterprise.Internal
         void SetInitialProperties([In, MarshalAs(UnmanagedType.Interface)] Properties pPropBag, [In, MarshalAs(UnmanagedType.Interface)] InfoObject pInfoObject, [In] uint Locale);
         [DispId(9)]
         void Cleanup();
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISFormatInfo this[object p0] { get; }
+        int Count { get; }
     }
 
     /// <summary>
@@ -221,5 +244,8 @@ namespace AlraLios.Enterprise.Internal
         IDCollection Clone();
         [DispId(1)]
         void Add([In] int newId);
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        int this[object p0] { get; }
     }
 }

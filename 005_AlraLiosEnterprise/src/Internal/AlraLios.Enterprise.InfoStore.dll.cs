@@ -82,6 +82,49 @@ namespace AlraLios.Enterprise.Internal
         Files RemoveFiles([In, MarshalAs(UnmanagedType.BStr)] string Locale);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(60)]
         Files RemoveSourceFiles();
+        // Members the wrappers call that the type library import left out.
+        string FallBackLocale { get; }
+        object FileLocales { get; }
+        object PluginIcon { get; }
+        string CustomizedPluginName { get; }
+        string ParentKind { get; }
+        string SpecificKind { get; }
+        string ParentProgID { get; }
+        string SpecificProgID { get; }
+        AlraLios.Enterprise.Internal.ISAlertNotification AlertNotification { get; }
+        string Title { get; set; }
+        string Description { get; set; }
+        int ParentID { get; set; }
+        string Keyword { get; set; }
+        bool MarkedAsRead { get; set; }
+        AlraLios.Enterprise.Internal.ISProperties Properties { get; }
+        int ID { get; }
+        bool Instance { get; }
+        AlraLios.Enterprise.CeLocale Locale { get; }
+        AlraLios.Enterprise.Internal.ISActions Actions { get; }
+        AlraLios.Enterprise.Internal.ISInfoObjects ParentInfoObjects { get; }
+        AlraLios.Enterprise.Internal.ISFiles Files { get; }
+        AlraLios.Enterprise.Internal.ISSchedulingInfo SchedulingInfo { get; }
+        AlraLios.Enterprise.Internal.ISProcessingInfo ProcessingInfo { get; }
+        AlraLios.Enterprise.Internal.ISSecurityInfo SecurityInfo { get; }
+        string CUID { get; }
+        string GUID { get; }
+        string RUID { get; }
+        string ParentCUID { get; }
+        string ProgID { get; }
+        int ObjectType { get; }
+        AlraLios.Enterprise.Internal.ISInfoObject Parent { get; }
+        string Kind { get; }
+        AlraLios.Enterprise.Internal.ISDestination SendToDestination { get; }
+        bool IsDirty { get; }
+        bool Locked { get; }
+        AlraLios.Enterprise.CeLockStatus LockStatus { get; }
+        AlraLios.Enterprise.Internal.ISIDCollection DeliverToInboxPrincipals { get; }
+        AlraLios.Enterprise.Internal.ISSecurityInfo2 SecurityInfo2 { get; }
+        string Delta { get; }
+        AlraLios.Enterprise.Internal.ISLockInfo LockInfo { get; }
+        object MLTitleLocales { get; }
+        object MLDescriptionLocales { get; }
     }
 
     /// <summary>
@@ -140,6 +183,12 @@ namespace AlraLios.Enterprise.Internal
         string Serialize();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x13)]
         void Deserialize([In, MarshalAs(UnmanagedType.BStr)] string SerialString);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISInfoStore InfoStore { get; }
+        AlraLios.Enterprise.Internal.ISInfoObject this[object p0] { get; }
+        int Count { get; }
+        int ResultCount { get; }
+        AlraLios.Enterprise.Internal.ISBatchSecurityItems BatchSecurityItems { get; }
     }
 
     /// <summary>
@@ -193,6 +242,11 @@ namespace AlraLios.Enterprise.Internal
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1f)]
         InfoObjectsCollections BatchQuery([In, MarshalAs(UnmanagedType.Struct)] object bstrStringArray);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISPluginManager PluginManager { get; }
+        AlraLios.Enterprise.Internal.ISEnterpriseSession EnterpriseSession { get; }
+        int SessionFolderID { get; }
+        AlraLios.Enterprise.Internal.ISInfoObjects DerivedKeys { get; }
     }
 
     [ComImport, Guid("7EFF4B2A-9FCE-46B0-A424-B23894C74CC4"), TypeLibType((short) 0x10c0)]
@@ -200,6 +254,10 @@ namespace AlraLios.Enterprise.Internal
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         int getLockStatus();
+        // Members the wrappers call that the type library import left out.
+        int SessionID { get; }
+        string SessionName { get; }
+        int CascadeLockedID { get; }
     }
 
     /// <summary>
@@ -223,6 +281,9 @@ namespace AlraLios.Enterprise.Internal
         ObjectPrincipal Add([In] int PrincipalID);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
         void Delete([In, MarshalAs(UnmanagedType.Struct)] object ObjectPrincipalToDelete);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Internal.ISObjectPrincipal this[object p0] { get; }
+        int Count { get; }
     }
 
     /// <summary>
@@ -253,5 +314,8 @@ namespace AlraLios.Enterprise.Internal
         ObjectRelativeIDs Clone();
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
         void Add([In] int newId);
+        // Members the wrappers call that the type library import left out.
+        object this[object p0] { get; }
+        int Count { get; }
     }
 }

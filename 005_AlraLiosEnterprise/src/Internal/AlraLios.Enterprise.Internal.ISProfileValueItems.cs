@@ -61,5 +61,8 @@ namespace AlraLios.Enterprise.Internal
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(3)]
 		void Clear();
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISProfileValueItem this[object p0] { get; }
+		int Count { get; }
 	}
 }

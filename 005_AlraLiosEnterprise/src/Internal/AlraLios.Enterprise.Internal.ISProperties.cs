@@ -53,5 +53,8 @@ namespace AlraLios.Enterprise.Internal
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(7)]
 		void Delete([In, MarshalAs(UnmanagedType.Struct)] object PropertyToDelete);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISProperty this[object p0] { get; }
+		int Count { get; }
 	}
 }

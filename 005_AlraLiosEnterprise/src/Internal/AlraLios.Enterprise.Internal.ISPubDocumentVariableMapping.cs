@@ -18,5 +18,11 @@ namespace AlraLios.Enterprise.Internal
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(6)]
 		void SetPublicationInfo([In, MarshalAs(UnmanagedType.Interface)] InfoObject pISPubInfo);
+		// Members the wrappers call that the type library import left out.
+		string VariableName { get; set; }
+		int ProfileID { get; set; }
+		string SubreportName { get; set; }
+		string MultilingualUniverseCUID { get; set; }
+		string MultilingualVariableID { get; set; }
 	}
 }

@@ -64,5 +64,8 @@ namespace AlraLios.Enterprise.Internal
 		[TypeLibFunc(65)]
 		[DispId(5)]
 		void SetPublicationInfo([In, MarshalAs(UnmanagedType.Interface)] InfoObject pISPublication);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping this[object p0] { get; }
+		int Count { get; }
 	}
 }

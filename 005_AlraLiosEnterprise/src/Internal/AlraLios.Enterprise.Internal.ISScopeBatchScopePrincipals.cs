@@ -56,5 +56,8 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Clear();
+		// Members the wrappers call that the type library import left out.
+		object this[object p0] { get; }
+		System.Int32 Count { get; }
 	}
 }

@@ -62,5 +62,8 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(5)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetInitialProperties([In, MarshalAs(UnmanagedType.Interface)] Properties pScopesBag, [In] uint Locale);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISScopeBatchScope this[object p0] { get; }
+		int Count { get; }
 	}
 }

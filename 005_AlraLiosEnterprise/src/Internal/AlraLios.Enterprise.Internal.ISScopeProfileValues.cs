@@ -47,5 +47,8 @@ namespace AlraLios.Enterprise.Internal
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		ScopeProfileValue getProfileValue([In] int lIndex);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISScopeProfileValue this[object p0] { get; }
+		System.Int32 Count { get; }
 	}
 }

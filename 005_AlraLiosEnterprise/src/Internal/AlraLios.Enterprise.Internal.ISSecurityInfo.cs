@@ -49,5 +49,11 @@ namespace AlraLios.Enterprise.Internal
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(11), SpecialName]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ObjectPrincipals get_ObjectPrincipalsEx([In] CeRightsMode mode);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISObjectPrincipals ObjectPrincipals { get; }
+		AlraLios.Enterprise.Internal.ISObjectPrincipal this[int p0] { get; }
+		AlraLios.Enterprise.Internal.ISSecurityLimits KnownLimits { get; }
+		AlraLios.Enterprise.Internal.ISSecurityRights KnownRights { get; }
+		AlraLios.Enterprise.Internal.ISObjectPrincipals NewObjectPrincipals { get; }
 	}
 }

@@ -12,5 +12,8 @@ namespace AlraLios.Enterprise.Internal
 	{
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
 		bool CheckRight([In] int RightID, [In] int ObjectID, [In, MarshalAs(UnmanagedType.BStr)] string RightScope, [In, MarshalAs(UnmanagedType.BStr)] string ObjectType);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISExplicitPrincipals ExplicitPrincipals { get; }
+		AlraLios.Enterprise.Internal.ISEffectivePrincipals EffectivePrincipals { get; }
 	}
 }

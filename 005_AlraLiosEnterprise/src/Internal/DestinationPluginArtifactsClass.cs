@@ -13,6 +13,9 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("F80EB170-428E-4F1C-BA93-98AE13542C28"), ComImport]
     public class DestinationPluginArtifactsClass : ISDestinationPluginArtifacts, DestinationPluginArtifacts, IEnumerable
     {
+        public virtual extern bool Cleanup { get; set; }
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestinationPluginArtifact this[object p0] { get; }
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(6)]
         public virtual extern DestinationPluginArtifact Add([In, MarshalAs(UnmanagedType.BStr)] string Name, [In] CeDistributionMode mode);

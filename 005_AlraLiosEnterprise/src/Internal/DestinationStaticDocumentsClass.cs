@@ -13,6 +13,9 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("D8763AC4-1BD8-4724-88FD-DC127CCDA807"), ComImport]
     public class DestinationStaticDocumentsClass : ISDestinationStaticDocuments, DestinationStaticDocuments, IEnumerable
     {
+        public virtual extern bool Cleanup { get; set; }
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestinationStaticDocument this[object p0] { get; }
         /// <summary>
         /// Items are added by numeric document ID rather than by name.
         /// </summary>

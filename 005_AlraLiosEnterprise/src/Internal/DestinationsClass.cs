@@ -13,6 +13,9 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("2B644492-27D3-41D3-8DBC-BDC3A2FF2F9D"), ComImport]
     public class DestinationsClass : ISDestinations, Destinations, IEnumerable
     {
+        public virtual extern bool Cleanup { get; set; }
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestination this[object p0] { get; }
         [DispId(6)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern Destination Add([In, MarshalAs(UnmanagedType.BStr)] string Name);

@@ -12,6 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [Guid("663BFBBC-F1C9-452F-BF26-53C2CC7DCBF4"), ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DocumentObjectsClass : ISDocumentObjects, DocumentObjects, IEnumerable
     {
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDocumentObject this[object p0] { get; }
         /// <summary>
         /// Add takes no arguments; the returned DocumentObject is empty until its properties are
         /// set.

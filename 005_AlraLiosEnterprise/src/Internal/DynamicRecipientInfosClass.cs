@@ -12,6 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [Guid("2A9B6A45-A26E-43A9-813A-8855E10F04E7"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class DynamicRecipientInfosClass : ISDynamicRecipientInfos, DynamicRecipientInfos, IEnumerable
     {
+        public virtual extern System.Int32 Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDynamicRecipientInfo this[object p0] { get; }
         [DispId(3)]
         public virtual extern void Clear();
         [return: MarshalAs(UnmanagedType.Interface)]

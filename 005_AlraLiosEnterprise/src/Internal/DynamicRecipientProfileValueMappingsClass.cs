@@ -12,6 +12,9 @@ namespace AlraLios.Enterprise.Internal
     [Guid("3824664E-8DD8-4032-BBEF-81461D29D213"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class DynamicRecipientProfileValueMappingsClass : ISDynamicRecipientProfileValueMappings, DynamicRecipientProfileValueMappings, IEnumerable
     {
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping this[object p0] { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings m_Impl { get; set; }
         [DispId(3)]
         public virtual extern void Clear();
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -12,6 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [Guid("9C0B0EAC-DAF7-40CE-A739-1990C9A3B06B"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class DynamicRecipientProfileValuesClass : ISDynamicRecipientProfileValues, DynamicRecipientProfileValues, IEnumerable
     {
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue this[object p0] { get; }
         [DispId(1)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern DynamicRecipientProfileValue Add();

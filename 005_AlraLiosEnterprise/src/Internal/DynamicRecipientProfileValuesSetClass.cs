@@ -12,6 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("2D51CAC3-C0F4-4B8F-ACF9-7DA04847278F"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class DynamicRecipientProfileValuesSetClass : ISDynamicRecipientProfileValuesSet, DynamicRecipientProfileValuesSet, IEnumerable
     {
+        public virtual extern System.Int32 Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues this[object p0] { get; }
         /// <summary>
         /// Add creates and returns a new inner profile-value collection, not a single value.
         /// </summary>

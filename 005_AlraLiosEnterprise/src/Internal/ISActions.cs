@@ -73,5 +73,8 @@ namespace AlraLios.Enterprise.Internal
 		void Clear();
 
 		#endregion
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISAction this[object p0] { get; }
+		int Count { get; }
 	}
 }

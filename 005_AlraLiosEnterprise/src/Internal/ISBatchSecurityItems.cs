@@ -59,5 +59,8 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(8)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		void Fetch();
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISBatchSecurityItem this[object p0] { get; }
+		int Count { get; }
 	}
 }

@@ -56,5 +56,8 @@ namespace AlraLios.Enterprise.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(7)]
 		void Delete([In] [MarshalAs(UnmanagedType.Struct)] object DayToDelete);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISCalendarDay this[object p0] { get; }
+		int Count { get; }
 	}
 }

@@ -89,6 +89,8 @@ namespace AlraLios.Enterprise.Internal
 		void SetInitialProperties( [MarshalAs(UnmanagedType.Interface)] [In] Properties pProfileValueMappings,
 			[MarshalAs(UnmanagedType.U4)] [In] System.UInt32 Locale);
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping this[object p0] { get; }
+		int Count { get; }
 	}
 }

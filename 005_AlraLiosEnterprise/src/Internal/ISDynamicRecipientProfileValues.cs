@@ -83,6 +83,8 @@ namespace AlraLios.Enterprise.Internal
 		void Clear();
 
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue this[object p0] { get; }
+		int Count { get; }
 	}
 }

@@ -78,6 +78,8 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(0x00000003)]
 		void Clear();
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues this[object p0] { get; }
+		System.Int32 Count { get; }
 	}
 }

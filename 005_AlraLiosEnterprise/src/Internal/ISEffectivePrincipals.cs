@@ -62,6 +62,8 @@ namespace AlraLios.Enterprise.Internal
 		new System.Collections.IEnumerator GetEnumerator();
 
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISEffectivePrincipal this[object p0] { get; }
+		int Count { get; }
 	}
 }

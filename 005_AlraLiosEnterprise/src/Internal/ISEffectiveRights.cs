@@ -59,6 +59,8 @@ namespace AlraLios.Enterprise.Internal
 		[return : MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new System.Collections.IEnumerator GetEnumerator();
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISEffectiveRight this[int p0, string p1, bool p2, string p3, object p4] { get; }
+		int Count { get; }
 	}
 }

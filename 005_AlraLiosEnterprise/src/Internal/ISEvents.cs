@@ -74,6 +74,8 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(0x00000007)]
 		void Delete([MarshalAs(UnmanagedType.Struct)] [In] System.Object EventToDelete);
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		object this[object p0] { get; }
+		int Count { get; }
 	}
 }

@@ -78,6 +78,8 @@ namespace AlraLios.Enterprise.Internal
 			[MarshalAs(UnmanagedType.BStr)] [In] System.String Scope,
 			[MarshalAs(UnmanagedType.BStr)] [In] System.String ApplicableType);
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISExplicitLimit this[int p0, string p1, object p2] { get; }
+		int Count { get; }
 	}
 }

@@ -75,6 +75,9 @@ namespace AlraLios.Enterprise.Internal
 		void Delete([MarshalAs(UnmanagedType.Struct)] [In] System.Object ObjectPrincipalToDelete);
 
 		#endregion Methods
-
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISExplicitPrincipal this[object p0] { get; }
+		bool GlobalInheritFolders { get; set; }
+		int Count { get; }
 	}
 }

@@ -56,5 +56,8 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(7)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		void Delete([In, MarshalAs(UnmanagedType.Struct)] object LimitToDelete);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISSecurityLimit this[object p0] { get; }
+		int Count { get; }
 	}
 }

@@ -70,5 +70,8 @@ namespace AlraLios.Enterprise.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
         SecurityRight get_ItemEx([In, MarshalAs(UnmanagedType.Struct)] object ID, [In, Optional, MarshalAs(UnmanagedType.BStr)] string Kind);
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Internal.ISSecurityRight this[object p0] { get; }
 	}
 }

@@ -19,5 +19,7 @@ namespace AlraLios.Enterprise.Internal
 		[DispId(3)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		void CloseFile();
+		// Members the wrappers call that the type library import left out.
+		object NextChunk { get; }
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
-using AlraLios.Enterprise.InfoStore;
 
 namespace AlraLios.Enterprise.Internal
 {
@@ -12,6 +11,11 @@ namespace AlraLios.Enterprise.Internal
 	[Guid("45D02056-12F7-4338-8756-3C7DB1240B74"), ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     public class InfoObjectsClass : ISInfoObjects, InfoObjects, IEnumerable{
+        public virtual extern AlraLios.Enterprise.Internal.ISBatchSecurityItems BatchSecurityItems { get; }
+        public virtual extern int Count { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISInfoStore InfoStore { get; }
+        public virtual extern int ResultCount { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISInfoObject this[object p0] { get; }
         // Methods
 		[TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
 		[DispId(1)]

@@ -12,6 +12,11 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class SecurityInfoClass : ISSecurityInfo, SecurityInfo
     {
+        public virtual extern AlraLios.Enterprise.Internal.ISSecurityLimits KnownLimits { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISSecurityRights KnownRights { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipals NewObjectPrincipals { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipals ObjectPrincipals { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipal this[int p0] { get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern bool CheckAction([In] int ActionID);
