@@ -476,7 +476,7 @@ namespace AlraLios.Enterprise
 				// The lookup happens only once a session exists, possibly by automatic logon. A
 				// null result is not cached and is tried again on the next read.
 				if(IdentityState.UserUICulture == null && IsLoggedOnAutoInternal)
-					IdentityState.UserUICulture = Utilities.GetUICultureInfoFromEnterpriseSession(EnterpriseSession);
+					IdentityState.UserUICulture = Utils.Utilities.GetUICultureInfoFromEnterpriseSession(EnterpriseSession);
 				return IdentityState.UserUICulture;
 			}
 		}
@@ -854,7 +854,7 @@ namespace AlraLios.Enterprise
 					throw new ArgumentException("Cannot be empty.", "authType");
 
 				// If authentication type is Windows NT, use empty user id and password.
-				if(Utilities.EqualsAuthType(authType, "secWindowsNT"))
+				if(Utils.Utilities.EqualsAuthType(authType, "secWindowsNT"))
 					return LogonInternal(String.Empty, String.Empty, System, authType, throwLogonExceptions);
 
 				// Otherwise, use configured user id and password.
@@ -1253,7 +1253,7 @@ namespace AlraLios.Enterprise
 					// PasswordExpired then fires instead of LoggedOn, never both. The session
 					// stays set and the method still returns true, so callers must handle the
 					// event to force a password change.
-					if( ( Utilities.EqualsAuthType(SelectedAuthentication, "Enterprise") &&  uInfo.PasswordExpiry == 0))
+					if( ( Utils.Utilities.EqualsAuthType(SelectedAuthentication, "Enterprise") &&  uInfo.PasswordExpiry == 0))
 					{
 						Trace.WriteLineIf(_traceSwitch.TraceInfo, String.Format("Password has expired for user [{0}] on system [{1}] via authentication [{2}]", name, system2, authentication), _traceCategoryID);
 						OnPasswordExpired(EventArgs.Empty); // Also fire the password expired event.

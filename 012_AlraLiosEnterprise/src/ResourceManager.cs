@@ -151,7 +151,7 @@ namespace AlraLios.Enterprise
                     culture_name = "zh-CN";
                 }
 
-                CultureInfo culture_info = Utilities.GetCultureInfoFromName(culture_name);
+                CultureInfo culture_info = Utils.Utilities.GetCultureInfoFromName(culture_name);
                 // The result is validated again later inside IsCultureSupported, so a specific
                 // culture is validated twice. For example, de-DE becomes de here, and de is
                 // neutral, so the second pass leaves it as de.

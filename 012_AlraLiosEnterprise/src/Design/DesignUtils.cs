@@ -222,7 +222,7 @@ namespace AlraLios.Enterprise.Design
             string tempPath = Path.Combine(tempDir, tempFileName);
 
             // If the ID file doesn't exist we need to create it
-            if (File.Exists(tempPath))
+            if (System.IO.File.Exists(tempPath))
                 return tempPath;
 
             // Read in the image and build the ID file 

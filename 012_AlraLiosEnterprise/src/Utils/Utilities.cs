@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Desktop;
+using AlraLios.Enterprise.Design;
 
 namespace AlraLios.Enterprise.Utils
 {
@@ -700,7 +701,7 @@ namespace AlraLios.Enterprise.Utils
 
 		public static bool IsHtmlIcon(CePictureState	imageType)
 		{
-			return (imageType == CePictureState.ceHTMLFormat || imageType == CePictureState.ceHTMLWithImmediteFormat);
+			return (imageType == CePictureState.cePictureHTMLNormal || imageType == CePictureState.cePictureHTMLOpen);
 		}
 		
 		public static byte[] GetImageResource(string	filename)
@@ -1423,7 +1424,7 @@ namespace AlraLios.Enterprise.Utils
 			CeLocale BOCELocale = enterpriseSession.UserInfo.Locale;
 			// The default locale means "not set", which gives null so the caller keeps its own UI
 			// culture.
-			if (BOCELocale == CeLocale.ceLocale_Default)
+			if (BOCELocale == CeLocale.ceLocaleUserDefault)
 			{
 				return null;
 			}
