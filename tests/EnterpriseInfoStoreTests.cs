@@ -85,5 +85,37 @@ namespace AlraLios.Tests
             Assert.Equal("Balance Sheet", alice.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 210")[1].Title);
             Assert.True(alice.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 210")[1].SecurityInfo.CheckRight((int)CeSystemRights.ceRightView));
         }
+
+        [Fact]
+        public void QueriesWithInLikeOrTopAndDescendingOrder()
+        {
+            InfoStore store = Logon("Administrator", "");
+            InfoObjects found = store.Query("SELECT TOP 2 SI_ID, SI_NAME FROM CI_INFOOBJECTS WHERE (SI_NAME LIKE '%Sales%' OR SI_ID IN (211, 202)) AND NOT SI_KIND = 'Folder' ORDER BY SI_ID DESC");
+            Assert.Equal(2, found.Count);
+            Assert.Equal(211, found[1].ID);
+            Assert.Equal(202, found[2].ID);
+            Assert.Equal(0, store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_KIND = 'User'").Count);
+            Assert.Throws<COMException>(() => store.Query("SELECT FROM CI_INFOOBJECTS WHERE"));
+        }
+
+        [Fact]
+        public void ACommitWithoutRightsIsRefusedWhole()
+        {
+            InfoStore store = Logon("Guest", "guest");
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 200");
+            objects[1].Title = "Renamed by guest";
+            COMException ex = Assert.Throws<COMException>(() => store.Commit(objects));
+            Assert.Equal((int)CeErrorSession.ceErrorSessionDenied, ex.ErrorCode);
+            Assert.Equal("Sales", store.Query("SELECT SI_NAME FROM CI_INFOOBJECTS WHERE SI_ID = 200")[1].Title);
+            Assert.Throws<COMException>(() => store.NewInfoObjectCollection().Add("WeltaRen.NoSuchPlugin"));
+        }
+
+        [Fact]
+        public void ADisposedWrapperRefusesFurtherCalls()
+        {
+            InfoStore store = Logon("alice", "secret");
+            store.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => store.Query("SELECT * FROM CI_INFOOBJECTS"));
+        }
     }
 }

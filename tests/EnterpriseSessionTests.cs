@@ -40,6 +40,29 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ASessionSurvivesSerialization()
+        {
+            EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new System.IO.MemoryStream();
+            formatter.Serialize(stream, session);
+            stream.Position = 0;
+            EnterpriseSession restored = (EnterpriseSession)formatter.Deserialize(stream);
+            Assert.Equal(session.SessionCUID, restored.SessionCUID);
+        }
+
+        [Fact]
+        public void LogoffReleasesTheSessionsTokenAndAWrongServerIsRefused()
+        {
+            SessionMgr mgr = new SessionMgr();
+            EnterpriseSession session = mgr.Logon("alice", "secret", "localhost", "secEnterprise");
+            string token = session.LogonTokenMgr.DefaultToken;
+            session.Logoff();
+            Assert.Throws<COMException>(() => mgr.LogonWithToken(token));
+            Assert.Throws<COMException>(() => mgr.Logon("alice", "secret", "otherhost", "secEnterprise"));
+        }
+
+        [Fact]
         public void ListsInstalledPlugins()
         {
             EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");

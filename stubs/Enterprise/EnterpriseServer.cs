@@ -207,8 +207,9 @@ namespace AlraLios.Stubs.Enterprise
 			{
 				SessionRecord s;
 				string id = serialized == null ? null : serialized.Split(',')[0];
+				// a session the server no longer holds is an unknown object to the framework
 				if (id == null || !m_sessions.TryGetValue(id, out s) || s.LoggedOff)
-					throw Error("The session is not valid.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionNotFound);
+					throw new COMException("The session is not known to the server.", (int)AlraLios.Enterprise.CeErrorFramework.ceErrorFrameworkUnknown);
 				return s;
 			}
 		}
