@@ -140,9 +140,9 @@ namespace AlraLios.Enterprise
 
                                 if (System.Runtime.InteropServices.Marshal.IsComObject(plugInfo)) System.Runtime.InteropServices.Marshal.ReleaseComObject(plugInfo);
 
-                                // Builds a full display name for Assembly.Load from the namespace,
-                                // category, plugin name, and this assembly's version, culture and
-                                // token.
+                                // The full display name the plugin assemblies were once loaded by;
+                                // the plugin classes are now found in this assembly by their class
+                                // name (envPath + plgName) below.
                                 string binPath = envPath + plgName + s_pluginVersion + s_pluginCulture + s_pluginPubToken;
                                 System.Reflection.Assembly pluginAssembly = null;
                                 try

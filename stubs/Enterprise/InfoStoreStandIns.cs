@@ -44,7 +44,7 @@ namespace AlraLios.Stubs.Enterprise
 		public In.InfoObjects Query(string Query)
 		{
 			InfoObjectsStandIn result = new InfoObjectsStandIn(this);
-			foreach (ObjectRecord r in Server.Query(Query, Session.UserId)) result.Items.Add(new InfoObjectStandIn(result, r, false));
+			foreach (ObjectRecord r in Server.Query(Query, Session.UserId)) result.Items.Add(InfoObjectStandIn.Create(result, r, false));
 			return result;
 		}
 
@@ -116,7 +116,7 @@ namespace AlraLios.Stubs.Enterprise
 			r["SI_PARENTID"] = 0;
 			r["SI_OWNERID"] = Store.Session.UserId;
 			if (plugin.Kind == "User" || plugin.Kind == "UserGroup") r.Table = "CI_SYSTEMOBJECTS";
-			InfoObjectStandIn o = new InfoObjectStandIn(this, r, true);
+			InfoObjectStandIn o = InfoObjectStandIn.Create(this, r, true);
 			Items.Add(o);
 			return o;
 		}
@@ -130,7 +130,7 @@ namespace AlraLios.Stubs.Enterprise
 				r["SI_ID"] = Store.Server.NextId();
 				r["SI_CUID"] = NewCuid();
 			}
-			InfoObjectStandIn o = new InfoObjectStandIn(this, r, CopyMode != In.CeCopyObject.ceCopySameObject);
+			InfoObjectStandIn o = InfoObjectStandIn.Create(this, r, CopyMode != In.CeCopyObject.ceCopySameObject);
 			if (CopyMode == In.CeCopyObject.ceCopySameObject) o.MarkDirty();
 			Items.Add(o);
 			return o;
@@ -162,6 +162,19 @@ namespace AlraLios.Stubs.Enterprise
 		internal readonly InfoObjectsStandIn Collection;
 		internal ObjectRecord Record;
 		bool m_new, m_dirty;
+
+		/// <summary>
+		/// Makers of the objects of a kind whose plug-in interface a subclass implements (the plug-in
+		/// parts' Internal interfaces); any other kind is a plain InfoObjectStandIn.
+		/// </summary>
+		public static readonly Dictionary<string, Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn>> Kinds =
+			new Dictionary<string, Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn>>(StringComparer.OrdinalIgnoreCase);
+
+		public static InfoObjectStandIn Create(InfoObjectsStandIn collection, ObjectRecord record, bool isNew)
+		{
+			Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn> make;
+			return Kinds.TryGetValue(record.Kind ?? "", out make) ? make(collection, record, isNew) : new InfoObjectStandIn(collection, record, isNew);
+		}
 
 		public InfoObjectStandIn(InfoObjectsStandIn collection, ObjectRecord record, bool isNew)
 		{
