@@ -45,7 +45,8 @@ namespace AlraLios.Enterprise
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
             string assemblyName = string.Format("AlraLios.Enterprise.Strings, Version={0}, Culture=neutral, PublicKeyToken=692fbea5521e1304", version);
             Trace.WriteLineIf(_traceSwitch.TraceInfo, string.Format("Loading string resource \"{0}\" via assembly \"{1}\".", baseName, assemblyName), _traceCategory);
-            Assembly assembly = Assembly.Load(assemblyName);
+            // The string tables ship inside this one assembly.
+            Assembly assembly = Assembly.GetExecutingAssembly();
             return new System.Resources.ResourceManager(baseName, assembly);
         }
 
