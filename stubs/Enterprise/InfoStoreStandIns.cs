@@ -54,10 +54,10 @@ namespace AlraLios.Stubs.Enterprise
 		public In.Properties NewPropertyCollection80() { return NewPropertyCollection(""); }
 		public In.Properties NewPropertyCollection(string Reserved) { return new PropertiesStandIn(new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase), null); }
 		public int GetLastFailedObjectID() { throw NotSupported.Here(); }
-		public void Schedule(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
-		public void SendTo(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
+		public virtual void Schedule(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
+		public virtual void SendTo(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
 		public void ImportObjects(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
-		public void DeliverToInbox(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
+		public virtual void DeliverToInbox(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
 		public void UnlockNow(In.InfoObjects pInfoObjects) { throw NotSupported.Here(); }
 		public In.IDCollection GetDeliverToInboxPrincipals(In.InfoObject pAppObj) { throw NotSupported.Here(); }
 		public In.InfoObjectsCollections BatchQuery(object bstrStringArray) { throw NotSupported.Here(); }
@@ -243,7 +243,8 @@ namespace AlraLios.Stubs.Enterprise
 			Collection.Items.Remove(this);
 		}
 
-		// Members that the SDK's jobs do not reach on this server.
+		// Members that the SDK's jobs do not reach on this server; the scheduling ones are virtual
+		// for the kinds that the plug-in parts add (see Kinds).
 		public string FallBackLocale { get { throw NotSupported.Here(); } }
 		public object FileLocales { get { throw NotSupported.Here(); } }
 		public object PluginIcon { get { throw NotSupported.Here(); } }
@@ -253,11 +254,11 @@ namespace AlraLios.Stubs.Enterprise
 		public string ParentProgID { get { throw NotSupported.Here(); } }
 		public string SpecificProgID { get { return ProgID; } }
 		public In.ISAlertNotification AlertNotification { get { throw NotSupported.Here(); } }
-		public In.ISActions Actions { get { throw NotSupported.Here(); } }
-		public In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
-		public In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
-		public int ObjectType { get { throw NotSupported.Here(); } }
-		public In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }
+		public virtual In.ISActions Actions { get { throw NotSupported.Here(); } }
+		public virtual In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
+		public virtual In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
+		public virtual int ObjectType { get { throw NotSupported.Here(); } }
+		public virtual In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }
 		public bool Locked { get { return false; } }
 		public AE.CeLockStatus LockStatus { get { throw NotSupported.Here(); } }
 		public In.ISIDCollection DeliverToInboxPrincipals { get { throw NotSupported.Here(); } }
@@ -269,7 +270,7 @@ namespace AlraLios.Stubs.Enterprise
 		public object get_Picture(In.CePictureState RequestedPicture) { return null; }
 		public void DoAction(int WindowHandle, int ActionID, object Argument) { throw NotSupported.Here(); }
 		public void QueryProperties(object Properties) { throw NotSupported.Here(); }
-		public object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }
+		public virtual object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }
 		public void DoHTMLAction(AE.Framework.IWASRequest Request, int IID, string SubmitData) { throw NotSupported.Here(); }
 		public void ReleaseLock() { }
 		public void ApplyDelta(string storedDelta) { throw NotSupported.Here(); }
