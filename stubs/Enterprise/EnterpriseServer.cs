@@ -131,6 +131,7 @@ namespace AlraLios.Stubs.Enterprise
 						case "owner": r["SI_OWNERID"] = int.Parse(a.Value, CultureInfo.InvariantCulture); break;
 						case "description": r["SI_DESCRIPTION"] = a.Value; break;
 						case "table": r.Table = a.Value; break;
+						case "updated": r["SI_UPDATE_TS"] = DateTime.Parse(a.Value, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal); break;
 						default: r["SI_" + a.Name.ToUpperInvariant()] = a.Value; break;
 					}
 				}

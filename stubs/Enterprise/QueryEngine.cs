@@ -225,8 +225,20 @@ namespace AlraLios.Stubs.Enterprise
 			if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
 			if (IsNumber(a) && IsNumber(b))
 				return Convert.ToDouble(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDouble(b, CultureInfo.InvariantCulture));
+			// dates in statements are UTC strings in the server's form "yyyy/MM/dd,HH:mm:ss" (or a leading part of it)
+			if (a is DateTime && b is string) b = ParseDate((string)b);
+			if (b is DateTime && a is string) a = ParseDate((string)a);
 			if (a is DateTime && b is DateTime) return ((DateTime)a).CompareTo((DateTime)b);
 			return string.Compare(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
+		}
+
+		static readonly string[] s_dateForms = { "yyyy/M/d,H:m:s", "yyyy/M/d,H:m", "yyyy/M/d,H", "yyyy/M/d", "yyyy/M", "yyyy" };
+
+		static object ParseDate(string text)
+		{
+			DateTime d;
+			if (DateTime.TryParseExact(text, s_dateForms, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out d)) return d;
+			return text;
 		}
 
 		static bool IsNumber(object o)
