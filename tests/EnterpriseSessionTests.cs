@@ -63,6 +63,24 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void LogsOnATrustedPrincipalOnlyWithTheSharedSecret()
+        {
+            SessionMgr mgr = new SessionMgr();
+            TrustedPrincipal principal = mgr.CreateTrustedPrincipal("alice", "localhost");
+            Environment.SetEnvironmentVariable("AlraLios.EnterpriseServer.SharedSecret", null);
+            Assert.Throws<COMException>(() => mgr.LogonTrustedPrincipal(principal));
+            Environment.SetEnvironmentVariable("AlraLios.EnterpriseServer.SharedSecret", "trusted-principal-secret");
+            try
+            {
+                Assert.Equal("alice", mgr.LogonTrustedPrincipal(principal).UserInfo.UserName);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AlraLios.EnterpriseServer.SharedSecret", null);
+            }
+        }
+
+        [Fact]
         public void ListsInstalledPlugins()
         {
             EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");

@@ -73,6 +73,7 @@ namespace AlraLios.Stubs.Enterprise
 
 		public readonly string Name;
 		public readonly string Cluster;
+		readonly string m_sharedSecret; // trusted authentication: empty when not enabled
 		public readonly SortedDictionary<int, ObjectRecord> Objects = new SortedDictionary<int, ObjectRecord>();
 		public readonly List<PluginRecord> Plugins = new List<PluginRecord>();
 		// object id -> principal id -> granted right ids (null: all rights)
@@ -114,6 +115,7 @@ namespace AlraLios.Stubs.Enterprise
 		{
 			Name = root.GetAttribute("name");
 			Cluster = root.GetAttribute("cluster");
+			m_sharedSecret = root.GetAttribute("sharedSecret");
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
 				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
@@ -187,6 +189,21 @@ namespace AlraLios.Stubs.Enterprise
 				if (user == null || (string)user["SI_PASSWORD"] != (password ?? ""))
 					throw Error("Enter a valid user name and password.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPassword);
 				return NewSession(user.Id, string.IsNullOrEmpty(authentication) ? "secEnterprise" : authentication);
+			}
+		}
+
+		/// <summary>Trusted authentication: the client proves the shared secret instead of the user's password.</summary>
+		public SessionRecord LogonTrusted(string userName, string cmsName, string sharedSecret)
+		{
+			lock (this)
+			{
+				CheckServer(cmsName);
+				if (string.IsNullOrEmpty(m_sharedSecret) || sharedSecret != m_sharedSecret)
+					throw Error("Trusted authentication is not enabled for this client.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
+				ObjectRecord user = FindUser(userName);
+				if (user == null)
+					throw Error("Enter a valid user name.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPassword);
+				return NewSession(user.Id, "secEnterprise");
 			}
 		}
 

@@ -34,10 +34,14 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISEnterpriseSession GetSession(string serializedEnterpriseSession) { return new SessionStandIn(Server.GetSession(serializedEnterpriseSession)); }
 		public In.ISEnterpriseLogonInformation CreateLogonInfo() { return new LogonInformationStandIn(); }
 		public In.ISTrustedPrincipal CreateTrustedPrincipal(string Name, string CMSName) { return new TrustedPrincipalStandIn { Name = Name, CMSName = CMSName }; }
+		/// <summary>The client's shared secret for trusted authentication comes from this setting (or environment variable).</summary>
+		public const string SharedSecretSetting = "AlraLios.EnterpriseServer.SharedSecret";
+
 		public In.ISEnterpriseSession LogonTrustedPrincipal(In.ISTrustedPrincipal TrustedPrincipal)
 		{
-			// Trusted authentication needs a shared secret configured on the server; this one has none.
-			throw EnterpriseServer.Error("Trusted authentication is not enabled on this server.", CeErrorSession.ceErrorSessionDenied);
+			string secret = Environment.GetEnvironmentVariable(SharedSecretSetting);
+			if (string.IsNullOrEmpty(secret)) secret = System.Configuration.ConfigurationManager.AppSettings[SharedSecretSetting];
+			return new SessionStandIn(Server.LogonTrusted(TrustedPrincipal.Name, TrustedPrincipal.CMSName, secret));
 		}
 		public string SOCKSURI { set { } }
 		public In.ISStringEnum InstalledAuthProgIds
