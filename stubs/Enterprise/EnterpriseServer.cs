@@ -94,12 +94,6 @@ namespace AlraLios.Stubs.Enterprise
 			}
 		}
 
-		/// <summary>Starts again from the seed data (tests use it to begin from a known store).</summary>
-		public static void Reset()
-		{
-			lock (s_lock) s_instance = null;
-		}
-
 		static EnterpriseServer Load()
 		{
 			string path = Environment.GetEnvironmentVariable(DataSetting);
