@@ -1,0 +1,65 @@
+// Stand-in for the report application server's type library: the members of the model that are more
+// than get/set properties (property bags, long names, result info). See gen.py for the rest.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using AlraLios.ReportAppServer.CommonObjectModel;
+
+namespace AlraLios.ReportAppServer.DataDefModel
+{
+    public partial interface ISCRPropertyBag : IEnumerable
+    {
+        object this[object PropertyID] { get; set; }
+        int Count { get; }
+        Strings PropertyIDs { get; }
+        void Add(object PropertyID, object Value);
+        bool Contains(object PropertyID);
+        void Remove(object PropertyID);
+        void RemoveAll();
+    }
+
+    public partial class PropertyBagClass
+    {
+        // Ids are kept in the order they were added; lookups ignore case like the server's bags.
+        List<KeyValuePair<string, object>> bag = new List<KeyValuePair<string, object>>();
+
+        int IndexOf(object id)
+        {
+            var key = Convert.ToString(id);
+            return bag.FindIndex(p => string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public object this[object PropertyID]
+        {
+            get { int i = IndexOf(PropertyID); return i < 0 ? null : bag[i].Value; }
+            set { int i = IndexOf(PropertyID); if (i < 0) Add(PropertyID, value); else bag[i] = new KeyValuePair<string, object>(bag[i].Key, value); }
+        }
+        public int Count => bag.Count;
+        public Strings PropertyIDs
+        {
+            get { var s = new StringsClass(); foreach (var p in bag) s.Add(p.Key); return s; }
+        }
+        public void Add(object PropertyID, object Value)
+        {
+            if (IndexOf(PropertyID) >= 0) throw new ArgumentException("The property bag already holds " + PropertyID);
+            bag.Add(new KeyValuePair<string, object>(Convert.ToString(PropertyID), Value));
+        }
+        public bool Contains(object PropertyID) => IndexOf(PropertyID) >= 0;
+        public void Remove(object PropertyID) { int i = IndexOf(PropertyID); if (i >= 0) bag.RemoveAt(i); }
+        public void RemoveAll() => bag.Clear();
+        public IEnumerator GetEnumerator() { foreach (var p in bag) yield return p.Key; }
+    }
+
+    public partial interface ISCRField
+    {
+        string get_LongName(int Locale);
+        string get_ShortName(int Locale);
+    }
+
+    public partial class FieldClass
+    {
+        // The long name is the qualified name the formula language uses ({Table.Field}, {@Formula}, {?Param}).
+        public virtual string get_LongName(int Locale) => FormulaForm ?? Name;
+        public virtual string get_ShortName(int Locale) => Name;
+    }
+}
