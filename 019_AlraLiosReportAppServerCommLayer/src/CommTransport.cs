@@ -623,7 +623,7 @@ namespace AlraLios.ReportAppServer.CommLayer
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 
             GC.SuppressFinalize(this);
         }

@@ -18,24 +18,5 @@ namespace AlraLios.ReportAppServer.CommLayer
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ISACommunicationAdapter createCommunicationAdapter([In, MarshalAs(UnmanagedType.BStr)] string sServerName);
 	}
-	/// <summary>
-	/// Creatable coclass. Calls are forwarded by the runtime to the COM object, so the members have
-	/// no managed body.
-	/// </summary>
-	[ComImport,
-	TypeLibType(TypeLibTypeFlags.FCanCreate),
-	ClassInterface(ClassInterfaceType.None),
-	Guid("C070327B-FFFE-4D7D-9D77-941D2D35EDF7")]
-	public class CommunicationAdapterFactoryClass : ISACommunicationAdapterFactory, CommunicationAdapterFactory, ISupportErrorInfo
-	{
-		/*--------Methods from ISACommunicationAdapterFactory--------*/
-		[DispId(1)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern ISACommunicationAdapter createCommunicationAdapter([In, MarshalAs(UnmanagedType.BStr)] string sServerName);
-		/*--------Methods from ISupportErrorInfo--------*/
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
-	}
 
 }

@@ -39,33 +39,4 @@ namespace AlraLios.ReportAppServer.CommLayer
 		[DispId(12)]
 		void ConnectedServerName([MarshalAs(UnmanagedType.BStr)] ref System.String pbstrServerName);
 	}
-
-	[ComImport,
-	Guid("C006876B-44FE-4DA6-B74E-C18A549FD680"),
-	ClassInterface(ClassInterfaceType.None),
-	TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	public class HTTPCommunicationAdapterClass : ISACommunicationAdapter, HTTPCommunicationAdapter, ISupportErrorInfo
-	{
-		/*--------Methods from ISACommunicationAdapter--------*/
-		[DispId(1)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Connect([In, MarshalAs(UnmanagedType.BStr)] string sServerName);
-		[DispId(2)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern ISAResultInfo Request([In] int nRequestId, [In] int nOptions, [In, MarshalAs(UnmanagedType.BStr)] string sAgentId, [In, MarshalAs(UnmanagedType.Interface)] SecurityContext pSecurityContext, [In, MarshalAs(UnmanagedType.IUnknown)] object punkRequestDetail);
-		[DispId(4)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern ISACommunicationAdapter Clone();
-		[DispId(11)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void Disconnect();
-		[DispId(12)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void ConnectedServerName([MarshalAs(UnmanagedType.BStr)] ref System.String pbstrServerName);
-		/*--------Methods from ISupportErrorInfo--------*/
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern void InterfaceSupportsErrorInfo([In] ref Guid riid);
-	}
 }

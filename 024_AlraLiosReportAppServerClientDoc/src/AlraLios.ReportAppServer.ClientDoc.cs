@@ -751,7 +751,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 		public void Dispose()
 		{
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize( this );
 		}
 

@@ -113,5 +113,22 @@ namespace AlraLios.ReportAppServer.ClientDoc
         void AddFormatPageNoDataEventCallBack([In, MarshalAs(UnmanagedType.Interface)] ISCRFormatPageNoDataEventCallBack formatPageEventCallBack);
         [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0xa1), MethodImpl(MethodImplOptions.InternalCall)]
         void RemoveFormatPageNoDataEventCallBack([In, MarshalAs(UnmanagedType.Interface)] ISCRFormatPageNoDataEventCallBack formatPageEventCallBack);
+            /// <summary>
+        /// The document's properties: whether it closes when released, its controllers, and the
+        /// summary info and options of its report.
+        /// </summary>
+        bool AutoClose { get; set; }
+        AlraLios.ReportAppServer.Controllers.DataDefController DataDefController { get; }
+        AlraLios.ReportAppServer.Controllers.DatabaseController DatabaseController { get; }
+        AlraLios.ReportAppServer.Controllers.ReportDefController ReportDefController { get; }
+        AlraLios.ReportAppServer.Controllers.RowsetController RowsetController { get; }
+        AlraLios.ReportAppServer.Controllers.PrintOutputController PrintOutputController { get; }
+        AlraLios.ReportAppServer.Controllers.SubreportController SubreportController { get; }
+        AlraLios.ReportAppServer.Controllers.CubeDefController CubeDefController { get; }
+        string ReportAppServer { get; set; }
+        DataDefinition DataDefinition { get; }
+        Database Database { get; }
+        SummaryInfo SummaryInfo { get; }
+        ReportOptions ReportOptions { get; }
     }
 }

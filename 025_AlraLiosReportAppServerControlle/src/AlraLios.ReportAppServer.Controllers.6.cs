@@ -517,7 +517,7 @@ namespace AlraLios.ReportAppServer.Controllers
         {
             // SuppressFinalize after the explicit call keeps the runtime from finalizing this
             // instance a second time.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -559,7 +559,7 @@ namespace AlraLios.ReportAppServer.Controllers
         public void Dispose()
         {
             // SuppressFinalize keeps the runtime from finalizing this instance again.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
@@ -718,7 +718,7 @@ namespace AlraLios.ReportAppServer.Controllers
         public void Dispose()
         {
             // SuppressFinalize keeps the runtime from finalizing this instance again.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

@@ -54,5 +54,9 @@ namespace AlraLios.ReportAppServer.Controllers
 		[DispId(19)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public extern virtual void ApplyReportStyle([In] CrReportStyleEnum ReportStyle);
+		public extern virtual AlraLios.ReportAppServer.ReportDefModel.ReportDefinition ReportDefinition { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public extern virtual AlraLios.ReportAppServer.Controllers.ReportObjectController ReportObjectController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public extern virtual AlraLios.ReportAppServer.Controllers.ReportSectionController ReportSectionController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public extern virtual AlraLios.ReportAppServer.Controllers.ReportAreaController ReportAreaController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

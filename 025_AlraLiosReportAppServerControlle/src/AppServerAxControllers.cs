@@ -217,5 +217,17 @@ namespace AlraLios.ReportAppServer.Controllers {
         [DispId(0x70)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ISCRField FindFieldByFormulaForm([MarshalAs(UnmanagedType.BStr), In] string bsFormulaForm);
+
+        /// <summary>The data definition and the sub-controllers that change it.</summary>
+        DataDefinition DataDefinition { get; }
+        DatabaseController DatabaseController { get; }
+        GroupController GroupController { get; }
+        FormulaFieldController FormulaFieldController { get; }
+        ParameterFieldController ParameterFieldController { get; }
+        FilterController RecordFilterController { get; }
+        FilterController GroupFilterController { get; }
+        FilterController SavedDataFilterController { get; }
+        ResultFieldController ResultFieldController { get; }
+        RunningTotalFieldController RunningTotalFieldController { get; }
     }
 }

@@ -40,5 +40,15 @@ namespace AlraLios.ReportAppServer.Controllers
 		public virtual extern void Unadvise([In, MarshalAs(UnmanagedType.IUnknown)] object pVal);
 		[DispId(101), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void UpdateData([MarshalAs(UnmanagedType.Interface), In] DataDefinition pDataDefinition, [In] bool bClientOnly);
+		public virtual extern DataDefinition DataDefinition { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern DatabaseController DatabaseController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern GroupController GroupController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern FormulaFieldController FormulaFieldController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern ParameterFieldController ParameterFieldController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern FilterController RecordFilterController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern FilterController GroupFilterController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern FilterController SavedDataFilterController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern ResultFieldController ResultFieldController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		public virtual extern RunningTotalFieldController RunningTotalFieldController { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 	}
 }

@@ -32,5 +32,10 @@ namespace AlraLios.ReportAppServer.Controllers
         ReportObjects QueryChartObjects();
         [DispId(0x13)]
         void ApplyReportStyle([In] CrReportStyleEnum ReportStyle);
+        /// <summary>The report definition and the controllers of its areas, sections and objects.</summary>
+        AlraLios.ReportAppServer.ReportDefModel.ReportDefinition ReportDefinition { get; }
+        AlraLios.ReportAppServer.Controllers.ReportObjectController ReportObjectController { get; }
+        AlraLios.ReportAppServer.Controllers.ReportSectionController ReportSectionController { get; }
+        AlraLios.ReportAppServer.Controllers.ReportAreaController ReportAreaController { get; }
     }
 }

@@ -3,6 +3,7 @@ namespace AlraLios.ReportAppServer.Controllers
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using AlraLios.ReportAppServer.ReportDefModel;
     /// <summary>
     /// COM coclass wrapper: every member is an extern InternalCall, so the runtime forwards each
     /// call to the native object through the interface slots named by the DispIds.

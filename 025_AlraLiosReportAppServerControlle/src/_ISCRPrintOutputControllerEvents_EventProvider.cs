@@ -134,7 +134,7 @@ namespace AlraLios.ReportAppServer.Controllers
 
     public void Dispose()
     {
-      this.Finalize();
+      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       GC.SuppressFinalize((object) this);
     }
   }

@@ -3,6 +3,8 @@ namespace AlraLios.ReportAppServer.CommonControls
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using IMoniker = System.Runtime.InteropServices.ComTypes.IMoniker;
+    using tagFORMATETC = System.Runtime.InteropServices.ComTypes.FORMATETC;
     
     /// <summary>
     /// Fields are laid out in declaration order with 4-byte packing to match the native struct, so

@@ -3,6 +3,7 @@ namespace AlraLios.ReportAppServer.CommonControls {
     using System.Collections;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using AlraLios.ReportAppServer.XmlSerialize;
     
     
     /// <summary>

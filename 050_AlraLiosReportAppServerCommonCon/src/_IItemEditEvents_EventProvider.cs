@@ -56,7 +56,7 @@ namespace AlraLios.ReportAppServer.CommonControls
         {
             // Finalization is suppressed after the direct Finalize call so that it does not run a
             // second time.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

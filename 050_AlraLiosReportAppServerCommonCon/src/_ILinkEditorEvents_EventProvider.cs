@@ -294,7 +294,7 @@ namespace AlraLios.ReportAppServer.CommonControls
         {
             // Finalization is suppressed after this direct Finalize call so that it does not run
             // again on collection.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

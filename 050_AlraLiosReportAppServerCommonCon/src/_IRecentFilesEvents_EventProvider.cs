@@ -139,7 +139,7 @@ namespace AlraLios.ReportAppServer.CommonControls
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
 

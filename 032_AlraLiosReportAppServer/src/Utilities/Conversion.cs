@@ -35,7 +35,7 @@ namespace AlraLios.ReportAppServer.Utilities
 				   {
            // The serializer is a COM object created per call; releasing it here frees it now
            // instead of waiting for the garbage collector.
-           Marshal.ReleaseComObject(objXmlSerializerClass);
+           if (Marshal.IsComObject(objXmlSerializerClass)) Marshal.ReleaseComObject(objXmlSerializerClass);
 
 					   objXmlSerializerClass=null;
 				   }
@@ -60,7 +60,7 @@ namespace AlraLios.ReportAppServer.Utilities
         // CreateObjectFromString returns the object typed only as ISPersistXml, so it is wrapped
         // as ReportClientDocumentClass to reach the document interface; if the text does not hold
         // a report client document, this throws to the caller.
-        docdefRuntime = (ISCDReportClientDocument) Marshal.CreateWrapperOfType(rptClientDocument,typeof(ReportClientDocumentClass));
+        docdefRuntime = (ISCDReportClientDocument) (Marshal.IsComObject(rptClientDocument) ? Marshal.CreateWrapperOfType(rptClientDocument,typeof(ReportClientDocumentClass)) : rptClientDocument);
         // Kept open so the rebuilt document stays usable after it is returned.
         docdefRuntime.AutoClose=false;
       }
@@ -72,7 +72,7 @@ namespace AlraLios.ReportAppServer.Utilities
       {
 				   if (objXmlSerializerClass!=null)
 				   {
-          Marshal.ReleaseComObject(objXmlSerializerClass);
+          if (Marshal.IsComObject(objXmlSerializerClass)) Marshal.ReleaseComObject(objXmlSerializerClass);
 
 					   objXmlSerializerClass=null;
 				   }

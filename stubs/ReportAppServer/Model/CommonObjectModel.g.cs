@@ -8,12 +8,13 @@ using AlraLios.ReportAppServer.ReportDefModel;
 using AlraLios.ReportAppServer.CubeDefModel;
 namespace AlraLios.ReportAppServer.CommonObjectModel
 {
-    public partial interface ISCRByteArray { ByteArray Clone(bool DeepClone); void CopyTo(ByteArray Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRByteArray { ByteArray Clone(bool DeepClone); void CopyTo(ByteArray Target, bool DeepCopy); string ClassName { get; } byte[] ByteArray { get; set; } }
     public partial interface ByteArray : ISCRByteArray { }
     public partial class ByteArrayClass : ModelObject, ByteArray
     {
         ByteArray ISCRByteArray.Clone(bool DeepClone) => (ByteArray)CloneModel(DeepClone);
         void ISCRByteArray.CopyTo(ByteArray Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public byte[] ByteArray { get; set; }
     }
     public partial interface ISCRSecurityContext { SecurityContext Clone(bool DeepClone); void CopyTo(SecurityContext Target, bool DeepCopy); string ClassName { get; } }
     public partial interface SecurityContext : ISCRSecurityContext { }

@@ -8,6 +8,7 @@ using AlraLios.ReportAppServer.CubeDefModel;
 using AlraLios.ReportAppServer.CommonObjectModel;
 namespace AlraLios.ReportAppServer.DataDefModel
 {
+    public enum CrFormulaSyntaxEnum { crFormulaSyntaxRaltaNix = 0, crFormulaSyntaxBasic = 1 }
     public enum CrTableJoinTypeEnum { crTableJoinTypeEqualJoin = 0, crTableJoinTypeLeftOuterJoin = 1, crTableJoinTypeRightOuterJoin = 2, crTableJoinTypeOuterJoin = 3, crTableJoinTypeGreaterThanJoin = 4, crTableJoinTypeLessThanJoin = 5, crTableJoinTypeGreaterOrEqualJoin = 6, crTableJoinTypeLessOrEqualJoin = 7, crTableJoinTypeNotEqualJoin = 8 }
     public enum CrConnectionInfoKindEnum { crConnectionInfoKindCRQE = 1, crConnectionInfoKindSQL = 2, crConnectionInfoKindDictionary = 3, crConnectionInfoKindPQW = 4, crConnectionInfoKindOLAP = 5, crConnectionInfoKindCRBusinessView = 6 }
     public enum CrDateConditionEnum { crDateConditionDaily = 0, crDateConditionWeekly = 1, crDateConditionBiweekly = 2, crDateConditionSemimonthly = 3, crDateConditionMonthly = 4, crDateConditionQuarterly = 5, crDateConditionSemiannually = 6, crDateConditionAnnually = 7, crDateConditionBySecond = 8, crDateConditionByMinute = 9, crDateConditionByHour = 10, crDateConditionByAMPM = 11 }
@@ -283,12 +284,13 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public string FreeEditingText { get; set; }
         public FilterItems FilterItems { get; set; } = new FilterItemsClass();
     }
-    public partial interface ISCRDataDefinition { DataDefinition Clone(bool DeepClone); void CopyTo(DataDefinition Target, bool DeepCopy); string ClassName { get; } Fields ResultFields { get; set; } Fields FormulaFields { get; set; } Fields ParameterFields { get; set; } Groups Groups { get; set; } Sorts Sorts { get; set; } Filter RecordFilter { get; set; } Filter GroupFilter { get; set; } Fields SummaryFields { get; set; } Fields RunningTotalFields { get; set; } }
+    public partial interface ISCRDataDefinition { DataDefinition Clone(bool DeepClone); void CopyTo(DataDefinition Target, bool DeepCopy); string ClassName { get; } CubeDefinition CubeDefinition { get; set; } Fields ResultFields { get; set; } Fields FormulaFields { get; set; } Fields ParameterFields { get; set; } Groups Groups { get; set; } Sorts Sorts { get; set; } Filter RecordFilter { get; set; } Filter GroupFilter { get; set; } Fields SummaryFields { get; set; } Fields RunningTotalFields { get; set; } }
     public partial interface DataDefinition : ISCRDataDefinition { }
     public partial class DataDefinitionClass : ModelObject, DataDefinition
     {
         DataDefinition ISCRDataDefinition.Clone(bool DeepClone) => (DataDefinition)CloneModel(DeepClone);
         void ISCRDataDefinition.CopyTo(DataDefinition Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CubeDefinition CubeDefinition { get; set; } = new CubeDefinitionClass();
         public Fields ResultFields { get; set; } = new FieldsClass();
         public Fields FormulaFields { get; set; } = new FieldsClass();
         public Fields ParameterFields { get; set; } = new FieldsClass();
@@ -361,9 +363,9 @@ namespace AlraLios.ReportAppServer.DataDefModel
         Strings ISCRStrings.Clone(bool DeepClone) => (Strings)CloneModel(DeepClone);
         void ISCRStrings.CopyTo(Strings Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRRecord { Record Clone(bool DeepClone); void CopyTo(Record Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRRecord : IEnumerable { Record Clone(bool DeepClone); void CopyTo(Record Target, bool DeepCopy); string ClassName { get; } object this[int Index] { get; set; } int Count { get; } void Add(object Item); void Remove(int Index); void Insert(int Index, ref object Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); }
     public partial interface Record : ISCRRecord { }
-    public partial class RecordClass : ModelObject, Record
+    public partial class RecordClass : ModelCollection<object>, Record
     {
         Record ISCRRecord.Clone(bool DeepClone) => (Record)CloneModel(DeepClone);
         void ISCRRecord.CopyTo(Record Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
@@ -375,21 +377,27 @@ namespace AlraLios.ReportAppServer.DataDefModel
         Records ISCRRecords.Clone(bool DeepClone) => (Records)CloneModel(DeepClone);
         void ISCRRecords.CopyTo(Records Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRRowsetMetaData { RowsetMetaData Clone(bool DeepClone); void CopyTo(RowsetMetaData Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRRowsetMetaData { RowsetMetaData Clone(bool DeepClone); void CopyTo(RowsetMetaData Target, bool DeepCopy); string ClassName { get; } Fields DataFields { get; set; } GroupPath GroupPath { get; set; } }
     public partial interface RowsetMetaData : ISCRRowsetMetaData { }
     public partial class RowsetMetaDataClass : ModelObject, RowsetMetaData
     {
         RowsetMetaData ISCRRowsetMetaData.Clone(bool DeepClone) => (RowsetMetaData)CloneModel(DeepClone);
         void ISCRRowsetMetaData.CopyTo(RowsetMetaData Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public Fields DataFields { get; set; } = new FieldsClass();
+        public GroupPath GroupPath { get; set; } = new GroupPathClass();
     }
-    public partial interface ISCRRowset { Rowset Clone(bool DeepClone); void CopyTo(Rowset Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRRowset { Rowset Clone(bool DeepClone); void CopyTo(Rowset Target, bool DeepCopy); string ClassName { get; } RowsetMetaData MetaData { get; set; } Records Records { get; set; } int TotalRecordCount { get; set; } bool IsEOF { get; set; } }
     public partial interface Rowset : ISCRRowset { }
     public partial class RowsetClass : ModelObject, Rowset
     {
         Rowset ISCRRowset.Clone(bool DeepClone) => (Rowset)CloneModel(DeepClone);
         void ISCRRowset.CopyTo(Rowset Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public RowsetMetaData MetaData { get; set; } = new RowsetMetaDataClass();
+        public Records Records { get; set; } = new RecordsClass();
+        public int TotalRecordCount { get; set; }
+        public bool IsEOF { get; set; }
     }
-    public partial interface ISCRTotallerNode { TotallerNode Clone(bool DeepClone); void CopyTo(TotallerNode Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } GroupPath GroupPath { get; set; } TotallerNodes Children { get; set; } Values SummaryValues { get; set; } }
+    public partial interface ISCRTotallerNode { TotallerNode Clone(bool DeepClone); void CopyTo(TotallerNode Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } GroupPath GroupPath { get; set; } TotallerNodes Children { get; set; } Values SummaryValues { get; set; } int RecordCount { get; set; } }
     public partial interface TotallerNode : ISCRTotallerNode { }
     public partial class TotallerNodeClass : ModelObject, TotallerNode
     {
@@ -399,6 +407,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public GroupPath GroupPath { get; set; } = new GroupPathClass();
         public TotallerNodes Children { get; set; } = new TotallerNodesClass();
         public Values SummaryValues { get; set; } = new ValuesClass();
+        public int RecordCount { get; set; }
     }
     public partial interface ISCRTotallerNodes : IEnumerable { TotallerNodes Clone(bool DeepClone); void CopyTo(TotallerNodes Target, bool DeepCopy); string ClassName { get; } TotallerNode this[int Index] { get; set; } int Count { get; } void Add(TotallerNode Item); void Remove(int Index); void Insert(int Index, TotallerNode Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(TotallerNode Item); }
     public partial interface TotallerNodes : ISCRTotallerNodes { }
@@ -436,12 +445,38 @@ namespace AlraLios.ReportAppServer.DataDefModel
         SummaryInfos ISCRSummaryInfos.Clone(bool DeepClone) => (SummaryInfos)CloneModel(DeepClone);
         void ISCRSummaryInfos.CopyTo(SummaryInfos Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRDirectoryItem { DirectoryItem Clone(bool DeepClone); void CopyTo(DirectoryItem Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRDirectoryItem { DirectoryItem Clone(bool DeepClone); void CopyTo(DirectoryItem Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } string DisplayName { get; set; } CrDirectoryItemTypeEnum Type { get; set; } string Path { get; set; } }
     public partial interface DirectoryItem : ISCRDirectoryItem { }
     public partial class DirectoryItemClass : ModelObject, DirectoryItem
     {
         DirectoryItem ISCRDirectoryItem.Clone(bool DeepClone) => (DirectoryItem)CloneModel(DeepClone);
         void ISCRDirectoryItem.CopyTo(DirectoryItem Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string Name { get; set; }
+        public string DisplayName { get; set; }
+        public CrDirectoryItemTypeEnum Type { get; set; }
+        public string Path { get; set; }
+    }
+    public partial interface ISCRConnectionDirectoryItem : ISCRDirectoryItem { new ConnectionDirectoryItem Clone(bool DeepClone); void CopyTo(ConnectionDirectoryItem Target, bool DeepCopy); }
+    public partial interface ConnectionDirectoryItem : ISCRConnectionDirectoryItem { }
+    public partial class ConnectionDirectoryItemClass : DirectoryItemClass, ConnectionDirectoryItem
+    {
+        ConnectionDirectoryItem ISCRConnectionDirectoryItem.Clone(bool DeepClone) => (ConnectionDirectoryItem)CloneModel(DeepClone);
+        void ISCRConnectionDirectoryItem.CopyTo(ConnectionDirectoryItem Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRFormulaFunctionCatalog { FormulaFunctionCatalog Clone(bool DeepClone); void CopyTo(FormulaFunctionCatalog Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface FormulaFunctionCatalog : ISCRFormulaFunctionCatalog { }
+    public partial class FormulaFunctionCatalogClass : ModelObject, FormulaFunctionCatalog
+    {
+        FormulaFunctionCatalog ISCRFormulaFunctionCatalog.Clone(bool DeepClone) => (FormulaFunctionCatalog)CloneModel(DeepClone);
+        void ISCRFormulaFunctionCatalog.CopyTo(FormulaFunctionCatalog Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRCursor {  }
+    public partial interface ISCRSQLFunctionCatalog { SQLFunctionCatalog Clone(bool DeepClone); void CopyTo(SQLFunctionCatalog Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface SQLFunctionCatalog : ISCRSQLFunctionCatalog { }
+    public partial class SQLFunctionCatalogClass : ModelObject, SQLFunctionCatalog
+    {
+        SQLFunctionCatalog ISCRSQLFunctionCatalog.Clone(bool DeepClone) => (SQLFunctionCatalog)CloneModel(DeepClone);
+        void ISCRSQLFunctionCatalog.CopyTo(SQLFunctionCatalog Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
     public partial interface ISCRDirectoryItems : IEnumerable { DirectoryItems Clone(bool DeepClone); void CopyTo(DirectoryItems Target, bool DeepCopy); string ClassName { get; } ISCRDirectoryItem this[int Index] { get; set; } int Count { get; } void Add(ISCRDirectoryItem Item); void Remove(int Index); void Insert(int Index, ISCRDirectoryItem Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(ISCRDirectoryItem Item); }
     public partial interface DirectoryItems : ISCRDirectoryItems { }
@@ -450,12 +485,13 @@ namespace AlraLios.ReportAppServer.DataDefModel
         DirectoryItems ISCRDirectoryItems.Clone(bool DeepClone) => (DirectoryItems)CloneModel(DeepClone);
         void ISCRDirectoryItems.CopyTo(DirectoryItems Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRConnectionDirectory { ConnectionDirectory Clone(bool DeepClone); void CopyTo(ConnectionDirectory Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRConnectionDirectory { ConnectionDirectory Clone(bool DeepClone); void CopyTo(ConnectionDirectory Target, bool DeepCopy); string ClassName { get; } DirectoryItems Roots { get; set; } }
     public partial interface ConnectionDirectory : ISCRConnectionDirectory { }
     public partial class ConnectionDirectoryClass : ModelObject, ConnectionDirectory
     {
         ConnectionDirectory ISCRConnectionDirectory.Clone(bool DeepClone) => (ConnectionDirectory)CloneModel(DeepClone);
         void ISCRConnectionDirectory.CopyTo(ConnectionDirectory Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public DirectoryItems Roots { get; set; } = new DirectoryItemsClass();
     }
     public partial interface ISCRCustomFunction { CustomFunction Clone(bool DeepClone); void CopyTo(CustomFunction Target, bool DeepCopy); string ClassName { get; } }
     public partial interface CustomFunction : ISCRCustomFunction { }
@@ -545,12 +581,5 @@ namespace AlraLios.ReportAppServer.DataDefModel
     {
         DataSet ISCRDataSet.Clone(bool DeepClone) => (DataSet)CloneModel(DeepClone);
         void ISCRDataSet.CopyTo(DataSet Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
-    }
-    public partial interface ISCRCursor { Cursor Clone(bool DeepClone); void CopyTo(Cursor Target, bool DeepCopy); string ClassName { get; } }
-    public partial interface Cursor : ISCRCursor { }
-    public partial class CursorClass : ModelObject, Cursor
-    {
-        Cursor ISCRCursor.Clone(bool DeepClone) => (Cursor)CloneModel(DeepClone);
-        void ISCRCursor.CopyTo(Cursor Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
 }

@@ -63,3 +63,25 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public virtual string get_ShortName(int Locale) => Name;
     }
 }
+
+namespace AlraLios.ReportAppServer.DataDefModel
+{
+    /// <summary>The wrapper of an ADO.NET DataSet that 032's AdoNetDataSetWrapper implements.</summary>
+    public interface ISCRAdoNetDataSetWrapper
+    {
+        string ClassName { get; }
+        object DotNetDataSet { get; set; }
+        string Xml { get; set; }
+        ISCRAdoNetDataSetWrapper Clone(bool DeepClone);
+        void CopyTo(ISCRAdoNetDataSetWrapper copy, bool DeepCopy);
+        bool Equals(ISCRAdoNetDataSetWrapper other);
+    }
+}
+
+namespace AlraLios.ReportAppServer.DataDefModel
+{
+    public partial class RecordClass
+    {
+        public void Insert(int Index, ref object Item) => Insert(Index, Item);
+    }
+}

@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace AlraLios.ReportAppServer.CommonObjectModel
 {
-    public abstract class ModelObject
+    public abstract partial class ModelObject
     {
         public string ClassName => "CrystalReports." + GetType().Name.Replace("Class", "");
 

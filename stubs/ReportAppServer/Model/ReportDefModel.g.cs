@@ -12,7 +12,6 @@ namespace AlraLios.ReportAppServer.ReportDefModel
     public enum CrCSVExportSectionsOptionEnum { crCSVExportSectionsOptionExport = 0, crCSVExportSectionsOptionDoNotExport = 1, crCSVExportSectionsOptionExportIsolated = 2 }
     public enum CrExportPageAreaKindEnum { crExportPageAreaKindOncePerReport = 0, crExportPageAreaKindForEachPage = 1, crExportPageAreaKindDoNotExport = 2 }
     public enum CrSearchModeEnum { crSearchModeMatchCase = 1, crSearchModeWholeWord = 2, crSearchModeRegularExpression = 4 }
-    public enum CrFormulaSyntaxEnum { crFormulaSyntaxRaltaNix = 0, crFormulaSyntaxBasic = 1 }
     public enum CrReportStyleEnum { crReportStyleStandard = 0, crReportStyleLeadingBreak = 1, crReportStyleTrailingBreak = 2, crReportStyleTable = 3 }
     public enum CrPageMarginConditionFormulaTypeEnum { crPageMarginConditionFormulaTypeLeft = 0, crPageMarginConditionFormulaTypeRight = 1, crPageMarginConditionFormulaTypeTop = 2, crPageMarginConditionFormulaTypeBottom = 3 }
     public enum CrAMPMFormatEnum { crAMPMFormatAmPmBefore = 0, crAMPMFormatAmPmAfter = 1 }
@@ -323,19 +322,29 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         ConditionFormula ISCRConditionFormula.Clone(bool DeepClone) => (ConditionFormula)CloneModel(DeepClone);
         void ISCRConditionFormula.CopyTo(ConditionFormula Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRPageMargins { PageMargins Clone(bool DeepClone); void CopyTo(PageMargins Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRPageMargins { PageMargins Clone(bool DeepClone); void CopyTo(PageMargins Target, bool DeepCopy); string ClassName { get; } int Left { get; set; } int Top { get; set; } int Right { get; set; } int Bottom { get; set; } }
     public partial interface PageMargins : ISCRPageMargins { }
     public partial class PageMarginsClass : ModelObject, PageMargins
     {
         PageMargins ISCRPageMargins.Clone(bool DeepClone) => (PageMargins)CloneModel(DeepClone);
         void ISCRPageMargins.CopyTo(PageMargins Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
     }
-    public partial interface ISCRPrintOptions { PrintOptions Clone(bool DeepClone); void CopyTo(PrintOptions Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRPrintOptions { PrintOptions Clone(bool DeepClone); void CopyTo(PrintOptions Target, bool DeepCopy); string ClassName { get; } CrPaperSizeEnum PaperSize { get; set; } CrPaperSourceEnum PaperSource { get; set; } CrPaperOrientationEnum PaperOrientation { get; set; } CrPrinterDuplexEnum PrinterDuplex { get; set; } PageMargins PageMargins { get; set; } string PrinterName { get; set; } }
     public partial interface PrintOptions : ISCRPrintOptions { }
     public partial class PrintOptionsClass : ModelObject, PrintOptions
     {
         PrintOptions ISCRPrintOptions.Clone(bool DeepClone) => (PrintOptions)CloneModel(DeepClone);
         void ISCRPrintOptions.CopyTo(PrintOptions Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrPaperSizeEnum PaperSize { get; set; }
+        public CrPaperSourceEnum PaperSource { get; set; }
+        public CrPaperOrientationEnum PaperOrientation { get; set; }
+        public CrPrinterDuplexEnum PrinterDuplex { get; set; }
+        public PageMargins PageMargins { get; set; } = new PageMarginsClass();
+        public string PrinterName { get; set; }
     }
     public partial interface ISCRReportOptions { ReportOptions Clone(bool DeepClone); void CopyTo(ReportOptions Target, bool DeepCopy); string ClassName { get; } }
     public partial interface ReportOptions : ISCRReportOptions { }
@@ -673,5 +682,22 @@ namespace AlraLios.ReportAppServer.ReportDefModel
     {
         ReportDocument ISCRReportDocument.Clone(bool DeepClone) => (ReportDocument)CloneModel(DeepClone);
         void ISCRReportDocument.CopyTo(ReportDocument Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRReportDefinition { ReportDefinition Clone(bool DeepClone); void CopyTo(ReportDefinition Target, bool DeepCopy); string ClassName { get; } Areas Areas { get; set; } }
+    public partial interface ReportDefinition : ISCRReportDefinition { }
+    public partial class ReportDefinitionClass : ModelObject, ReportDefinition
+    {
+        ReportDefinition ISCRReportDefinition.Clone(bool DeepClone) => (ReportDefinition)CloneModel(DeepClone);
+        void ISCRReportDefinition.CopyTo(ReportDefinition Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public Areas Areas { get; set; } = new AreasClass();
+    }
+    public partial interface ISCRReportInfo { ReportInfo Clone(bool DeepClone); void CopyTo(ReportInfo Target, bool DeepCopy); string ClassName { get; } int PageCount { get; set; } int RecordCount { get; set; } }
+    public partial interface ReportInfo : ISCRReportInfo { }
+    public partial class ReportInfoClass : ModelObject, ReportInfo
+    {
+        ReportInfo ISCRReportInfo.Clone(bool DeepClone) => (ReportInfo)CloneModel(DeepClone);
+        void ISCRReportInfo.CopyTo(ReportInfo Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public int PageCount { get; set; }
+        public int RecordCount { get; set; }
     }
 }

@@ -76,8 +76,8 @@ for raw in lines:
         members.append('string ClassName { get; }')
     if kind == 'coll':
         members += ['%s this[int Index] { get; set; }' % item, 'int Count { get; }', 'void Add(%s Item);' % item,
-                    'void Remove(int Index);', 'void Insert(int Index, %s Item);' % item, 'void RemoveAll();',
-                    'void EnsureCapacity(int MaxCapacity);', 'int FindIndexOf(%s Item);' % item]
+                    'void Remove(int Index);', ('void Insert(int Index, ref object Item);' if item == 'object' else 'void Insert(int Index, %s Item);' % item), 'void RemoveAll();',
+                    'void EnsureCapacity(int MaxCapacity);'] + ([] if item == 'object' else ['int FindIndexOf(%s Item);' % item])
     members += ['%s %s { get; set; }' % (t, n) for n, t, _ in ps]
     emit(ns, '    public partial interface %s%s { %s }' % (iname, ibase, ' '.join(members)))
     emit(ns, '    public partial interface %s : %s { }' % (name, iname))

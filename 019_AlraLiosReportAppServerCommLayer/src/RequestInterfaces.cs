@@ -1,0 +1,12 @@
+namespace AlraLios.ReportAppServer.CommLayer
+{
+    /// <summary>Where the result of a request sent through a channel or remote agent goes.</summary>
+    public interface ISARequestResultSink
+    {
+    }
+
+    /// <summary>An undoable action that a remote agent performs.</summary>
+    public interface ISARequestAction
+    {
+    }
+}

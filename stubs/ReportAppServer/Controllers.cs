@@ -1,0 +1,547 @@
+// Stand-in for the report application server's controllers (025's *ControllerClass coclasses): each
+// handler changes the client document's report model for real, and StandInProxy exposes it as the
+// controller interfaces. Only the members that the parts and jobs call are here.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.CommonObjectModel;
+using AlraLios.ReportAppServer.Controllers;
+using AlraLios.ReportAppServer.CubeDefModel;
+using AlraLios.ReportAppServer.DataDefModel;
+using AlraLios.ReportAppServer.ReportDefModel;
+
+namespace AlraLios.ReportAppServer.StandIn
+{
+    public abstract class Handler
+    {
+        protected readonly ReportClientDocumentClass Doc;
+        protected Handler(ReportClientDocumentClass doc) { Doc = doc; }
+        protected DataDefinitionClass Def { get { Doc.CheckOpen(); return Doc.Definition; } }
+
+        protected static int IndexOf(System.Collections.IEnumerable items, object item, Func<object, string> name)
+        {
+            int i = 0;
+            foreach (var x in items)
+            {
+                if (ReferenceEquals(x, item) || (item is string s && name(x) == s) || (item is int n && n == i)) return i;
+                i++;
+            }
+            throw new ArgumentException("The report has no " + item + ".");
+        }
+
+        public void Advise(object pVal) { }
+        public void Unadvise(object pVal) { }
+        public void BeginTransaction() { }
+        public void EndTransaction() { }
+    }
+
+    public class DataDefHandler : Handler
+    {
+        public DataDefHandler(ReportClientDocumentClass doc) : base(doc) { }
+        public DataDefinition DataDefinition => Def;
+        public DatabaseController DatabaseController => Doc.DatabaseController;
+        public GroupController GroupController => (GroupController)StandInProxy.Wrap(new GroupHandler(Doc));
+        public FormulaFieldController FormulaFieldController => (FormulaFieldController)StandInProxy.Wrap(new FormulaFieldHandler(Doc));
+        public ParameterFieldController ParameterFieldController => (ParameterFieldController)StandInProxy.Wrap(new ParameterFieldHandler(Doc));
+        public FilterController RecordFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, false));
+        public FilterController GroupFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, true));
+        public ResultFieldController ResultFieldController => (ResultFieldController)StandInProxy.Wrap(new ResultFieldHandler(Doc));
+
+        public ISCRField FindFieldByFormulaForm(string bsFormulaForm)
+        {
+            foreach (var fields in new[] { Def.ResultFields, Def.FormulaFields, Def.ParameterFields, Def.SummaryFields })
+                foreach (ISCRField f in fields)
+                    if (string.Equals(f.FormulaForm, bsFormulaForm, StringComparison.OrdinalIgnoreCase)) return f;
+            foreach (ISCRTable t in Doc.Db.Tables)
+                foreach (ISCRField f in t.DataFields ?? new FieldsClass())
+                    if (string.Equals(f.FormulaForm, bsFormulaForm, StringComparison.OrdinalIgnoreCase)) return f;
+            return null;
+        }
+    }
+
+    public class DatabaseHandler : Handler
+    {
+        public DatabaseHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public void AddTable(ISCRTable Table, object RelatedTableLinks)
+        {
+            Doc.CheckOpen();
+            var alias = Table.Alias ?? Table.Name;
+            if (Doc.Db.Tables.Cast<ISCRTable>().Any(t => (t.Alias ?? t.Name) == alias))
+                throw new ArgumentException("The report already has a table " + alias + ".");
+            var copy = Table.Clone(true);
+            copy.Alias = alias;
+            // The table's fields are those of its rows when the caller names none.
+            if ((copy.DataFields == null || copy.DataFields.Count == 0) && Doc.Data.Tables[copy.Name] != null)
+                copy.DataFields = FieldsOf(Doc.Data.Tables[copy.Name], alias);
+            Doc.Db.Tables.Add(copy);
+            if (RelatedTableLinks is TableLinks links)
+                foreach (TableLink l in links) AddTableLink(l);
+        }
+
+        public void RemoveTable(string TableAlias)
+        {
+            Doc.CheckOpen();
+            var i = IndexOf(Doc.Db.Tables, TableAlias, t => ((ISCRTable)t).Alias);
+            Doc.Db.Tables.Remove(i);
+            for (int j = Doc.Db.TableLinks.Count - 1; j >= 0; j--)
+                if (Doc.Db.TableLinks[j].SourceTableAlias == TableAlias || Doc.Db.TableLinks[j].TargetTableAlias == TableAlias)
+                    Doc.Db.TableLinks.Remove(j);
+        }
+
+        public void AddTableLink(TableLink TableLink)
+        {
+            Doc.CheckOpen();
+            foreach (var alias in new[] { TableLink.SourceTableAlias, TableLink.TargetTableAlias })
+                if (!Doc.Db.Tables.Cast<ISCRTable>().Any(t => t.Alias == alias))
+                    throw new ArgumentException("The report has no table " + alias + " to link.");
+            if (TableLink.SourceFields.Count == 0 || TableLink.SourceFields.Count != TableLink.TargetFields.Count)
+                throw new ArgumentException("A table link joins as many source fields as target fields, at least one.");
+            Doc.Db.TableLinks.Add(TableLink.Clone(true));
+        }
+
+        public void RemoveTableLink(TableLink TableLink)
+        {
+            Doc.CheckOpen();
+            for (int j = 0; j < Doc.Db.TableLinks.Count; j++)
+            {
+                var l = Doc.Db.TableLinks[j];
+                if (l.SourceTableAlias == TableLink.SourceTableAlias && l.TargetTableAlias == TableLink.TargetTableAlias) { Doc.Db.TableLinks.Remove(j); return; }
+            }
+            throw new ArgumentException("The report has no such table link.");
+        }
+
+        public TableLink FindTableLink(object fromTable, object toTable) =>
+            Doc.Db.TableLinks.Cast<TableLink>().FirstOrDefault(l => l.SourceTableAlias == Alias(fromTable) && l.TargetTableAlias == Alias(toTable));
+
+        static string Alias(object t) => t is ISCRTable table ? table.Alias : Convert.ToString(t);
+
+        /// <summary>
+        /// Hands the report the rows of an ADO.NET DataSet (also wrapped by 032's AdoNetDataSetWrapper)
+        /// or DataTable; with a table alias only that table's rows change.
+        /// </summary>
+        public void SetDataSource(object DataSource, string OldTableAlias, string NewTableName)
+        {
+            Doc.CheckOpen();
+            if (DataSource is ISCRAdoNetDataSetWrapper w) DataSource = w.DotNetDataSet;
+            if (DataSource is System.Data.DataSet ds)
+            {
+                if (string.IsNullOrEmpty(OldTableAlias))
+                {
+                    Doc.Data = ds.Copy();
+                    Doc.DataFile = null;
+                    StandInServer.Register(Doc);
+                    return;
+                }
+                DataSource = ds.Tables[string.IsNullOrEmpty(NewTableName) ? OldTableAlias : NewTableName] ?? ds.Tables[0];
+            }
+            if (!(DataSource is DataTable dt)) throw new ArgumentException("The stand-in report engine takes its rows from an ADO.NET DataSet or DataTable.");
+            var table = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault(t => t.Alias == OldTableAlias)
+                ?? throw new ArgumentException("The report has no table " + OldTableAlias + ".");
+            var copy = dt.Copy();
+            copy.TableName = table.Name;
+            if (Doc.Data.Tables.Contains(table.Name)) Doc.Data.Tables.Remove(table.Name);
+            Doc.Data.Tables.Add(copy);
+            StandInServer.Register(Doc);
+        }
+
+        public void AddDataSource(object DataSource) => SetDataSource(DataSource, "", "");
+
+        internal static Fields FieldsOf(DataTable t, string alias)
+        {
+            var fields = new FieldsClass();
+            foreach (DataColumn c in t.Columns)
+                fields.Add(new DBFieldClass { Name = c.ColumnName, TableAlias = alias, HeadingText = c.ColumnName, FormulaForm = "{" + alias + "." + c.ColumnName + "}", Kind = CrFieldKindEnum.crFieldKindDatabase, Type = ValueType(c.DataType) });
+            return fields;
+        }
+
+        internal static CrFieldValueTypeEnum ValueType(Type t)
+        {
+            if (t == typeof(string)) return CrFieldValueTypeEnum.crFieldValueTypeStringField;
+            if (t == typeof(bool)) return CrFieldValueTypeEnum.crFieldValueTypeBooleanField;
+            if (t == typeof(DateTime)) return CrFieldValueTypeEnum.crFieldValueTypeDateTimeField;
+            if (t == typeof(int) || t == typeof(short) || t == typeof(long)) return CrFieldValueTypeEnum.crFieldValueTypeInt32sField;
+            if (t == typeof(decimal)) return CrFieldValueTypeEnum.crFieldValueTypeCurrencyField;
+            return CrFieldValueTypeEnum.crFieldValueTypeNumberField;
+        }
+    }
+
+    public class GroupHandler : Handler
+    {
+        public GroupHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public int Add(int IndexToAdd, Group Group)
+        {
+            if (!CanGroupOn(Group.ConditionField)) throw new ArgumentException("The report can't group on " + Group.ConditionField?.FormulaForm + ".");
+            if (IndexToAdd < 0 || IndexToAdd > Def.Groups.Count) IndexToAdd = Def.Groups.Count;
+            Def.Groups.Insert(IndexToAdd, Group.Clone(true));
+            return IndexToAdd;
+        }
+
+        public void Remove(object Group) => Def.Groups.Remove(IndexOf(Def.Groups, Group is ISCRGroup g ? FindGroup(g.ConditionField) : Group, x => ((ISCRGroup)x).ConditionField?.Name));
+
+        public bool CanGroupOn(ISCRField Field) => Field is ISCRDBField || Field is ISCRFormulaField;
+
+        public Group FindGroup(ISCRField ConditionField) =>
+            (Group)Def.Groups.Cast<ISCRGroup>().FirstOrDefault(g => g.ConditionField?.FormulaForm == ConditionField?.FormulaForm);
+    }
+
+    public class FilterHandler : Handler
+    {
+        readonly bool group;
+        public FilterHandler(ReportClientDocumentClass doc, bool group) : base(doc) { this.group = group; }
+        Filter Current => group ? Def.GroupFilter : Def.RecordFilter;
+
+        public string GetFormulaText() => Current?.FreeEditingText ?? "";
+
+        /// <summary>
+        /// Sets the selection formula; a record selection formula that ADO.NET can't work out is
+        /// refused and the old one kept. Missing rows or parameter values don't refuse it: they
+        /// can come later.
+        /// </summary>
+        public void SetFormulaText(string newText)
+        {
+            var filter = group ? Def.GroupFilter : Def.RecordFilter;
+            var old = filter.FreeEditingText;
+            filter.FreeEditingText = newText;
+            if (group || string.IsNullOrEmpty(newText)) return;
+            try { ReportEngine.Run(Doc); }
+            catch (InvalidExpressionException e)
+            {
+                filter.FreeEditingText = old;
+                throw new ArgumentException("The selection formula is not valid: " + e.Message, e);
+            }
+            catch (InvalidOperationException) { }
+        }
+
+        public void Modify(Filter NewFilter) => SetFormulaText(NewFilter.FreeEditingText);
+
+        public bool CanFilterOn(ISCRField Field) => Field is ISCRDBField || Field is ISCRFormulaField || Field is ISCRParameterField;
+    }
+
+    public class ParameterFieldHandler : Handler
+    {
+        public ParameterFieldHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public int Add(ParameterField ParameterField)
+        {
+            if (Def.ParameterFields.Cast<ISCRField>().Any(f => f.Name == ParameterField.Name))
+                throw new ArgumentException("The report already has a parameter " + ParameterField.Name + ".");
+            var copy = ParameterField.Clone(true);
+            copy.Kind = CrFieldKindEnum.crFieldKindParameter;
+            copy.FormulaForm = "{?" + copy.Name + "}";
+            Def.ParameterFields.Add(copy);
+            return Def.ParameterFields.Count - 1;
+        }
+
+        public void Remove(object ParameterField) => Def.ParameterFields.Remove(IndexOf(Def.ParameterFields, ParameterField is ISCRField f ? f.Name : ParameterField, x => ((ISCRField)x).Name));
+
+        public void SetCurrentValues(string ReportName, string ParameterFieldName, Values Values)
+        {
+            var p = Def.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == ParameterFieldName)
+                ?? throw new ArgumentException("The report has no parameter " + ParameterFieldName + ".");
+            if (Values.Count > 1 && !p.AllowMultiValue) throw new ArgumentException("The parameter " + ParameterFieldName + " takes one value.");
+            p.CurrentValues = Values.Clone(true);
+        }
+
+        public void SetCurrentValue(string ReportName, string fieldName, object Value)
+        {
+            var values = new ValuesClass();
+            values.Add(new ParameterFieldDiscreteValueClass { Value = Value });
+            SetCurrentValues(ReportName, fieldName, values);
+        }
+    }
+
+    public class FormulaFieldHandler : Handler
+    {
+        public FormulaFieldHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public int Add(FormulaField FormulaField)
+        {
+            if (Def.FormulaFields.Cast<ISCRField>().Any(f => f.Name == FormulaField.Name))
+                throw new ArgumentException("The report already has a formula " + FormulaField.Name + ".");
+            var copy = FormulaField.Clone(true);
+            copy.Kind = CrFieldKindEnum.crFieldKindFormula;
+            copy.FormulaForm = "{@" + copy.Name + "}";
+            var error = Check(copy);
+            if (error != "") throw new ArgumentException(error);
+            Def.FormulaFields.Add(copy);
+            return Def.FormulaFields.Count - 1;
+        }
+
+        public int AddByName(string formulaName, string formulaText, CrFormulaSyntaxEnum FormulaSyntax) =>
+            Add(new FormulaFieldClass { Name = formulaName, Text = formulaText, Syntax = FormulaSyntax, Type = CrFieldValueTypeEnum.crFieldValueTypeNumberField });
+
+        public void Remove(object FormulaField) => Def.FormulaFields.Remove(IndexOf(Def.FormulaFields, FormulaField is ISCRField f ? f.Name : FormulaField, x => ((ISCRField)x).Name));
+
+        /// <summary>An empty string when the formula works out over the report's rows, else the reason it doesn't.</summary>
+        public string Check(FormulaField FormulaField)
+        {
+            try
+            {
+                var t = ReportEngine.Join(Doc);
+                if (!t.Columns.Contains("@" + FormulaField.Name))
+                    t.Columns.Add("@" + FormulaField.Name, ReportEngine.NetType(FormulaField.Type), ReportEngine.Translate(FormulaField.Text, Doc));
+                return "";
+            }
+            catch (Exception e) { return e.Message; }
+        }
+
+        public bool CanSupportSyntax(CrFormulaSyntaxEnum FormulaSyntax) => FormulaSyntax == CrFormulaSyntaxEnum.crFormulaSyntaxRaltaNix;
+    }
+
+    public class ResultFieldHandler : Handler
+    {
+        public ResultFieldHandler(ReportClientDocumentClass doc) : base(doc) { }
+        public int Add(int IndexToAdd, ISCRField Field)
+        {
+            if (IndexToAdd < 0 || IndexToAdd > Def.ResultFields.Count) IndexToAdd = Def.ResultFields.Count;
+            Def.ResultFields.Insert(IndexToAdd, Field.Clone(true));
+            return IndexToAdd;
+        }
+        public void Remove(object Field) => Def.ResultFields.Remove(IndexOf(Def.ResultFields, Field is ISCRField f ? f.Name : Field, x => ((ISCRField)x).Name));
+    }
+
+    public class RowsetHandler : Handler
+    {
+        public RowsetHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        /// <summary>The records of a group (all records for an empty path), one value per field of the metadata.</summary>
+        public Rowset GetRowset(ISCRGroupPath GroupPath, RowsetMetaData MetaData)
+        {
+            Doc.CheckOpen();
+            var rows = ReportEngine.RowsOf(Doc, ReportEngine.Run(Doc), GroupPath);
+            var fields = MetaData != null && MetaData.DataFields.Count > 0 ? MetaData.DataFields : Def.ResultFields;
+            var rowset = new RowsetClass { TotalRecordCount = rows.Length, IsEOF = true };
+            rowset.MetaData.DataFields = fields.Clone(true);
+            foreach (var r in rows)
+            {
+                var record = new RecordClass();
+                foreach (ISCRField f in fields) record.Add(r[ReportEngine.Column(f)] is DBNull ? null : r[ReportEngine.Column(f)]);
+                rowset.Records.Add(record);
+            }
+            return rowset;
+        }
+
+        public TotallerNode GetTotallerNode(ISCRGroupPath GroupPath) { Doc.CheckOpen(); return ReportEngine.Totaller(Doc, GroupPath); }
+
+        public TotallerNodes GetSubTotallerNodes(ISCRGroupPath ParentGroupPath) => GetTotallerNode(ParentGroupPath).Children;
+
+        /// <summary>The distinct values of a field over all the report's rows, in order; Limit 0 gives all.</summary>
+        public Values BrowseFieldValues(ISCRField Field, int Limit)
+        {
+            Doc.CheckOpen();
+            var col = ReportEngine.Column(Field);
+            var values = new ValuesClass();
+            var distinct = ReportEngine.Join(Doc).Rows.Cast<DataRow>().Select(r => r[col]).Where(v => !(v is DBNull)).Distinct().OrderBy(v => v);
+            foreach (var v in Limit > 0 ? distinct.Take(Limit) : distinct)
+                values.Add(new ParameterFieldDiscreteValueClass { Value = v });
+            return values;
+        }
+
+        public bool CanBrowseField(ISCRField Field) => Field is ISCRDBField || Field is ISCRFormulaField;
+        public void Refresh() { }
+        public void ClearClientCaches() { }
+    }
+
+    public class ReportDefHandler : Handler
+    {
+        public ReportDefHandler(ReportClientDocumentClass doc) : base(doc) { }
+        public ReportDefinition ReportDefinition { get { Doc.CheckOpen(); return Doc.Layout; } }
+        public ReportObjectController ReportObjectController => (ReportObjectController)StandInProxy.Wrap(new ReportObjectHandler(Doc));
+        public ReportSectionController ReportSectionController => (ReportSectionController)StandInProxy.Wrap(new ReportSectionHandler(Doc));
+    }
+
+    public class ReportSectionHandler : Handler
+    {
+        public ReportSectionHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public void Add(Section Section, ISCRArea Area, int IndexToAdd)
+        {
+            var area = (ISCRArea)Doc.Layout.Areas.Cast<ISCRArea>().FirstOrDefault(a => a.Name == Area.Name)
+                ?? throw new ArgumentException("The report has no area " + Area.Name + ".");
+            var copy = Section.Clone(true);
+            copy.Kind = area.Kind;
+            if (IndexToAdd < 0 || IndexToAdd > area.Sections.Count) IndexToAdd = area.Sections.Count;
+            area.Sections.Insert(IndexToAdd, copy);
+        }
+
+        public void Remove(Section Section)
+        {
+            foreach (ISCRArea a in Doc.Layout.Areas)
+                for (int i = 0; i < a.Sections.Count; i++)
+                    if (a.Sections[i].Name == Section.Name)
+                    {
+                        if (a.Sections.Count == 1) throw new InvalidOperationException("An area keeps at least one section.");
+                        a.Sections.Remove(i);
+                        return;
+                    }
+            throw new ArgumentException("The report has no section " + Section.Name + ".");
+        }
+    }
+
+    public class ReportObjectHandler : Handler
+    {
+        public ReportObjectHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        ISCRSection Find(string name) => Doc.Layout.Areas.Cast<ISCRArea>().SelectMany(a => a.Sections.Cast<ISCRSection>()).FirstOrDefault(s => s.Name == name);
+
+        public void Add(ISCRReportObject ReportObject, Section Section, int nIndex)
+        {
+            var section = Find(Section.Name) ?? throw new ArgumentException("The report has no section " + Section.Name + ".");
+            if (GetAllReportObjects().Cast<ISCRReportObject>().Any(o => o.Name == ReportObject.Name))
+                throw new ArgumentException("The report already has an object " + ReportObject.Name + ".");
+            if (nIndex < 0 || nIndex > section.ReportObjects.Count) nIndex = section.ReportObjects.Count;
+            section.ReportObjects.Insert(nIndex, ReportObject.Clone(true));
+        }
+
+        public void Remove(ISCRReportObject ReportObject)
+        {
+            foreach (ISCRArea a in Doc.Layout.Areas)
+                foreach (ISCRSection s in a.Sections)
+                    for (int i = 0; i < s.ReportObjects.Count; i++)
+                        if (s.ReportObjects[i].Name == ReportObject.Name) { s.ReportObjects.Remove(i); return; }
+            throw new ArgumentException("The report has no object " + ReportObject.Name + ".");
+        }
+
+        public ReportObjects GetAllReportObjects()
+        {
+            var all = new ReportObjectsClass();
+            foreach (ISCRArea a in Doc.Layout.Areas)
+                foreach (ISCRSection s in a.Sections)
+                    foreach (ISCRReportObject o in s.ReportObjects) all.Add(o);
+            return all;
+        }
+
+        public ReportObjects GetReportObjectsByKind(CrReportObjectKindEnum nObjectKind)
+        {
+            var some = new ReportObjectsClass();
+            foreach (ISCRReportObject o in GetAllReportObjects()) if (o.Kind == nObjectKind) some.Add(o);
+            return some;
+        }
+    }
+
+    public class PrintOutputHandler : Handler
+    {
+        public PrintOutputHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public ByteArray Export(CrReportExportFormatEnum exportFormat, int Reserved) => ExportEx(new ExportOptionsClass { ExportFormatType = exportFormat });
+
+        public ByteArray ExportEx(ExportOptions exportOptions)
+        {
+            Doc.CheckOpen();
+            return new ByteArrayClass { ByteArray = ReportExport.Export(Doc, exportOptions.ExportFormatType, exportOptions.FormatOptions) };
+        }
+
+        public PrintOptions GetPrintOptions() => ((ISCRPrintOptions)Doc.Print).Clone(true);
+        public void ModifyPrintOptions(PrintOptions newVal) => Doc.Print = (PrintOptionsClass)newVal.Clone(true);
+        public void ModifyPrinterName(string newVal) => Doc.Print.PrinterName = newVal;
+        public void ModifyPaperOrientation(CrPaperOrientationEnum newVal) => Doc.Print.PaperOrientation = newVal;
+        public void ModifyPageMargins(int left, int right, int top, int bottom)
+        {
+            Doc.Print.PageMargins = new PageMarginsClass { Left = left, Right = right, Top = top, Bottom = bottom };
+        }
+
+        /// <summary>
+        /// Prints to the stand-in printer: the report as text goes to a file named after the printer
+        /// in the printer folder (setting ALRALIOS_PRINTER_DIR, else a folder in the temp directory).
+        /// </summary>
+        public void PrintReport(PrintReportOptions options)
+        {
+            Doc.CheckOpen();
+            var folder = Environment.GetEnvironmentVariable("ALRALIOS_PRINTER_DIR") ?? Path.Combine(Path.GetTempPath(), "AlraLiosPrinter");
+            Directory.CreateDirectory(folder);
+            var printer = string.IsNullOrEmpty(Doc.Print.PrinterName) ? "Default" : Doc.Print.PrinterName;
+            var name = string.Concat(printer.Select(c => char.IsLetterOrDigit(c) ? c : '_')) + "-" + DateTime.Now.Ticks + ".txt";
+            File.WriteAllBytes(Path.Combine(folder, name), ReportExport.Export(Doc, CrReportExportFormatEnum.crReportExportFormatText, null));
+        }
+    }
+
+    public class CubeDefHandler : Handler
+    {
+        public CubeDefHandler(ReportClientDocumentClass doc) : base(doc) { }
+        CubeDefinition Cube => Def.CubeDefinition;
+
+        public bool CanUseAsMeasureField(ISCRField Field) => Field.Type != CrFieldValueTypeEnum.crFieldValueTypeStringField && Field.Type != CrFieldValueTypeEnum.crFieldValueTypeBooleanField;
+        public bool CanUseAsHierarchyLevelField(ISCRField Field) => Field is ISCRDBField || Field is ISCRFormulaField;
+
+        public string MakeMeasureDefaultName(CrSummaryOperationEnum SummaryOperation, ISCRField Field) =>
+            SummaryOperation.ToString().Replace("crSummaryOperation", "") + " of " + Field.Name;
+
+        public int AddMeasure(ISCRField Field, CrSummaryOperationEnum SummaryOperation)
+        {
+            if (SummaryOperation != CrSummaryOperationEnum.crSummaryOperationCount && !CanUseAsMeasureField(Field))
+                throw new ArgumentException(Field.Name + " can't be summed up as a measure.");
+            Cube.Measures.Add(new MeasureClass { Name = MakeMeasureDefaultName(SummaryOperation, Field), Field = Field.Clone(true), SummaryOperation = SummaryOperation });
+            return Cube.Measures.Count - 1;
+        }
+
+        public void RemoveMeasure(int Index) => Cube.Measures.Remove(Index);
+
+        public int AddDimensionByField(ISCRField Field)
+        {
+            var level = new HierarchyLevelClass { Name = Field.Name, Field = Field.Clone(true) };
+            return AddDimension(level);
+        }
+
+        public int AddDimension(HierarchyLevel HierarchyLevel)
+        {
+            if (!CanUseAsHierarchyLevelField(HierarchyLevel.Field)) throw new ArgumentException(HierarchyLevel.Name + " can't be a hierarchy level.");
+            var dim = new DimensionClass { Name = HierarchyLevel.Name };
+            dim.HierarchyLevels.Add(HierarchyLevel.Clone(true));
+            Cube.Dimensions.Add(dim);
+            return Cube.Dimensions.Count - 1;
+        }
+
+        public void RemoveDimension(int Index) => Cube.Dimensions.Remove(Index);
+
+        public int AddHierarchyLevelByField(Dimension Dimension, int AtLevel, ISCRField Field)
+        {
+            var dim = Cube.Dimensions[FindDimension(Dimension)];
+            if (AtLevel < 0 || AtLevel > dim.HierarchyLevels.Count) AtLevel = dim.HierarchyLevels.Count;
+            dim.HierarchyLevels.Insert(AtLevel, new HierarchyLevelClass { Name = Field.Name, Field = Field.Clone(true) });
+            return AtLevel;
+        }
+
+        public int FindMeasureByName(string MeasureName) => Cube.Measures.Cast<ISCRMeasure>().ToList().FindIndex(m => m.Name == MeasureName);
+        public int FindDimensionByName(string DimensionName) => Cube.Dimensions.Cast<ISCRDimension>().ToList().FindIndex(d => d.Name == DimensionName);
+        public int FindDimension(Dimension Dimension) => FindDimensionByName(Dimension.Name);
+    }
+
+    public class ConnectionDirHandler
+    {
+        /// <summary>One database per data source the stand-in server knows.</summary>
+        public DirectoryItems GetRoots()
+        {
+            var items = new DirectoryItemsClass();
+            foreach (var name in StandInServer.SourceNames())
+                items.Add(new ConnectionDirectoryItemClass { Name = name, DisplayName = name, Path = name, Type = CrDirectoryItemTypeEnum.CrDirectoryItemTypeDatabase });
+            return items;
+        }
+
+        /// <summary>The tables of a database, as items under it.</summary>
+        public DirectoryItems GetChildren(ISCRDirectoryItem Parent)
+        {
+            var items = new DirectoryItemsClass();
+            foreach (DataTable t in Source(Parent).Tables)
+                items.Add(new ConnectionDirectoryItemClass { Name = t.TableName, DisplayName = t.TableName, Path = Parent.Path + "/" + t.TableName, Type = CrDirectoryItemTypeEnum.CrDirectoryItemTypeFolder });
+            return items;
+        }
+
+        /// <summary>The tables of a database with their fields, ready to add to a report.</summary>
+        public Tables GetTables(ConnectionDirectoryItem ConnectionDirectoryItem)
+        {
+            var tables = new TablesClass();
+            foreach (DataTable t in Source(ConnectionDirectoryItem).Tables)
+                tables.Add(new TableClass { Name = t.TableName, Alias = t.TableName, DataFields = DatabaseHandler.FieldsOf(t, t.TableName), ConnectionInfo = new ConnectionInfoClass { Kind = CrConnectionInfoKindEnum.crConnectionInfoKindCRQE } });
+            return tables;
+        }
+
+        static System.Data.DataSet Source(ISCRDirectoryItem item) =>
+            StandInServer.Source((item.Path ?? item.Name).Split('/')[0]) ?? throw new ArgumentException("No data source " + item.Name + ".");
+    }
+}

@@ -1,0 +1,219 @@
+// Stand-in for the report application server's client document coclass (ReportClientDocumentClass):
+// opens, saves and closes report definitions in the stand-in engine's plain XML format
+// (stubs/ReportAppServer/ModelXml.cs, sample: examples/ReportConsole/Orders.rptx) and hands out the
+// controllers (stubs/ReportAppServer/Controllers.cs) that change it. The report's rows live in an
+// ADO.NET DataSet: inline in the definition (<Data>), in a DataSet XML file beside it
+// (<Data File="orders.xml"/>), or handed in through DatabaseController.SetDataSource.
+using System;
+using System.Data;
+using System.IO;
+using System.Xml;
+using AlraLios.ReportAppServer.Controllers;
+using AlraLios.ReportAppServer.DataDefModel;
+using AlraLios.ReportAppServer.ReportDefModel;
+using AlraLios.ReportAppServer.CubeDefModel;
+using AlraLios.ReportAppServer.StandIn;
+using AlraLios.ReportAppServer.XmlSerialize;
+
+namespace AlraLios.ReportAppServer.ClientDoc
+{
+    public class ReportClientDocumentClass : ReportClientDocument, ISPersistXml
+    {
+        internal string FilePath;
+        internal string DataFile;
+        internal bool IsOpen;
+        internal DataDefinitionClass Definition = new DataDefinitionClass();
+        internal DatabaseClass Db = new DatabaseClass();
+        internal ReportDefinitionClass Layout = new ReportDefinitionClass();
+        internal SummaryInfoClass Summary = new SummaryInfoClass();
+        internal ReportOptionsClass Options = new ReportOptionsClass();
+        internal PrintOptionsClass Print = new PrintOptionsClass();
+        internal System.Data.DataSet Data = new System.Data.DataSet("Data");
+        object dataDef, database, reportDef, rowset, printOutput, cubeDef;
+
+        public bool AutoClose { get; set; } = true;
+        public string ReportAppServer { get; set; } = "inproc:stand-in";
+
+        public void New()
+        {
+            Reset();
+            IsOpen = true;
+        }
+
+        public void Open(ref object DocumentPath, int Options = 0)
+        {
+            var path = Convert.ToString(DocumentPath);
+            if (path.StartsWith("rassdk://", StringComparison.OrdinalIgnoreCase)) path = path.Substring(9);
+            var doc = new XmlDocument { XmlResolver = null };
+            doc.Load(path);
+            Reset();
+            FilePath = Path.GetFullPath(path);
+            Load(doc.DocumentElement, null);
+        }
+
+        public void Close()
+        {
+            Reset();
+            IsOpen = false;
+        }
+
+        public void Save()
+        {
+            if (FilePath == null) throw new InvalidOperationException("The document has no file yet; use SaveAs.");
+            var doc = new XmlDocument();
+            doc.AppendChild(doc.CreateElement("ReportClientDocument"));
+            Save(doc.DocumentElement, 1, null);
+            doc.Save(FilePath);
+        }
+
+        public void SaveAs(string DisplayName, ref object ParentFolderPath, int Options = 0)
+        {
+            var folder = Convert.ToString(ParentFolderPath);
+            var target = Path.GetFullPath(Path.Combine(folder ?? "", DisplayName));
+            // A data file beside the old definition is written beside the new one too.
+            if (DataFile != null && FilePath != null && Path.GetDirectoryName(target) != Path.GetDirectoryName(FilePath))
+                Data.WriteXml(Path.Combine(Path.GetDirectoryName(target), DataFile), XmlWriteMode.WriteSchema);
+            FilePath = target;
+            Save();
+        }
+
+        void Reset()
+        {
+            FilePath = DataFile = null;
+            Definition = new DataDefinitionClass();
+            Db = new DatabaseClass();
+            Layout = new ReportDefinitionClass();
+            Summary = new SummaryInfoClass();
+            Options = new ReportOptionsClass();
+            Print = new PrintOptionsClass();
+            Data = new System.Data.DataSet("Data");
+        }
+
+        // ISPersistXml: the document's part of the report format.
+        public void Save(object pXmlElement, int bResetDirtyFlag, ISXmlSerializationContext pContext)
+        {
+            var e = (XmlElement)pXmlElement;
+            var doc = e.OwnerDocument;
+            foreach (var part in new object[] { Summary, Options, Print, Db, Definition, Layout })
+                e.AppendChild(ModelXml.Save(doc, part));
+            var data = doc.CreateElement("Data");
+            if (DataFile != null)
+            {
+                data.SetAttribute("File", DataFile);
+                if (FilePath != null) Data.WriteXml(Path.Combine(Path.GetDirectoryName(FilePath), DataFile), XmlWriteMode.WriteSchema);
+            }
+            else
+            {
+                var sw = new StringWriter();
+                Data.WriteXml(sw, XmlWriteMode.WriteSchema);
+                var inline = new XmlDocument();
+                inline.LoadXml(sw.ToString());
+                data.AppendChild(doc.ImportNode(inline.DocumentElement, true));
+            }
+            e.AppendChild(data);
+        }
+
+        public void Load(object pXmlElement, ISXmlSerializationContext pContext)
+        {
+            foreach (XmlNode n in ((XmlElement)pXmlElement).ChildNodes)
+            {
+                if (!(n is XmlElement c)) continue;
+                if (c.Name == "Data")
+                {
+                    Data = new System.Data.DataSet("Data");
+                    var file = c.GetAttribute("File");
+                    if (file != "")
+                    {
+                        DataFile = file;
+                        var dir = FilePath == null ? Directory.GetCurrentDirectory() : Path.GetDirectoryName(FilePath);
+                        Data.ReadXml(Path.Combine(dir, file));
+                    }
+                    else if (c.FirstChild is XmlElement inline)
+                        Data.ReadXml(new XmlNodeReader(inline));
+                    continue;
+                }
+                var o = ModelXml.Load(c);
+                switch (o)
+                {
+                    case SummaryInfoClass s: Summary = s; break;
+                    case ReportOptionsClass r: Options = r; break;
+                    case PrintOptionsClass p: Print = p; break;
+                    case DatabaseClass d: Db = d; break;
+                    case DataDefinitionClass d: Definition = d; break;
+                    case ReportDefinitionClass l: Layout = l; break;
+                }
+            }
+            IsOpen = true;
+            StandInServer.Register(this);
+        }
+
+        void ISPersistXml.GetIIDs(out int pIIDCount, out Guid ppIIDs) { pIIDCount = 0; ppIIDs = Guid.Empty; }
+        string ISPersistXml.GetTypeName() => "ReportClientDocument";
+        int ISPersistXml.IsDirty() => 1;
+
+        internal void CheckOpen()
+        {
+            if (!IsOpen) throw new InvalidOperationException("No report is open in this document.");
+        }
+
+        // Controllers: one per document, each a handler behind the controller interfaces.
+        public DataDefController DataDefController => (DataDefController)(dataDef ?? (dataDef = StandInProxy.Wrap(new DataDefHandler(this))));
+        public DatabaseController DatabaseController => (DatabaseController)(database ?? (database = StandInProxy.Wrap(new DatabaseHandler(this))));
+        public ReportDefController ReportDefController => (ReportDefController)(reportDef ?? (reportDef = StandInProxy.Wrap(new ReportDefHandler(this))));
+        public RowsetController RowsetController => (RowsetController)(rowset ?? (rowset = StandInProxy.Wrap(new RowsetHandler(this))));
+        public PrintOutputController PrintOutputController => (PrintOutputController)(printOutput ?? (printOutput = StandInProxy.Wrap(new PrintOutputHandler(this))));
+        public CubeDefController CubeDefController => (CubeDefController)(cubeDef ?? (cubeDef = StandInProxy.Wrap(new CubeDefHandler(this))));
+        public SubreportController SubreportController => throw new NotSupportedException("The stand-in report engine has no subreports.");
+
+        public DataDefinition DataDefinition => Definition;
+        public Database Database => Db;
+        public SummaryInfo SummaryInfo => Summary;
+        public ReportOptions ReportOptions => Options;
+
+        public void ModifySummaryInfo(SummaryInfo newVal) => Summary = (SummaryInfoClass)((ISCRSummaryInfo)newVal).Clone(true);
+        public void ModifyReportOptions(ReportOptions newVal) => Options = (ReportOptionsClass)((ISCRReportOptions)newVal).Clone(true);
+
+        public ExportOptionsList GetAvailableExportFormats()
+        {
+            var list = new ExportOptionsListClass();
+            foreach (var f in ReportExport.Formats)
+                list.Add(new ExportOptionsClass { ExportFormatType = f });
+            return list;
+        }
+
+        /// <summary>Checks that every table of the report has its rows and every linked field is there.</summary>
+        public void VerifyDatabase() => ReportEngine.Join(this);
+
+        public void ReadRecords() => ReportEngine.Run(this);
+        public void RefreshReportDocument() => ReportEngine.Run(this);
+
+        // What the stand-in doesn't do: undo history, cubes built on a server, request logs,
+        // function catalogues and the native format callbacks.
+        public void Undo() => throw new NotSupportedException("The stand-in report engine keeps no undo history.");
+        public void Redo() => throw new NotSupportedException("The stand-in report engine keeps no undo history.");
+        public void BuildCube() => throw new NotSupportedException("The stand-in report engine builds no cubes.");
+        public FormulaFunctionCatalog GetFormulaFunctionCatalog() => throw new NotSupportedException("The stand-in report engine has no function catalogue.");
+        public SQLFunctionCatalog GetSQLFunctionCatalog() => throw new NotSupportedException("The stand-in report engine has no SQL function catalogue.");
+        public void PlayBackRequests(string bsFilePath, string bsLogFilePath) => throw new NotSupportedException("The stand-in report engine records no requests.");
+        public void CancelProcessing() { }
+        public void FlushRequests() { }
+        public void EnableEvent(EnableEventData enableEventData) => throw new NotSupportedException("The stand-in report engine raises no format events.");
+        public void AddFormatSectionEventCallBack(ISCRFormatSectionEventCallBack c) => throw new NotSupportedException("The stand-in report engine raises no format events.");
+        public void RemoveFormatSectionEventCallBack(ISCRFormatSectionEventCallBack c) { }
+        public void AddFieldMappingEventCallBack(ISCRFieldMappingEventCallBack c) => throw new NotSupportedException("The stand-in report engine raises no field mapping events.");
+        public void RemoveFieldMappingEventCallBack(ISCRFieldMappingEventCallBack c) { }
+        public void AddBeforeFormatPageEventCallBack(ISCRBeforeFormatPageEventCallBack c) => throw new NotSupportedException("The stand-in report engine raises no format events.");
+        public void RemoveBeforeFormatPageEventCallBack(ISCRBeforeFormatPageEventCallBack c) { }
+        public void AddAfterFormatPageEventCallBack(ISCRAfterFormatPageEventCallBack c) => throw new NotSupportedException("The stand-in report engine raises no format events.");
+        public void RemoveAfterFormatPageEventCallBack(ISCRAfterFormatPageEventCallBack c) { }
+        public void AddFormatPageNoDataEventCallBack(ISCRFormatPageNoDataEventCallBack c) => throw new NotSupportedException("The stand-in report engine raises no format events.");
+        public void RemoveFormatPageNoDataEventCallBack(ISCRFormatPageNoDataEventCallBack c) { }
+        public void reserved1() { }
+        public void reserved2() { }
+        public void reserved3() { }
+        public void reserved4() { }
+        public void reserved5() { }
+        public void reserved10() { }
+        public void reserved11() { }
+    }
+}

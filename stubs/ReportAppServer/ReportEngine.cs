@@ -1,0 +1,230 @@
+// Stand-in for the native report engine behind the report application server: runs a report
+// definition over its ADO.NET rows. Tables are joined along the table links, formula fields become
+// computed columns, the record selection formula (with parameter values) filters the rows, groups and
+// sorts order them, and summaries are worked out per group. Formulas use the report formula forms
+// {Table.Field}, {@Formula} and {?Parameter} with the operators of ADO.NET expressions
+// (=, <>, <, >, and, or, not, +, -, *, /, "text").
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.DataDefModel;
+
+namespace AlraLios.ReportAppServer.StandIn
+{
+    public static class ReportEngine
+    {
+        /// <summary>The column that holds a field's values in the joined rows.</summary>
+        public static string Column(ISCRField f)
+        {
+            switch (f)
+            {
+                case ISCRDBField db: return (db.TableAlias ?? "") + "." + db.Name;
+                case ISCRFormulaField ff: return "@" + ff.Name;
+                case ISCRParameterField pf: return "?" + pf.Name;
+            }
+            throw new NotSupportedException("The stand-in report engine has no values for " + f.Kind + " fields.");
+        }
+
+        /// <summary>The report's tables joined along their links, with a column per table field.</summary>
+        public static DataTable Join(ReportClientDocumentClass doc)
+        {
+            DataTable result = null;
+            var joined = new List<string>();
+            var tables = doc.Db.Tables.Cast<ISCRTable>().ToList();
+            foreach (var t in tables)
+            {
+                var alias = t.Alias ?? t.Name;
+                var src = doc.Data.Tables[t.Name] ?? doc.Data.Tables[alias]
+                    ?? throw new InvalidOperationException("The report's data has no rows for table " + t.Name + ".");
+                if (result == null)
+                {
+                    result = new DataTable("Report");
+                    foreach (DataColumn c in src.Columns) result.Columns.Add(alias + "." + c.ColumnName, c.DataType);
+                    foreach (DataRow r in src.Rows) result.Rows.Add(r.ItemArray);
+                    joined.Add(alias);
+                    continue;
+                }
+                var link = doc.Db.TableLinks.Cast<TableLink>().FirstOrDefault(l =>
+                    (l.TargetTableAlias == alias && joined.Contains(l.SourceTableAlias)) || (l.SourceTableAlias == alias && joined.Contains(l.TargetTableAlias)));
+                var next = result.Clone();
+                foreach (DataColumn c in src.Columns) next.Columns.Add(alias + "." + c.ColumnName, c.DataType);
+                var pairs = new List<Tuple<string, string>>();
+                bool keepLeft = false;
+                if (link != null)
+                {
+                    bool forward = link.TargetTableAlias == alias;
+                    var mine = forward ? link.TargetFields : link.SourceFields;
+                    var theirs = forward ? link.SourceFields : link.TargetFields;
+                    var other = forward ? link.SourceTableAlias : link.TargetTableAlias;
+                    for (int i = 0; i < mine.Count; i++)
+                        pairs.Add(Tuple.Create(other + "." + theirs[i].Name, mine[i].Name));
+                    keepLeft = forward ? link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin : link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeRightOuterJoin;
+                }
+                foreach (DataRow left in result.Rows)
+                {
+                    bool any = false;
+                    foreach (DataRow right in src.Rows)
+                    {
+                        if (!pairs.All(p => Equals(left[p.Item1], right[p.Item2]))) continue;
+                        any = true;
+                        next.Rows.Add(left.ItemArray.Concat(right.ItemArray).ToArray());
+                    }
+                    if (!any && keepLeft)
+                        next.Rows.Add(left.ItemArray.Concat(new object[src.Columns.Count]).ToArray());
+                }
+                result = next;
+                joined.Add(alias);
+            }
+            if (result == null) throw new InvalidOperationException("The report has no tables.");
+            foreach (var f in doc.Definition.FormulaFields.Cast<ISCRFormulaField>())
+                result.Columns.Add("@" + f.Name, NetType(f.Type), Translate(f.Text, doc));
+            return result;
+        }
+
+        /// <summary>The report's rows: joined, selected by the record selection formula, grouped and sorted.</summary>
+        public static DataRow[] Run(ReportClientDocumentClass doc)
+        {
+            var table = Join(doc);
+            var filter = doc.Definition.RecordFilter?.FreeEditingText;
+            var sort = new List<string>();
+            foreach (var g in doc.Definition.Groups.Cast<ISCRGroup>())
+                sort.Add("[" + Escape(Column(g.ConditionField)) + "] ASC");
+            foreach (var s in doc.Definition.Sorts.Cast<ISCRSort>())
+                sort.Add("[" + Escape(Column(s.SortField)) + "]" + (s.Direction == CrSortDirectionEnum.crSortDirectionDescendingOrder ? " DESC" : " ASC"));
+            return table.Select(string.IsNullOrEmpty(filter) ? "" : Translate(filter, doc), string.Join(", ", sort));
+        }
+
+        static string Escape(string column) => column.Replace("\\", "\\\\").Replace("]", "\\]");
+
+        /// <summary>A report formula as an ADO.NET expression; parameters become their current values.</summary>
+        public static string Translate(string formula, ReportClientDocumentClass doc)
+        {
+            return Regex.Replace(formula, "\"([^\"]*)\"|\\{\\?([^}]+)\\}|\\{@([^}]+)\\}|\\{([^}]+)\\}", m =>
+            {
+                if (m.Groups[1].Success) return "'" + m.Groups[1].Value.Replace("'", "''") + "'";
+                if (m.Groups[2].Success) return Literal(ParameterValue(doc, m.Groups[2].Value));
+                if (m.Groups[3].Success) return "[@" + Escape(m.Groups[3].Value) + "]";
+                return "[" + Escape(m.Groups[4].Value) + "]";
+            });
+        }
+
+        static object ParameterValue(ReportClientDocumentClass doc, string name)
+        {
+            var p = doc.Definition.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == name)
+                ?? throw new InvalidOperationException("The report has no parameter " + name + ".");
+            var v = p.CurrentValues == null || p.CurrentValues.Count == 0 ? null : p.CurrentValues[0] as ISCRParameterFieldDiscreteValue;
+            if (v == null) throw new InvalidOperationException("The parameter " + name + " has no current value.");
+            return v.Value;
+        }
+
+        static string Literal(object v)
+        {
+            switch (v)
+            {
+                case null: return "NULL";
+                case string s: return "'" + s.Replace("'", "''") + "'";
+                case bool b: return b ? "true" : "false";
+                case DateTime d: return "#" + d.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
+                default: return Convert.ToString(v, CultureInfo.InvariantCulture);
+            }
+        }
+
+        public static Type NetType(CrFieldValueTypeEnum t)
+        {
+            switch (t)
+            {
+                case CrFieldValueTypeEnum.crFieldValueTypeBooleanField: return typeof(bool);
+                case CrFieldValueTypeEnum.crFieldValueTypeStringField: return typeof(string);
+                case CrFieldValueTypeEnum.crFieldValueTypeDateField:
+                case CrFieldValueTypeEnum.crFieldValueTypeDateTimeField: return typeof(DateTime);
+                case CrFieldValueTypeEnum.crFieldValueTypeInt8sField:
+                case CrFieldValueTypeEnum.crFieldValueTypeInt16sField:
+                case CrFieldValueTypeEnum.crFieldValueTypeInt32sField: return typeof(int);
+                default: return typeof(decimal);
+            }
+        }
+
+        /// <summary>The rows of the group that a group path names: at each level, the n-th distinct value.</summary>
+        public static DataRow[] RowsOf(ReportClientDocumentClass doc, DataRow[] rows, ISCRGroupPath path)
+        {
+            var groups = doc.Definition.Groups.Cast<ISCRGroup>().ToList();
+            for (int level = 0; path != null && level < path.Count; level++)
+            {
+                if (level >= groups.Count) throw new ArgumentException("The group path is deeper than the report's groups.");
+                var col = Column(groups[level].ConditionField);
+                var value = rows.Select(r => r[col]).Distinct().ElementAtOrDefault(path[level]);
+                rows = rows.Where(r => Equals(r[col], value)).ToArray();
+            }
+            return rows;
+        }
+
+        /// <summary>The group tree node of a group path, with its record count, summaries and child groups.</summary>
+        public static TotallerNode Totaller(ReportClientDocumentClass doc, ISCRGroupPath path)
+        {
+            var all = Run(doc);
+            var rows = RowsOf(doc, all, path);
+            int level = path?.Count ?? 0;
+            var groups = doc.Definition.Groups.Cast<ISCRGroup>().ToList();
+            var node = new TotallerNodeClass { RecordCount = rows.Length };
+            for (int i = 0; i < level; i++) node.GroupPath.Add(path[i]);
+            node.Name = level == 0 ? "" : Convert.ToString(rows.Length > 0 ? rows[0][Column(groups[level - 1].ConditionField)] : null, CultureInfo.InvariantCulture);
+            foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>())
+            {
+                // A summary counts at its own group's level, or at every level when it has no group.
+                int at = s.Group == null ? -1 : groups.FindIndex(g => Column(g.ConditionField) == Column(s.Group.ConditionField)) + 1;
+                if (at == -1 || at == level)
+                    node.SummaryValues.Add(new ParameterFieldDiscreteValueClass { Value = Summarize(rows.Select(r => r[Column(s.SummarizedField)]), s.Operation), Description = s.Name });
+            }
+            if (level < groups.Count)
+            {
+                var col = Column(groups[level].ConditionField);
+                int n = rows.Select(r => r[col]).Distinct().Count();
+                for (int i = 0; i < n; i++)
+                {
+                    var child = new GroupPathClass();
+                    for (int j = 0; j < level; j++) child.Add(path[j]);
+                    child.Add(i);
+                    node.Children.Add(Totaller(doc, child));
+                }
+            }
+            return node;
+        }
+
+        public static object Summarize(IEnumerable<object> values, CrSummaryOperationEnum op)
+        {
+            var present = values.Where(v => v != null && v != DBNull.Value).ToList();
+            switch (op)
+            {
+                case CrSummaryOperationEnum.crSummaryOperationCount: return present.Count;
+                case CrSummaryOperationEnum.crSummaryOperationDistinctCount: return present.Distinct().Count();
+                case CrSummaryOperationEnum.crSummaryOperationMaximum: return present.Count == 0 ? null : present.Max();
+                case CrSummaryOperationEnum.crSummaryOperationMinimum: return present.Count == 0 ? null : present.Min();
+            }
+            var d = present.Select(v => Convert.ToDecimal(v, CultureInfo.InvariantCulture)).ToList();
+            switch (op)
+            {
+                case CrSummaryOperationEnum.crSummaryOperationSum: return d.Sum();
+                case CrSummaryOperationEnum.crSummaryOperationAverage: return d.Count == 0 ? (object)null : d.Average();
+                case CrSummaryOperationEnum.crSummaryOperationMedian:
+                    if (d.Count == 0) return null;
+                    d.Sort();
+                    return d.Count % 2 == 1 ? d[d.Count / 2] : (d[d.Count / 2 - 1] + d[d.Count / 2]) / 2;
+                case CrSummaryOperationEnum.crSummaryOperationSampleVariance:
+                case CrSummaryOperationEnum.crSummaryOperationSampleStandardDeviation:
+                case CrSummaryOperationEnum.crSummaryOperationPopVariance:
+                case CrSummaryOperationEnum.crSummaryOperationPopStandardDeviation:
+                    bool sample = op == CrSummaryOperationEnum.crSummaryOperationSampleVariance || op == CrSummaryOperationEnum.crSummaryOperationSampleStandardDeviation;
+                    if (d.Count < (sample ? 2 : 1)) return null;
+                    var mean = d.Average();
+                    var variance = d.Sum(x => (x - mean) * (x - mean)) / (d.Count - (sample ? 1 : 0));
+                    bool deviation = op == CrSummaryOperationEnum.crSummaryOperationSampleStandardDeviation || op == CrSummaryOperationEnum.crSummaryOperationPopStandardDeviation;
+                    return deviation ? (decimal)Math.Sqrt((double)variance) : variance;
+            }
+            throw new NotSupportedException("The stand-in report engine does not work out " + op + ".");
+        }
+    }
+}

@@ -1,0 +1,197 @@
+// Stand-in for the native report engine's export: the formats it can honestly produce from a report's
+// rows, each a real file of that format: the report itself (the stand-in's XML report format),
+// comma- or tab-separated values, plain text, XML, HTML, RTF and PDF (text pages). The other formats
+// (Word, Excel) throw NotSupportedException.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Xml;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.DataDefModel;
+using AlraLios.ReportAppServer.ReportDefModel;
+
+namespace AlraLios.ReportAppServer.StandIn
+{
+    public static class ReportExport
+    {
+        public static readonly CrReportExportFormatEnum[] Formats = {
+            CrReportExportFormatEnum.crReportExportFormatRaltaNixReport, CrReportExportFormatEnum.crReportExportFormatRTF,
+            CrReportExportFormatEnum.crReportExportFormatHTML, CrReportExportFormatEnum.crReportExportFormatPDF,
+            CrReportExportFormatEnum.crReportExportFormatEditableRTF, CrReportExportFormatEnum.crReportExportFormatText,
+            CrReportExportFormatEnum.crReportExportFormatCharacterSeparatedValues, CrReportExportFormatEnum.crReportExportFormatTabSeparatedText,
+            CrReportExportFormatEnum.crReportExportFormatXML };
+
+        public static byte[] Export(ReportClientDocumentClass doc, CrReportExportFormatEnum format, object options)
+        {
+            switch (format)
+            {
+                case CrReportExportFormatEnum.crReportExportFormatRaltaNixReport:
+                    var x = new XmlDocument();
+                    x.AppendChild(x.CreateElement("ReportClientDocument"));
+                    doc.Save(x.DocumentElement, 0, null);
+                    return Encoding.UTF8.GetBytes(x.OuterXml);
+                case CrReportExportFormatEnum.crReportExportFormatCharacterSeparatedValues:
+                    var csv = options as ISCRCharacterSeparatedValuesExportFormatOptions;
+                    return Separated(doc, string.IsNullOrEmpty(csv?.Separator) ? "," : csv.Separator, string.IsNullOrEmpty(csv?.Delimiter) ? "\"" : csv.Delimiter);
+                case CrReportExportFormatEnum.crReportExportFormatTabSeparatedText: return Separated(doc, "\t", "\"");
+                case CrReportExportFormatEnum.crReportExportFormatText: return Encoding.UTF8.GetBytes(string.Join("\r\n", Lines(doc)) + "\r\n");
+                case CrReportExportFormatEnum.crReportExportFormatXML: return Xml(doc);
+                case CrReportExportFormatEnum.crReportExportFormatHTML: return Html(doc);
+                case CrReportExportFormatEnum.crReportExportFormatRTF:
+                case CrReportExportFormatEnum.crReportExportFormatEditableRTF: return Rtf(doc);
+                case CrReportExportFormatEnum.crReportExportFormatPDF: return Pdf(Lines(doc));
+            }
+            throw new NotSupportedException("The stand-in report engine does not export to " + format + ".");
+        }
+
+        static List<ISCRField> Fields(ReportClientDocumentClass doc) => doc.Definition.ResultFields.Cast<ISCRField>().ToList();
+
+        static string Heading(ISCRField f) => string.IsNullOrEmpty(f.HeadingText) ? f.Name : f.HeadingText;
+
+        static string Text(object v) => v == null || v is DBNull ? "" : v is DateTime d ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
+
+        static byte[] Separated(ReportClientDocumentClass doc, string separator, string quote)
+        {
+            var fields = Fields(doc);
+            var sb = new StringBuilder();
+            Func<string, string> q = s => s.Contains(separator) || s.Contains(quote) || s.Contains("\n") ? quote + s.Replace(quote, quote + quote) + quote : s;
+            sb.Append(string.Join(separator, fields.Select(f => q(Heading(f))))).Append("\r\n");
+            foreach (var r in ReportEngine.Run(doc))
+                sb.Append(string.Join(separator, fields.Select(f => q(Text(r[ReportEngine.Column(f)]))))).Append("\r\n");
+            return Encoding.UTF8.GetBytes(sb.ToString());
+        }
+
+        /// <summary>The report as text lines: title, headings, group headers, records and totals.</summary>
+        public static List<string> Lines(ReportClientDocumentClass doc)
+        {
+            var fields = Fields(doc);
+            var rows = ReportEngine.Run(doc);
+            var widths = fields.Select(f => Math.Max(Heading(f).Length, rows.Select(r => Text(r[ReportEngine.Column(f)]).Length).DefaultIfEmpty(0).Max())).ToList();
+            Func<IEnumerable<string>, string> line = cells => string.Join("  ", cells.Select((c, i) => c.PadRight(widths[i]))).TrimEnd();
+            var lines = new List<string>();
+            var title = doc.Summary.Title ?? (doc.FilePath == null ? "Report" : Path.GetFileNameWithoutExtension(doc.FilePath));
+            lines.Add(title);
+            lines.Add("");
+            lines.Add(line(fields.Select(Heading)));
+            var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
+            var current = new object[groups.Count];
+            bool first = true;
+            foreach (var r in rows)
+            {
+                for (int i = 0; i < groups.Count; i++)
+                    if (first || !Equals(current[i], r[groups[i]]))
+                    {
+                        for (int j = i; j < groups.Count; j++) current[j] = r[groups[j]];
+                        for (int j = i; j < groups.Count; j++) lines.Add(new string(' ', 2 * j) + groups[j] + ": " + Text(current[j]));
+                        break;
+                    }
+                first = false;
+                lines.Add(line(fields.Select(f => Text(r[ReportEngine.Column(f)]))));
+            }
+            lines.Add("");
+            lines.Add("Records: " + rows.Length);
+            foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>().Where(s => s.Group == null))
+                lines.Add(s.Name + ": " + Text(ReportEngine.Summarize(rows.Select(r => r[ReportEngine.Column(s.SummarizedField)]), s.Operation)));
+            return lines;
+        }
+
+        static byte[] Xml(ReportClientDocumentClass doc)
+        {
+            var fields = Fields(doc);
+            var x = new XmlDocument();
+            var root = x.CreateElement("Report");
+            x.AppendChild(root);
+            foreach (var r in ReportEngine.Run(doc))
+            {
+                var rec = x.CreateElement("Record");
+                foreach (var f in fields)
+                {
+                    var e = x.CreateElement("Field");
+                    e.SetAttribute("name", f.Name);
+                    e.InnerText = Text(r[ReportEngine.Column(f)]);
+                    rec.AppendChild(e);
+                }
+                root.AppendChild(rec);
+            }
+            using (var ms = new MemoryStream())
+            {
+                x.Save(ms);
+                return ms.ToArray();
+            }
+        }
+
+        static byte[] Html(ReportClientDocumentClass doc)
+        {
+            var fields = Fields(doc);
+            var sb = new StringBuilder("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>");
+            var lines = Lines(doc);
+            sb.Append(WebUtility.HtmlEncode(lines[0])).Append("</title></head><body>\n<h1>").Append(WebUtility.HtmlEncode(lines[0])).Append("</h1>\n<table>\n<tr>");
+            foreach (var f in fields) sb.Append("<th>").Append(WebUtility.HtmlEncode(Heading(f))).Append("</th>");
+            sb.Append("</tr>\n");
+            foreach (var r in ReportEngine.Run(doc))
+            {
+                sb.Append("<tr>");
+                foreach (var f in fields) sb.Append("<td>").Append(WebUtility.HtmlEncode(Text(r[ReportEngine.Column(f)]))).Append("</td>");
+                sb.Append("</tr>\n");
+            }
+            sb.Append("</table>\n");
+            foreach (var l in lines.SkipWhile(l => !l.StartsWith("Records: "))) sb.Append("<p>").Append(WebUtility.HtmlEncode(l)).Append("</p>\n");
+            sb.Append("</body></html>\n");
+            return Encoding.UTF8.GetBytes(sb.ToString());
+        }
+
+        static byte[] Rtf(ReportClientDocumentClass doc)
+        {
+            var sb = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fmodern Courier New;}}\\f0\\fs18\n");
+            foreach (var l in Lines(doc))
+            {
+                foreach (var c in l)
+                {
+                    if (c == '\\' || c == '{' || c == '}') sb.Append('\\').Append(c);
+                    else if (c > 127) sb.Append("\\u").Append((int)c).Append('?');
+                    else sb.Append(c);
+                }
+                sb.Append("\\par\n");
+            }
+            sb.Append('}');
+            return Encoding.ASCII.GetBytes(sb.ToString());
+        }
+
+        /// <summary>A PDF of text pages, 60 lines a page in 9 point Courier.</summary>
+        public static byte[] Pdf(List<string> lines)
+        {
+            var pages = new List<List<string>>();
+            for (int i = 0; i < Math.Max(1, lines.Count); i += 60) pages.Add(lines.Skip(i).Take(60).ToList());
+            var objects = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>" };
+            var kids = new List<string>();
+            foreach (var page in pages)
+            {
+                var content = new StringBuilder("BT /F1 9 Tf 36 806 Td 12 TL\n");
+                foreach (var l in page)
+                    content.Append('(').Append(string.Concat(l.Select(c => c == '(' || c == ')' || c == '\\' ? "\\" + c : c > 126 ? "?" : c.ToString()))).Append(") '\n");
+                content.Append("ET");
+                objects.Add("<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + objects.Count + " 0 R >>");
+                kids.Add(objects.Count + " 0 R");
+            }
+            objects[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + pages.Count + " >>";
+            var sb = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(sb.Length);
+                sb.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = sb.Length;
+            sb.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            foreach (var o in offsets) sb.Append(o.ToString("D10")).Append(" 00000 n \n");
+            sb.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(sb.ToString());
+        }
+    }
+}
