@@ -335,9 +335,20 @@ namespace AlraLios.ReportAppServer.StandIn
         public Values BrowseFieldValues(ISCRField Field, int Limit)
         {
             Doc.CheckOpen();
-            var col = ReportEngine.Column(Field);
+            // A database field's values come from its table; a formula's from the report's joined rows.
+            IEnumerable<object> all;
+            if (Field is ISCRDBField db)
+            {
+                var table = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault(t => t.Alias == db.TableAlias) ?? throw new ArgumentException("The report has no table " + db.TableAlias + ".");
+                all = Doc.Data.Tables[table.Name].Rows.Cast<DataRow>().Select(r => r[db.Name]);
+            }
+            else
+            {
+                var col = ReportEngine.Column(Field);
+                all = ReportEngine.Join(Doc).Rows.Cast<DataRow>().Select(r => r[col]);
+            }
             var values = new ValuesClass();
-            var distinct = ReportEngine.Join(Doc).Rows.Cast<DataRow>().Select(r => r[col]).Where(v => !(v is DBNull)).Distinct().OrderBy(v => v);
+            var distinct = all.Where(v => !(v is DBNull)).Distinct().OrderBy(v => v);
             foreach (var v in Limit > 0 ? distinct.Take(Limit) : distinct)
                 values.Add(new ParameterFieldDiscreteValueClass { Value = v });
             return values;

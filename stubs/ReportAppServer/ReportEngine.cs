@@ -80,6 +80,9 @@ namespace AlraLios.ReportAppServer.StandIn
                 joined.Add(alias);
             }
             if (result == null) throw new InvalidOperationException("The report has no tables.");
+            // The record number keeps the records of one group in the order of their rows.
+            result.Columns.Add("#", typeof(int));
+            for (int i = 0; i < result.Rows.Count; i++) result.Rows[i]["#"] = i;
             foreach (var f in doc.Definition.FormulaFields.Cast<ISCRFormulaField>())
                 result.Columns.Add("@" + f.Name, NetType(f.Type), Translate(f.Text, doc));
             return result;
@@ -95,6 +98,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 sort.Add("[" + Escape(Column(g.ConditionField)) + "] ASC");
             foreach (var s in doc.Definition.Sorts.Cast<ISCRSort>())
                 sort.Add("[" + Escape(Column(s.SortField)) + "]" + (s.Direction == CrSortDirectionEnum.crSortDirectionDescendingOrder ? " DESC" : " ASC"));
+            sort.Add("[#] ASC");
             return table.Select(string.IsNullOrEmpty(filter) ? "" : Translate(filter, doc), string.Join(", ", sort));
         }
 
