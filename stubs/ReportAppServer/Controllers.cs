@@ -472,6 +472,14 @@ namespace AlraLios.ReportAppServer.StandIn
         }
     }
 
+    /// <summary>The stand-in's report format has no subreports, so a report's list of them is empty.</summary>
+    public class SubreportHandler : Handler
+    {
+        public SubreportHandler(ReportClientDocumentClass doc) : base(doc) { }
+        public Strings QuerySubreportNames() { Doc.CheckOpen(); return new StringsClass(); }
+        public ISCRSubreportClientDocument GetSubreport(string Name) => throw new ArgumentException("The report has no subreport " + Name + ".");
+    }
+
     public class CubeDefHandler : Handler
     {
         public CubeDefHandler(ReportClientDocumentClass doc) : base(doc) { }

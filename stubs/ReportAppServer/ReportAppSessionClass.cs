@@ -50,7 +50,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 	public class ReportAppFactoryClass : ISReportAppFactory, ReportAppFactory
 	{
-		public virtual ReportSource OpenReportSource(object DocID) => throw new NotSupportedException("The stand-in report application server opens documents, not report sources.");
+		public virtual AlraLios.ReportAppServer.Controllers.ReportSource OpenReportSource(object DocID) => throw new NotSupportedException("The stand-in report application server opens documents, not report sources.");
 
 		public virtual ReportClientDocument OpenDocument(object DocID, int Options = 0)
 		{

@@ -163,7 +163,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
         public RowsetController RowsetController => (RowsetController)(rowset ?? (rowset = StandInProxy.Wrap(new RowsetHandler(this))));
         public PrintOutputController PrintOutputController => (PrintOutputController)(printOutput ?? (printOutput = StandInProxy.Wrap(new PrintOutputHandler(this))));
         public CubeDefController CubeDefController => (CubeDefController)(cubeDef ?? (cubeDef = StandInProxy.Wrap(new CubeDefHandler(this))));
-        public SubreportController SubreportController => throw new NotSupportedException("The stand-in report engine has no subreports.");
+        public SubreportController SubreportController => (SubreportController)StandInProxy.Wrap(new SubreportHandler(this));
 
         public DataDefinition DataDefinition => Definition;
         public Database Database => Db;

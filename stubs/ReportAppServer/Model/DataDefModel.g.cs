@@ -348,6 +348,14 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public CrRangeValueBoundTypeEnum LowerBoundType { get; set; }
         public CrRangeValueBoundTypeEnum UpperBoundType { get; set; }
     }
+    public partial interface ISCRConstantValue : ISCRValue { new ConstantValue Clone(bool DeepClone); void CopyTo(ConstantValue Target, bool DeepCopy); object Value { get; set; } }
+    public partial interface ConstantValue : ISCRConstantValue { }
+    public partial class ConstantValueClass : ValueClass, ConstantValue
+    {
+        ConstantValue ISCRConstantValue.Clone(bool DeepClone) => (ConstantValue)CloneModel(DeepClone);
+        void ISCRConstantValue.CopyTo(ConstantValue Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public object Value { get; set; }
+    }
     public partial interface ISCRValues : IEnumerable { Values Clone(bool DeepClone); void CopyTo(Values Target, bool DeepCopy); string ClassName { get; } ISCRValue this[int Index] { get; set; } int Count { get; } void Add(ISCRValue Item); void Remove(int Index); void Insert(int Index, ISCRValue Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(ISCRValue Item); bool IsNoValue { get; set; } }
     public partial interface Values : ISCRValues { }
     public partial class ValuesClass : ModelCollection<ISCRValue>, Values
@@ -445,7 +453,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
         SummaryInfos ISCRSummaryInfos.Clone(bool DeepClone) => (SummaryInfos)CloneModel(DeepClone);
         void ISCRSummaryInfos.CopyTo(SummaryInfos Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRDirectoryItem { DirectoryItem Clone(bool DeepClone); void CopyTo(DirectoryItem Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } string DisplayName { get; set; } CrDirectoryItemTypeEnum Type { get; set; } string Path { get; set; } }
+    public partial interface ISCRDirectoryItem { DirectoryItem Clone(bool DeepClone); void CopyTo(DirectoryItem Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } string DisplayName { get; set; } CrDirectoryItemTypeEnum Type { get; set; } string Path { get; set; } bool IsLeaf { get; set; } string Password { get; set; } string UID { get; set; } string UserName { get; set; } }
     public partial interface DirectoryItem : ISCRDirectoryItem { }
     public partial class DirectoryItemClass : ModelObject, DirectoryItem
     {
@@ -455,6 +463,10 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public string DisplayName { get; set; }
         public CrDirectoryItemTypeEnum Type { get; set; }
         public string Path { get; set; }
+        public bool IsLeaf { get; set; }
+        public string Password { get; set; }
+        public string UID { get; set; }
+        public string UserName { get; set; }
     }
     public partial interface ISCRConnectionDirectoryItem : ISCRDirectoryItem { new ConnectionDirectoryItem Clone(bool DeepClone); void CopyTo(ConnectionDirectoryItem Target, bool DeepCopy); }
     public partial interface ConnectionDirectoryItem : ISCRConnectionDirectoryItem { }
@@ -528,12 +540,14 @@ namespace AlraLios.ReportAppServer.DataDefModel
         Alerts ISCRAlerts.Clone(bool DeepClone) => (Alerts)CloneModel(DeepClone);
         void ISCRAlerts.CopyTo(Alerts Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRHistoryInfo { HistoryInfo Clone(bool DeepClone); void CopyTo(HistoryInfo Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRHistoryInfo { HistoryInfo Clone(bool DeepClone); void CopyTo(HistoryInfo Target, bool DeepCopy); string ClassName { get; } string BuildVersion { get; set; } DateTime SavedDate { get; set; } }
     public partial interface HistoryInfo : ISCRHistoryInfo { }
     public partial class HistoryInfoClass : ModelObject, HistoryInfo
     {
         HistoryInfo ISCRHistoryInfo.Clone(bool DeepClone) => (HistoryInfo)CloneModel(DeepClone);
         void ISCRHistoryInfo.CopyTo(HistoryInfo Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string BuildVersion { get; set; }
+        public DateTime SavedDate { get; set; }
     }
     public partial interface ISCRHistoryInfos : IEnumerable { HistoryInfos Clone(bool DeepClone); void CopyTo(HistoryInfos Target, bool DeepCopy); string ClassName { get; } HistoryInfo this[int Index] { get; set; } int Count { get; } void Add(HistoryInfo Item); void Remove(int Index); void Insert(int Index, HistoryInfo Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(HistoryInfo Item); }
     public partial interface HistoryInfos : ISCRHistoryInfos { }

@@ -59,7 +59,7 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public Font Font { get; set; } = new FontClass();
         public uint Color { get; set; }
     }
-    public partial interface ISCRBorder { Border Clone(bool DeepClone); void CopyTo(Border Target, bool DeepCopy); string ClassName { get; } uint BackgroundColor { get; set; } uint BorderColor { get; set; } }
+    public partial interface ISCRBorder { Border Clone(bool DeepClone); void CopyTo(Border Target, bool DeepCopy); string ClassName { get; } uint BackgroundColor { get; set; } uint BorderColor { get; set; } CrLineStyleEnum BottomLineStyle { get; set; } CrLineStyleEnum LeftLineStyle { get; set; } CrLineStyleEnum RightLineStyle { get; set; } CrLineStyleEnum TopLineStyle { get; set; } bool HasDropShadow { get; set; } }
     public partial interface Border : ISCRBorder { }
     public partial class BorderClass : ModelObject, Border
     {
@@ -67,62 +67,98 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         void ISCRBorder.CopyTo(Border Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public uint BackgroundColor { get; set; }
         public uint BorderColor { get; set; }
+        public CrLineStyleEnum BottomLineStyle { get; set; }
+        public CrLineStyleEnum LeftLineStyle { get; set; }
+        public CrLineStyleEnum RightLineStyle { get; set; }
+        public CrLineStyleEnum TopLineStyle { get; set; }
+        public bool HasDropShadow { get; set; }
     }
-    public partial interface ISCRObjectFormat { ObjectFormat Clone(bool DeepClone); void CopyTo(ObjectFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRObjectFormat { ObjectFormat Clone(bool DeepClone); void CopyTo(ObjectFormat Target, bool DeepCopy); string ClassName { get; } string CssClass { get; set; } bool EnableCanGrow { get; set; } bool EnableCloseAtPageBreak { get; set; } bool EnableKeepTogether { get; set; } bool EnableSuppress { get; set; } CrAlignmentEnum HorizontalAlignment { get; set; } }
     public partial interface ObjectFormat : ISCRObjectFormat { }
     public partial class ObjectFormatClass : ModelObject, ObjectFormat
     {
         ObjectFormat ISCRObjectFormat.Clone(bool DeepClone) => (ObjectFormat)CloneModel(DeepClone);
         void ISCRObjectFormat.CopyTo(ObjectFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string CssClass { get; set; }
+        public bool EnableCanGrow { get; set; }
+        public bool EnableCloseAtPageBreak { get; set; }
+        public bool EnableKeepTogether { get; set; }
+        public bool EnableSuppress { get; set; }
+        public CrAlignmentEnum HorizontalAlignment { get; set; }
     }
-    public partial interface ISCRCommonFieldFormat { CommonFieldFormat Clone(bool DeepClone); void CopyTo(CommonFieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRCommonFieldFormat { CommonFieldFormat Clone(bool DeepClone); void CopyTo(CommonFieldFormat Target, bool DeepCopy); string ClassName { get; } bool EnableSuppressIfDuplicated { get; set; } bool EnableSystemDefault { get; set; } }
     public partial interface CommonFieldFormat : ISCRCommonFieldFormat { }
     public partial class CommonFieldFormatClass : ModelObject, CommonFieldFormat
     {
         CommonFieldFormat ISCRCommonFieldFormat.Clone(bool DeepClone) => (CommonFieldFormat)CloneModel(DeepClone);
         void ISCRCommonFieldFormat.CopyTo(CommonFieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public bool EnableSuppressIfDuplicated { get; set; }
+        public bool EnableSystemDefault { get; set; }
     }
-    public partial interface ISCRNumericFieldFormat { NumericFieldFormat Clone(bool DeepClone); void CopyTo(NumericFieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRNumericFieldFormat { NumericFieldFormat Clone(bool DeepClone); void CopyTo(NumericFieldFormat Target, bool DeepCopy); string ClassName { get; } CrCurrencySymbolTypeEnum CurrencySymbolFormat { get; set; } bool EnableUseLeadZero { get; set; } int NDecimalPlaces { get; set; } CrNegativeTypeEnum NegativeFormat { get; set; } CrRoundingTypeEnum RoundingFormat { get; set; } }
     public partial interface NumericFieldFormat : ISCRNumericFieldFormat { }
     public partial class NumericFieldFormatClass : ModelObject, NumericFieldFormat
     {
         NumericFieldFormat ISCRNumericFieldFormat.Clone(bool DeepClone) => (NumericFieldFormat)CloneModel(DeepClone);
         void ISCRNumericFieldFormat.CopyTo(NumericFieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrCurrencySymbolTypeEnum CurrencySymbolFormat { get; set; }
+        public bool EnableUseLeadZero { get; set; }
+        public int NDecimalPlaces { get; set; }
+        public CrNegativeTypeEnum NegativeFormat { get; set; }
+        public CrRoundingTypeEnum RoundingFormat { get; set; }
     }
-    public partial interface ISCRDateFieldFormat { DateFieldFormat Clone(bool DeepClone); void CopyTo(DateFieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRDateFieldFormat { DateFieldFormat Clone(bool DeepClone); void CopyTo(DateFieldFormat Target, bool DeepCopy); string ClassName { get; } CrDayFormatEnum DayFormat { get; set; } CrMonthFormatEnum MonthFormat { get; set; } CrYearFormatEnum YearFormat { get; set; } }
     public partial interface DateFieldFormat : ISCRDateFieldFormat { }
     public partial class DateFieldFormatClass : ModelObject, DateFieldFormat
     {
         DateFieldFormat ISCRDateFieldFormat.Clone(bool DeepClone) => (DateFieldFormat)CloneModel(DeepClone);
         void ISCRDateFieldFormat.CopyTo(DateFieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrDayFormatEnum DayFormat { get; set; }
+        public CrMonthFormatEnum MonthFormat { get; set; }
+        public CrYearFormatEnum YearFormat { get; set; }
     }
-    public partial interface ISCRTimeFieldFormat { TimeFieldFormat Clone(bool DeepClone); void CopyTo(TimeFieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRTimeFieldFormat { TimeFieldFormat Clone(bool DeepClone); void CopyTo(TimeFieldFormat Target, bool DeepCopy); string ClassName { get; } CrHourFormatEnum HourFormat { get; set; } CrMinuteFormatEnum MinuteFormat { get; set; } CrSecondFormatEnum SecondFormat { get; set; } CrAMPMFormatEnum AMPMFormat { get; set; } CrTimeBaseEnum TimeBase { get; set; } }
     public partial interface TimeFieldFormat : ISCRTimeFieldFormat { }
     public partial class TimeFieldFormatClass : ModelObject, TimeFieldFormat
     {
         TimeFieldFormat ISCRTimeFieldFormat.Clone(bool DeepClone) => (TimeFieldFormat)CloneModel(DeepClone);
         void ISCRTimeFieldFormat.CopyTo(TimeFieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrHourFormatEnum HourFormat { get; set; }
+        public CrMinuteFormatEnum MinuteFormat { get; set; }
+        public CrSecondFormatEnum SecondFormat { get; set; }
+        public CrAMPMFormatEnum AMPMFormat { get; set; }
+        public CrTimeBaseEnum TimeBase { get; set; }
     }
-    public partial interface ISCRDateTimeFieldFormat { DateTimeFieldFormat Clone(bool DeepClone); void CopyTo(DateTimeFieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRDateTimeFieldFormat { DateTimeFieldFormat Clone(bool DeepClone); void CopyTo(DateTimeFieldFormat Target, bool DeepCopy); string ClassName { get; } DateFieldFormat DateFormat { get; set; } TimeFieldFormat TimeFormat { get; set; } string DateTimeSeparator { get; set; } }
     public partial interface DateTimeFieldFormat : ISCRDateTimeFieldFormat { }
     public partial class DateTimeFieldFormatClass : ModelObject, DateTimeFieldFormat
     {
         DateTimeFieldFormat ISCRDateTimeFieldFormat.Clone(bool DeepClone) => (DateTimeFieldFormat)CloneModel(DeepClone);
         void ISCRDateTimeFieldFormat.CopyTo(DateTimeFieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public DateFieldFormat DateFormat { get; set; } = new DateFieldFormatClass();
+        public TimeFieldFormat TimeFormat { get; set; } = new TimeFieldFormatClass();
+        public string DateTimeSeparator { get; set; }
     }
-    public partial interface ISCRBooleanFieldFormat { BooleanFieldFormat Clone(bool DeepClone); void CopyTo(BooleanFieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRBooleanFieldFormat { BooleanFieldFormat Clone(bool DeepClone); void CopyTo(BooleanFieldFormat Target, bool DeepCopy); string ClassName { get; } CrBooleanOutputFormatEnum OutputFormat { get; set; } }
     public partial interface BooleanFieldFormat : ISCRBooleanFieldFormat { }
     public partial class BooleanFieldFormatClass : ModelObject, BooleanFieldFormat
     {
         BooleanFieldFormat ISCRBooleanFieldFormat.Clone(bool DeepClone) => (BooleanFieldFormat)CloneModel(DeepClone);
         void ISCRBooleanFieldFormat.CopyTo(BooleanFieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrBooleanOutputFormatEnum OutputFormat { get; set; }
     }
-    public partial interface ISCRFieldFormat { FieldFormat Clone(bool DeepClone); void CopyTo(FieldFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRFieldFormat { FieldFormat Clone(bool DeepClone); void CopyTo(FieldFormat Target, bool DeepCopy); string ClassName { get; } BooleanFieldFormat BooleanFormat { get; set; } CommonFieldFormat CommonFormat { get; set; } DateFieldFormat DateFormat { get; set; } DateTimeFieldFormat DateTimeFormat { get; set; } NumericFieldFormat NumericFormat { get; set; } TimeFieldFormat TimeFormat { get; set; } }
     public partial interface FieldFormat : ISCRFieldFormat { }
     public partial class FieldFormatClass : ModelObject, FieldFormat
     {
         FieldFormat ISCRFieldFormat.Clone(bool DeepClone) => (FieldFormat)CloneModel(DeepClone);
         void ISCRFieldFormat.CopyTo(FieldFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public BooleanFieldFormat BooleanFormat { get; set; } = new BooleanFieldFormatClass();
+        public CommonFieldFormat CommonFormat { get; set; } = new CommonFieldFormatClass();
+        public DateFieldFormat DateFormat { get; set; } = new DateFieldFormatClass();
+        public DateTimeFieldFormat DateTimeFormat { get; set; } = new DateTimeFieldFormatClass();
+        public NumericFieldFormat NumericFormat { get; set; } = new NumericFieldFormatClass();
+        public TimeFieldFormat TimeFormat { get; set; } = new TimeFieldFormatClass();
     }
     public partial interface ISCRReportObject { ReportObject Clone(bool DeepClone); void CopyTo(ReportObject Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } CrReportObjectKindEnum Kind { get; set; } int Left { get; set; } int Top { get; set; } int Width { get; set; } int Height { get; set; } Border Border { get; set; } ObjectFormat Format { get; set; } }
     public partial interface ReportObject : ISCRReportObject { }
@@ -139,7 +175,7 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public Border Border { get; set; } = new BorderClass();
         public ObjectFormat Format { get; set; } = new ObjectFormatClass();
     }
-    public partial interface ISCRFieldObject : ISCRReportObject { new FieldObject Clone(bool DeepClone); void CopyTo(FieldObject Target, bool DeepCopy); string DataSource { get; set; } CrFieldValueTypeEnum FieldValueType { get; set; } FontColor FontColor { get; set; } }
+    public partial interface ISCRFieldObject : ISCRReportObject { new FieldObject Clone(bool DeepClone); void CopyTo(FieldObject Target, bool DeepCopy); string DataSource { get; set; } CrFieldValueTypeEnum FieldValueType { get; set; } FontColor FontColor { get; set; } FieldFormat FieldFormat { get; set; } }
     public partial interface FieldObject : ISCRFieldObject { }
     public partial class FieldObjectClass : ReportObjectClass, FieldObject
     {
@@ -148,21 +184,25 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public string DataSource { get; set; }
         public CrFieldValueTypeEnum FieldValueType { get; set; }
         public FontColor FontColor { get; set; }
+        public FieldFormat FieldFormat { get; set; } = new FieldFormatClass();
     }
-    public partial interface ISCRFieldHeadingObject : ISCRReportObject { new FieldHeadingObject Clone(bool DeepClone); void CopyTo(FieldHeadingObject Target, bool DeepCopy); }
+    public partial interface ISCRFieldHeadingObject : ISCRTextObject { new FieldHeadingObject Clone(bool DeepClone); void CopyTo(FieldHeadingObject Target, bool DeepCopy); string FieldObjectName { get; set; } }
     public partial interface FieldHeadingObject : ISCRFieldHeadingObject { }
-    public partial class FieldHeadingObjectClass : ReportObjectClass, FieldHeadingObject
+    public partial class FieldHeadingObjectClass : TextObjectClass, FieldHeadingObject
     {
         FieldHeadingObject ISCRFieldHeadingObject.Clone(bool DeepClone) => (FieldHeadingObject)CloneModel(DeepClone);
         void ISCRFieldHeadingObject.CopyTo(FieldHeadingObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string FieldObjectName { get; set; }
     }
-    public partial interface ISCRTextObject : ISCRReportObject { new TextObject Clone(bool DeepClone); void CopyTo(TextObject Target, bool DeepCopy); string Text { get; set; } }
+    public partial interface ISCRTextObject : ISCRReportObject { new TextObject Clone(bool DeepClone); void CopyTo(TextObject Target, bool DeepCopy); string Text { get; set; } FontColor FontColor { get; set; } Paragraphs Paragraphs { get; set; } }
     public partial interface TextObject : ISCRTextObject { }
     public partial class TextObjectClass : ReportObjectClass, TextObject
     {
         TextObject ISCRTextObject.Clone(bool DeepClone) => (TextObject)CloneModel(DeepClone);
         void ISCRTextObject.CopyTo(TextObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public string Text { get; set; }
+        public FontColor FontColor { get; set; } = new FontColorClass();
+        public Paragraphs Paragraphs { get; set; } = new ParagraphsClass();
     }
     public partial interface ISCRBoxObject : ISCRReportObject { new BoxObject Clone(bool DeepClone); void CopyTo(BoxObject Target, bool DeepCopy); uint FillColor { get; set; } }
     public partial interface BoxObject : ISCRBoxObject { }
@@ -193,19 +233,22 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         ChartObject ISCRChartObject.Clone(bool DeepClone) => (ChartObject)CloneModel(DeepClone);
         void ISCRChartObject.CopyTo(ChartObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRSubreportObject : ISCRReportObject { new SubreportObject Clone(bool DeepClone); void CopyTo(SubreportObject Target, bool DeepCopy); }
+    public partial interface ISCRSubreportObject : ISCRReportObject { new SubreportObject Clone(bool DeepClone); void CopyTo(SubreportObject Target, bool DeepCopy); bool EnableOnDemand { get; set; } string SubreportName { get; set; } }
     public partial interface SubreportObject : ISCRSubreportObject { }
     public partial class SubreportObjectClass : ReportObjectClass, SubreportObject
     {
         SubreportObject ISCRSubreportObject.Clone(bool DeepClone) => (SubreportObject)CloneModel(DeepClone);
         void ISCRSubreportObject.CopyTo(SubreportObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public bool EnableOnDemand { get; set; }
+        public string SubreportName { get; set; }
     }
-    public partial interface ISCRBlobFieldObject : ISCRReportObject { new BlobFieldObject Clone(bool DeepClone); void CopyTo(BlobFieldObject Target, bool DeepCopy); }
+    public partial interface ISCRBlobFieldObject : ISCRReportObject { new BlobFieldObject Clone(bool DeepClone); void CopyTo(BlobFieldObject Target, bool DeepCopy); string DataSourceName { get; set; } }
     public partial interface BlobFieldObject : ISCRBlobFieldObject { }
     public partial class BlobFieldObjectClass : ReportObjectClass, BlobFieldObject
     {
         BlobFieldObject ISCRBlobFieldObject.Clone(bool DeepClone) => (BlobFieldObject)CloneModel(DeepClone);
         void ISCRBlobFieldObject.CopyTo(BlobFieldObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string DataSourceName { get; set; }
     }
     public partial interface ISCROlapGridObject : ISCRReportObject { new OlapGridObject Clone(bool DeepClone); void CopyTo(OlapGridObject Target, bool DeepCopy); }
     public partial interface OlapGridObject : ISCROlapGridObject { }
@@ -228,12 +271,13 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         ReportObjects ISCRReportObjects.Clone(bool DeepClone) => (ReportObjects)CloneModel(DeepClone);
         void ISCRReportObjects.CopyTo(ReportObjects Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRParagraph { Paragraph Clone(bool DeepClone); void CopyTo(Paragraph Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRParagraph { Paragraph Clone(bool DeepClone); void CopyTo(Paragraph Target, bool DeepCopy); string ClassName { get; } CrAlignmentEnum Alignment { get; set; } }
     public partial interface Paragraph : ISCRParagraph { }
     public partial class ParagraphClass : ModelObject, Paragraph
     {
         Paragraph ISCRParagraph.Clone(bool DeepClone) => (Paragraph)CloneModel(DeepClone);
         void ISCRParagraph.CopyTo(Paragraph Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrAlignmentEnum Alignment { get; set; }
     }
     public partial interface ISCRParagraphs : IEnumerable { Paragraphs Clone(bool DeepClone); void CopyTo(Paragraphs Target, bool DeepCopy); string ClassName { get; } Paragraph this[int Index] { get; set; } int Count { get; } void Add(Paragraph Item); void Remove(int Index); void Insert(int Index, Paragraph Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(Paragraph Item); }
     public partial interface Paragraphs : ISCRParagraphs { }
@@ -260,7 +304,7 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public bool EnableUnderlaySection { get; set; }
         public CrPaperOrientationEnum PageOrientation { get; set; }
     }
-    public partial interface ISCRAreaFormat { AreaFormat Clone(bool DeepClone); void CopyTo(AreaFormat Target, bool DeepCopy); string ClassName { get; } bool EnableClampPageFooter { get; set; } bool EnableHideForDrillDown { get; set; } bool EnableKeepTogether { get; set; } bool EnableNewPageAfter { get; set; } bool EnableNewPageBefore { get; set; } bool EnablePrintAtBottomOfPage { get; set; } bool EnableResetPageNumberAfter { get; set; } bool EnableSuppress { get; set; } int VisibleRecordNumberPerPage { get; set; } }
+    public partial interface ISCRAreaFormat { AreaFormat Clone(bool DeepClone); void CopyTo(AreaFormat Target, bool DeepCopy); string ClassName { get; } bool EnableClampPageFooter { get; set; } bool EnableHideForDrillDown { get; set; } bool EnableKeepTogether { get; set; } bool EnableNewPageAfter { get; set; } bool EnableNewPageBefore { get; set; } bool EnablePrintAtBottomOfPage { get; set; } bool EnableResetPageNumberAfter { get; set; } bool EnableSuppress { get; set; } int VisibleRecordNumberPerPage { get; set; } bool EnableKeepGroupTogether { get; set; } bool EnableRepeatGroupHeader { get; set; } int VisibleGroupNumberPerPage { get; set; } }
     public partial interface AreaFormat : ISCRAreaFormat { }
     public partial class AreaFormatClass : ModelObject, AreaFormat
     {
@@ -275,6 +319,16 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public bool EnableResetPageNumberAfter { get; set; }
         public bool EnableSuppress { get; set; }
         public int VisibleRecordNumberPerPage { get; set; }
+        public bool EnableKeepGroupTogether { get; set; }
+        public bool EnableRepeatGroupHeader { get; set; }
+        public int VisibleGroupNumberPerPage { get; set; }
+    }
+    public partial interface ISCRGroupAreaFormat : ISCRAreaFormat { new GroupAreaFormat Clone(bool DeepClone); void CopyTo(GroupAreaFormat Target, bool DeepCopy); }
+    public partial interface GroupAreaFormat : ISCRGroupAreaFormat { }
+    public partial class GroupAreaFormatClass : AreaFormatClass, GroupAreaFormat
+    {
+        GroupAreaFormat ISCRGroupAreaFormat.Clone(bool DeepClone) => (GroupAreaFormat)CloneModel(DeepClone);
+        void ISCRGroupAreaFormat.CopyTo(GroupAreaFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
     public partial interface ISCRSection { Section Clone(bool DeepClone); void CopyTo(Section Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } CrAreaSectionKindEnum Kind { get; set; } int Height { get; set; } int Width { get; set; } SectionFormat Format { get; set; } ReportObjects ReportObjects { get; set; } }
     public partial interface Section : ISCRSection { }
@@ -471,19 +525,24 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         void ISCRXMLExportFormatOptions.CopyTo(XMLExportFormatOptions Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public string ExportSelection { get; set; }
     }
-    public partial interface ISCRXMLExportFormat { XMLExportFormat Clone(bool DeepClone); void CopyTo(XMLExportFormat Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRXMLExportFormat { XMLExportFormat Clone(bool DeepClone); void CopyTo(XMLExportFormat Target, bool DeepCopy); string ClassName { get; } string Description { get; set; } bool ExportBlobField { get; set; } string FileExtension { get; set; } string Name { get; set; } }
     public partial interface XMLExportFormat : ISCRXMLExportFormat { }
     public partial class XMLExportFormatClass : ModelObject, XMLExportFormat
     {
         XMLExportFormat ISCRXMLExportFormat.Clone(bool DeepClone) => (XMLExportFormat)CloneModel(DeepClone);
         void ISCRXMLExportFormat.CopyTo(XMLExportFormat Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string Description { get; set; }
+        public bool ExportBlobField { get; set; }
+        public string FileExtension { get; set; }
+        public string Name { get; set; }
     }
-    public partial interface ISCRXMLExportFormats : IEnumerable { XMLExportFormats Clone(bool DeepClone); void CopyTo(XMLExportFormats Target, bool DeepCopy); string ClassName { get; } XMLExportFormat this[int Index] { get; set; } int Count { get; } void Add(XMLExportFormat Item); void Remove(int Index); void Insert(int Index, XMLExportFormat Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(XMLExportFormat Item); }
+    public partial interface ISCRXMLExportFormats : IEnumerable { XMLExportFormats Clone(bool DeepClone); void CopyTo(XMLExportFormats Target, bool DeepCopy); string ClassName { get; } XMLExportFormat this[int Index] { get; set; } int Count { get; } void Add(XMLExportFormat Item); void Remove(int Index); void Insert(int Index, XMLExportFormat Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(XMLExportFormat Item); string DefaultExportSelection { get; set; } }
     public partial interface XMLExportFormats : ISCRXMLExportFormats { }
     public partial class XMLExportFormatsClass : ModelCollection<XMLExportFormat>, XMLExportFormats
     {
         XMLExportFormats ISCRXMLExportFormats.Clone(bool DeepClone) => (XMLExportFormats)CloneModel(DeepClone);
         void ISCRXMLExportFormats.CopyTo(XMLExportFormats Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string DefaultExportSelection { get; set; }
     }
     public partial interface ISCRExportOptionsList : IEnumerable { ExportOptionsList Clone(bool DeepClone); void CopyTo(ExportOptionsList Target, bool DeepCopy); string ClassName { get; } ExportOptions this[int Index] { get; set; } int Count { get; } void Add(ExportOptions Item); void Remove(int Index); void Insert(int Index, ExportOptions Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(ExportOptions Item); }
     public partial interface ExportOptionsList : ISCRExportOptionsList { }
