@@ -531,6 +531,34 @@ namespace AlraLios.ReportAppServer.StandIn
         public int FindDimension(Dimension Dimension) => FindDimensionByName(Dimension.Name);
     }
 
+    /// <summary>A report source over a client document: the group tree as ETF, exports and report info.</summary>
+    public class ReportSourceHandler : Handler
+    {
+        public ReportSourceHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public object GetTotaller(TotallerRequestContext pTotallerRequestContext)
+        {
+            Doc.CheckOpen();
+            return new ByteArrayClass { ByteArray = TslvWriter.GroupTree(ReportEngine.Totaller(Doc, new GroupPathClass()), Doc.Definition.Groups.Count) };
+        }
+
+        public object Export(ExportOptions pExportOptions, RequestContext pRequestContext)
+        {
+            Doc.CheckOpen();
+            return new ByteArrayClass { ByteArray = ReportExport.Export(Doc, pExportOptions.ExportFormatType, pExportOptions.FormatOptions) };
+        }
+
+        public ExportOptionsList GetAvailableExportFormats() => Doc.GetAvailableExportFormats();
+
+        /// <summary>Pages are the text pages of the report, 60 lines each, as the PDF export makes them.</summary>
+        public int GetLastPageNumber(RequestContext pRequestContext) => (ReportExport.Lines(Doc).Count + 59) / 60;
+
+        public ReportInfo GetReportInfo(RequestContext pRequestContext) =>
+            new ReportInfoClass { PageCount = GetLastPageNumber(pRequestContext), RecordCount = ReportEngine.Run(Doc).Length };
+
+        public void Refresh() => Doc.RefreshReportDocument();
+    }
+
     public class ConnectionDirHandler
     {
         /// <summary>One database per data source the stand-in server knows.</summary>

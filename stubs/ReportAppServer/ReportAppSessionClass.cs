@@ -1,7 +1,7 @@
 // Stand-in for the native ReportAppFactoryClass and ReportAppSessionClass coclasses of 024's
 // Interop.AlraLios.ReportAppServer.ClientDoc.cs, which stays out of the build: the session hands out
 // the stand-in server's services (the connection directory, report client documents) in this
-// process, and the factory opens and makes client documents. ISReportAppSession, the file's one
+// process, and the factory opens and makes client documents and report sources. ISReportAppSession, the file's one
 // interface, comes along unchanged.
 using System;
 using System.Runtime.CompilerServices;
@@ -50,7 +50,9 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 	public class ReportAppFactoryClass : ISReportAppFactory, ReportAppFactory
 	{
-		public virtual AlraLios.ReportAppServer.Controllers.ReportSource OpenReportSource(object DocID) => throw new NotSupportedException("The stand-in report application server opens documents, not report sources.");
+		/// <summary>A report source over the report file that DocID names: its group tree, exports and report info.</summary>
+		public virtual AlraLios.ReportAppServer.Controllers.ReportSource OpenReportSource(object DocID) =>
+			(AlraLios.ReportAppServer.Controllers.ReportSource)StandInProxy.Wrap(new ReportSourceHandler((ReportClientDocumentClass)OpenDocument(DocID)));
 
 		public virtual ReportClientDocument OpenDocument(object DocID, int Options = 0)
 		{
