@@ -561,6 +561,11 @@ namespace AlraLios.ReportAppServer.StandIn
 
     public class ConnectionDirHandler
     {
+        /// <summary>The stand-in's directory is always open; the options choose nothing it lacks.</summary>
+        public void Open(int DirectoryItemTypes, int Reserved) { }
+        public void Close() { }
+        public void Refresh(ISCRDirectoryItem Parent) { }
+
         /// <summary>One database per data source the stand-in server knows.</summary>
         public DirectoryItems GetRoots()
         {

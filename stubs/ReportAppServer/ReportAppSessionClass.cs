@@ -46,6 +46,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
 		object CreateService([System.Runtime.InteropServices.In, MarshalAs(UnmanagedType.BStr)] string ClassName);
 		[DispId(28), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
 		void InitializeEx([MarshalAs(UnmanagedType.Interface)] ISACommunicationAdapter pCommAdapter);
+		/// <summary>The name of the report application server machine the session works with.</summary>
+		string ReportAppServer { get; set; }
 	}
 
 	public class ReportAppFactoryClass : ISReportAppFactory, ReportAppFactory
@@ -72,6 +74,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
 	public class ReportAppSessionClass : ISReportAppSession, ReportAppSession
 	{
 		bool initialized;
+
+		public virtual string ReportAppServer { get; set; } = "inproc:stand-in";
 
 		public virtual void Initialize() => initialized = true;
 		public virtual void InitializeEx(ISACommunicationAdapter pCommAdapter) => initialized = true;
