@@ -6,7 +6,6 @@ namespace AlraLios.ReportAppServer.XmlSerialize
 	using System.Runtime.InteropServices;
 	using System.Runtime;
 	using System.Runtime.CompilerServices;
-	using AlraLios.ReportAppServer.CommonControls;
 
 	/// <summary>Structure _FILETIME </summary>
     [StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=4)]

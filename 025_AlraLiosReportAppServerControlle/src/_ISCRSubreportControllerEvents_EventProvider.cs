@@ -31,7 +31,7 @@ namespace AlraLios.ReportAppServer.Controllers
     public void Dispose()
     {
       // Runs Finalize now, then tells the GC not to run it a second time.
-      typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
+      this.Finalize();
       GC.SuppressFinalize((object) this);
     }
   }
