@@ -279,6 +279,18 @@ namespace BusinessObjects.Enterprise.RE.Internal
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(27)]
         void CloseDocument();
+
+        // The properties that DocumentInstance reads and sets.
+        uint SelectedReport { get; set; }
+        string ReadPassword { get; set; }
+        int MediaDPI { get; set; }
+        IReportMap ReportMap { get; }
+        IReports Reports { get; }
+        IDataProviders DataProviders { get; }
+        bool MustFillPassword { get; }
+        bool MustFillContexts { get; }
+        bool MustFillPrompts { get; }
+        IImageOption ImageOption { get; }
     }
 
     // COM Wrapper Type

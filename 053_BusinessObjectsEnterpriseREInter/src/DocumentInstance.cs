@@ -52,7 +52,7 @@ internal class DocumentInstance : System.MarshalByRefObject, BusinessObjects.Ent
   {
     if (m_Impl != null) 
     {
-      Marshal.ReleaseComObject(m_Impl);
+      if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);

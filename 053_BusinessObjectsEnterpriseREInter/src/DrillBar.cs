@@ -2,7 +2,6 @@ using System;
  using System . Runtime . InteropServices ;
  using System . Collections ;
  using BusinessObjects . Enterprise . RE ;
- using BEInternal = BusinessObjects.Enterprise.Internal ;
  namespace BusinessObjects.Enterprise.RE.Internal
  { 
   /// <summary>

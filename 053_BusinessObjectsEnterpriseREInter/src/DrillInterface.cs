@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using System.IO;
-using AlraLios.Common;
 namespace BusinessObjects.Enterprise.RE.Internal
 {
 	#region IDrillOption

@@ -54,7 +54,7 @@ internal class HTMLView : System.MarshalByRefObject, IHtmlView
     // Guarded so an explicit Dispose followed by the finalizer does not release twice.
     if (m_Impl != null) 
     {
-      Marshal.ReleaseComObject(m_Impl);
+      if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);
@@ -147,6 +147,15 @@ internal class HTMLView : System.MarshalByRefObject, IHtmlView
       // makes this cast throw.
       StreamHelper stream_helper = (StreamHelper) stream;
       stream_helper.WriteContent(outputBuffer);
+    }
+  }
+
+  public void WriteContent(TextWriter outputBuffer, string headExtension, string bodyParameters) 
+  {
+    using (Stream stream = GetStream()) 
+    {
+      StreamHelper stream_helper = (StreamHelper) stream;
+      stream_helper.WriteContent(outputBuffer, headExtension, bodyParameters);
     }
   }
 

@@ -1,7 +1,6 @@
 using System;
  using System . Runtime . InteropServices;
  using BusinessObjects . Enterprise . RE ;
- using BEInternal = BusinessObjects.Enterprise.Internal ;
  namespace BusinessObjects.Enterprise.RE.Internal
  { 
   /// <summary>

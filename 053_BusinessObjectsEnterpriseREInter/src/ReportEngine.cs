@@ -69,7 +69,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
             if (m_Impl != null)
             {
                 // Drops this wrapper's reference to the COM object.
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);

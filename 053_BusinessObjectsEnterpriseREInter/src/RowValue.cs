@@ -1,7 +1,6 @@
 using System;
 using System . Runtime . InteropServices ;
 using BusinessObjects . Enterprise . RE ;
-using BEInternal = BusinessObjects.Enterprise.Internal ;
 namespace BusinessObjects.Enterprise.RE.Internal
 {
     /// <summary>
@@ -66,6 +65,17 @@ namespace BusinessObjects.Enterprise.RE.Internal
         public string ItemByIndex ( int index )
         {
             return GetItem ( index ) ;
+        }
+        public string GetHeader ( int index )
+        {
+            try
+            {
+                return m_Impl . GetHeader ( index ) ;
+            }
+            catch ( COMException x )
+            {
+                throw ( REException . ConvertInteropToREException ( x ) ) ;
+            }
         }
         public String this [ Int32 pos ]
         {

@@ -298,7 +298,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
         private Int64        m_position;
     }
 
-    internal class BinaryViewHelper : IBinaryView
+    internal class BinaryViewHelper : BusinessObjects.Enterprise.RE.IBinaryView
     {
         private System.Array m_array;
 

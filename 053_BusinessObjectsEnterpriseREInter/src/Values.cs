@@ -2,7 +2,6 @@ using System;
  using System . Runtime . InteropServices ;
  using System . Collections ;
  using BusinessObjects . Enterprise . RE ;
- using BEInternal = BusinessObjects.Enterprise.Internal ;
  namespace BusinessObjects.Enterprise.RE.Internal
  { 
   /// <summary>
@@ -206,6 +205,19 @@ using System;
             get
             {
                 return ItemByIndex ( pos ) ;
+            }
+        }
+        public BusinessObjects.Enterprise.RE.IRowValue GetRowValue ( int lIndex )
+        {
+            try
+            {
+                IRowValue impl = m_Impl . GetRowValue ( lIndex ) ;
+                if ( impl == null ) return null ;
+                return new RowValue ( impl ) ;
+            }
+            catch ( COMException x )
+            {
+                throw ( REException . ConvertInteropToREException ( x ) ) ;
             }
         }
     }

@@ -50,7 +50,7 @@ internal class XmlView : System.MarshalByRefObject, IXmlView
   {
     if (m_Impl != null) 
     {
-      Marshal.ReleaseComObject(m_Impl);
+      if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);

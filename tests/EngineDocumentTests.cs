@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using BusinessObjects.Enterprise.RE;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    public class EngineDocumentTests
+    {
+        static string WriteDocument()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "re-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<Sales><Customer><Name>Ann &amp; Co</Name><Credit>12.5</Credit></Customer><Customer><Name>Bo</Name><Credit>3</Credit></Customer></Sales>");
+            return path;
+        }
+
+        static ReportEngine Engine()
+        {
+            var service = new AlraLios.Enterprise.EnterpriseService(new BusinessObjects.Enterprise.RE.Internal.StandInReportEngine());
+            GC.SuppressFinalize(service); // its release mend for managed objects lands with issue 3
+            var engine = new ReportEngine(service);
+            engine.Init("session-1", "en");
+            return engine;
+        }
+
+        [Fact]
+        public void OpensADocumentAndGivesItsHtmlAndXmlViews()
+        {
+            ReportEngine engine = Engine();
+            IDocumentInstance doc = engine.OpenDocument(WriteDocument());
+
+            var html = new StringWriter();
+            ((IHtmlView)doc.GetView(OutputFormatType.Html)).WriteContent(html);
+            Assert.Contains("<td>Ann &amp; Co</td><td>12.5</td>", html.ToString());
+
+            var xml = new StringWriter();
+            ((IXmlView)doc.GetView(OutputFormatType.Xml)).WriteContent(xml);
+            Assert.Contains("<Name>Bo</Name>", xml.ToString());
+        }
+
+        [Fact]
+        public void ADocumentIsFoundAgainByItsStorageTokenUntilItIsClosed()
+        {
+            ReportEngine engine = Engine();
+            IDocumentInstance doc = engine.OpenDocument(WriteDocument());
+            string token = doc.GetStorageToken();
+
+            Assert.NotNull(engine.GetDocumentFromStorageToken(token));
+            doc.CloseDocument();
+            Assert.Null(engine.GetDocumentFromStorageToken(token));
+        }
+
+        [Fact]
+        public void AMissingDocumentAndAnUnproducedFormatEndInTheEnginesOwnError()
+        {
+            ReportEngine engine = Engine();
+            Assert.IsAssignableFrom<REException>(Record.Exception(() => engine.OpenDocument("no-such-document.xml")));
+            IDocumentInstance doc = engine.OpenDocument(WriteDocument());
+            Assert.IsAssignableFrom<REException>(Record.Exception(() => doc.GetView(OutputFormatType.Pdf)));
+        }
+    }
+}
