@@ -186,23 +186,23 @@ namespace AlraLios.FenraBex.Engine
 		private string		m_Profile         = null;
 		private string		m_Password        = null;
 
-		// Connect to the export DLL
-		[DllImport("u2dpost.dll")]private static extern UXError UXDInitialize(uint crVersion);
+		// Connect to the export DLL (its stand-in in this build)
+		private static UXError UXDInitialize(uint crVersion) { return AlraLios.Stubs.ExportDestinations.Post.UXDInitialize(crVersion); }
 
-		[DllImport("u2dpost.dll")]private static extern UXError UXDInitExportDestination(IntPtr hWnd,
+		private static UXError UXDInitExportDestination(IntPtr hWnd,
 			uint destType, 
 			IntPtr destOptions, 
 			[In]ref UXDFormatInfo formatInfo, 
 			out uint destID, 
-			out IntPtr destInfo);
+			out IntPtr destInfo) { return AlraLios.Stubs.ExportDestinations.Post.UXDInitExportDestination(hWnd, destType, destOptions, ref formatInfo, out destID, out destInfo); }
 
-		[DllImport("u2dpost.dll")]private static extern UXError UXDExportToDestination( uint destID, 
-			[In]ref UXDJobInfo jobInfo );
+		private static UXError UXDExportToDestination( uint destID, 
+			[In]ref UXDJobInfo jobInfo ) { return AlraLios.Stubs.ExportDestinations.Post.UXDExportToDestination(destID, ref jobInfo); }
 
-		[DllImport("u2dpost.dll")]private static extern UXError UXDTermExportDestination
-			( uint destId, int cancelled );
+		private static UXError UXDTermExportDestination
+			( uint destId, int cancelled ) { return AlraLios.Stubs.ExportDestinations.Post.UXDTermExportDestination(destId, cancelled); }
 
-		[DllImport("u2dpost.dll")]private static extern UXError UXDTerminate();
+		private static UXError UXDTerminate() { return AlraLios.Stubs.ExportDestinations.Post.UXDTerminate(); }
 
 		private const string DLLNAME = "u2dpost.dll";
 	}

@@ -45,26 +45,17 @@ namespace AlraLios.FenraBex.Engine
 
 
 
-        #region The API function prototypes
+        #region The API function prototypes (their stand-in in this build)
 
-        [DllImport(DLLNAME, EntryPoint = "UXDInitialize")]
-		private static extern UXError UXDInitialize([In] UInt32 crVersion);
+		private static UXError UXDInitialize([In] UInt32 crVersion) { return AlraLios.Stubs.ExportDestinations.Mapi.UXDInitialize(crVersion); }
 
-		
-		[DllImport(DLLNAME, EntryPoint = "UXDInitExportDestination")]
-		private static extern UXError UXDInitExportDestination(IntPtr hWnd, UInt32 destType, IntPtr destOptions, [In] ref UXDFormatInfo formatInfo, out UInt32 destID, out IntPtr destInfo);
+		private static UXError UXDInitExportDestination(IntPtr hWnd, UInt32 destType, IntPtr destOptions, [In] ref UXDFormatInfo formatInfo, out UInt32 destID, out IntPtr destInfo) { return AlraLios.Stubs.ExportDestinations.Mapi.UXDInitExportDestination(hWnd, destType, destOptions, ref formatInfo, out destID, out destInfo); }
 
-		
-		[DllImport(DLLNAME, EntryPoint = "UXDExportToDestination")]
-		private static extern UXError UXDExportToDestination(UInt32 destID, [In] ref UXDJobInfo jobInfo);
+		private static UXError UXDExportToDestination(UInt32 destID, [In] ref UXDJobInfo jobInfo) { return AlraLios.Stubs.ExportDestinations.Mapi.UXDExportToDestination(destID, ref jobInfo); }
 
-		
-		[DllImport(DLLNAME, EntryPoint = "UXDTermExportDestination")]
-		private static extern UXError UXDTermExportDestination(UInt32 destId, Int32 cancelled);
-		
-		
-		[DllImport(DLLNAME, EntryPoint = "UXDTerminate")]
-		private static extern UXError UXDTerminate();
+		private static UXError UXDTermExportDestination(UInt32 destId, Int32 cancelled) { return AlraLios.Stubs.ExportDestinations.Mapi.UXDTermExportDestination(destId, cancelled); }
+
+		private static UXError UXDTerminate() { return AlraLios.Stubs.ExportDestinations.Mapi.UXDTerminate(); }
 
         #endregion
 
