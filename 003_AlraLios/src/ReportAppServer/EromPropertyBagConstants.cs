@@ -1,5 +1,3 @@
-using AlraLios.ReportAppServer.DataDefModel;
-
 namespace AlraLios.ReportAppServer
 {
 	/// <summary>

@@ -5,7 +5,6 @@ namespace AlraLios.FenraBex.Engine
 	/// <summary>
 	/// Identifies the kind of failure an <see cref="EngineException"/> reports.
 	/// </summary>
-	[CLSCompliant(true)]
 	public enum EngineExceptionErrorID
 	{
 		InvalidExportOptions,
