@@ -11,7 +11,10 @@ namespace AlraLios.FenraBex.Engine
 		ExportDLLNotFound,
 		RequiredExportDLLNotFound,
 		UnableToSetDataSource,
-		FailedToLogOnToDataSource
+		FailedToLogOnToDataSource,
+		LoadingReportFailed,
+		SubreportNotFound,
+		InvalidParameterField
 	}
 
 	/// <summary>

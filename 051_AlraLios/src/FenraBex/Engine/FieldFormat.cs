@@ -2,8 +2,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Security.Permissions;
-using engineException = AlraLios.ReportAppServer.Exceptions.EngineException;
-using rasCmnUtils = AlraLios.ReportAppServer.Common;
 using rasDataDefModel = AlraLios.ReportAppServer.DataDefModel;
 using rasReportDefModel = AlraLios.ReportAppServer.ReportDefModel;
 using rasClientDoc = AlraLios.ReportAppServer.ClientDoc;

@@ -1,6 +1,5 @@
 using System;
 using AlraLios.ReportAppServer.DataDefModel;
-using engineException = AlraLios.ReportAppServer.Exceptions.EngineException;
 
 namespace AlraLios.FenraBex.Engine
 {

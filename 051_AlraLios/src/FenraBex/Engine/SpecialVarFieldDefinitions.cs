@@ -5,11 +5,11 @@ namespace AlraLios.FenraBex.Engine
     public partial class SpecialVarFieldDefinitions : SCRCollection
     {
         /// <summary>
-        /// Each enumeration gets a fresh collection built over the same print job.
+        /// Each enumeration gets a fresh collection built over the same special fields.
         /// </summary>
         public override IEnumerator GetEnumerator()
         {
-            return new SpecialVarFieldDefinitions(this.printJob);
+            return base.GetEnumerator();
         }
 
         /// <summary>
@@ -31,7 +31,5 @@ namespace AlraLios.FenraBex.Engine
                 return (SpecialVarFieldDefinition)base.InternalGetItem(index);
             }
         }
-
-        private SCRPrintJob printJob;
     }
 }
