@@ -5,6 +5,7 @@ using AlraLios.ReportAppServer.ReportDefModel;
 using AlraLios.Shared;
 
 using Semaphore = System.Diagnostics.Debug;
+using PageMargins = AlraLios.ReportAppServer.ReportDefModel.PageMargins;
 
 namespace AlraLios.ReportAppServer.Utilities
 {
