@@ -54,7 +54,7 @@ namespace AlraLios.FenraBex.Engine
 		/// <summary>Makes the values the field's default values in the report.</summary>
 		public virtual void ApplyDefaultValues(ParameterValues defaultValues)
 		{
-			ParameterField clone = RasParameterField.Clone(true);
+			AlraLios.ReportAppServer.DataDefModel.ParameterField clone = RasParameterField.Clone(true);
 			clone.DefaultValues = Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(defaultValues);
 			((ISCRParameterFieldController)RasDocument.DataDefController.ParameterFieldController).Modify(RasObject, clone);
 		}
@@ -242,8 +242,8 @@ namespace AlraLios.FenraBex.Engine
 		{
 			get
 			{
-				ISCRField field = RasDocument.DataDefController.FindFieldByFormulaForm(RasFieldObject.DataSource);
-				return (FieldDefinition)EngineObjectFactory.GetEngineObject(Migration.TypeConverter.EROMFieldToDNETFieldDefinition(field), field);
+				ISCRField rasField = ((ISCRDataDefController)RasDocument.DataDefController).FindFieldByFormulaForm(RasFieldObject.DataSource);
+				return (FieldDefinition)EngineObjectFactory.GetEngineObject(Migration.TypeConverter.EROMFieldToDNETFieldDefinition(rasField), rasField);
 			}
 		}
 	}

@@ -237,8 +237,8 @@ namespace AlraLios.FenraBex.Engine
 			get
 			{
 				D.Fields fields = new D.FieldsClass();
-				foreach (ParameterFieldDefinition field in DataDefinition.ParameterFields)
-					fields.Add((D.ISCRField)field.RasObject);
+				foreach (ParameterFieldDefinition definition in DataDefinition.ParameterFields)
+					fields.Add((D.ISCRField)definition.RasObject);
 				return Migration.ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(fields);
 			}
 		}
@@ -361,7 +361,7 @@ namespace AlraLios.FenraBex.Engine
 		public virtual Stream ExportToStream(ExportOptions options)
 		{
 			R.ExportOptions rasOptions = Migration.ReportSourceConverter.DotNetExportOptionsToEromExportOptions(options);
-			D.ISCRByteArray bytes = (D.ISCRByteArray)((ISCRPrintOutputController)ClientDocument.PrintOutputController).ExportEx(rasOptions);
+			AlraLios.ReportAppServer.CommonObjectModel.ISCRByteArray bytes = (AlraLios.ReportAppServer.CommonObjectModel.ISCRByteArray)((ISCRPrintOutputController)ClientDocument.PrintOutputController).ExportEx(rasOptions);
 			return new MemoryStream(bytes.ByteArray, false);
 		}
 
@@ -425,7 +425,7 @@ namespace AlraLios.FenraBex.Engine
 			Directory.CreateDirectory(folder);
 			try
 			{
-				message.FileName = Path.Combine(folder, Name + ExportFormats.GetFileExtension(options.ExportFormatType));
+				message.FileName = Path.Combine(folder, Name + "." + options.ExportFormatType);
 				message.FormatName = options.ExportFormatType.ToString();
 				ExportToDisk(options, message.FileName);
 				message.Send();
@@ -436,15 +436,17 @@ namespace AlraLios.FenraBex.Engine
 			}
 		}
 
-		/// <summary>Prints pages startPageN to endPageN (0 and 0: all) of the report.</summary>
+		/// <summary>Prints nCopies of pages startPageN to endPageN (0 and 0: all) of the report.</summary>
 		public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
 		{
-			R.PrintReportOptionsClass options = new R.PrintReportOptionsClass();
-			options.NumberOfCopies = nCopies;
-			options.Collated = collated;
+			PrintReportOptions options = null;
 			if (startPageN != 0 || endPageN != 0)
+			{
+				options = new PrintReportOptionsClass();
 				options.AddPrinterPageRange(startPageN, endPageN);
-			((ISCRPrintOutputController)ClientDocument.PrintOutputController).PrintReport(options);
+			}
+			for (int copy = 0; copy < nCopies; copy++)
+				((ISCRPrintOutputController)ClientDocument.PrintOutputController).PrintReport(options);
 		}
 
 		#endregion
