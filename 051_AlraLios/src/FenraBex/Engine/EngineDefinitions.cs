@@ -45,17 +45,17 @@ namespace AlraLios.FenraBex.Engine
 		}
 
 		/// <summary>Makes the values the field's current values in the report.</summary>
-		public virtual void ApplyCurrentValues(ParameterValues currentValues)
+		public virtual void ApplyCurrentValues(ICollection currentValues)
 		{
 			ISCRParameterFieldController controller = (ISCRParameterFieldController)RasDocument.DataDefController.ParameterFieldController;
-			controller.SetCurrentValues(ReportName, RasParameterField.Name, Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(currentValues));
+			controller.SetCurrentValues(ReportName, RasParameterField.Name, Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(new ParameterValues(currentValues)));
 		}
 
 		/// <summary>Makes the values the field's default values in the report.</summary>
-		public virtual void ApplyDefaultValues(ParameterValues defaultValues)
+		public virtual void ApplyDefaultValues(ICollection defaultValues)
 		{
 			AlraLios.ReportAppServer.DataDefModel.ParameterField clone = RasParameterField.Clone(true);
-			clone.DefaultValues = Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(defaultValues);
+			clone.DefaultValues = Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(new ParameterValues(defaultValues));
 			((ISCRParameterFieldController)RasDocument.DataDefController.ParameterFieldController).Modify(RasObject, clone);
 		}
 	}
