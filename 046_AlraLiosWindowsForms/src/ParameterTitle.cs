@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using AlraLios.Shared;
 using System.Xml.Serialization;
-using AlraLios.Shared.Interfaces;
 
 namespace AlraLios.Windows.Forms
 {

@@ -1181,8 +1181,8 @@ namespace AlraLios.Windows.Forms
 			if (i != 0)
 			{
 				// 1 means client side
-				if (i == (int)PrintMode.EMF)
-					mode = PrintMode.EMF;
+				if (i == (int)PrintMode.PrintToPrinter)
+					mode = PrintMode.PrintToPrinter;
 				else
 					mode = PrintMode.PrintOutputController;
 			}

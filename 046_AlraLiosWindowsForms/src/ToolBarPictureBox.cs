@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+
+namespace AlraLios.Windows.Forms
+{
+	/// <summary>
+	/// Picture box for toolbars (for example a progress animation) that carries its own tool tip
+	/// text.
+	/// </summary>
+	internal class ToolBarPictureBox : PictureBox
+	{
+		private string m_toolTipText;
+
+		public string ToolTipText
+		{
+			get { return m_toolTipText; }
+			set
+			{
+				m_toolTipText = value;
+				if (ToolTipTextChanged != null)
+					ToolTipTextChanged(this, new ToolTipTextChangedEventArgs(m_toolTipText));
+			}
+		}
+
+		internal event ToolTipTextChangedHandler ToolTipTextChanged;
+	}
+}
