@@ -74,31 +74,31 @@ namespace AlraLios.Windows.Forms {
             // style, both corner ellipse sizes are nonzero and there is no drop shadow. In that
             // case this method paints only a drop shadow, and that cannot occur here because
             // DropShadow is false.
-            if ((((adornment.TopEdgeStyle == adornment.LeftEdgeStyle) && (adornment.TopEdgeStyle == adornment.RightEdgeStyle)) && ((adornment.TopEdgeStyle == adornment.BottomEdgeStyle) && (adornment.TopEdgeStyle != AlraLios.Shared.LineStyle.Blank))) && (((adornment.CornerEllipse.Width != 0) && (adornment.CornerEllipse.Height != 0)) && !adornment.DropShadow)) {
+            if ((((adornment.TopEdgeStyle == adornment.LeftEdgeStyle) && (adornment.TopEdgeStyle == adornment.RightEdgeStyle)) && ((adornment.TopEdgeStyle == adornment.BottomEdgeStyle) && (adornment.TopEdgeStyle != AlraLios.Shared.LineStyle.BlankLine))) && (((adornment.CornerEllipse.Width != 0) && (adornment.CornerEllipse.Height != 0)) && !adornment.DropShadow)) {
                 specialEllipseFormat = true;
             }
-            if (((adornment.BackColor != System.Drawing.Color.Empty) && (adornment.BackColor != System.Drawing.Color.Transparent)) && ((adornment.FillStyle != AlraLios.Shared.FillStyle.None) && !specialEllipseFormat)) {
+            if (((adornment.BackColor != System.Drawing.Color.Empty) && (adornment.BackColor != System.Drawing.Color.Transparent)) && ((adornment.FillStyle != AlraLios.Shared.FillStyle.NullFill) && !specialEllipseFormat)) {
                 Brush brush = null;
                 switch (adornment.FillStyle) {
-                    case AlraLios.Shared.FillStyle.Solid:
+                    case AlraLios.Shared.FillStyle.SolidFill:
                         brush = new System.Drawing.SolidBrush(adornment.BackColor);
                         break;
-                    case AlraLios.Shared.FillStyle.Hor:
+                    case AlraLios.Shared.FillStyle.HorizontalFill:
                         brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Horizontal, adornment.BackColor);
                         break;
-                    case AlraLios.Shared.FillStyle.FDiag:
+                    case AlraLios.Shared.FillStyle.FDiagonalFill:
                         brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal, adornment.BackColor);
                         break;
-                    case AlraLios.Shared.FillStyle.BDiag:
+                    case AlraLios.Shared.FillStyle.BDiagonalFill:
                         brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.BackwardDiagonal, adornment.BackColor);
                         break;
-                    case AlraLios.Shared.FillStyle.Cross:
+                    case AlraLios.Shared.FillStyle.CrossFill:
                         brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Cross, adornment.BackColor);
                         break;
-                    case AlraLios.Shared.FillStyle.Vert:
+                    case AlraLios.Shared.FillStyle.VerticalFill:
                         brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.Vertical, adornment.BackColor);
                         break;
-                    case AlraLios.Shared.FillStyle.Diag:
+                    case AlraLios.Shared.FillStyle.DiagCrossFill:
                         brush = new System.Drawing.Drawing2D.HatchBrush(System.Drawing.Drawing2D.HatchStyle.DiagonalCross, adornment.BackColor);
                         break;
                 }
@@ -106,7 +106,7 @@ namespace AlraLios.Windows.Forms {
                 g.FillRectangle(brush, fillRect);
             }
             bool tooSmall = false;
-            if (adornment.DrawingType == AlraLios.Shared.AdornmentDrawingType.Default) {
+            if (adornment.DrawingType == AlraLios.Shared.AdornmentDrawingType.DrawingObject) {
                 // if the shape is too small, cease any other drawing techniques :) and just draw it as a small rect
                 if ((fillRect.Width < thinPenSize.Width) || (fillRect.Height < thinPenSize.Height)) {
                     drawSingle(fillRect, adornment.ForeColor, g);
@@ -117,14 +117,14 @@ namespace AlraLios.Windows.Forms {
                 // Edges are painted in the order top, bottom, right, left. Later edges overwrite
                 // earlier ones where they overlap at the corners.
                 switch (adornment.TopEdgeStyle) {
-                    case AlraLios.Shared.LineStyle.Single:
+                    case AlraLios.Shared.LineStyle.SingleLine:
                         drawSingle(new System.Drawing.Rectangle((outerRect.X), (outerRect.Y), (outerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Double:
+                    case AlraLios.Shared.LineStyle.DoubleLine:
                         drawDouble(new System.Drawing.Rectangle((outerRect.X), (outerRect.Y), (outerRect.Width), (thinPenSize.Height)), new System.Drawing.Rectangle((innerRect.X), (innerRect.Y), (innerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Dashed:
-                    case AlraLios.Shared.LineStyle.Dotted:
+                    case AlraLios.Shared.LineStyle.DashLine:
+                    case AlraLios.Shared.LineStyle.DotLine:
                         // Dashed and dotted edges whose LineWidth is above 20 are painted as a
                         // solid band one thin pen thick instead of with a dash pattern.
                         if (adornment.LineWidth > 20) {
@@ -137,14 +137,14 @@ namespace AlraLios.Windows.Forms {
                         break;
                 }
                 switch (adornment.BottomEdgeStyle) {
-                    case AlraLios.Shared.LineStyle.Single:
+                    case AlraLios.Shared.LineStyle.SingleLine:
                         drawSingle(new System.Drawing.Rectangle((outerRect.X), (outerRect.Bottom - thinPenSize.Height), (outerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Double:
+                    case AlraLios.Shared.LineStyle.DoubleLine:
                         drawDouble(new System.Drawing.Rectangle((outerRect.X), (outerRect.Bottom - thinPenSize.Height), (outerRect.Width), (thinPenSize.Height)), new System.Drawing.Rectangle((innerRect.X), (innerRect.Bottom - thinPenSize.Height), (innerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Dashed:
-                    case AlraLios.Shared.LineStyle.Dotted:
+                    case AlraLios.Shared.LineStyle.DashLine:
+                    case AlraLios.Shared.LineStyle.DotLine:
                         if (adornment.LineWidth > 20) {
                             drawSingle(new System.Drawing.Rectangle((outerRect.X), (innerRect.Bottom - thinPenSize.Height), (outerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
                         } else {
@@ -155,14 +155,14 @@ namespace AlraLios.Windows.Forms {
                         break;
                 }
                 switch (adornment.RightEdgeStyle) {
-                    case AlraLios.Shared.LineStyle.Single:
+                    case AlraLios.Shared.LineStyle.SingleLine:
                         drawSingle(new System.Drawing.Rectangle((outerRect.Right - thinPenSize.Width), (outerRect.Y), (thinPenSize.Width), (outerRect.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Double:
+                    case AlraLios.Shared.LineStyle.DoubleLine:
                         drawDouble(new System.Drawing.Rectangle((outerRect.Right - thinPenSize.Width), (outerRect.Y), (thinPenSize.Width), (outerRect.Height)), new System.Drawing.Rectangle((innerRect.Right - thinPenSize.Width), (innerRect.Y), (thinPenSize.Width), (innerRect.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Dashed:
-                    case AlraLios.Shared.LineStyle.Dotted:
+                    case AlraLios.Shared.LineStyle.DashLine:
+                    case AlraLios.Shared.LineStyle.DotLine:
                         if (adornment.LineWidth > 20) {
                             drawSingle(new System.Drawing.Rectangle((outerRect.Right - thinPenSize.Width), (outerRect.Y), (thinPenSize.Width), (outerRect.Height)), adornment.ForeColor, g);
                         } else {
@@ -173,14 +173,14 @@ namespace AlraLios.Windows.Forms {
                         break;
                 }
                 switch (adornment.LeftEdgeStyle) {
-                    case AlraLios.Shared.LineStyle.Single:
+                    case AlraLios.Shared.LineStyle.SingleLine:
                         drawSingle(new System.Drawing.Rectangle((outerRect.X), (outerRect.Y), (thinPenSize.Width), (outerRect.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Double:
+                    case AlraLios.Shared.LineStyle.DoubleLine:
                         drawDouble(new System.Drawing.Rectangle((outerRect.X), (outerRect.Y), (thinPenSize.Width), (outerRect.Height)), new System.Drawing.Rectangle((innerRect.X), (innerRect.Y), (thinPenSize.Width), (innerRect.Height)), adornment.ForeColor, g);
                         break;
-                    case AlraLios.Shared.LineStyle.Dashed:
-                    case AlraLios.Shared.LineStyle.Dotted:
+                    case AlraLios.Shared.LineStyle.DashLine:
+                    case AlraLios.Shared.LineStyle.DotLine:
                         if (adornment.LineWidth > 20) {
                             drawSingle(new System.Drawing.Rectangle((outerRect.X), (outerRect.Y), (thinPenSize.Width), (outerRect.Height)), adornment.ForeColor, g);
                         } else {
@@ -202,14 +202,14 @@ namespace AlraLios.Windows.Forms {
                 // edge is NoEdge. For example, with outerRect Y = 10, Height = 100 and a 4x4
                 // shadow, Y becomes 14 and Height becomes 10 + 100 - 14 + 4 = 100, covering 14 to
                 // 114.
-                if ((adornment.TopEdgeStyle == AlraLios.Shared.LineStyle.NoEdge)) tempRect.Y = (outerRect.Y); else tempRect.Y = (outerRect.Y) + (shadowSize.Height);
-                if ((adornment.BottomEdgeStyle == AlraLios.Shared.LineStyle.NoEdge)) tempRect.Height = (outerRect.Y) + (outerRect.Height) - (tempRect.Y); else tempRect.Height = (outerRect.Y) + (outerRect.Height) - (tempRect.Y) + (shadowSize.Height);
+                if ((adornment.TopEdgeStyle == AlraLios.Shared.LineStyle.NoLine)) tempRect.Y = (outerRect.Y); else tempRect.Y = (outerRect.Y) + (shadowSize.Height);
+                if ((adornment.BottomEdgeStyle == AlraLios.Shared.LineStyle.NoLine)) tempRect.Height = (outerRect.Y) + (outerRect.Height) - (tempRect.Y); else tempRect.Height = (outerRect.Y) + (outerRect.Height) - (tempRect.Y) + (shadowSize.Height);
                         System.Drawing.Rectangle rect1 = tempRect;
                 g.FillRectangle(shadowBrush, rect1);
                 // The bottom strip is drawn only when a bottom edge exists. It is shifted right by
                 // the shadow width, so it ends at outerRect.Right + shadowSize.Width and meets the
                 // right strip at the corner.
-                if ((adornment.BottomEdgeStyle != AlraLios.Shared.LineStyle.NoEdge)) {
+                if ((adornment.BottomEdgeStyle != AlraLios.Shared.LineStyle.NoLine)) {
                     tempRect.X = (outerRect.X) + (shadowSize.Width);
                     tempRect.Y = (outerRect.Y) + (outerRect.Height);
                     tempRect.Width = (outerRect.Width);
@@ -246,7 +246,7 @@ namespace AlraLios.Windows.Forms {
             // The pen width is nc, the twips-per-pixel value, converted to float.
             System.Drawing.Pen pen = new System.Drawing.Pen(color, (float)(nc));
             // Any style other than Dashed gets a dotted pattern.
-            pen.DashStyle = ((style == AlraLios.Shared.LineStyle.Dashed)) ? System.Drawing.Drawing2D.DashStyle.Dash : System.Drawing.Drawing2D.DashStyle.Dot;
+            pen.DashStyle = ((style == AlraLios.Shared.LineStyle.DashLine)) ? System.Drawing.Drawing2D.DashStyle.Dash : System.Drawing.Drawing2D.DashStyle.Dot;
             g.DrawLine(pen, startPt, endPt);
             pen.Dispose();
         }
@@ -258,8 +258,8 @@ namespace AlraLios.Windows.Forms {
     /// Type converter for the ReportSource property in RaltaNixviewer.
     /// </remarks>
     public class ReportSourceConverter : StringConverter {
-        private const string reportClassTypeName = "AlraLios.FenraBex.Engine.ReportClass, AlraLios.FenraBex.Engine, Version=9.2.3300.0, Culture=neutral, PublicKeyToken=692fbea5521e1304";
-        private const string enterpriseReportDocumentTypeName = "AlraLios.ReportAppServer.EnterpriseReportDocument, AlraLios.ReportSource, Version=9.2.3300.0, Culture=neutral, PublicKeyToken=692fbea5521e1304";
+        private const string reportClassTypeName = "AlraLios.FenraBex.Engine.ReportClass, AlraLios";
+        private const string enterpriseReportDocumentTypeName = "AlraLios.ReportAppServer.EnterpriseReportDocument, AlraLios";
 
         /// <summary>
         /// When the type name does not resolve, this converter is built with a null type, and

@@ -936,15 +936,15 @@ namespace AlraLios.Windows.Forms
 		}
 		
 		// to get notified when parent window (frame/dialog) is deactivated
-		protected override void OnNotifyMessage(Message m)
+		protected override void OnNotifyMessage(System.Windows.Forms.Message m)
 		{
 			base.OnNotifyMessage (m);
 			// LParam points to a WINDOWPOS. Only this tab being hidden, for example by switching
 			// tabs, is passed on to the page.
 			if (m.Msg == WM_WINDOWPOSCHANGED && m.LParam != (IntPtr)0)
 			{
-				Win32.WINDOWPOS wp = ( Win32.WINDOWPOS ) Marshal.PtrToStructure( m.LParam, typeof( Win32.WINDOWPOS ) );
-				if( wp.hwnd == Handle && ( ( wp.flags & Win32.WINDOWPOS.SWP.SWP_HIDEWINDOW ) != 0 ) )
+				Internal.Win32.WINDOWPOS wp = ( Internal.Win32.WINDOWPOS ) Marshal.PtrToStructure( m.LParam, typeof( Internal.Win32.WINDOWPOS ) );
+				if( wp.hwnd == Handle && ( ( wp.flags & Internal.Win32.WINDOWPOS.SWP.SWP_HIDEWINDOW ) != 0 ) )
 				{
 					PageControl pageControl = GetPageControl();
 					if (pageControl != null)

@@ -720,7 +720,7 @@ namespace AlraLios.Windows.Forms
                 EnvironmentPermission envPermission = new EnvironmentPermission(EnvironmentPermissionAccess.Read, "windir");
                 // Assert the environment permission checked out so we can read the variable programmatically
                 envPermission.Assert();
-                String winDirectory = Environment.GetEnvironmentVariable("windir");
+                String winDirectory = Environment.GetEnvironmentVariable("windir") ?? Path.GetPathRoot(Environment.CurrentDirectory);
                 CodeAccessPermission.RevertAssert();
 
                 String sAssemblyLocation = System.IO.Path.Combine(winDirectory, @"assembly\gac\alralios.fenrabex.engine\13.0.4000.0__692fbea5521e1304");

@@ -115,31 +115,31 @@ namespace AlraLios.Windows.Forms
         {
             switch (sectionInstance.Kind)
             {
-                case AlraLios.Shared.AreaSectionKind.DetailSection:
+                case AlraLios.Shared.AreaSectionKind.Detail:
                     return ObjectType.DetailSection;
 
-                case AlraLios.Shared.AreaSectionKind.GroupFooterSection:
+                case AlraLios.Shared.AreaSectionKind.GroupFooter:
                     return ObjectType.GroupFooterSection;
 
-                case AlraLios.Shared.AreaSectionKind.GroupHeaderSection:
+                case AlraLios.Shared.AreaSectionKind.GroupHeader:
                     return ObjectType.GroupHeaderSection;
 
                 case AlraLios.Shared.AreaSectionKind.Invalid:
                     return ObjectType.Invalid;
 
-                case AlraLios.Shared.AreaSectionKind.PageFooterSection:
+                case AlraLios.Shared.AreaSectionKind.PageFooter:
                     return ObjectType.PageFooterSection;
 
-                case AlraLios.Shared.AreaSectionKind.PageHeaderSection:
+                case AlraLios.Shared.AreaSectionKind.PageHeader:
                     return ObjectType.PageHeaderSection;
 
-                case AlraLios.Shared.AreaSectionKind.ReportFooterSection:
+                case AlraLios.Shared.AreaSectionKind.ReportFooter:
                     return ObjectType.ReportFooterSection;
 
-                case AlraLios.Shared.AreaSectionKind.ReportHeaderSection:
+                case AlraLios.Shared.AreaSectionKind.ReportHeader:
                     return ObjectType.ReportHeaderSection;
 
-                case AlraLios.Shared.AreaSectionKind.Unknown:
+                case AlraLios.Shared.AreaSectionKind.WholeReport:
                     return ObjectType.Invalid;
             }
             return ObjectType.Invalid; 
@@ -155,10 +155,10 @@ namespace AlraLios.Windows.Forms
         {
             switch (objectInstance.Kind)
             {
-                case ReportObjectInstanceKind.Blob:
+                case ReportObjectInstanceKind.BlobFieldObjectInstance:
                     return ObjectType.Blob;
 
-                case ReportObjectInstanceKind.ChartObject:
+                case ReportObjectInstanceKind.ChartObjectInstance:
                     // A chart's object type depends on where its data comes from, so the chart's
                     // GraphType picks the result; any other value falls through to Invalid.
                     ChartObjectInstance chartObject = (ChartObjectInstance)objectInstance;
@@ -167,54 +167,54 @@ namespace AlraLios.Windows.Forms
                         case ChartDataType.DetailChart:
                             return ObjectType.DetailChart;
 
-                        case ChartDataType.CrosstabChart:
+                        case ChartDataType.CrossTabChart:
                             return ObjectType.CrosstabChart;
 
                         case ChartDataType.GroupChart:
                             return ObjectType.GroupChart;
 
-                        case ChartDataType.OLAPChart:
+                        case ChartDataType.OlapChart:
                             return ObjectType.OlapChart;
                     }
                     break;
 
-                case ReportObjectInstanceKind.DatabaseFieldObject:
+                case ReportObjectInstanceKind.FieldObjectInstance:
                 // All four field kinds share FieldObjectInstance, so the result depends on how the
                 // field is defined rather than on the kind itself.
-                case ReportObjectInstanceKind.FieldObject:
-                case ReportObjectInstanceKind.RunningTotalFieldObject:
-                case ReportObjectInstanceKind.SummaryFieldObject:
+                case ReportObjectInstanceKind.NumericFieldObjectInstance:
+                case ReportObjectInstanceKind.FieldInstanceInGridObject:
+                case ReportObjectInstanceKind.NumericFieldInstanceInGridObject:
                     FieldObjectInstance fieldInstance = (FieldObjectInstance)objectInstance;
                     switch (fieldInstance.DefinitionType)
                     {
-                        case FieldDefinitionType.DatabaseFieldDefinition:
+                        case FieldDefinitionType.DatabaseField:
                             return ObjectType.DatabaseField;
 
-                        case FieldDefinitionType.FormulaFieldDefinition:
+                        case FieldDefinitionType.FormulaField:
                             return ObjectType.FormulaField;
 
-                        case FieldDefinitionType.GroupNameFieldDefinition:
+                        case FieldDefinitionType.GroupNameField:
                             return ObjectType.GroupNameField;
 
-                        case FieldDefinitionType.OLAPCrossTabFieldDefinition:
+                        case FieldDefinitionType.OlapCrossTabField:
                             return ObjectType.OlapCrossTabField;
 
-                        case FieldDefinitionType.OLAPMeasureFieldDefinition:
+                        case FieldDefinitionType.OlapDataField:
                             return ObjectType.OlapDataField;
 
-                        case FieldDefinitionType.OLAPDimensionFieldDefinition:
+                        case FieldDefinitionType.OlapDimensionField:
                             return ObjectType.OlapDimensionField;
 
-                        case FieldDefinitionType.ParameterFieldDefinition:
+                        case FieldDefinitionType.PromptingVarField:
                             return ObjectType.PromptingVarField;
 
-                        case FieldDefinitionType.SpecialVarFieldDefinition:
+                        case FieldDefinitionType.SpecialVarField:
                             return ObjectType.SpecialVarField;
 
-                        case FieldDefinitionType.SummaryFieldDefinition:
+                        case FieldDefinitionType.SummaryField:
                             return ObjectType.SummaryField;
 
-                        case FieldDefinitionType.Unknown:
+                        case FieldDefinitionType.UnknownFieldDefType:
                             // An unknown definition is kept apart from Invalid, so callers can
                             // tell a field whose definition is not recognised from an item that is
                             // not a field.
@@ -227,16 +227,16 @@ namespace AlraLios.Windows.Forms
                     }
                     break;
 
-                case ReportObjectInstanceKind.LegacyCrossTabObject:
+                case ReportObjectInstanceKind.GridObjectInstance:
                     return ObjectType.CrossTab;
 
-                case ReportObjectInstanceKind.MapObject:
+                case ReportObjectInstanceKind.MapObjectInstance:
                     // Maps reuse the chart data types, each mapped to the matching Map object
                     // type.
                     MapObjectInstance mapInstance = (MapObjectInstance)objectInstance;
                     switch (mapInstance.GraphType)
                     {
-                        case ChartDataType.CrosstabChart:
+                        case ChartDataType.CrossTabChart:
                             return ObjectType.CrosstabMap;
 
                         case ChartDataType.DetailChart:
@@ -245,7 +245,7 @@ namespace AlraLios.Windows.Forms
                         case ChartDataType.GroupChart:
                             return ObjectType.GroupMap;
 
-                        case ChartDataType.OLAPChart:
+                        case ChartDataType.OlapChart:
                             return ObjectType.OlapMap;
 
                         default:
@@ -254,34 +254,34 @@ namespace AlraLios.Windows.Forms
                     }
                     break;
 
-                case ReportObjectInstanceKind.OLAPGridObject:
+                case ReportObjectInstanceKind.OlapGridObjectInstance:
                     // OLAP grids and legacy cross-tabs both report as CrossTab, so callers cannot
                     // tell them apart by type.
                     return ObjectType.CrossTab;
 
-                case ReportObjectInstanceKind.PromptObject:
+                case ReportObjectInstanceKind.PlaceHolderObjectInstance:
                     return ObjectType.Invalid;
 
-                case ReportObjectInstanceKind.OleObject:
+                case ReportObjectInstanceKind.OleObjectInstance:
                     return ObjectType.OleObject;
 
-                case ReportObjectInstanceKind.OnDemandSubreportObject:
+                case ReportObjectInstanceKind.UnknownKind:
                     // This kind returns Invalid, while a SubreportObject flagged
                     // IsOnDemandSubreport returns OnDemandSubreport.
                     return ObjectType.Invalid;
 
-                case ReportObjectInstanceKind.SubreportObject:
+                case ReportObjectInstanceKind.SubreportObjectInstance:
                     SubreportObjectInstance subreportInstance = (SubreportObjectInstance)objectInstance;
                     if(subreportInstance.IsOnDemandSubreport)
                         return ObjectType.OnDemandSubreport;
 
                     return ObjectType.Subreport;
 
-                case ReportObjectInstanceKind.FieldHeadingTextObject:
+                case ReportObjectInstanceKind.TextInstanceInGridObject:
                 // Headings, plain text, page numbers and page counts are all reported as Text.
                 case ReportObjectInstanceKind.TextObjectInstance:
-                case ReportObjectInstanceKind.PageNumberTextObject:
-                case ReportObjectInstanceKind.TotalPageCountObject:
+                case ReportObjectInstanceKind.TextFieldObjectInstance:
+                case ReportObjectInstanceKind.TextFieldInstanceInGridObject:
                     return ObjectType.Text;
 
             }

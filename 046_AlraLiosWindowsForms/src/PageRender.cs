@@ -606,14 +606,14 @@ namespace AlraLios.Windows.Forms
 
                 switch (reportObjInst.Kind)
                 {
-                    case ReportObjectInstanceKind.Field:
-                    case ReportObjectInstanceKind.NumericField:
+                    case ReportObjectInstanceKind.FieldInstanceInGridObject:
+                    case ReportObjectInstanceKind.NumericFieldInstanceInGridObject:
 
                         draw_FieldObjectInstance((FieldObjectInstance)reportObjInst, g);
                         break;
 
-                    case ReportObjectInstanceKind.Text:
-                    case ReportObjectInstanceKind.Unset:
+                    case ReportObjectInstanceKind.TextInstanceInGridObject:
+                    case ReportObjectInstanceKind.TextFieldInstanceInGridObject:
 
                         draw_TextObjectInstance((TextObjectInstance)reportObjInst, g);
                         break;
@@ -1838,7 +1838,7 @@ namespace AlraLios.Windows.Forms
                     for (int i = nextTabUnit.StartElementN; i <= nextTabUnit.EndElementN; i++)
                     {
                         ParagraphElement elem = elements[i];
-                        if (elem.Kind == ParagraphElementKind.Text)
+                        if (elem.Kind == ParagraphElementKind.TextElement)
                         {
                             TextElement textElem = (TextElement)elem;
                             string text = textElem.Text;
@@ -2777,7 +2777,7 @@ namespace AlraLios.Windows.Forms
                         // getTabWidth reads these slots for decimal tabs.
                         elementWidthList.Add(new ElementWidthUnit(-1));
 
-                        if (elem.Kind == ParagraphElementKind.Text)
+                        if (elem.Kind == ParagraphElementKind.TextElement)
                         {
                             int heightFromTop = 0;
                             int heightFromBottom = 0;
@@ -2804,7 +2804,7 @@ namespace AlraLios.Windows.Forms
 
                             textWidth += elemWidth;
                         }
-                        else if (elem.Kind == ParagraphElementKind.Tab)
+                        else if (elem.Kind == ParagraphElementKind.TabElement)
                         {
                             TabUnit aTabUnit = new TabUnit();
                             aTabUnit.TextWidth = textWidth;
@@ -2819,7 +2819,7 @@ namespace AlraLios.Windows.Forms
                     ParagraphElement aLastElem = elems[elems.Count - 1];
                     // A trailing tab closes the final unit itself, so only text after the last tab
                     // needs its own unit.
-                    if (aLastElem.Kind != ParagraphElementKind.Tab)
+                    if (aLastElem.Kind != ParagraphElementKind.TabElement)
                     {
                         TabUnit aTabUnit = new TabUnit();
                         aTabUnit.TextWidth = textWidth;
@@ -2888,7 +2888,7 @@ namespace AlraLios.Windows.Forms
                     {
                         ParagraphElement elem = elems[i];
 
-                        if (elem.Kind == ParagraphElementKind.Text)
+                        if (elem.Kind == ParagraphElementKind.TextElement)
                         {
                             TextElement textElem = (TextElement)elem;
                             if (posInLine >= textRect.Width)
@@ -2896,7 +2896,7 @@ namespace AlraLios.Windows.Forms
                             drawTextElement(textElem, lineTop, x + posInLine, g, rotationAngle, drawFlags, textRect);
                             posInLine += ((ElementWidthUnit)elementWidthList[i]).ElementWidth;
                         }
-                        else if (elem.Kind == ParagraphElementKind.Tab)
+                        else if (elem.Kind == ParagraphElementKind.TabElement)
                         {
                             // This relies on each tab element having a preceding unit in
                             // m_TabUnits, which the first pass adds for every tab.

@@ -300,10 +300,12 @@ namespace AlraLios.Windows.Forms
 
         static private void UpdatePrinterSettings(IntPtr hDevMode, IntPtr hDevNames, short copies, PRINTDLGEX.PRINTDLGEXFlags flags, PrinterSettings settings, PageSettings pageSettings)
         {
-            settings.SetHdevmode(hDevMode);
-            settings.SetHdevnames(hDevNames);
+            // Without device handles (the dialog found none to give, as under Mono) the settings
+            // keep their printer and page setup.
+            if( hDevMode != IntPtr.Zero ) settings.SetHdevmode(hDevMode);
+            if( hDevNames != IntPtr.Zero ) settings.SetHdevnames(hDevNames);
 
-            if( pageSettings != null ) pageSettings.SetHdevmode(hDevMode);
+            if( pageSettings != null && hDevMode != IntPtr.Zero ) pageSettings.SetHdevmode(hDevMode);
 
             // A copy count other than 1 already held by the settings wins over the dialog's count.
             if( settings.Copies == 1 ) settings.Copies = copies;
@@ -679,7 +681,7 @@ namespace AlraLios.Windows.Forms
 
         void IObjectWithSite.GetSite(ref Guid guid, out IntPtr ppvSite)
         {
-            if( _printDialogServices == null ) Marshal.ThrowExceptionForHR((int) HRESULT.E_FAIL);
+            if( _printDialogServices == null ) Marshal.ThrowExceptionForHR(unchecked((int) HRESULT.E_FAIL));
 
             IntPtr unknown = Marshal.GetIUnknownForObject(_printDialogServices);
             Marshal.QueryInterface(unknown, ref guid, out ppvSite);
@@ -687,7 +689,7 @@ namespace AlraLios.Windows.Forms
             // ppvSite keeps its own reference from QueryInterface.
             Marshal.Release(unknown);
 
-            if( ppvSite == IntPtr.Zero ) Marshal.ThrowExceptionForHR((int) HRESULT.E_NOINTERFACE);
+            if( ppvSite == IntPtr.Zero ) Marshal.ThrowExceptionForHR(unchecked((int) HRESULT.E_NOINTERFACE));
         }
 
         /// <summary>

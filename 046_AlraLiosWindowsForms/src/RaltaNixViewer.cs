@@ -28,7 +28,7 @@ namespace AlraLios.Windows.Forms
 		private ToolStripButton btnExport, btnPrint, btnRefresh, btnCopy, btnGroupTree, btnParamPanel;
 		private ToolStripButton btnFirst, btnPrev, btnNext, btnLast, btnGotoPage, btnClose, btnSearch;
 		private ToolStripSeparator sepPanel, sepNavigate, sepClose, sepSearch;
-		private CRToolStripTextBox txtPageNumber, txtSearch;
+		private CRToolStripTextBox txtPageNumber;
 		private ToolStripLabel lblPageCount;
 		private ToolStripDropDownButton btnZoom;
 		private StatusStrip statusBar;
@@ -115,9 +115,6 @@ namespace AlraLios.Windows.Forms
 			sepClose = new ToolStripSeparator();
 			btnClose = NewButton(delegate { CloseView(null); });
 			sepSearch = new ToolStripSeparator();
-			txtSearch = new CRToolStripTextBox();
-			txtSearch.Width = 100;
-			txtSearch.KeyDown += new KeyEventHandler(OnSearchKeyDown);
 			btnSearch = NewButton(new EventHandler(OnSearchClick));
 			btnZoom = new ToolStripDropDownButton();
 			btnZoom.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -131,7 +128,7 @@ namespace AlraLios.Windows.Forms
 			toolStrip.Items.AddRange(new ToolStripItem[] {
 				btnExport, btnPrint, btnRefresh, btnCopy, sepPanel, btnGroupTree, btnParamPanel, sepNavigate,
 				btnFirst, btnPrev, btnNext, btnLast, txtPageNumber, lblPageCount, btnGotoPage, sepClose, btnClose,
-				sepSearch, txtSearch, btnSearch, btnZoom });
+				sepSearch, btnSearch, btnZoom });
 
 			statusBar = new StatusStrip();
 			lblCurrentPage = new ToolStripStatusLabel();
@@ -365,7 +362,7 @@ namespace AlraLios.Windows.Forms
 		public bool ShowTextSearchButton
 		{
 			get { return btnSearch.Visible; }
-			set { btnSearch.Visible = txtSearch.Visible = value; }
+			set { btnSearch.Visible = value; }
 		}
 
 		[CRViewerSysDescription(CRViewerSys.IDS_SHOW_COPYBUTTON_DESCRIPTION)]
@@ -985,7 +982,6 @@ namespace AlraLios.Windows.Forms
 			txtPageNumber.ToolTipText = CRViewerSys.GetString(locale, CRViewerSys.IDS_ENTERPAGENUMBER);
 			btnGotoPage.Text = CRViewerSys.GetString(locale, CRViewerSys.ID_GOTOPAGE);
 			btnClose.Text = CRViewerSys.GetString(locale, CRViewerSys.ID_CLOSE);
-			txtSearch.ToolTipText = CRViewerSys.GetString(locale, CRViewerSys.IDS_ENTERSEARCHSTRING);
 			btnSearch.Text = CRViewerSys.GetString(locale, CRViewerSys.ID_SEARCH);
 			btnZoom.Text = CRViewerSys.GetString(locale, CRViewerSys.ID_ZOOM);
 			string[] zoomItems = new string[] {
@@ -1077,17 +1073,21 @@ namespace AlraLios.Windows.Forms
 
 		private void OnSearchClick(object sender, EventArgs e)
 		{
-			if (txtSearch.Text.Length == 0)
-				return;
-			if (!SearchForText(txtSearch.Text))
-				MessageBox.Show(this, CRViewerSys.GetString(LocaleManager.ProductLocale, CRViewerSys.IDS_MSG_STRINGNOTFOUND),
-					CRViewerSys.GetString(LocaleManager.ProductLocale, CRViewerSys.IDS_MSG_TITLE));
-		}
-
-		private void OnSearchKeyDown(object sender, KeyEventArgs e)
-		{
-			if (e.KeyCode == Keys.Enter)
-				OnSearchClick(sender, e);
+			using (TextSearchDialog dialog = new TextSearchDialog())
+			{
+				dialog.Owner = FindForm();
+				dialog.LocaleManager = LocaleManager;
+				dialog.RefreshStrings();
+				dialog.RightToLeft = RightToLeft;
+				dialog.addEventOKHandler(delegate(string text)
+				{
+					if (!SearchForText(text))
+						MessageBox.Show(dialog, CRViewerSys.GetString(LocaleManager.ProductLocale, CRViewerSys.IDS_MSG_STRINGNOTFOUND),
+							CRViewerSys.GetString(LocaleManager.ProductLocale, CRViewerSys.IDS_MSG_TITLE));
+				});
+				dialog.addEventCancelHandler(delegate { dialog.Close(); });
+				dialog.DoModal();
+			}
 		}
 
 		private void OnZoomMenuClick(object sender, EventArgs e)
