@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Reflection;
 using System.Security.Principal;
@@ -202,16 +203,44 @@ namespace AlraLios.Web
         #endregion
 
         #region conversions
-        /// <summary>"0-2-1" gives { 0, 2, 1 }; null or empty gives an empty array.</summary>
+        /// <summary>"0-2-1" gives { 0, 2, 1 }.</summary>
         internal static int[] ConvertStringToIntArray(string value)
         {
-            if (value == null || value.Length == 0)
-                return new int[0];
-            string[] parts = value.Split(DASH_SPLIT_CHAR);
-            int[] result = new int[parts.Length];
-            for (int i = 0; i < parts.Length; i++)
-                result[i] = Int32.Parse(parts[i]);
-            return result;
+            return AlraLios.Shared.SharedUtils.ConvertStringToIntArray(value);
+        }
+
+        /// <summary>
+        /// The argument of a drill-down link in the report HTML as a table: "name=value&amp;..." pairs,
+        /// else a subreport link ("0:name:context:page:x-y:tab", key "subrpt"), else a group
+        /// path ("0-2-1", key "brch").
+        /// </summary>
+        internal static Hashtable ParseArgument(string argument)
+        {
+            Hashtable table = new Hashtable();
+            if (argument == null)
+                return table;
+            if (argument.IndexOf('=') >= 0)
+            {
+                System.Collections.Specialized.NameValueCollection pairs = HttpUtility.ParseQueryString(argument);
+                foreach (string key in pairs.AllKeys)
+                    if (key != null)
+                        table[key] = pairs[key];
+            }
+            else if (argument.IndexOf(':') >= 0)
+            {
+                table["subrpt"] = argument;
+            }
+            else
+            {
+                table["brch"] = argument;
+            }
+            return table;
+        }
+
+        /// <summary>Twips (1/1440 inch) to pixels at the given resolution.</summary>
+        internal static int TwipsToPixels(float twips, int dpi)
+        {
+            return (int)(twips * dpi / 1440f + 0.5f);
         }
 
         internal static string SerializeObjectToXML(object value)

@@ -9,7 +9,7 @@ namespace AlraLios.Web.Mobile
     /// </summary>
     public class MobileViewerCore : AlraLios.Web.RaltaNixViewerBase
     {
-        private AlraLios.ReportAppServer.ReportSourceModel.ReportAgentBase m_reportAgent = null;
+        private AlraLios.Web.ReportAgentBase m_reportAgent = null;
 
         public MobileViewerCore()
             : base()
@@ -21,7 +21,7 @@ namespace AlraLios.Web.Mobile
         /// at run time.
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        override public AlraLios.ReportAppServer.ReportSourceModel.ReportAgentBase ReportAgent
+        override public AlraLios.Web.ReportAgentBase ReportAgent
         {
             get
             {

@@ -68,7 +68,7 @@ namespace AlraLios.Web.Mobile
 		private ReportPartIDs m_objCurrentParts = new ReportPartIDs();
 		private ReportPartIDs m_objParentPartIDs = new ReportPartIDs();
 		private	ReportPartsDataItem m_objBackItem = null;
-		private EnumPagingState m_bPagingState = EnumPagingState.NONPAGING;
+		private EnumPagingState m_bPagingState = EnumPagingState.CurrentPage;
 		private bool m_bPartsInitialized = false;
 		private ReportPartID m_objParentPartID = null;
 		private RaltaNixViewerBase m_objRptView = null;
@@ -766,13 +766,13 @@ namespace AlraLios.Web.Mobile
 		{
 			// ClearPage drops the agent's current page so the next GetParts call fetches with the
 			// new paging state.
-			m_bPagingState = EnumPagingState.SHOWALL;
+			m_bPagingState = EnumPagingState.NextPage;
 			m_objAgent.ClearPage();
 		}
 
 		internal void DisablePaging()
 		{
-			m_bPagingState = EnumPagingState.PAGING;
+			m_bPagingState = EnumPagingState.PreviousPage;
 			m_objAgent.ClearPage();
 		}
 

@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 
 using AlraLios.FenraBex.Clients.Prompting.Objectmodel.Common;
-using AlraLios.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptInfo_Constants;
-using AlraLios.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptValue_Constants;
+using static AlraLios.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptInfo_Constants;
+using static AlraLios.FenraBex.Clients.Prompting.Objectmodel.Common.IPromptValue_Constants;
 using AlraLios.Shared.Json;
 
 namespace AlraLios.Web.Json

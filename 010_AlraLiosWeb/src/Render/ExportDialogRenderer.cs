@@ -4,7 +4,6 @@ namespace AlraLios.Web.Render
     using AlraLios.ReportSource;
     using AlraLios.Shared;
     using AlraLios.Web.Components;
-    using AlraLios.Web.Resourcing;
     using AlraLios.Shared.Json;
 
 internal class ExportDialogRenderer : IComponentRenderer

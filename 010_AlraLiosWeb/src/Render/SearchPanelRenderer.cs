@@ -6,13 +6,9 @@ namespace AlraLios.Web.Render
     using AlraLios.ReportSource;
     using AlraLios.Shared;
     using AlraLios.Shared.Json;
-    using AlraLios.Shared.ReportAppServer;
     using AlraLios.Shared.Search;
-    using AlraLios.Shared.ViewResources;
     using AlraLios.Web;
     using AlraLios.Web.Components;
-    using AlraLios.Web.Resourcing;
-    using AlraLios.Web.Resourcing.Cache.ResourceCaching;
 
 /// <summary>
 /// Renders the search panel's state as the arguments of a client script component built by

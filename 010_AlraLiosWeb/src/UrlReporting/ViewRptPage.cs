@@ -17,7 +17,6 @@ namespace AlraLios.Web.UrlReporting
     using System.Globalization;
 
     using AlraLios.Web;
-    using AlraLios.Reporting.WebControls;
     using AlraLios.Shared;
     using AlraLios.Web.UrlReporting;
     using AlraLios.Web.UrlReporting.Internal;

@@ -1,0 +1,178 @@
+/*
+ * Client script of the web viewer (AlraLios.Web.RaltaNixViewer), in its plainest working form.
+ * The server describes the viewer as a tree of JSON nodes {cons, args, children}; writeWidget turns
+ * each node into HTML through the builder named by its constructor ("bobj.crv.newToolbar" ->
+ * builders.newToolbar). A user action posts back to the viewer as one JSON event (__doPostBack).
+ */
+var bobj = window.bobj || {};
+bobj.crv = bobj.crv || {};
+bobj.crv.params = bobj.crv.params || {};
+var bratevia = bobj;
+
+bobj.crv._viewers = {};   // viewer id -> postback target (the control's UniqueID)
+bobj.crv._pages = {};     // viewer id -> page shown
+
+bobj.crv.esc = function (s) {
+    return String(s === undefined || s === null ? '' : s).replace(/&/g, '&amp;').replace(/</g, '&lt;')
+        .replace(/>/g, '&gt;').replace(/"/g, '&quot;').replace(/'/g, '&#39;');
+};
+
+/** Sends one event of the viewer to the server. */
+bobj.crv.post = function (id, evt) {
+    __doPostBack(bobj.crv._viewers[id] || id, JSON.stringify(evt));
+};
+
+/** Called by the links of the report page: drill-downs into groups and subreports, charts. */
+bobj.crv.viewerEvent = function (id, type) {
+    if (type === 'drilldownGraph') {
+        // (event, object name, group path, x, y, page number, report part, twips per pixel)
+        bobj.crv.post(id, { coord: arguments[5] + '-' + arguments[6], pageNumber: String(arguments[7]) });
+    } else {
+        var evt = {};
+        evt[type] = arguments[2];
+        bobj.crv.post(id, evt);
+    }
+    return false;
+};
+
+bobj.event = bobj.event || {
+    publish: function (topic, id, arg) { bobj.crv.post(id, { crprompt: topic.replace('crprompt_', ''), arg: arg }); }
+};
+
+bobj.crv.writeWidget = function (json, element, uniqueId) {
+    var id = (json.args && json.args.id) || element.id.replace('__widget', '');
+    bobj.crv._viewers[id] = uniqueId;
+    element.innerHTML = bobj.crv.html(json, id);
+};
+
+bobj.crv.html = function (node, id) {
+    if (!node) return '';
+    var name = String(node.cons || '').replace(/^.*\./, '');
+    var build = bobj.crv.builders[name] || bobj.crv.builders.container;
+    return build(node.args || {}, node.children || [], id);
+};
+
+bobj.crv.kids = function (children, id) {
+    var h = '';
+    for (var i = 0; i < children.length; i++) h += bobj.crv.html(children[i], id);
+    return h;
+};
+
+bobj.crv.button = function (id, cls, label, evt) {
+    return '<button type="button" class="crvButton ' + cls + '" title="' + bobj.crv.esc(label) +
+        '" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(evt)) + ');return false;\'>' +
+        bobj.crv.esc(label) + '</button>';
+};
+
+bobj.crv.goToPage = function (id, delta) {
+    bobj.crv.post(id, { getPage: String((bobj.crv._pages[id] || 1) + delta) });
+};
+
+bobj.crv.builders = {
+    container: function (a, c, id) { return '<div>' + bobj.crv.kids(c, id) + '</div>'; },
+    newRaltaNixViewer: function (a, c, id) { return '<div class="crvViewer" id="' + bobj.crv.esc(a.id) + '">' + bobj.crv.kids(c, id) + '</div>'; },
+    newToolbar: function (a, c, id) {
+        return a.isVisible === false ? '' : '<div class="crvToolbar">' + bobj.crv.kids(c, id) + '</div>';
+    },
+    newToolbarButtonGroup: function (a, c, id) { return '<span class="crvButtonGroup">' + bobj.crv.kids(c, id) + '</span>'; },
+    newToolbarSeparator: function () { return '<span class="crvSeparator"></span>'; },
+    newToolbarButtonGroupSeparator: function () { return '<span class="crvSeparator"></span>'; },
+    newLogoIcon: function () { return ''; },
+    newFirstPageButton: function (a, c, id) { return bobj.crv.button(id, 'crvFirst', '|<', { getPage: '1' }); },
+    newLastPageButton: function (a, c, id) { return bobj.crv.button(id, 'crvLast', '>|', { getPage: '-1' }); },
+    newPrevPageButton: function (a, c, id) {
+        return '<button type="button" class="crvButton crvPrev" onclick="bobj.crv.goToPage(\'' + id + '\',-1);return false;">&lt;</button>';
+    },
+    newNextPageButton: function (a, c, id) {
+        return '<button type="button" class="crvButton crvNext" onclick="bobj.crv.goToPage(\'' + id + '\',1);return false;">&gt;</button>';
+    },
+    newSelectPageControl: function (a, c, id) {
+        bobj.crv._pages[id] = parseInt(a.curPage, 10) || 1;
+        return '<span class="crvPageControl"><input type="text" size="3" class="crvPageNumber" value="' + bobj.crv.esc(a.curPage) +
+            '" onkeydown="if(event.keyCode==13){bobj.crv.post(\'' + id + '\',{getPage:this.value});return false;}" /> / ' +
+            bobj.crv.esc(a.numPages) + '</span>';
+    },
+    newZoomControl: function (a, c, id) {
+        var h = '<select class="crvZoom" onchange="bobj.crv.post(\'' + id + '\',{tb:\'zoom\',value:this.value})">';
+        var zooms = [25, 50, 75, 100, 125, 150, 200, 400];
+        for (var i = 0; i < zooms.length; i++)
+            h += '<option value="' + zooms[i] + '"' + (zooms[i] == a.initialZoom ? ' selected="selected"' : '') + '>' + zooms[i] + '%</option>';
+        return h + '</select>';
+    },
+    newSearchTextControl: function (a, c, id) {
+        return '<input type="text" class="crvSearch" value="' + bobj.crv.esc(a.searchText) +
+            '" onkeydown="if(event.keyCode==13){bobj.crv.post(\'' + id + '\',{tb:\'search\',text:encodeURIComponent(this.value)});return false;}" />';
+    },
+    newExportButton: function (a, c, id) {
+        return '<button type="button" class="crvButton crvExport" onclick="var e=document.getElementById(\'' + id +
+            '_exportUI\');if(e)e.style.display=\'block\';return false;">Export</button>';
+    },
+    newPrintButton: function (a, c, id) { return bobj.crv.button(id, 'crvPrint', 'Print', { tb: 'crpdfprint' }); },
+    newRefreshButton: function (a, c, id) { return bobj.crv.button(id, 'crvRefresh', 'Refresh', { tb: 'refresh' }); },
+    newDrillUpButton: function (a, c, id) { return bobj.crv.button(id, 'crvDrillUp', 'Up', { tb: 'drillUp' }); },
+    newBackNavigationButton: function (a, c, id) { return bobj.crv.button(id, 'crvBack', '<<', { tb: 'selectHistory', histPos: '-1' }); },
+    newForwardNavigationButton: function (a, c, id) { return bobj.crv.button(id, 'crvForward', '>>', { tb: 'selectHistory', histPos: '1' }); },
+    newHistoryButton: function () { return ''; },
+    newExportUI: function (a, c, id) {
+        var f = a.availableFormats || [], h = '<div class="crvExportUI" id="' + id + '_exportUI" style="display:none"><select id="' + id + '_exportFormat">';
+        for (var i = 0; i < f.length; i++) h += '<option value="' + bobj.crv.esc(f[i].value) + '">' + bobj.crv.esc(f[i].name) + '</option>';
+        return h + '</select><button type="button" onclick="bobj.crv.post(\'' + id +
+            '\',{tb:\'crexport\',text:document.getElementById(\'' + id + '_exportFormat\').value,range:\'false\',from:\'0\',to:\'0\'});return false;">OK</button></div>';
+    },
+    newLeftPanel: function (a, c, id) {
+        return a.isVisible === false ? '' : '<div class="crvLeftPanel">' + bobj.crv.kids(c, id) + '</div>';
+    },
+    newToolPanel: function (a, c, id) { return '<div class="crvToolPanel">' + bobj.crv.kids(c, id) + '</div>'; },
+    newGroupTree: function (a, c, id) {
+        return a.isVisible === false ? '' : '<div class="crvGroupTree"><div class="crvPanelLabel">' + bobj.crv.esc(a.label) + '</div>' + bobj.crv.kids(c, id) + '</div>';
+    },
+    newGroupTreeNode: function (a, c, id) {
+        var evt = { grp: a.groupPath, drillname: a.groupName, type: 'group' };
+        return '<div class="crvTreeNode"><a href="#" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(evt)) + ');return false;\'>' +
+            bobj.crv.esc(a.label) + '</a>' + bobj.crv.kids(c, id) + '</div>';
+    },
+    newSearchPanel: function (a, c, id) { return ''; },
+    newParameterPanel: function (a, c, id) {
+        var state = document.getElementById(id + '__state'), fields = [];
+        try { fields = ((JSON.parse(state.value).vs || {}).common || {}).parameterFields || []; } catch (e) { fields = []; }
+        var h = '<div class="crvParamPanel"><div class="crvPanelLabel">' + bobj.crv.esc(a.label) + '</div>';
+        for (var i = 0; i < fields.length; i++) {
+            var v = fields[i].value && fields[i].value.length ? fields[i].value[0] : '';
+            h += '<div>' + bobj.crv.esc(fields[i].description || fields[i].paramName) + ' <input type="text" class="crvParam" data-i="' + i + '" value="' +
+                bobj.crv.esc(typeof v === 'object' ? '' : v) + '" /></div>';
+        }
+        bobj.crv.params._fields = fields;
+        return h + '<button type="button" onclick="bobj.crv.params.apply(\'' + id + '\');return false;">OK</button></div>';
+    },
+    newReportAlbum: function (a, c, id) { return '<div class="crvReportAlbum">' + bobj.crv.kids(c, id) + '</div>'; },
+    newReportView: function (a, c, id) { return '<div class="crvReportView">' + bobj.crv.kids(c, id) + '</div>'; },
+    newScrollingReportView: function (a, c, id) { return '<div class="crvReportView">' + bobj.crv.kids(c, id) + '</div>'; },
+    newReportPage: function (a, c, id) {
+        bobj.crv._pages[id] = parseInt(a.pageNum, 10) || bobj.crv._pages[id] || 1;
+        return '<div class="crvReportPage">' + (a.content || '') + '</div>';
+    },
+    newScrollingReportPage: function (a, c, id) { return '<div class="crvReportPage">' + (a.content || '') + '</div>'; },
+    newReportBreadcrumb: function (a, c, id) {
+        var v = a.values || [], h = '<div class="crvBreadcrumb">';
+        for (var i = 0; i < v.length; i++)
+            h += (i ? ' &gt; ' : '') + '<a href="#" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(v[i])) + ');return false;\'>' +
+                bobj.crv.esc(v[i].drillname) + '</a>';
+        return h + '</div>';
+    },
+    newStatusbar: function (a, c, id) { return '<div class="crvStatusbar">' + bobj.crv.kids(c, id) + '</div>'; },
+    newStatusbarBreadcrumb: function (a) { return '<span>' + bobj.crv.esc((a.values || []).join(' > ')) + '</span>'; },
+    newStatusbarVersionIndicator: function (a) { return '<span class="crvVersion">' + bobj.crv.esc(a.value) + '</span>'; },
+    newPromptPage: function (a, c, id) { return '<div class="crvPromptPage">' + (a.content || '') + bobj.crv.kids(c, id) + '</div>'; },
+    newReportProcessingUI: function () { return ''; }
+};
+
+/** Sends the values typed in the parameter panel. */
+bobj.crv.params.apply = function (id) {
+    var inputs = document.getElementsByClassName('crvParam'), list = [];
+    for (var i = 0; i < inputs.length; i++) {
+        var f = bobj.crv.params._fields[inputs[i].getAttribute('data-i')];
+        f.value = inputs[i].value.length ? [inputs[i].value] : [];
+        list.push(f);
+    }
+    bobj.crv.post(id, { crprompt: 'paramPanel', paramList: list });
+};
