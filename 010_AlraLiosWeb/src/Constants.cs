@@ -11,7 +11,8 @@ namespace AlraLios.Web
         /// </summary>
         None = 0,
         GroupTree = 1,
-        ParameterPanel = 2
+        ParameterPanel = 2,
+        Search = 3
     }
 
     /// <summary>

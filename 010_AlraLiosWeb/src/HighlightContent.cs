@@ -16,6 +16,7 @@ namespace AlraLios.Web
         /// Defaults to marking only the first occurrence; set false to mark every match.
         /// </summary>
         private bool m_bFirstOccurrenceOnly = true;
+        private string m_sHitPath = null;
 
 		public HighlightContent()
 		{
@@ -64,6 +65,18 @@ namespace AlraLios.Web
             set
             {
                 m_nSectionNumber = value;
+            }
+        }
+
+        public string HitPath
+        {
+            get
+            {
+                return m_sHitPath;
+            }
+            set
+            {
+                m_sHitPath = value;
             }
         }
 

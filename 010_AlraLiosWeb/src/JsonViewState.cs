@@ -47,6 +47,7 @@ namespace AlraLios.Web
         private const string KeyPDFOneClickPrinting = "pdfOCP";
         private const string KeyProductLocale = "productLocale";
         private const string KeyParameterFields = "parameterFields";
+        private const string KeyLastRefresh = "lastRefresh";
         private const string KeyForwardHistory = "fwdHist";
         private const string KeyBackwardHistory = "backHist";
         private const string KeyLastPageNumbers = "lastPageNumbers";
@@ -174,6 +175,32 @@ namespace AlraLios.Web
         public void SetPromptingType(string type)
         {
             AddToCommonState(KeyPromptingType, type);
+        }
+
+        /// <summary>
+        /// Written and read with the current culture's date format; if parsing fails, MinValue is
+        /// returned and the error logged.
+        /// </summary>
+        public void SetLastRefresh(DateTime lastRefresh)
+        {
+            AddToCommonState(KeyLastRefresh, lastRefresh.ToString());
+        }
+
+        public DateTime GetLastRefresh()
+        {
+            Object val = GetCommonState().GetOptional(KeyLastRefresh);
+            if (val is string)
+            {
+                try
+                {
+                    return DateTime.Parse((string)val);
+                }
+                catch (System.Exception ex)
+                {
+                    log.Error("Unable to get last refresh", ex);
+                }
+            }
+            return DateTime.MinValue;
         }
 
         public void SetParameterFields(JsonArray jsonFields)

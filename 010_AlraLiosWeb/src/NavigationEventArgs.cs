@@ -13,11 +13,19 @@ namespace AlraLios.Web
     {
         private int m_newPageNumInCache = -1;
         private int m_scrollingStartPage = -1;
+        private bool m_isDisplayAtTop = true;
 
         public int NewPageNumInCache
         {
             get { return m_newPageNumInCache; }
             set { m_newPageNumInCache = value; }
+        }
+
+        /// <summary>True when the page is shown from its top (not reached by scrolling).</summary>
+        public bool IsDisplayAtTop
+        {
+            get { return m_isDisplayAtTop; }
+            set { m_isDisplayAtTop = value; }
         }
 
         public int ScrollingStartPage

@@ -159,6 +159,23 @@ namespace AlraLios.Web
             }
         }
 
+        /// <summary>The label of the main report in the group tree: its title, else the main report text.</summary>
+        internal string ReportLabel
+        {
+            get
+            {
+                if (ReportInfo != null && ReportInfo.ReportTitle != null && ReportInfo.ReportTitle.Length > 0)
+                    return ReportInfo.ReportTitle;
+                return ViewerSys.GetString("ID_MainReport");
+            }
+        }
+
+        /// <summary>Whether the report lets its group tree be shown.</summary>
+        internal bool ShowGroupTree
+        {
+            get { return true; }
+        }
+
         internal DateTime DataFetchDateTime
         {
             get { return ReportInfo == null ? DateTime.MinValue : ReportInfo.DataFetchDateTime; }
@@ -302,6 +319,12 @@ namespace AlraLios.Web
             get { return m_TotallerTree; }
         }
 
+        /// <summary>The groups from the top of the report down to the group drilled into, or null.</summary>
+        internal System.Collections.Generic.List<TotallerNodeID> DrilldownNodes
+        {
+            get { return BreadcrumbsHelper.GenerateDrilldownNodes(this); }
+        }
+
         internal bool IsHierarchicalTree
         {
             get { return m_TotallerTree != null && m_TotallerTree.IsHierarchicalTree; }
@@ -342,7 +365,9 @@ namespace AlraLios.Web
         /// <summary>The page on which the group with the given path starts.</summary>
         internal PageRequestContext FindGroup(int[] groupPath)
         {
-            FindGroupContext request = new FindGroupContext(PageRequestContext);
+            FindGroupContext request = new FindGroupContext();
+            request.ReportState = PageRequestContext.ReportState;
+            request.SubreportContext = PageRequestContext.SubreportContext;
             request.GroupPath = groupPath;
             PageRequestContext result = (PageRequestContext)PageRequestContext.Clone();
             result.PageNumber = m_ReportSource.FindGroup(request);

@@ -182,6 +182,12 @@ namespace AlraLios.Web
         #endregion
 
         #region parameters and logons
+        /// <summary>The parameter values of the report state shown.</summary>
+        internal ParameterFields ParameterFields
+        {
+            get { return RequestContext.ReportState.ParameterFieldInfo; }
+        }
+
         /// <summary>
         /// The report's parameter fields with the values of the current state filled in. The
         /// caller may change their values; ApplyParameterFields then applies these same fields.
@@ -250,6 +256,11 @@ namespace AlraLios.Web
             if (!usePreviousResult || m_PromptedLogOnInfos == null)
                 m_PromptedLogOnInfos = GetDatabaseLogonInfosForPrompting(RequestContext, m_ReportSource, usePreviousResult);
             return m_PromptedLogOnInfos;
+        }
+
+        internal TableLogOnInfos GetDatabaseLogonInfosForPrompting()
+        {
+            return GetDatabaseLogonInfosForPrompting(false);
         }
 
         internal static TableLogOnInfos GetDatabaseLogonInfosForPrompting(RequestContext requestContext, IReportSource reportSource, bool usePreviousResult)

@@ -85,5 +85,23 @@ namespace AlraLios.Web.Mobile
             // fails at lookup time, not here.
             this.m_rm = new ResourceManager("AlraLios.Web.Mobile.MobileViewerSys", this.GetType().Module.Assembly);
         }
+
+        /// <summary>The text of the key in the client's language; the key itself when the table lacks it.</summary>
+        internal static string GetString(string key)
+        {
+            lock (m_lockObject)
+            {
+                if (m_SysRM == null)
+                    m_SysRM = new ViewerResources();
+            }
+            string value = m_SysRM.m_rm.GetString(key, AlraLios.Shared.SharedUtils.GetClientCulture());
+            return value == null ? key : value;
+        }
+
+        /// <summary>A format string (with {0}, {1} places) of the table.</summary>
+        internal static string GetFormatString(string key)
+        {
+            return GetString(key);
+        }
     }
 }
