@@ -9,6 +9,7 @@ using Microsoft.VisualStudio.Shell;
 using EnvDTE;
 
 using System.Resources;
+using AlraLios.FenraBex.Design;
 
 
 namespace AlraLios.VSDesigner

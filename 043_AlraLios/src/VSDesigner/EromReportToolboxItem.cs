@@ -9,8 +9,6 @@ using System.Security.Permissions;
 using Microsoft.VisualStudio.Designer.Interfaces;
 using System.Windows.Forms;
 using AlraLios.FenraBex.Design;
-using AlraLios.VSDesigner.Common;
-using AlraLios.VSDesigner.RASModel;
 using AlraLios.ReportAppServer.XmlSerialize;
 using AlraLios.ReportAppServer.XmlSerialize.SimpleServerObjectFactory;
 using AlraLios.ReportAppServer.CommonObjectModel;

@@ -15,6 +15,7 @@ using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Designer.Interfaces;
 using AlraLios.Web;
 using EnvDTE;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner
 {
@@ -92,7 +93,7 @@ return (bisPropertyBound && bIsWebformLoading  || m_bWebformBeingLoaded);
             // check to see if we are loading the page - return some temporary
             // HTML that tells the user if we are loading
             if (WebformBeingLoaded)
-                return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_LoadingHtml"));
+                return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_LoadingHtml"));
 
             // otherwise, render the viewer at design time; if rendering fails,
             // use CreatePlaceHolderDesignTimeHtml to show a message instead.
@@ -110,13 +111,13 @@ return (bisPropertyBound && bIsWebformLoading  || m_bWebformBeingLoaded);
                 // A report without parts gets its own message. The other cases match the report
                 // viewer.
                 if (e is AlraLios.FenraBex.Engine.LogOnException)
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoPreviewLogon"));
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoPreviewLogon"));
                 else if (e is AlraLios.FenraBex.Engine.ParameterFieldCurrentValueException)
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoPreviewParam"));
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoPreviewParam"));
                 else if (e is AlraLios.FenraBex.Engine.NoReportPartsException)
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoReportPartsErr"));
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoReportPartsErr"));
                 else
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoPreviewGeneric") + " " + e.Message);
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoPreviewGeneric") + " " + e.Message);
             }
             return sw.ToString();
         }

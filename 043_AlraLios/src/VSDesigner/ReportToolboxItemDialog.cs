@@ -10,6 +10,7 @@ using EnvDTE;
 using Microsoft.VisualStudio;
 
 using AlraLios.FenraBex.Engine;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner
 {

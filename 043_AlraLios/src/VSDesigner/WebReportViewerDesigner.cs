@@ -17,6 +17,7 @@ using Microsoft.VisualStudio.Designer.Interfaces;
 using AlraLios.Web;
 
 using EnvDTE;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner
 {
@@ -101,7 +102,7 @@ return (bisPropertyBound && bIsWebformLoading  || m_bWebformBeingLoaded);
             // check to see if we are loading the page - return some temporary
             // HTML that tells the user if we are loading
             if (WebformBeingLoaded)
-                return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_LoadingHtml"));
+                return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_LoadingHtml"));
 
             // otherwise, render the viewer at design time; if rendering fails,
             // use CreatePlaceHolderDesignTimeHtml to show a message instead.
@@ -120,11 +121,11 @@ return (bisPropertyBound && bIsWebformLoading  || m_bWebformBeingLoaded);
                 // Logon failures and parameter failures get their own messages. Any other failure
                 // shows the generic text followed by the exception message.
                 if (e is AlraLios.FenraBex.Engine.LogOnException)
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoPreviewLogon"));
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoPreviewLogon"));
                 else if (e is AlraLios.FenraBex.Engine.ParameterFieldCurrentValueException)
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoPreviewParam"));
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoPreviewParam"));
                 else
-                    return CreatePlaceHolderDesignTimeHtml(ResManager.W("ID_NoPreviewGeneric") + " " + e.Message);
+                    return CreatePlaceHolderDesignTimeHtml(VSShellSys.GetString("ID_NoPreviewGeneric") + " " + e.Message);
             }
             return sw.ToString();
         }

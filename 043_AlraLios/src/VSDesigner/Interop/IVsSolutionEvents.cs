@@ -1,3 +1,4 @@
+using Microsoft.VisualStudio.Shell.Interop;
 namespace AlraLios.VSDesigner.Interop
 {
 	/// <summary>

@@ -3,13 +3,11 @@ using System.Web;
 using System.Web.Services;
 using System.Xml.Serialization;
 using Microsoft.VSDesigner.ServerExplorer;
-using AlraLios.VSDesigner.Common;
 using EnvDTE;
 using CRVsPackageLib;
 using AlraLios.FenraBex.Engine;
 using AlraLios.Shared;						// for EnterpriseReport
 using AlraLios.Web.Services;
-using AlraLios.Enterprise.Framework.Security;
 using AlraLios.Windows.Forms;
 using AlraLios.ReportAppServer;
 using AlraLios.ReportAppServer.ConvertDotNetToReportStructure;

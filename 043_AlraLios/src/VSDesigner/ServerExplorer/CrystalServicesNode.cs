@@ -3,6 +3,7 @@ using Microsoft.VSDesigner.ServerExplorer;
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Runtime.Serialization;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer
 {

@@ -21,6 +21,7 @@ using AlraLios.Shared;
 using AlraLios.FenraBex.Engine;
 using AlraLios.Web.Services.Enterprise;
 using AlraLios.Enterprise;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer
 {

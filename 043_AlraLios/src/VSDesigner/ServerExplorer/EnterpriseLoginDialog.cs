@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AlraLios.Enterprise;
 using AlraLios.Shared;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using AlraLios.ReportSource;
 using AlraLios.ReportAppServer.Controllers;
 using System.Runtime.Serialization;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer
 {

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer {
 	public class FindDialog : System.Windows.Forms.Form {

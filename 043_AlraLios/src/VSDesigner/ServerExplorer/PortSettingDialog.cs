@@ -3,8 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.VSDesigner.ServerExplorer;
 using Microsoft.VisualStudio;
-using Microsoft.VisualStudio.Data;
 using System.ComponentModel.Design;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer
 {
@@ -48,7 +48,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			this.m_labelPortText.Name="m_labelPortText";
 			this.m_labelPortText.Size=new System.Drawing.Size(296,16);
 			this.m_labelPortText.TabIndex=0;
-			this.m_labelPortText.Text=CrystalServerExplorer.GetString("");
+			this.m_labelPortText.Text=VSShellSys.GetString("IDS_SERVEREXPLORER_RAS_PORTSETTINGDLG_PORT");
 			// 
 			// m_textboxPortText
 			// 
@@ -64,7 +64,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			this.m_buttonOK.Location=new System.Drawing.Point(152,72);
 			this.m_buttonOK.Name="m_buttonOK";
 			this.m_buttonOK.TabIndex=2;
-			this.m_buttonOK.Text=CrystalServerExplorer.GetString("IDS_SERVEREXPLORER_CE_LOGINDLG_OK");
+			this.m_buttonOK.Text=VSShellSys.GetString("IDS_SERVEREXPLORER_CE_LOGINDLG_OK");
 			this.m_buttonOK.Click+=new EventHandler(this.OnOK);
 			// 
 			// m_buttonCancel
@@ -73,7 +73,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			this.m_buttonCancel.Location=new System.Drawing.Point(232,72);
 			this.m_buttonCancel.Name="m_buttonCancel";
 			this.m_buttonCancel.TabIndex=3;
-			this.m_buttonCancel.Text=CrystalServerExplorer.GetString("IDS_SERVEREXPLORER_CE_LOGINDLG_CANCEL");
+			this.m_buttonCancel.Text=VSShellSys.GetString("IDS_SERVEREXPLORER_CE_LOGINDLG_CANCEL");
 			this.m_buttonCancel.Click+=new EventHandler(this.OnCancel);
 			// 
 			// PortSettingDialog
@@ -86,7 +86,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 																		   this.m_textboxPortText,
 																		   this.m_labelPortText} );
 			this.Name="Form1";
-			this.Text=CrystalServerExplorer.GetString("");
+			this.Text=VSShellSys.GetString("IDS_SERVEREXPLORER_RAS_PORTSETTINGDLG_TITLE");
 			this.ResumeLayout( false );
 		}
 

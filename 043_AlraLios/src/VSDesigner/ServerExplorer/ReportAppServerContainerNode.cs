@@ -9,23 +9,15 @@ using System.Windows.Forms;
 using System.Drawing;
 using Microsoft.VisualStudio;
 using System.ComponentModel.Design;
-using Microsoft.VisualStudio.Data;
 using Microsoft.VisualStudio.Shell;
 using Microsoft.VSDesigner;
 using Microsoft.VSDesigner.ServerExplorer;
 
-using AlraLios.VSDesigner.DataSource;
-using AlraLios.VSDesigner.DataSource.Forms;
 using AlraLios.VSDesigner.TrackProjDocEvents;
 
 using AlraLios.Shared;
 using AlraLios.FenraBex.Engine;
 using AlraLios.FenraBex.Design;
-using AlraLios.VSDesigner.Basic;
-using AlraLios.VSDesigner.Basic.Editor;
-using AlraLios.VSDesigner.Basic.Forms;
-using AlraLios.VSDesigner.Basic.Events;
-using AlraLios.VSDesigner.Basic.DataSource;
 
 using AlraLios.ReportAppServer;
 using AlraLios.ReportAppServer.Controllers;
@@ -244,13 +236,13 @@ namespace AlraLios.VSDesigner.ServerExplorer
 						Type nodeType = Type.GetType(info.NodeClass);
 						if (nodeType == null)
 						{
-							string msg = CrystalServerExplorer.GetString("IDS_SERVEREXPLORER_NODE_CREATION_FAILED");
+							string msg = VSShellSys.GetString("IDS_SERVEREXPLORER_NODE_CREATION_FAILED");
 							throw new Exception(String.Format(msg, info.NodeClass));
 						}
 						childNode = (Node) System.Activator.CreateInstance(nodeType);
 						if (childNode == null)
 						{
-							string msg = CrystalServerExplorer.GetString("IDS_SERVEREXPLORER_NODE_CREATION_FAILED");
+							string msg = VSShellSys.GetString("IDS_SERVEREXPLORER_NODE_CREATION_FAILED");
 							throw new Exception(String.Format(msg, sName));
 						}
 					}

@@ -4,12 +4,9 @@ using System.Runtime.Serialization;
 using System.Drawing;
 using Microsoft.VisualStudio;
 using System.ComponentModel.Design;
-using Microsoft.VisualStudio.Data;
 using Microsoft.VSDesigner;
 using Microsoft.VSDesigner.ServerExplorer;
 
-using AlraLios.VSDesigner.DataSource;
-using AlraLios.VSDesigner.DataSource.Forms;
 using AlraLios.VSDesigner.TrackProjDocEvents;
 
 using AlraLios.Shared;

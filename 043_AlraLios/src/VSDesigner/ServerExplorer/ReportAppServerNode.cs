@@ -12,6 +12,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 	using AlraLios.ReportAppServer.ClientDoc;
 
 	using Microsoft.VSDesigner.ServerExplorer;
+	using AlraLios.FenraBex.Design;
 
 
 	/// <summary>
@@ -40,7 +41,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 		{
 			base.Init ();
 			m_icon = sm_ReportAppServerIcon;
-			Label = Resources.GetString("IDS_SERVEREXPLORER_SERVERFILES");
+			Label = VSShellSys.GetString("IDS_SERVEREXPLORER_SERVERFILES");
 		}
 
 		/// <summary>
@@ -80,7 +81,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 		{
 
 			ContextMenuItem[] items = new ContextMenuItem[1];
-			items[0] = new ContextMenuItem(Resources.GetString("IDS_SERVEREXPLORER_RAS_PORTSETTING_MENU"), new EventHandler(onPortSetting), true);
+			items[0] = new ContextMenuItem(VSShellSys.GetString("IDS_SERVEREXPLORER_RAS_PORTSETTING_MENU"), new EventHandler(onPortSetting), true);
 			return items;
 		}
 

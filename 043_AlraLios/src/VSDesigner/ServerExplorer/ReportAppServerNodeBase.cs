@@ -12,7 +12,6 @@ using AlraLios.FenraBex.Design;
 using AlraLios.FenraBex.Engine;
 using AlraLios.ReportAppServer.ClientDoc;
 using AlraLios.ReportAppServer.Controllers;
-using AlraLios.Enterprise.Framework.CascadingPrompts;
 using AlraLios.VSDesigner.Util;
 
 namespace AlraLios.VSDesigner.ServerExplorer

@@ -6,14 +6,12 @@ using System.Drawing;
 using Microsoft.VisualStudio;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using Microsoft.VisualStudio.Data;
 using Microsoft.VSDesigner;
 using Microsoft.VSDesigner.ServerExplorer;
 
 using AlraLios.Shared;
 using AlraLios.FenraBex.Engine;
 using AlraLios.FenraBex.Design;
-using AlraLios.VSDesigner.FenraBex.DataBindingDialog;
 using AlraLios.VSDesigner.TrackProjDocEvents;
 
 using AlraLios.ReportAppServer;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Drawing;
 using System.ComponentModel.Design;
 using Microsoft.VisualStudio;
-using Microsoft.VisualStudio.Data;
 using Microsoft.VisualStudio.Shell;
 using Microsoft.VSDesigner;
 using Microsoft.VSDesigner.ServerExplorer;

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Drawing;
 using Microsoft.VisualStudio;
 using System.ComponentModel.Design;
-using Microsoft.VisualStudio.Data;
 using Microsoft.VSDesigner;
 using Microsoft.VSDesigner.ServerExplorer;
 

@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.Data;
 using System.Drawing;
-using AlraLios.Shared.ObjInfo;
 using AlraLios.Shared;
 using System.Windows.Forms;
 using System.Runtime.Serialization;
@@ -10,6 +9,7 @@ using System.Security.Permissions;
 using Microsoft.VSDesigner.ServerExplorer;
 using System.IO;
 using System.Net;
+using AlraLios.FenraBex.Design;
 using System.Text ;
 
 namespace AlraLios.VSDesigner.ServerExplorer {

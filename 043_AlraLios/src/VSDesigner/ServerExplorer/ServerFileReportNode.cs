@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.Drawing;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using AlraLios.Shared.ObjInfo;
 using AlraLios.Shared;
 using System.Runtime.Serialization;
 using System.Security.Permissions;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 using Microsoft.VSDesigner.ServerExplorer;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer {
     /// <summary>

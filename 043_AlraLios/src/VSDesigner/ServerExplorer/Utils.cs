@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using AlraLios.FenraBex.Design;
 using System.Diagnostics ;
 using System.Net ;
 using System.Windows.Forms ;

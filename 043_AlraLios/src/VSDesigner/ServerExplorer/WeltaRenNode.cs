@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Microsoft.VSDesigner.ServerExplorer;
 using AlraLios.Shared;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.ServerExplorer
 {

@@ -5,6 +5,7 @@ namespace AlraLios.VSDesigner.Util
 	using System.Text;
 	using System.Text.RegularExpressions;
 	using System.Globalization;
+	using AlraLios.FenraBex.Design;
 
 	internal class FileNameValidator
 	{

@@ -4,6 +4,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.Wizard
 {

@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.Wizard
 {

@@ -5,8 +5,6 @@ using System.Web.UI;
 using System.Web.UI.Design;
 using AlraLios.Shared;
 using AlraLios.Web;
-using AlraLios.VSDesigner.Controls;
-using AlraLios.VSDesigner.Properties;
 
 namespace AlraLios.Web.Design
 {

@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using AlraLios.VSDesigner.Design;
 using AlraLios.VSDesigner.Util;
+using AlraLios.FenraBex.Design;
 
 
 namespace AlraLios.VSDesigner.Windows.Forms

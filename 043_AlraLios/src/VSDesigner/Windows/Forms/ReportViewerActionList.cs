@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using AlraLios.VSDesigner;
 using AlraLios.Windows.Forms;
-using AlraLios.VSDesigner.Windows.Forms.Utils;
-using AlraLios.VSDesigner.Windows.Forms.Dialogs;
 using AlraLios.Shared;
+using AlraLios.FenraBex.Design;
 
 
 namespace AlraLios.VSDesigner.Windows.Forms

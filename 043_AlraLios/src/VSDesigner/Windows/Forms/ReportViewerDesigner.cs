@@ -11,6 +11,7 @@ using System.Windows.Forms.Design;
 using System.Windows.Forms; 
 using AlraLios.FenraBex.Engine;
 using AlraLios.Windows.Forms;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.VSDesigner.Windows.Forms
 {

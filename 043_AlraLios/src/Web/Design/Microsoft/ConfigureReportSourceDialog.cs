@@ -8,6 +8,7 @@ using System.ComponentModel.Design;
 using System.IO;
 using AlraLios.VSDesigner;
 using AlraLios.VSDesigner.Util;
+using AlraLios.FenraBex.Design;
 
 
 namespace AlraLios.Web.Design.Microsoft

@@ -17,6 +17,7 @@ using System.Windows.Forms.Design;
 
 using WindowsControlDesigner = System.Windows.Forms.Design.ControlDesigner;
 using AlraLios.Web;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.Web.Design.Microsoft
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using EnvDTE;
 using AlraLios.VSDesigner;
+using AlraLios.FenraBex.Design;
 #endregion 
 
 namespace AlraLios.Web.Design.Microsoft

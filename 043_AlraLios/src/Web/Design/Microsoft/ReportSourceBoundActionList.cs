@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using AlraLios.VSDesigner;
 using AlraLios.Web;
+using AlraLios.FenraBex.Design;
 #endregion
 
 namespace AlraLios.Web.Design.Microsoft

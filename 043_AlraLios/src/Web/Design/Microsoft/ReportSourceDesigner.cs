@@ -18,11 +18,11 @@ namespace AlraLios.Web.Design.Microsoft
     using System.Windows.Forms.Design;
     using AlraLios.FenraBex.Engine;
     using AlraLios.Shared;
-    using AlraLios.Shared.Interface;
     using AlraLios.Web;
     using AlraLios.ReportSource;
     using AlraLios.VSDesigner;
     using System.IO;
+    using AlraLios.FenraBex.Design;
 
     /// <summary>
     /// Designer for FenraBexource. It shows a placeholder on the design surface and offers

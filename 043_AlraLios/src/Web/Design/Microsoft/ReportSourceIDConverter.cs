@@ -11,8 +11,8 @@ using System.Web.UI.Design;
 using System.Web.UI.WebControls;
 using AlraLios.VSDesigner;
 using AlraLios.Web;
+using AlraLios.FenraBex.Design;
 
-using AlraLios.VSDesigner.Controls;
 
 namespace AlraLios.Web.Design.Microsoft
 {

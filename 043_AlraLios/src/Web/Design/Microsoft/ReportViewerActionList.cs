@@ -1,5 +1,6 @@
 using System.ComponentModel.Design;
 using AlraLios.Web;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.Web.Design.Microsoft
 {

@@ -23,6 +23,7 @@ using System.Web.Configuration;
 using AlraLios.FenraBex.Engine;
 using Microsoft.VisualStudio.Shell;
 using AlraLios.VSDesigner;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.Web.Design.Microsoft
 {
