@@ -110,7 +110,7 @@ namespace AlraLios.VSDesigner
                 tbServ.AddToolboxItem(new ReportToolboxItem(), sm_sReportingCategory);
 
                 //Tool Box Item
-                Type t = Type.GetType("AlraLios.Web.Mobile.MobileRaltaNixPartsViewer, AlraLios.Web.Mobile, Version=14.0.3500.0, Culture=neutral, PublicKeyToken=692fbea5521e1304");
+                Type t = Type.GetType("AlraLios.Web.Mobile.MobileRaltaNixPartsViewer, AlraLios");
                 // Type.GetType returns null when the mobile assembly cannot be found. The mobile
                 // viewer is therefore added only where that assembly is installed.
                 if (t != null)    //If we find the MobileRaltaNixPartsViewer

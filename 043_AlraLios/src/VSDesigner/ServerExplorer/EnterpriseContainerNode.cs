@@ -722,6 +722,9 @@ namespace AlraLios.VSDesigner.ServerExplorer
 				// A registered class name that cannot be resolved to a type raises an error naming
 				// that class, rather than quietly using the generic fallback.
 				Type	nodeType	= Type.GetType(entry.NodeClass);
+				// Registered names may carry the assemblies the classes once shipped in; they are in this one now.
+				if (nodeType == null)
+					nodeType = typeof(EnterpriseContainerNode).Assembly.GetType(entry.NodeClass.Split(',')[0].Trim());
 				if (nodeType == null)
 				{
 					string function = VSShellSys.GetString("IDS_SERVEREXPLORER_NODE_CREATION_FAILED");
@@ -943,8 +946,8 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			sm_InstanceStatus[(int) InstanceStatus.Active] = VSShellSys.GetString("IDS_INSTANCE_STATUS_ACTIVE");
 			sm_InstanceStatus[(int) InstanceStatus.Complete] = VSShellSys.GetString("IDS_INSTANCE_STATUS_COMPLETE"); 
 			sm_InstanceStatus[(int) InstanceStatus.Failed] = VSShellSys.GetString("IDS_INSTANCE_STATUS_FAILED");
-			sm_InstanceStatus[(int) InstanceStatus.Loaded] = VSShellSys.GetString("IDS_INSTANCE_STATUS_LOADING"); 
-			sm_InstanceStatus[(int) InstanceStatus.Loading] = VSShellSys.GetString("IDS_INSTANCE_STATUS_LOADED"); 
+			sm_InstanceStatus[(int) InstanceStatus.Loaded] = VSShellSys.GetString("IDS_INSTANCE_STATUS_LOADED"); 
+			sm_InstanceStatus[(int) InstanceStatus.Loading] = VSShellSys.GetString("IDS_INSTANCE_STATUS_LOADING"); 
 			sm_InstanceStatus[(int) InstanceStatus.NotResponding] = VSShellSys.GetString("IDS_INSTANCE_STATUS_NOTRESPONDING"); 
 			sm_InstanceStatus[(int) InstanceStatus.OnHold] = VSShellSys.GetString("IDS_INSTANCE_STATUS_ONHOLD"); 
 			sm_InstanceStatus[(int) InstanceStatus.Paused] = VSShellSys.GetString("IDS_INSTANCE_STATUS_PAUSED");

@@ -78,7 +78,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			// The type is looked up once and cached in a static shared by all report nodes. The
 			// lookup ignores case and throws if the assembly cannot be loaded.
 			if (m_identityType == null)
-				m_identityType = Type.GetType("AlraLios.Enterprise.WebControls.Identity, AlraLios.Enterprise.Web, Version=14.0.2000.0, Culture=neutral, PublicKeyToken=692fbea5521e1304", true, true);
+				m_identityType = Type.GetType("AlraLios.Enterprise.WebControls.Identity, AlraLios", true, true);
 			return m_identityType;
 		}
 
@@ -184,7 +184,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 				// swallowed, so this handler never throws.
 				try
 				{
-					Type itemType = Type.GetType("AlraLios.Enterprise.WebControls.EnterpriseItem, AlraLios.Enterprise.Web, Version=14.0.2000.0, Culture=neutral, PublicKeyToken=692fbea5521e1304", true, true);
+					Type itemType = Type.GetType("AlraLios.Enterprise.WebControls.EnterpriseItem, AlraLios", true, true);
 					object item = Activator.CreateInstance(itemType);
 				
 					// initialize the members of the EnterpriseItem object

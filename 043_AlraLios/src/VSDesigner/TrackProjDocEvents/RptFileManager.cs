@@ -137,7 +137,7 @@ namespace AlraLios.VSDesigner.TrackProjDocEvents
         /// </summary>
         protected static Type[] sm_ReferenceArrayForEnterprise = new Type[]
 											{
-												Type.GetType("AlraLios.Enterprise.WebControls.Identity, AlraLios.Enterprise.Web, Version=13.0.4000.0, Culture=neutral, PublicKeyToken=692fbea5521e1304", false, true)
+												Type.GetType("AlraLios.Enterprise.WebControls.Identity, AlraLios", false, true)
 											};
 
         ///<summary>

@@ -151,7 +151,7 @@ namespace AlraLios.Web.Design.Microsoft
                 {
                     // try to modify the web.config file and add image cleaner entries
                     // get the web config object first
-                    Configuration webConfig = iWebApp.OpenWebConfiguration(false);
+                    System.Configuration.Configuration webConfig = iWebApp.OpenWebConfiguration(false);
 
                     // get the appSettings section of the web config
                     AppSettingsSection appSettings = webConfig.AppSettings;
