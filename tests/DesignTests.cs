@@ -1,0 +1,132 @@
+using System;
+using System.CodeDom.Compiler;
+using System.IO;
+using System.Reflection;
+using AlraLios.VSDesigner.CodeGen;
+using AlraLios.VSDesigner.Logging;
+using AlraLios.VSDesigner.ServerExplorer;
+using AlraLios.VSDesigner.Util;
+using AlraLios.VSDesigner.Wizard;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    public class DesignTests
+    {
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        [Fact]
+        public void GeneratesTheTypedReportClassOfAReportFile()
+        {
+            StringWriter code = new StringWriter();
+            CodeDomProvider.CreateProvider("CSharp").GenerateCodeFromType(new ReportClassWriter("Sales Report.rpt").WriteClass(), code, new CodeGeneratorOptions());
+            string text = code.ToString();
+            Assert.Contains("public class Sales_Report : AlraLios.FenraBex.Engine.ReportClass", text);
+            Assert.Contains("return \"Sales Report.rpt\";", text);
+            Assert.Contains("System.ComponentModel.BrowsableAttribute(false)", text);
+        }
+
+        [Theory]
+        [InlineData("C:\\Reports\\Sales.rpt", "Sales")]
+        [InlineData("2008 sales-by.region.rpt", "_2008_sales_by_region")]
+        [InlineData("Über_1.rpt", "Über_1")]
+        public void ReportClassNamesAreIdentifiers(string file, string className)
+        {
+            Assert.Equal(className, ReportCodeGenerator.MakeClassName(file.Replace('\\', Path.DirectorySeparatorChar)));
+        }
+
+        [Theory]
+        [InlineData("Sales.rpt", false, true)]
+        [InlineData("con.rpt", false, false)]
+        [InlineData("COM3", false, false)]
+        [InlineData("com10.rpt", false, true)]
+        [InlineData("a*b.rpt", false, false)]
+        [InlineData("a&b.rpt", false, true)]
+        [InlineData("a&b.rpt", true, false)]
+        public void ReportFileNamesFollowTheRules(string name, bool vsStrict, bool valid)
+        {
+            Assert.Equal(valid, FileNameValidator.Validate(name, false, false, vsStrict));
+        }
+
+        [Fact]
+        public void ANameWithAFolderIsRefusedWhereOnlyANameIsAsked()
+        {
+            string inFolder = Path.Combine("reports", "Sales.rpt");
+            Assert.False(FileNameValidator.Validate(inFolder, false, false));
+            Assert.True(FileNameValidator.Validate(inFolder, true, false));
+        }
+
+        [Fact]
+        public void TheNewReportDialogAddsTheReportExtension()
+        {
+            using (var dialog = new AlraLios.VSDesigner.Windows.Forms.NewReportNameDialog("Sales", null))
+            {
+                Call(dialog, "btnOK_Click", dialog, EventArgs.Empty);
+                Assert.Equal("Sales.rpt", dialog.ReportName);
+            }
+        }
+
+        [Fact]
+        public void ProjectMigrationExpandsKnownVariablesAndBacksUpFiles()
+        {
+            var helper = new ProjectMigrationHelper();
+            Environment.SetEnvironmentVariable("DESIGN_TEST_ROOT", "/srv/reports");
+            string path;
+            helper.ReplaceEnvironmentVariable("%DESIGN_TEST_ROOT%/a/%DESIGN_TEST_NONE%/%DESIGN_TEST_ROOT%", out path);
+            Assert.Equal("/srv/reports/a/%DESIGN_TEST_NONE%//srv/reports", path);
+
+            string dir = Path.Combine(Path.GetTempPath(), "design-migration-" + Guid.NewGuid().ToString("N"));
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "report");
+            helper.BackupFile(file, Path.Combine(dir, "backup"));
+            Assert.Equal("report", File.ReadAllText(Path.Combine(dir, "backup", Path.GetFileName(file))));
+            Directory.Delete(dir, true);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PortSettingKeepsThePortWhenTheTextIsNoNumber()
+        {
+            using (var dialog = new PortSettingDialog())
+            {
+                Control("m_textboxPortText", dialog).Text = "port";
+                Call(dialog, "OnOK", dialog, EventArgs.Empty);
+                Assert.Equal(1566, dialog.Port);
+                Control("m_textboxPortText", dialog).Text = "6401";
+                Call(dialog, "OnOK", dialog, EventArgs.Empty);
+                Assert.Equal(6401, dialog.Port);
+            }
+        }
+
+        static System.Windows.Forms.Control Control(string field, object form)
+        {
+            return (System.Windows.Forms.Control)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void TheFindDialogTakesTheTextOnlyOnOK()
+        {
+            using (var dialog = new FindDialog())
+            {
+                Control("m_textboxFindText", dialog).Text = "Sales";
+                Call(dialog, "OnCancelButtonClick", dialog, EventArgs.Empty);
+                Assert.Equal("", dialog.FindText);
+                Call(dialog, "OnOKButtonClick", dialog, EventArgs.Empty);
+                Assert.Equal("Sales", dialog.FindText);
+            }
+        }
+
+        [Fact]
+        public void TheNativePackageLogsOnlyAfterInitializingOnce()
+        {
+            var wrapper = new ComLoggingWrapper();
+            if (!wrapper.IsInitialized)
+                wrapper.Initialize("AlraLios.VSDesigner");
+            Assert.True(wrapper.IsInitialized);
+            Assert.Throws<InvalidOperationException>(() => wrapper.Initialize("again"));
+        }
+    }
+}
