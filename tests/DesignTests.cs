@@ -130,3 +130,30 @@ namespace AlraLios.Tests
         }
     }
 }
+
+namespace AlraLios.Tests
+{
+    public class DesignServerExplorerTests
+    {
+        [Fact]
+        public void TheLogonDialogWritesTheCredentialsBackIntoTheServerInfo()
+        {
+            using (var dialog = new AlraLios.VSDesigner.ServerExplorer.EnterpriseLoginDialog())
+            {
+                var info = new AlraLios.Shared.EnterpriseReport();
+                info.Username = "Administrator";
+                info.CmsServer = "localhost";
+                dialog.ReportInfo = info;
+                var fields = typeof(AlraLios.VSDesigner.ServerExplorer.EnterpriseLoginDialog);
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                ((System.Windows.Forms.TextBox)fields.GetField("m_textPassword", flags).GetValue(dialog)).Text = "secret";
+                ((System.Windows.Forms.ComboBox)fields.GetField("m_comboAuthType", flags).GetValue(dialog)).SelectedIndex = 0;
+                fields.GetMethod("OnClickOK", flags).Invoke(dialog, new object[] { dialog, System.EventArgs.Empty });
+                Assert.Same(info, dialog.ReportInfo);
+                Assert.Equal("secret", info.Password);
+                Assert.Equal("Administrator", info.Username);
+                Assert.False(string.IsNullOrEmpty(info.AuthenticationType));
+            }
+        }
+    }
+}
