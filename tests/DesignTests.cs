@@ -11,6 +11,8 @@ using Xunit;
 
 namespace AlraLios.Tests
 {
+    // Forms measure text through libgdiplus, which crashes when two threads do it at once.
+    [Collection("WinForms")]
     public class DesignTests
     {
         static object Call(object target, string method, params object[] args)
@@ -133,6 +135,7 @@ namespace AlraLios.Tests
 
 namespace AlraLios.Tests
 {
+    [Collection("WinForms")]
     public class DesignServerExplorerTests
     {
         [Fact]
