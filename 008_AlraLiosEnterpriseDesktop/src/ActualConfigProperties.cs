@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ActualConfigProperties : MarshalByRefObject, IDisposable, IActualConfigProperties
   {
+    private AlraLios.Enterprise.Desktop.Internal.IActualConfigProperties m_Impl;
     /// <summary>
     /// Yields a separate wrapper with its own native reference.
     /// </summary>

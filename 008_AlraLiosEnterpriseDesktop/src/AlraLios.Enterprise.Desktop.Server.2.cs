@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.InfoStore;
-using AlraLios.Enterprise.PluginManager;
 
 namespace AlraLios.Enterprise.Desktop
 {

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ConfiguredContainers : MarshalByRefObject, System.Collections.IEnumerable, IDisposable, IConfiguredContainers
   {
+    private AlraLios.Enterprise.Desktop.Internal.IConfiguredContainers m_Impl;
     /// <summary>
     /// Produces an independent wrapper holding its own reference to the same native collection.
     /// </summary>

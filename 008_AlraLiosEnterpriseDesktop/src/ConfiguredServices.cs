@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ConfiguredServices : MarshalByRefObject, System.Collections.IEnumerable, IDisposable, IConfiguredServices
   {
+    private AlraLios.Enterprise.Desktop.Internal.IConfiguredServices m_Impl;
     /// <summary>
     /// Returns a separate wrapper with its own reference; dispose it separately from this one.
     /// </summary>

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ExecProps : MarshalByRefObject, IDisposable, IExecProps
   {
+    private AlraLios.Enterprise.Desktop.Internal.IExecProps m_Impl;
     /// <summary>
     /// The copy owns its own reference and must be disposed on its own.
     /// </summary>

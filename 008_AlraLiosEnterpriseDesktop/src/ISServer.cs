@@ -1,8 +1,6 @@
 using System;
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.Framework.Managed;
-using AlraLios.Enterprise.InfoStore;
 
 namespace AlraLios.Enterprise.Desktop
 {

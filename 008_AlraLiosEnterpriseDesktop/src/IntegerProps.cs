@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class IntegerProps : MarshalByRefObject, IDisposable, IIntegerProps
   {
+    private AlraLios.Enterprise.Desktop.Internal.IIntegerProps m_Impl;
     /// <summary>
     /// Returns a separate wrapper; dispose it independently.
     /// </summary>

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ServerGeneralMetrics : MarshalByRefObject, IDisposable, ISServerGeneralMetrics
   {
+    private AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics m_Impl;
     /// <summary>
     /// Each read builds a second wrapper over a fresh runtime callable wrapper for the same native
     /// object, so disposing the returned wrapper does not release this one's reference.

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ServiceContainerConfigProperties : MarshalByRefObject, IDisposable, IServiceContainerConfigProperties
   {
+    private AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperties m_Impl;
     /// <summary>
     /// The returned wrapper is independent; disposing it leaves this instance usable.
     /// </summary>

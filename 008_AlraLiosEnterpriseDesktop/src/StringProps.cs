@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class StringProps : MarshalByRefObject, IDisposable, IStringProps
   {
+    private AlraLios.Enterprise.Desktop.Internal.IStringProps m_Impl;
     /// <summary>
     /// The independent copy holds its own native reference.
     /// </summary>

@@ -4,7 +4,6 @@ using AlraLios.Enterprise;
 using AlraLios.Enterprise.Internal;
 using AlraLios.Enterprise.Desktop;
 using AlraLios.Enterprise.Desktop.Internal;
-using AlraLios.Enterprise.Exceptions.Runtime;
 using PluginInterface = AlraLios.Enterprise.PluginInterface;
 using InfoObjects = AlraLios.Enterprise.InfoObjects;
 using InfoObject = AlraLios.Enterprise.InfoObject;

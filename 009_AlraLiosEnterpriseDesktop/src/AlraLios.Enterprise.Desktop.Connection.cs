@@ -5,7 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 	using AlraLios.Enterprise.Internal;
 	using System.Runtime.InteropServices;
 
-	public partial class Connection : AlraLios.Enterprise.Desktop.InfoObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISConnection
+	public partial class Connection : AlraLios.Enterprise.InfoObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISConnection
 	{
 		/// <summary>
 		/// Every read builds a new Connection wrapper around a freshly typed reference. The wrapper
@@ -314,10 +314,10 @@ namespace AlraLios.Enterprise.Desktop
 		string GetMLDescriptionEx(int lLocaleVal, bool bFallBack);
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetFilesEx/*'/>
-		AlraLios.Enterprise.Desktop.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
+		AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetSourceFiles/*'/>
-		AlraLios.Enterprise.Desktop.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);
+		AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);
 
 		/// <include file='iscwrapper.xml' path='ISConnection/UserAlias/*'/>
 		string UserAlias

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Admin
 
     public partial class FRSAdminFile : MarshalByRefObject, IDisposable, ISFRSAdminFile
     {
+        private COMAdmin.ISFRSAdminFile m_Impl;
         /// <summary>
         /// Wraps a new typed object for the same COM instance; Release undoes the AddRef taken by
         /// GetIUnknownForObject.

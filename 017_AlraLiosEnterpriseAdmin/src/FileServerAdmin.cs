@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Admin
 
     public partial class FileServerAdmin : MarshalByRefObject, IDisposable, ISFileRepositoryServerAdmin
     {
+        private COMAdmin.ISFileRepositoryServerAdmin m_Impl;
         /// <summary>
         /// Builds a second wrapper for the same COM instance: a typed object is made from its
         /// IUnknown, and the extra AddRef from GetIUnknownForObject is released.

@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise.Auth
     
     public partial class secWindowsNT : AlraLios.Enterprise.InfoObject, System.IDisposable, AlraLios.Enterprise.Auth.ISsecWindowsNT
     {
+        private Internal.ISsecWindowsNT m_Impl;
         
         /// <summary>
         /// Each read builds a fresh wrapper around a new runtime callable wrapper for the same COM

@@ -6,7 +6,6 @@ namespace AlraLios.Enterprise.Dest
 	using System.Runtime.InteropServices.ComTypes;
     using AlraLios.Enterprise;
     using AlraLios.Enterprise.Desktop;
-    using AlraLios.Enterprise.InfoStore;
     using AlraLios.Enterprise.Dest.Internal;
     public partial class Attachments : MarshalByRefObject, IDisposable, IEnumerable, ISAttachments  
     {
@@ -221,8 +220,8 @@ namespace AlraLios.Enterprise.Dest
 		string GetMLTitleEx( int lLocaleVal,  bool bFallBack);
 		string GetMLDescription( int lLocaleVal);
 		string GetMLDescriptionEx( int lLocaleVal, bool bFallBack);
-        Files GetFilesEx( string bstrLocale, AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions);
-        Files GetSourceFiles(AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions);	
+        Files GetFilesEx( string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
+        Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);	
 	}
 
 	public interface ISSmtpOptions 

@@ -62,7 +62,7 @@ namespace AlraLios.Enterprise.Desktop
         /// Wraps an object that already exists as a plugin interface. The base class is built from
         /// the same object, and this class takes its own typed reference to the report interface.
         /// </summary>
-        public Report(AlraLios.Enterprise.Desktop.PluginInterface existingObject)
+        public Report(AlraLios.Enterprise.PluginInterface existingObject)
             : base(existingObject)
         {
             // Same pattern as Interface: take an IUnknown, build a typed object from it, then
@@ -77,7 +77,7 @@ namespace AlraLios.Enterprise.Desktop
         /// <summary>
         /// Casting Operator
         /// </summary>
-        public static explicit operator Report(AlraLios.Enterprise.Desktop.PluginInterface existingObject)
+        public static explicit operator Report(AlraLios.Enterprise.PluginInterface existingObject)
         {
             return new Report(existingObject);
         }

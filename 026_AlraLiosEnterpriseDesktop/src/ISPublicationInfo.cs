@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
 using AlraLios.Enterprise;
-using AlraLios.Enterprise.PluginManager;
-using AlraLios.Enterprise.InfoStore;
 using Debug = System.Diagnostics.Debug;
 
 namespace AlraLios.Enterprise.Desktop

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class PDFFormat: System.MarshalByRefObject, System.IDisposable, ISPDFFormat
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISPDFFormat m_Impl;
         #region Constructors and Destructors
         /// <summary>
         /// Returns a separate wrapper over a new runtime callable wrapper for the same native PDF

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class PlainTextFormat: System.MarshalByRefObject, System.IDisposable, ISPlainTextFormat
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISPlainTextFormat m_Impl;
         #region Ctors and Dtors
         /// <summary>
         /// Creates a separate wrapper over a fresh runtime callable wrapper for the same native

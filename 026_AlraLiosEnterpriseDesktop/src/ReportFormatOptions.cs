@@ -1,6 +1,5 @@
 using System;
 using AlraLios.Enterprise.Desktop;
-using AlraLios.Enterprise.InfoStore;
 
 
 namespace AlraLios.Enterprise.Desktop {
@@ -29,7 +28,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// InvalidCastException if that object lacks the interface. The temporary IUnknown reference is
     /// released right after the typed object is created.
     /// </summary>
-    public ReportFormatOptions(AlraLios.Enterprise.Desktop.FormatInfoFactory existingObject) { 
+    public ReportFormatOptions(AlraLios.Enterprise.FormatInfoFactory existingObject) { 
       IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
       object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType());
       System.Runtime.InteropServices.Marshal.Release(ptr);
@@ -39,7 +38,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// An explicit cast, because each conversion makes a new wrapper that shares the factory's
     /// native object. Disposing the result can affect the factory.
     /// </summary>
-    public static explicit operator ReportFormatOptions(AlraLios.Enterprise.Desktop.FormatInfoFactory existingObject) { return new ReportFormatOptions(existingObject);}
+    public static explicit operator ReportFormatOptions(AlraLios.Enterprise.FormatInfoFactory existingObject) { return new ReportFormatOptions(existingObject);}
     internal ReportFormatOptions(AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions impl) { m_Impl=impl;}
     /// <summary>
     /// Works only for a ReportFormatOptions argument, since the cast rejects other

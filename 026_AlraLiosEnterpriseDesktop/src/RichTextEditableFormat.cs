@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class RichTextEditableFormat: System.MarshalByRefObject, System.IDisposable, ISRichTextEditableFormat
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat m_Impl;
         #region Constructors and Destructors
         /// <summary>
         /// Returns a new wrapper backed by a separate runtime callable wrapper for the same native

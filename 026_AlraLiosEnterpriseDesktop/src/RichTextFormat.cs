@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class RichTextFormat: System.MarshalByRefObject, System.IDisposable, ISRichTextFormat
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat m_Impl;
         #region Constructors and Destructors
         /// <summary>
         /// Gives the caller an independently disposable wrapper over a fresh runtime callable

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class TextFormatCharacterSeparated: System.MarshalByRefObject, System.IDisposable, ISTextFormatCharacterSeparated
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated m_Impl;
         #region Constructors and Destructors
         /// <summary>
         /// Produces a separately owned wrapper over a new runtime callable wrapper for the same

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class TextFormatPaginated: System.MarshalByRefObject, System.IDisposable, ISTextFormatPaginated
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTextFormatPaginated m_Impl;
         #region Constructors and Destructors
           /// <summary>
           /// Returns an independently disposable wrapper over a new runtime callable wrapper for

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class TextFormatTabSeparated: System.MarshalByRefObject, System.IDisposable, ISTextFormatTabSeparated
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTextFormatTabSeparated m_Impl;
         #region Constructors and Destructors
         /// <summary>
         /// Returns a new wrapper over its own runtime callable wrapper for the same native

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class WordFormat: System.MarshalByRefObject, System.IDisposable, ISWordFormat
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISWordFormat m_Impl;
         #region Ctors and Dtors
          /// <summary>
          /// Returns a new wrapper over a second runtime callable wrapper for the same native

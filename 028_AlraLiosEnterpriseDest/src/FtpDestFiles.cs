@@ -1,9 +1,7 @@
 using AlraLios.Enterprise.Dest.Internal;
 using AlraLios.Enterprise.Framework;
 using AlraLios.Enterprise.Dest;
-using AlraLios.Enterprise.PluginManager;
 using AlraLios.Enterprise;
-using AlraLios.Enterprise.InfoStore;
 using System.Runtime.InteropServices;
 using AlraLios.Enterprise.Dest;
 namespace AlraLios.Enterprise.Dest

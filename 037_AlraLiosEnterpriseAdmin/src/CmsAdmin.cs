@@ -115,7 +115,7 @@ namespace AlraLios.Enterprise.Admin
 
     #region Active Property: ClusterMembers
 
-    public AlraLios.Enterprise.Admin.Strings ClusterMembers
+    public AlraLios.Enterprise.Strings ClusterMembers
     {
       get
       {
@@ -132,7 +132,7 @@ namespace AlraLios.Enterprise.Admin
         // Strings.
         if (rt == null) return null;
 
-        return new AlraLios.Enterprise.Admin.Strings(rt);
+        return new AlraLios.Enterprise.Strings(rt);
       }
     }
     #endregion

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Admin
 
     public partial class WebiServerAuditAdmin : MarshalByRefObject, IDisposable, ISWebiServerAuditAdmin
     {
+        private AlraLios.Enterprise.Admin.Internal.ISWebiServerAuditAdmin m_Impl;
         /// <summary>
         /// Each read hands back a new wrapper over a fresh runtime callable wrapper for the same
         /// COM object, so disposing the returned wrapper releases that separate reference and

@@ -88,7 +88,7 @@ namespace AlraLios.Enterprise.Auth
 			[System.Runtime.InteropServices.TypeLibFuncAttribute((System.Int16)65)]
 			[System.Runtime.InteropServices.DispIdAttribute((System.Int32)18)]
 			void DoHTMLAction(
-			[System.Runtime.InteropServices.InAttribute()]  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  AlraLios.Enterprise.Internal.IWASRequest Request,
+			[System.Runtime.InteropServices.InAttribute()]  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  AlraLios.Enterprise.Framework.IWASRequest Request,
 			[System.Runtime.InteropServices.InAttribute()]  System.Int32 IID,
 			[System.Runtime.InteropServices.InAttribute()]  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  System.String SubmitData) ;
 			

@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop
 		/// Returned as an interface pointer wrapped by the runtime.
 		/// </summary>
 		[System.Runtime.InteropServices.DispIdAttribute(103)]
-		AlraLios.Enterprise.Desktop.ISStreamingFile StreamingFile
+		AlraLios.Enterprise.ISStreamingFile StreamingFile
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[System.Runtime.InteropServices.DispIdAttribute(103)]

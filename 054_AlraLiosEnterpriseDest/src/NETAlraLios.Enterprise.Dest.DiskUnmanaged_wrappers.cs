@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise.Dest
 
     public partial class DiskUnmanaged : DestinationPlugin, AlraLios.Enterprise.Dest.ISDiskUnmanaged, IDisposable
     {
+        private AlraLios.Enterprise.Dest.Internal.ISDiskUnmanaged m_Impl;
         /// <summary>
         /// Casts the held interface to the coclass type through object; the cast succeeds only if
         /// the runtime object is that coclass.
@@ -190,6 +191,7 @@ namespace AlraLios.Enterprise.Dest
 
     public partial class DiskUnmanagedDestFiles : MarshalByRefObject, AlraLios.Enterprise.Dest.ISDestinationFiles, System.Collections.IEnumerable, IDisposable
     {
+        private AlraLios.Enterprise.Dest.Internal.ISDestinationFiles m_Impl;
         public AlraLios.Enterprise.Dest.Internal.DiskUnmanagedDestFiles COM_CLASS
         {
             get
@@ -311,6 +313,7 @@ namespace AlraLios.Enterprise.Dest
 
     public partial class DiskUnmanagedOptions : MarshalByRefObject, AlraLios.Enterprise.Dest.ISDiskUnmanagedOptions, IDisposable
     {
+        private AlraLios.Enterprise.Dest.Internal.ISDiskUnmanagedOptions m_Impl;
         public AlraLios.Enterprise.Dest.Internal.DiskUnmanagedOptions COM_CLASS
         {
             get

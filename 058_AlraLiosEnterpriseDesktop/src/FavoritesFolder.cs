@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using AlraLios;
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Internal;
-using AlraLios.Configuration.Internal;
 
 namespace AlraLios.Enterprise.Desktop
 {

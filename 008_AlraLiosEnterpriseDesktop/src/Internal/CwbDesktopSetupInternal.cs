@@ -79,7 +79,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		/// </summary>
 		[DispId(17)] [return: MarshalAs(UnmanagedType.IDispatch)] object get_PluginInterface([In, Optional, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
 		[DispId(18), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)] void DoHTMLAction(
-			[In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request,
+			[In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request,
 			[In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
 		/// <summary>
 		/// This COM Equals hides object.Equals for callers typed as ISServer and compares against

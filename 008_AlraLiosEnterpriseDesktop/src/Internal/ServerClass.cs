@@ -57,7 +57,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[global::System.Runtime.InteropServices.DispId(18)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(65)]
 		public virtual extern void DoHTMLAction(
-			[global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request,
+			[global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request,
 			[global::System.Runtime.InteropServices.In] int IID,
 			[global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string SubmitData);
 
@@ -544,7 +544,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[global::System.Runtime.InteropServices.TypeLibFunc(65)]
 		extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction(
-			[global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request,
+			[global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request,
 			[global::System.Runtime.InteropServices.In] int IID,
 			[global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string SubmitData);
 

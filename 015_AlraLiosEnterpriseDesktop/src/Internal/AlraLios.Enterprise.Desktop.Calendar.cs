@@ -38,7 +38,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [DispId(18)]
         [TypeLibFunc((short)65)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void DoHTMLAction([In][MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In][MarshalAs(UnmanagedType.BStr)] string SubmitData);
+        public virtual extern void DoHTMLAction([In][MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In][MarshalAs(UnmanagedType.BStr)] string SubmitData);
         [DispId(19)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Equals([In][MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject pTargetObj);
@@ -298,7 +298,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         extern object AlraLios.Enterprise.Internal.ISInfoObject.get_PluginInterface([In][Optional][MarshalAs(UnmanagedType.BStr)] string InterfaceName);
         [TypeLibFunc((short)65)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction([In][MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In][MarshalAs(UnmanagedType.BStr)] string SubmitData);
+        extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction([In][MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In][MarshalAs(UnmanagedType.BStr)] string SubmitData);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool AlraLios.Enterprise.Internal.ISInfoObject.Equals([In][MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject pTargetObj);
         extern string AlraLios.Enterprise.Internal.ISInfoObject.CUID

@@ -42,7 +42,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// clients, but .NET callers can still reach it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(18)]
-        public virtual extern void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+        public virtual extern void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
         /// <summary>
         /// The parameter type is InfoObject, not object, so this overloads object.Equals rather
         /// than overriding it. Equality-based collections keep calling the inherited
@@ -448,7 +448,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.IDispatch)]
         extern object AlraLios.Enterprise.Internal.ISInfoObject.get_PluginInterface([In, Optional, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-        extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+        extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool AlraLios.Enterprise.Internal.ISInfoObject.Equals([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject pTargetObj);
         extern string AlraLios.Enterprise.Internal.ISInfoObject.CUID

@@ -1,6 +1,5 @@
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.InfoStore;
 
 namespace AlraLios.Enterprise.Desktop.Internal
 {

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.InfoStore;
 namespace AlraLios.Enterprise.Desktop.Internal
 {
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.InfoStore;
 using AlraLios.Enterprise.Desktop;
 
 namespace AlraLios.Enterprise.Desktop.Internal

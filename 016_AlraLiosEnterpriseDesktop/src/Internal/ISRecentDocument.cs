@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using AlraLios.Enterprise;
-using AlraLios.Enterprise.InfoStore;
 using AlraLios.Enterprise.Internal;
 
 namespace AlraLios.Enterprise.Desktop.Internal

@@ -54,7 +54,7 @@ namespace AlraLios.Enterprise.Auth.Internal
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(65)))]
         void DoHTMLAction(
-                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, 
+                    [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, 
                     [System.Runtime.InteropServices.InAttribute()] int IID, 
                     [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string SubmitData);
         

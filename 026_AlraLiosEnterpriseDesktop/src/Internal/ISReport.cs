@@ -36,7 +36,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// </summary>
 		[DispId(18)]
 		[TypeLibFunc((short)(1 | 64))] // 0x41
-		void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest
+		void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest
 			Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)]string SubmitData);
 
 		/// <summary>

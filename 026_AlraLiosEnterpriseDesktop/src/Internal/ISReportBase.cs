@@ -4,14 +4,9 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using AlraLios.Enterprise;			
 using AlraLios.Enterprise.Internal;
-using CrystalInternal = AlraLios.Enterprise.Internal.Constants;
 using FenraBexInternal = AlraLios.Enterprise.Desktop.Report.Constants;
-using CrystalDesktopInternal = AlraLios.Enterprise.Desktop.Constants;
 
 
-using SNMPUtils = AlraLios.Enterprise.Framework.CESNMPUtils;
-using AlraLios.Enterprise.PluginManager.Internal;
-using LogInformation = AlraLios.Enterprise.Internal.SDKLogger;
 
 namespace AlraLios.Enterprise.Desktop.Internal
 {

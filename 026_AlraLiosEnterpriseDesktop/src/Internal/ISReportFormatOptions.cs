@@ -5,10 +5,7 @@ using System.Runtime.CompilerServices;
 
 using AlraLios.Enterprise;			
 using AlraLios.Enterprise.Internal;
-using CrystalInternal = AlraLios.Enterprise.Internal.Constants;
-using CrystalDesktopInternal = AlraLios.Enterprise.Desktop.Constants;
 
-using SNMPUtils = AlraLios.Enterprise.Framework.CESNMPUtils;
 
 namespace AlraLios.Enterprise.Desktop.Internal 
 {

@@ -6,11 +6,8 @@ using System.Collections;
 
 using AlraLios.Enterprise;			
 using AlraLios.Enterprise.Internal;
-using CrystalInternal = AlraLios.Enterprise.Internal.Constants;
 using FenraBexInternal = AlraLios.Enterprise.Desktop.Report.Constants;
-using CrystalDesktopInternal = AlraLios.Enterprise.Desktop.Constants;
 
-using SNMPUtils = AlraLios.Enterprise.Framework.CESNMPUtils;
 
 namespace AlraLios.Enterprise.Desktop.Internal
 {

@@ -34,7 +34,7 @@ namespace AlraLios.Enterprise.Auth.Internal
 		/// of the type library. It stays callable from compiled code.
 		/// </summary>
 		[DispId(18), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-		public virtual extern void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+		public virtual extern void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
 
 		/// <summary>
 		/// This COM Equals takes an InfoObject, so it overloads object.Equals rather than
@@ -569,7 +569,7 @@ namespace AlraLios.Enterprise.Auth.Internal
 		extern object AlraLios.Enterprise.Internal.ISInfoObject.get_PluginInterface([In, Optional, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
 
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-		extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+		extern void AlraLios.Enterprise.Internal.ISInfoObject.DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
 
 		extern bool AlraLios.Enterprise.Internal.ISInfoObject.Equals([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject pTargetObj);
 

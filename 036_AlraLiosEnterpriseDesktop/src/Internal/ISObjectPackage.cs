@@ -33,7 +33,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[TypeLibFunc((short) 65)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(18)]
-		void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+		void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
 
 		/// <summary>
 		/// This COM Equals compares against another InfoObject and is separate from object.Equals.

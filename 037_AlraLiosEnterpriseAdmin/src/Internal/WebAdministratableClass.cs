@@ -17,6 +17,6 @@ namespace AlraLios.Enterprise.Admin.Internal
 		 /// </summary>
 		 [System.Runtime.InteropServices.TypeLibFunc(((System.Int16)(0x41)))]
 		 [System.Runtime.InteropServices.DispId(0x60020000)]
-		public extern virtual void HandleHTMLRequest([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string page, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest request_info);
+		public extern virtual void HandleHTMLRequest([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string page, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest request_info);
 	}
 }

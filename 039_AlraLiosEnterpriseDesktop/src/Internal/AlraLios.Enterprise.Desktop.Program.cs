@@ -66,7 +66,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [return: MarshalAs(UnmanagedType.IDispatch)]
     object get_PluginInterface([Optional, In, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
     [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-    void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+    void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
     /// <summary>
     /// This Equals is an interface member with its own DispId, separate from Object.Equals, and it
     /// compares against an InfoObject.

@@ -24,7 +24,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// </summary>
 		[ System.Runtime.InteropServices.DispId( 18 ) ]
 		[ System.Runtime.InteropServices.TypeLibFunc( System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | System.Runtime.InteropServices.TypeLibFuncFlags.FHidden ) ]
-		void DoHTMLAction( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Interface )] AlraLios.Enterprise.Internal.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.BStr )] string SubmitData ) ;
+		void DoHTMLAction( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Interface )] AlraLios.Enterprise.Framework.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.BStr )] string SubmitData ) ;
 		[ System.Runtime.InteropServices.DispId( 0x00000013 ) ]
 		bool Equals( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Interface )] AlraLios.Enterprise.Internal.InfoObject pTargetObj ) ;
 		[ System.Runtime.InteropServices.DispId( 0x0000001C ) ]
@@ -106,7 +106,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 namespace AlraLios.Enterprise.Desktop
 {
-	public partial class Shortcut : AlraLios.Enterprise.Desktop.InfoObject , System.IDisposable , AlraLios.Enterprise.Desktop.ISShortcut
+	public partial class Shortcut : AlraLios.Enterprise.InfoObject , System.IDisposable , AlraLios.Enterprise.Desktop.ISShortcut
 	{
 		/// <summary>
 		/// Internal accessor that hands out an independent wrapper over the same component, typed
@@ -136,7 +136,7 @@ namespace AlraLios.Enterprise.Desktop
 		public AlraLios.Enterprise.Desktop.Internal.Shortcut COM_CLASS => (AlraLios.Enterprise.Desktop.Internal.Shortcut) m_Impl;
 		public AlraLios.Enterprise.Desktop.Internal.ISShortcut COM_INTERFACE => m_Impl;
 
-		public Shortcut(AlraLios.Enterprise.Desktop.PluginInterface existingObject) : base(existingObject)
+		public Shortcut(AlraLios.Enterprise.PluginInterface existingObject) : base(existingObject)
 		{
 			// Same IUnknown round trip as Interface: it re-types the plugin's component as
 			// ISShortcut. The cast on the last line throws InvalidCastException if the object does
@@ -149,7 +149,7 @@ namespace AlraLios.Enterprise.Desktop
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISShortcut) typedObject;
 		}
 
-		public static explicit operator Shortcut( AlraLios.Enterprise.Desktop.PluginInterface existingObject )
+		public static explicit operator Shortcut( AlraLios.Enterprise.PluginInterface existingObject )
 		{
 			return new Shortcut( existingObject );
 		} // end of operator explicit(Shortcut)
@@ -249,7 +249,7 @@ namespace AlraLios.Enterprise.Desktop
 			return __retval;
 		}
 
-		public AlraLios.Enterprise.Desktop.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if( null == m_Impl ) throw new System.ObjectDisposedException( this.GetType().ToString() );
 			// The public CeLocaleOptions is cast straight to the internal enum, so both must keep
@@ -258,18 +258,18 @@ namespace AlraLios.Enterprise.Desktop
 			System.GC.KeepAlive( m_Impl );
 			// A null from the component is passed on as null rather than wrapped; a non-null
 			// result becomes a new Files wrapper the caller owns.
-			return __retval == null ? null : new AlraLios.Enterprise.Desktop.Files( __retval );
+			return __retval == null ? null : new AlraLios.Enterprise.Files( __retval );
 		}
 
-		public AlraLios.Enterprise.Desktop.Files GetSourceFiles(AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if( null == m_Impl ) throw new System.ObjectDisposedException( this.GetType().ToString() );
 			AlraLios.Enterprise.Internal.ISFiles __retval = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions) locOptions);
 			System.GC.KeepAlive( m_Impl );
-			return __retval == null ? null : new AlraLios.Enterprise.Desktop.Files( __retval );
+			return __retval == null ? null : new AlraLios.Enterprise.Files( __retval );
 		}
 
-		public AlraLios.Enterprise.Desktop.InfoObject Target
+		public AlraLios.Enterprise.InfoObject Target
 		{
 			get
 			{
@@ -278,7 +278,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.GC.KeepAlive( m_Impl );
 				// Target is wrapped as a plain InfoObject, not as its specific kind; a null target
 				// comes back as null.
-				return __retval == null ? null : new AlraLios.Enterprise.Desktop.InfoObject( __retval );
+				return __retval == null ? null : new AlraLios.Enterprise.InfoObject( __retval );
 			}
 		}
 
@@ -296,9 +296,9 @@ namespace AlraLios.Enterprise.Desktop
 		string GetMLTitleEx(int lLocaleVal, bool bFallBack) ;
 		string GetMLDescription(int lLocaleVal) ;
 		string GetMLDescriptionEx(int lLocaleVal, bool bFallBack) ;
-		AlraLios.Enterprise.Desktop.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions) ;
-		AlraLios.Enterprise.Desktop.Files GetSourceFiles(AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions) ;
-		AlraLios.Enterprise.Desktop.InfoObject Target { get ; }
+		AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions) ;
+		AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions) ;
+		AlraLios.Enterprise.InfoObject Target { get ; }
 	}
 
 } // end of namespace AlraLios.Enterprise.Desktop

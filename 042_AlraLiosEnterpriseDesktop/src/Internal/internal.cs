@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// in place because removing it would shift the vtable slots of every later member.
 		/// </summary>
 		[System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | System.Runtime.InteropServices.TypeLibFuncFlags.FHidden), System.Runtime.InteropServices.DispId(18), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		void DoHTMLAction([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface), System.Runtime.InteropServices.In] AlraLios.Enterprise.Internal.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string SubmitData);
+		void DoHTMLAction([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface), System.Runtime.InteropServices.In] AlraLios.Enterprise.Framework.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string SubmitData);
 
 		/// <summary>
 		/// Equality against another InfoObject through COM. Declaring it here hides object.Equals

@@ -1,0 +1,10 @@
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+	// Native interfaces that the wrappers call; members as the wrappers use them.
+	public interface ISAlias
+	{
+	}
+	public interface ISProfileValueItem
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+	// Native interfaces that the wrappers call; members as the wrappers use them.
+	public interface ISHyperlink : AlraLios.Enterprise.Internal.ISInfoObject
+	{
+	}
+}

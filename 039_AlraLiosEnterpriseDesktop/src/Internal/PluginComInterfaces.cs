@@ -1,0 +1,13 @@
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+	// Native interfaces that the wrappers call; members as the wrappers use them.
+	public interface ISJavaProgram
+	{
+	}
+	public interface ISScriptProgram
+	{
+	}
+	public interface ISProgramGlobal
+	{
+	}
+}
