@@ -272,6 +272,24 @@ namespace AlraLios.Enterprise.Dest
     }
 
 
+    public System.Boolean EnableSSL
+    {
+      get
+      {
+        if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
+        System.Boolean ret = m_Impl.EnableSSL;
+        System.GC.KeepAlive( m_Impl );
+        return ret;
+      }
+      set
+      {
+        if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
+        m_Impl.EnableSSL = value;
+        System.GC.KeepAlive( m_Impl );
+      }
+    }
+
+
     /// <summary>
     /// Passed through unchanged; this wrapper does not use it to split any address list itself.
     /// </summary>

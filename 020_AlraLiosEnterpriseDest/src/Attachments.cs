@@ -229,7 +229,7 @@ namespace AlraLios.Enterprise.Dest
 		string DomainName { get; set;} 
 		string ServerName { get; set;} 
 		int Port { get; set;} 
-		CeAuthentication SMTPAuthentication { get; set;} 
+		AlraLios.Enterprise.Dest.Internal.CeAuthentication SMTPAuthentication { get; set;} 
 		string SMTPUserName { get; set;} 
 		string SMTPPassword { get; set;} 
 		string SenderAddress { get; set;} 

@@ -5,7 +5,6 @@ namespace AlraLios.Enterprise.Desktop
 	using System.Security.Permissions;
 	using AlraLios.Enterprise.Desktop.Internal;
 	using AlraLios.Enterprise.Framework;
-	using AlraLios.Enterprise.InfoStore.Internal;
 	using AlraLios.Enterprise.Internal;
 		
 	/// <summary>

@@ -10,7 +10,7 @@ namespace AlraLios.Enterprise.Desktop
   [ComImport]
   [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden)]
   [Guid("9E295D82-5B0E-11D3-A5F8-00A0C9A40F1D")]
-  internal interface ISSupportReportParameters
+  public interface ISSupportReportParameters
   {
     /// <summary>
     /// Any change to this DispId must also be made to the redeclaration in ISReportBase.

@@ -120,6 +120,7 @@ namespace AlraLios.Enterprise.Desktop
 
 
 
+#if REPEAT_BUILT_ELSEWHERE // repeat of ReportParameterRangeValue.cs (fuller); that copy is built
 	//************************************
 	// ReportParameterRangeValue class
 	//************************************
@@ -256,4 +257,5 @@ namespace AlraLios.Enterprise.Desktop
 			}
 		}
 	}
+#endif
 }

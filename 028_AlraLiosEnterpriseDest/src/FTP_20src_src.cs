@@ -35,7 +35,7 @@ namespace AlraLios.Enterprise.Dest
             [DispId(18)]
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
             void DoHTMLAction(
-                [In, MarshalAs(UnmanagedType.Interface)] IWASRequest Request,
+                [In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request,
                 [In] int IID,
                 [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
             /// <summary>

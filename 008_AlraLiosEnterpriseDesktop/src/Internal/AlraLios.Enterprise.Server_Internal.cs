@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	[DefaultMember("get_Item")]
 	[Guid("01FCCCFE-C371-43F3-84E8-D176ACA8757D")]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
-	public interface IConfiguredContainers : ISObjectRelatives
+	public interface IConfiguredContainers : AlraLios.Enterprise.Internal.ISObjectRelatives
 	{
 		/// <summary>
 		/// Members inherited from ISObjectRelatives are declared again with "new" because COM

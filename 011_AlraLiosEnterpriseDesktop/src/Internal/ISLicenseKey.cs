@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// a different member.
         /// </summary>
         [DispId(10)]
-        object get_Picture([In]Var.CePictureState RequestedPicture = Var.CePictureState.cePictureState_Original);
+        object get_Picture([In]Var.CePictureState RequestedPicture = Var.CePictureState.cePictureWIN32Normal);
         [DispId(11)]
         void DoAction([In]int WindowHandle, [In]int ActionId, [In, MarshalAs(UnmanagedType.Struct)]object Argument);
         [DispId(13)]

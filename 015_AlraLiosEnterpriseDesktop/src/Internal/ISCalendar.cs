@@ -45,7 +45,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [DispId(18)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [TypeLibFunc((short) 65)]
-    void DoHTMLAction([In] [MarshalAs(UnmanagedType.Interface)] IWASRequest Request, [In] int IID, [In] [MarshalAs(UnmanagedType.BStr)] string SubmitData);
+    void DoHTMLAction([In] [MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In] [MarshalAs(UnmanagedType.BStr)] string SubmitData);
 
     /// <summary>
     /// COM method, not an override of object.Equals; it takes an InfoObject and returns a

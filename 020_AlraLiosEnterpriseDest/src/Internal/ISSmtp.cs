@@ -10,7 +10,7 @@ namespace AlraLios.Enterprise.Dest.Internal {
   [Guid("B0746183-0140-487F-A114-8ACAD165C502"), TypeLibType(0x1040), ComImport]
   public interface ISSmtp {
     [DispId(10)]
-    object get_Picture([In] CePictureState RequestedPicture = CePictureState.cePictureNormal);
+    object get_Picture([In] CePictureState RequestedPicture = CePictureState.cePictureWIN32Normal);
     [DispId(11)]
     void DoAction([In] int WindowHandle, [In] int ActionId, [In, MarshalAs(UnmanagedType.Struct)] object Argument);
     [DispId(13)]
@@ -19,7 +19,7 @@ namespace AlraLios.Enterprise.Dest.Internal {
     [return: MarshalAs(UnmanagedType.IDispatch)]
     object get_PluginInterface([Optional, MarshalAs(UnmanagedType.BStr), In] string InterfaceName);
     [DispId(0x12), TypeLibFunc(0x41)]
-    void DoHTMLAction([MarshalAs(UnmanagedType.Interface), In] IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+    void DoHTMLAction([MarshalAs(UnmanagedType.Interface), In] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
     /// <summary>
     /// This overloads object.Equals with a COM call taking an InfoObject, so calls that pass any
     /// other type resolve to the managed object.Equals instead.

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using AlraLios.Enterprise;			
 using AlraLios.Enterprise.Internal;
-using FenraBexInternal = AlraLios.Enterprise.Desktop.Report.Constants;
 
 
 

@@ -6,7 +6,6 @@ using System.Collections;
 
 using AlraLios.Enterprise;			
 using AlraLios.Enterprise.Internal;
-using FenraBexInternal = AlraLios.Enterprise.Desktop.Report.Constants;
 
 
 namespace AlraLios.Enterprise.Desktop.Internal

@@ -9,7 +9,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	public interface UserGroupProfileValueItems : ISProfileValueItems {}
 	public interface UserGroupProfileValues : ISProfileValues {}
 }
-namespace must.Internal
+namespace AlraLios.Enterprise.Desktop.Internal
 {
 	// Coclass interfaces: the type each wrapper's COM_CLASS getter hands out, one per native class.
 	public interface UserGroup : ISUserGroup {}

@@ -50,7 +50,7 @@ public interface ISUserGroup
 	[DispId(18)]
 	[TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
 	void
-		DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] IWASRequest Request,
+		DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request,
 		[In]
 		System.Int32 IID,
 		[In, MarshalAs(UnmanagedType.BStr)]

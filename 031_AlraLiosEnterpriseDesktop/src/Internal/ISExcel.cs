@@ -34,7 +34,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
     [SpecialName]
     object get_PluginInterface([In, Optional, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x41), DispId(0x12)]
-    void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+    void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
     /// <summary>
     /// This is dispatch member 0x13, not the overload inherited from object. It compares against an
     /// InfoObject through COM.

@@ -30,7 +30,7 @@ namespace AlraLios.Enterprise.Auth.Internal
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object get_PluginInterface([Optional, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
         [TypeLibFunc((short) 0x41), DispId(0x12)]
-        void DoHTMLAction([MarshalAs(UnmanagedType.Interface)] IWASRequest Request, int IID, [MarshalAs(UnmanagedType.BStr)] string SubmitData);
+        void DoHTMLAction([MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, int IID, [MarshalAs(UnmanagedType.BStr)] string SubmitData);
         [DispId(0x13)]
         bool Equals([MarshalAs(UnmanagedType.Interface)] InfoObject pTargetObj);
         [DispId(0x1c)]

@@ -1,4 +1,4 @@
-namespace AlraLios.Enterprise.Auth.Auth.Internal
+namespace AlraLios.Enterprise.Auth.Internal
 {
 	// Coclass interfaces: the type each wrapper's COM_CLASS getter hands out, one per native class.
 	public interface secEnterprise : ISsecEnterprise {}

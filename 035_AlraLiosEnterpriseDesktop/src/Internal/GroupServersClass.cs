@@ -70,6 +70,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
         public virtual extern void Clear();
     }
 }
+#if REPEAT_BUILT_ELSEWHERE // repeat of 029 UserGroup.cs Internal.ISGroupAssociates (equal); that copy is built
 namespace AlraLios.Enterprise.Desktop.Internal {
     using System.Runtime.InteropServices;
     using System;
@@ -136,6 +137,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
         void Clear();
     }
 }
+#endif
 namespace AlraLios.Enterprise.Desktop.Internal {
     
     

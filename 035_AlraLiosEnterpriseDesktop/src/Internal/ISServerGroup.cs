@@ -9,7 +9,6 @@ namespace AlraLios.Enterprise.Desktop.Internal
     /// at run time.
     /// </summary>
     [TypeLibType((short)4160)]
-    [TypeLibVersion(1, 0)]
     [ComImport]
     [Guid("3671C01A-B17F-493A-B0BE-D28BA56652B9")]
     public interface ISServerGroup
@@ -29,7 +28,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// when regenerating.
         /// </summary>
         [DispId(0x12), TypeLibFunc((short)0x41)]
-        void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] IWASRequest Request, [In] int IID, [MarshalAs(UnmanagedType.BStr), In] string SubmitData);
+        void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [MarshalAs(UnmanagedType.BStr), In] string SubmitData);
         [DispId(0x13)]
         bool Equals([MarshalAs(UnmanagedType.Interface), In] InfoObject pTargetObj);
         [DispId(0x1c)]

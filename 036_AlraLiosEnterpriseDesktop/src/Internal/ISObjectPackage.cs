@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(10)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		object get_Picture([In] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureState_NewSize);
+		object get_Picture([In] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureWIN32Normal);
 		
 		[DispId(11)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	{
 		[ System.Runtime.InteropServices.DispId( 0x0000000A ) ]
 		[return: System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Struct )]
-		object get_Picture( [ System.Runtime.InteropServices.In ] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureState_Default ) ;
+		object get_Picture( [ System.Runtime.InteropServices.In ] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureWIN32Normal ) ;
 		[ System.Runtime.InteropServices.DispId( 0x0000000B ) ]
 		void DoAction( [System.Runtime.InteropServices.In] int WindowHandle, [System.Runtime.InteropServices.In] int ActionId, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Struct )] object Argument ) ;
 		[ System.Runtime.InteropServices.DispId( 0x0000000D ) ]

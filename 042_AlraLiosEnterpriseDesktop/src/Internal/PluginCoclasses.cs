@@ -1,0 +1,8 @@
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+	// Coclass interfaces: the type each wrapper's COM_CLASS getter hands out, one per native class.
+	public interface FileEvent : ISFileEvent {}
+	public interface UserEvent : ISUserEvent {}
+	public interface ScheduleEvent : ISScheduleEvent {}
+	public interface Event : ISEvent {}
+}

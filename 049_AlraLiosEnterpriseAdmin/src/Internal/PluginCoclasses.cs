@@ -1,0 +1,7 @@
+namespace AlraLios.Enterprise.Admin.Internal
+{
+	// Coclass interfaces: the type each wrapper's COM_CLASS getter hands out, one per native class.
+	public interface EventServerAdmin : ISEventServerAdmin {}
+	public interface EventServerAdminFiles : ISEventServerAdminFiles {}
+	public interface EventServerAdminFile : ISEventServerAdminFile {}
+}
