@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("1E2AEB26-48C0-45c3-8D79-DDC29ABD8F7C")]
     public partial class ActualServiceConfigProperties : MarshalByRefObject, IDisposable, IActualServiceConfigProperties
     {
+        private Internal.IActualServiceConfigProperties m_Impl;
         /// <summary>
         /// Each call returns a new ActualConfigProperty wrapper, or null when COM returns none. The
         /// caller owns the wrapper and must dispose it.

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("9C4A431E-5F72-41ed-8490-BD88DD028734")]
     public partial class ActualServiceContainerConfigProperties : MarshalByRefObject, IDisposable, IActualServiceContainerConfigProperties
     {
+        private Internal.IActualServiceContainerConfigProperties m_Impl;
         /// <summary>
         /// Returns a new ActualConfigProperty wrapper, or null when COM returns none. The caller
         /// owns the wrapper and must dispose it.

@@ -135,6 +135,7 @@ namespace AlraLios.Enterprise.Desktop
 
 namespace AlraLios.Enterprise.Desktop.Internal
 {
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// Each class here is a ComImport coclass; the Guid is the native CLSID used for creation, and
 	/// every extern member is dispatched to the native object, so signatures, DispIds and
@@ -156,7 +157,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ActualConfigProperty get_Item([MarshalAs(UnmanagedType.BStr), In] string bstrPropName);
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("910F22A9-F108-4F21-9999-3B1D2BF1180F")]
@@ -206,7 +209,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(19)]
 		public virtual extern void put_Is_Final([In] bool vtbIsFinal);
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// This class has the same Add/get_Item layout as ActualConfigPropertiesClass but its own
 	/// CLSID; the two are not interchangeable at creation time.
@@ -227,7 +232,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ActualConfigProperty get_Item([MarshalAs(UnmanagedType.BStr), In] string bstrPropName);
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
@@ -285,7 +292,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(22)]
 		public virtual extern void put_Description([In] int localeID, [MarshalAs(UnmanagedType.BStr), In] string pbstrDescription);
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -302,7 +311,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern ActualConfigProperty get_Item([MarshalAs(UnmanagedType.BStr), In] string bstrPropName);
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("90E263AB-6A5D-4E43-97DA-5F64D57F8F73")]
@@ -348,6 +359,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(19)]
 		public virtual extern void put_Is_Final([In] bool vtbIsFinal);
 	}
+#endif
 	
 	/// <summary>
 	/// Protocol values start at 1; 0 is not a defined protocol.
@@ -403,6 +415,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		ceServerRestart = 3,
 	}
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("91A17BF9-FB55-4772-85CE-18377B5AF0C4")]
@@ -418,7 +431,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(4)]
 		public virtual extern void Reset();
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("77AD6FD8-02AE-48A9-BF96-5E1B2A7B8003")]
@@ -469,7 +484,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(21)]
 		public virtual extern void put_Is_Final([In] bool vtbIsFinal);
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// A container's settings either follow the container's configuration properties or are custom;
 	/// the Use* methods switch between those modes and the ResetTo* methods restore values from the
@@ -505,7 +522,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(12)]
 		public virtual extern void SetConfigPropsAsDefaults();
 	}
+#endif
 	
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// The DefaultMember attribute names get_Item, so late-bound and indexer-style access on this
 	/// collection goes to get_Item (DispId 0), not to any other member.
@@ -569,6 +588,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(5)]
 		public virtual extern void ProcessUpdateBag();
 	}
+#endif
 	
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]

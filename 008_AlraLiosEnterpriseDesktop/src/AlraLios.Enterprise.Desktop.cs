@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 	public partial class ServiceContainerConfigProperty : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.IServiceContainerConfigProperty
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperty m_Impl;
 		/// <summary>
 		/// Dispose can be called more than once. After the first call m_Impl is null, and every
 		/// member except COM_CLASS and COM_INTERFACE throws ObjectDisposedException.
@@ -107,7 +108,7 @@ namespace AlraLios.Enterprise.Desktop
 		public System.Boolean get_Is_Final()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			System.Boolean retVal = m_Impl.Is_Final;
+			System.Boolean retVal = m_Impl.get_Is_Final();
 			System.GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -159,7 +160,7 @@ namespace AlraLios.Enterprise.Desktop
 		public AlraLios.Enterprise.Desktop.ValidRanges get_ValidRanges()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			Desktop.Internal.IValidRanges retVal = m_Impl.ValidRanges;
+			Desktop.Internal.IValidRanges retVal = m_Impl.get_ValidRanges();
 			System.GC.KeepAlive(m_Impl);
 			// A missing range set from the server comes back as null and is not wrapped in an
 			// empty ValidRanges.
@@ -371,6 +372,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class ActualServiceContainerConfigProperty : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.IActualServiceContainerConfigProperty
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IActualServiceContainerConfigProperty m_Impl;
 		/// <summary>
 		/// Dispose can be called more than once. After the first call m_Impl is null, and the
 		/// members that check it throw ObjectDisposedException.
@@ -461,7 +463,7 @@ namespace AlraLios.Enterprise.Desktop
 		public System.Boolean get_Is_Final()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			System.Boolean retVal = m_Impl.Is_Final;
+			System.Boolean retVal = m_Impl.get_Is_Final();
 			System.GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -509,7 +511,7 @@ namespace AlraLios.Enterprise.Desktop
 		public AlraLios.Enterprise.Desktop.ValidRanges get_ValidRanges()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			Desktop.Internal.IValidRanges retVal = m_Impl.ValidRanges;
+			Desktop.Internal.IValidRanges retVal = m_Impl.get_ValidRanges();
 			System.GC.KeepAlive(m_Impl);
 			if (retVal == null) return null;
 			return new ValidRanges(retVal);
@@ -650,6 +652,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class ConfiguredFactory : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.IConfiguredFactory
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IConfiguredFactory m_Impl;
 		/// <summary>
 		/// Dispose can be called more than once. After the first call m_Impl is null, and every
 		/// method throws ObjectDisposedException.

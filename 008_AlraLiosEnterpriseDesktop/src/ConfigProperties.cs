@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ConfigProperties : MarshalByRefObject, System.IDisposable, IConfigProperties
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IConfigProperties m_Impl;
 		/// <summary>
 		/// Returns an independent wrapper over the same native collection so it can be disposed
 		/// separately.

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ConfigProperty : MarshalByRefObject, System.IDisposable, IConfigProperty
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IConfigProperty m_Impl;
 		/// <summary>
 		/// Returns an independent wrapper over the same native property; disposing it leaves this
 		/// instance usable.
@@ -102,7 +103,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			bool returnValue=m_Impl.Is_Final;
+			bool returnValue=m_Impl.get_Is_Final();
 			GC.KeepAlive(m_Impl);
 			return returnValue;
 		}
@@ -165,7 +166,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			AlraLios.Enterprise.Desktop.Internal.IValidRanges tmp;
 			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
-			tmp=m_Impl.ValidRanges;
+			tmp=m_Impl.get_ValidRanges();
 			GC.KeepAlive(m_Impl);
 			if (tmp==null)return null;
 			else return new ValidRanges(tmp);

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ConfiguredContainer : MarshalByRefObject, System.IDisposable, IConfiguredContainer
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IConfiguredContainer m_Impl;
 		/// <summary>
 		/// Builds a second runtime-callable wrapper over the same native object, so disposing the
 		/// returned wrapper does not release the one this instance holds.

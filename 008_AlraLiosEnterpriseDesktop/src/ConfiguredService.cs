@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("F872FCE9-12E2-4346-BD3D-7C4CC2AE98A3")]
     public partial class ConfiguredService : MarshalByRefObject, IDisposable, IConfiguredService
     {
+        private Internal.IConfiguredService m_Impl;
         /// <summary>
         /// The status is passed through as a raw int. This wrapper gives no meaning to particular
         /// values.

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("F872FCE8-12E2-4346-BD3D-7C4CC2AE98A3")]
     public partial class ServiceConfigProperties : MarshalByRefObject, IDisposable, IServiceConfigProperties
     {
+        private Internal.IServiceConfigProperties m_Impl;
         /// <summary>
         /// A null result from COM is returned as null. Any other result gets a new ConfigProperty
         /// wrapper, which the caller must dispose.

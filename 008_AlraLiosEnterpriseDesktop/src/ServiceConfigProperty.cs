@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("5F811798-49A8-4c38-B84F-878F2B22BF78")]
     public partial class ServiceConfigProperty : MarshalByRefObject, IDisposable, IServiceConfigProperty
     {
+        private Internal.IServiceConfigProperty m_Impl;
         /// <summary>
         /// Forwards to the wrapped COM object. Every member first throws ObjectDisposedException
         /// once Dispose has cleared m_Impl, so a disposed wrapper never reaches a released runtime
@@ -41,7 +42,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
 
-            bool __ret = m_Impl.Is_Final;
+            bool __ret = m_Impl.get_Is_Final();
             GC.KeepAlive(m_Impl);
             return __ret;
         }
@@ -99,7 +100,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
 
-            Internal.IValidRanges __ret = m_Impl.ValidRanges;
+            Internal.IValidRanges __ret = m_Impl.get_ValidRanges();
             GC.KeepAlive(m_Impl);
             return __ret != null ? new ValidRanges(__ret) : null;
         }

@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("689A8501-5C19-4266-9767-9FD21C07E5DB")]
     public partial class ServiceDeploymentConfig : MarshalByRefObject, IDisposable, IServiceDeploymentConfig
     {
+        private Internal.IServiceDeploymentConfig m_Impl;
         /// <summary>
         /// The COM result is wrapped in a new Properties object, or comes back as null when COM
         /// returns none.

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ValidRange : MarshalByRefObject, System.IDisposable, IValidRange
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IValidRange m_Impl;
 		/// <summary>
 		/// Independent wrapper over the same native range so each can be disposed on its own.
 		/// </summary>

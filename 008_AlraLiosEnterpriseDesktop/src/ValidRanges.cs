@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ValidRanges : MarshalByRefObject, System.IDisposable, IValidRanges
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IValidRanges m_Impl;
 		/// <summary>
 		/// Independent wrapper over the same native ranges object, disposable on its own.
 		/// </summary>

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ValidValues : MarshalByRefObject, System.IDisposable, IValidValues
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IValidValues m_Impl;
 		/// <summary>
 		/// Independent wrapper over the same native value list, disposable separately.
 		/// </summary>

@@ -14,6 +14,7 @@ namespace AlraLios.Enterprise.Desktop
 public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	IActualConfigProperty
 {
+	private AlraLios.Enterprise.Desktop.Internal.IActualConfigProperty m_Impl;
 	/// <summary>
 	/// Builds a second wrapper over the same native object. Each call returns a new wrapper that
 	/// the caller owns and must dispose on its own.
@@ -134,7 +135,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Reads the Is_Final property of the native object. The wrapper exposes it as a method,
 		// not a property.
-		System.Boolean o = m_Impl.Is_Final;
+		System.Boolean o = m_Impl.get_Is_Final();
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -214,7 +215,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.ValidRanges;
+		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.get_ValidRanges();
 		GC.KeepAlive(m_Impl);
 
 		// A null native result comes back as null, not as an empty wrapper. The caller owns and
@@ -451,6 +452,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 	INameValuePairs
 {
+	private AlraLios.Enterprise.Desktop.Internal.INameValuePairs m_Impl;
 	/// <summary>
 	/// Follows the same pattern as ActualConfigProperty.Interface. A new wrapper is returned each
 	/// time, and the caller disposes it.
@@ -639,6 +641,7 @@ public class ServerAdmin: MarshalByRefObject, IDisposable
 public partial class Server: InfoObject, IDisposable,
 	ISServer
 {
+	private AlraLios.Enterprise.Desktop.Internal.ISServer m_Impl;
 	/// <summary>
 	/// Unlike the other wrappers, this is public. It still returns a new Server that the caller
 	/// must dispose.
@@ -766,7 +769,7 @@ public partial class Server: InfoObject, IDisposable,
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		System.Boolean o = m_Impl.ManageServer(operation, timeoutSeconds, userName, password);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, timeoutSeconds, userName, password);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -780,7 +783,7 @@ public partial class Server: InfoObject, IDisposable,
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// With the password omitted, it is sent as an empty string.
-		System.Boolean o = m_Impl.ManageServer(operation, timeoutSeconds, userName, "" /* default value */);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, timeoutSeconds, userName, "" /* default value */);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -790,7 +793,7 @@ public partial class Server: InfoObject, IDisposable,
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Sends the request with no credentials, as empty user name and password strings.
-		System.Boolean o = m_Impl.ManageServer(operation, timeoutSeconds, "" /* default value */, "" /* default value */);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, timeoutSeconds, "" /* default value */, "" /* default value */);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -801,7 +804,7 @@ public partial class Server: InfoObject, IDisposable,
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// The default timeout is 20. For example, ManageServer(op) behaves the same as
 		// ManageServer(op, 20, "", "").
-		System.Boolean o = m_Impl.ManageServer(operation, 20 /* default value */, "" /* default value */, "" /* default value */);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, 20 /* default value */, "" /* default value */, "" /* default value */);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -915,7 +918,7 @@ public partial class Server: InfoObject, IDisposable,
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Returns null when the native side has no file set for the locale. Otherwise it returns a
 		// Files wrapper that the caller must dispose.
-		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_FilesEx(bstrLocale, locOptions);
+		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 		GC.KeepAlive(m_Impl);
 
 		if (o == null) return null;
@@ -931,7 +934,7 @@ public partial class Server: InfoObject, IDisposable,
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_SourceFiles(locOptions);
+		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 		GC.KeepAlive(m_Impl);
 
 		if (o == null) return null;
@@ -1285,6 +1288,7 @@ public partial class Server: InfoObject, IDisposable,
 public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposable,
 	IActualServiceConfigProperty
 {
+	private AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperty m_Impl;
 	/// <summary>
 	/// Creates a new wrapper each call. Disposing it releases the native object it holds.
 	/// </summary>
@@ -1388,7 +1392,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Reads the native Is_Final property through a method, the same as in
 		// ActualConfigProperty.
-		System.Boolean o = m_Impl.Is_Final;
+		System.Boolean o = m_Impl.get_Is_Final();
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -1467,7 +1471,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.ValidRanges;
+		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.get_ValidRanges();
 		GC.KeepAlive(m_Impl);
 
 		// Returns null when there are no ranges. HasValidRanges can be checked first.

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class Connection : AlraLios.Enterprise.InfoObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISConnection
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISConnection m_Impl;
 		/// <summary>
 		/// Every read builds a new Connection wrapper around a freshly typed reference. The wrapper
 		/// has its own finalizer and Dispose, so callers should dispose what they get.
@@ -75,7 +76,7 @@ namespace AlraLios.Enterprise.Desktop
 		
 		/// <include file='enterprisewrapper.xml' path='ISConnection/ctor_internal_impl_concrete/*'/>
 		internal Connection(AlraLios.Enterprise.Desktop.Internal.ISConnection impl)
-			: base((ISInfoObject)impl)
+			: base((AlraLios.Enterprise.Internal.ISInfoObject)impl)
 		{
 			// This class and its base hold the same native object.
 			m_Impl = impl;
@@ -176,7 +177,7 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetFilesEx/*'/>
-		public Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if (m_Impl == null) {throw new System.ObjectDisposedException(GetType().ToString());}
 
@@ -185,11 +186,11 @@ namespace AlraLios.Enterprise.Desktop
             System.GC.KeepAlive(m_Impl);
 			// A null from the native side stays null instead of being wrapped in an empty Files.
 			if (ret == null) {return null;}
-			return new Files(ret);
+			return new AlraLios.Enterprise.Files(ret);
 		}
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetSourceFiles/*'/>
-		public Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if (m_Impl == null) {throw new System.ObjectDisposedException(GetType().ToString());}
 			
@@ -197,7 +198,7 @@ namespace AlraLios.Enterprise.Desktop
 			ret = m_Impl.get_SourceFiles(locOptions);
             System.GC.KeepAlive(m_Impl);
 			if (ret == null) {return null;}
-			return new Files(ret);
+			return new AlraLios.Enterprise.Files(ret);
 		}
 
 		/// <include file='iscwrapper.xml' path='ISConnection/UserAlias/*'/>

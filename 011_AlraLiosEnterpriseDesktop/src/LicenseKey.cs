@@ -5,6 +5,7 @@ using ComMarshalObject = AlraLios.Enterprise.ComMarshalObject;
 using InfoObject = AlraLios.Enterprise.InfoObject;
 
 public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
+	private Internal.ISLicenseKey m_Impl;
 	/// <summary>
 	/// Each read builds a new wrapper around the same COM object and returns it as a marshal
 	/// object, so callers should not rely on getting the same instance twice.
@@ -14,7 +15,7 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 							// GetIUnknownForObject adds a reference. Releasing it here keeps the
 							// count balanced, because the typed object holds its own reference.
 							System.Runtime.InteropServices.Marshal.Release(pUnk);
-							PluginInterface newObj = new LicenseKey((AlraLios.Enterprise.Desktop.Internal.ISLicenseKey)ifc);
+							object newObj = new LicenseKey((AlraLios.Enterprise.Desktop.Internal.ISLicenseKey)ifc);
 							return (ISLicenseKey) ComMarshalObject.GetComMarshalObject(newObj, typeof(ISLicenseKey)); } }
 	public Internal.LicenseKey COM_CLASS { get { return (Internal.LicenseKey) m_Impl; } }
 	public Internal.ISLicenseKey COM_INTERFACE { get { return m_Impl; } }
@@ -118,7 +119,7 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 	public Files GetFilesEx(System.String bstrLocale, CeLocaleOptions locOptions) {
 		if ( m_Impl == null )
 			throw new System.ObjectDisposedException(GetType().ToString());
-		AlraLios.Enterprise.Internal.ISFiles retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, locOptions);
+		AlraLios.Enterprise.Internal.ISFiles retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 		System.GC.KeepAlive(m_Impl);
 		// A null file list from the server is returned as null, not as an empty Files.
 		if ( retVal == null )
@@ -128,7 +129,7 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 	public Files GetSourceFiles(CeLocaleOptions locOptions) {
 		if ( m_Impl == null )
 			throw new System.ObjectDisposedException(GetType().ToString());
-		AlraLios.Enterprise.Internal.ISFiles retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles(locOptions);
+		AlraLios.Enterprise.Internal.ISFiles retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 		System.GC.KeepAlive(m_Impl);
 		if ( retVal == null )
 			return null; 

@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise.Admin {
     /// Managed InProcServer wrapper for ReportAppServerAdmin
     /// </summary>
     public partial class ReportAppServerAdmin : System.MarshalByRefObject, System.IDisposable, ISReportAppServerAdmin {
+        private AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin m_Impl;
         /// <summary>
         /// Interface reference originally supporting this class
         /// </summary>
@@ -380,8 +381,25 @@ namespace AlraLios.Enterprise.Admin.Internal {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(113)]
         void Commit();
+        // Members the wrappers call that the type library import left out.
+        int AgentTimeout { get; set; }
+        bool AutomaticDBDisconnect { get; set; }
+        int CurrentAgentCount { get; }
+        int CurrentDocumentCount { get; }
+        bool EnableAsyncQuery { get; set; }
+        bool EnablePushDownGroupBy { get; set; }
+        bool EnableSelectDistinctRecords { get; set; }
+        int MaxNumOfRecords { get; set; }
+        int MaxReportJobs { get; set; }
+        int MinutesBetweenDBRefresh { get; set; }
+        int NumOfBrowsingRecords { get; set; }
+        int RowsetBatchSize { get; set; }
+        int TotalAgentCount { get; }
+        int TotalDocumentCount { get; }
+        bool UseInprocAgent { get; set; }
     }
     
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     // Description for ReportAppServerAdmin
     [System.Runtime.InteropServices.Guid("5445EEA2-753C-4A16-A57D-EF8EBC61B575")]
     [System.Runtime.InteropServices.TypeLibType(((System.Int16)(0x0002)))]
@@ -397,4 +415,5 @@ namespace AlraLios.Enterprise.Admin.Internal {
         [System.Runtime.InteropServices.DispId(113)]
         public virtual extern void Commit() ;
     }
+#endif
 }

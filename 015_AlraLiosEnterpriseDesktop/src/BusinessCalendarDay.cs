@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 	public partial class BusinessCalendarDay : MarshalByRefObject,IDisposable, ISBusinessCalendarDay
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay m_Impl;
 
 		/// <summary>
 		/// Builds a second wrapper around a fresh runtime-callable wrapper for the same COM object,

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class BusinessCalendarDays : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISBusinessCalendarDays
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays m_Impl;
 		/// <summary>
 		/// Each read wraps an object obtained for the same COM identity in a new
 		/// BusinessCalendarDays, so every result is a separate wrapper with its own Dispose.
@@ -145,7 +146,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.Internal.CeDayOfWeek) dayOfWeek, (System.Int32) weekOfMonth, (System.Int32) groupID);
+			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.CeDayOfWeek)((AlraLios.Enterprise.Internal.CeDayOfWeek) dayOfWeek), (System.Int32) weekOfMonth, (System.Int32) groupID);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)
@@ -159,7 +160,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.Internal.CeDayOfWeek) dayOfWeek, (System.Int32) weekOfMonth, (System.Int32) 0);
+			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.CeDayOfWeek)((AlraLios.Enterprise.Internal.CeDayOfWeek) dayOfWeek), (System.Int32) weekOfMonth, (System.Int32) 0);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)
@@ -173,7 +174,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.Internal.CeDayOfWeek) dayOfWeek, (System.Int32) 0, (System.Int32) 0);
+			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.CeDayOfWeek)((AlraLios.Enterprise.Internal.CeDayOfWeek) dayOfWeek), (System.Int32) 0, (System.Int32) 0);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)
@@ -188,7 +189,7 @@ namespace AlraLios.Enterprise.Desktop
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
 			// Sends 0 for dayOfWeek, weekOfMonth and groupID.
-			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.Internal.CeDayOfWeek) 0, (System.Int32) 0, (System.Int32) 0);
+			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay) m_Impl.Add((System.Int32) startDay, (System.Int32) startMonth, (System.Int32) startYear, (System.Int32) endDay, (System.Int32) endMonth, (System.Int32) endYear, (AlraLios.Enterprise.CeDayOfWeek)((AlraLios.Enterprise.Internal.CeDayOfWeek) 0), (System.Int32) 0, (System.Int32) 0);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)

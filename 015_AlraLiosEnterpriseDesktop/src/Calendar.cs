@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class Calendar : InfoObject, System.IDisposable, ISCalendar
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISCalendar m_Impl;
 		/// <summary>
 		/// Each read wraps an object obtained for the same COM identity in a new Calendar; every
 		/// result is separate and needs its own Dispose.
@@ -138,7 +139,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			string retVal = m_Impl.DeltaEx[(System.Int32) nDeltaFlags];
+			string retVal = m_Impl.get_DeltaEx((System.Int32) nDeltaFlags);
 			GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -148,7 +149,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			string retVal = m_Impl.MLTitle[(System.Int32) lLocaleVal];
+			string retVal = m_Impl.get_MLTitle((System.Int32) lLocaleVal);
 			GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -158,7 +159,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			string retVal = m_Impl.MLTitleEx[(System.Int32) lLocaleVal, bFallBack];
+			string retVal = m_Impl.get_MLTitleEx((System.Int32) lLocaleVal, bFallBack);
 			GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -168,7 +169,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			string retVal = m_Impl.MLDescription[(System.Int32) lLocaleVal];
+			string retVal = m_Impl.get_MLDescription((System.Int32) lLocaleVal);
 			GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -178,7 +179,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			string retVal = m_Impl.MLDescriptionEx[(System.Int32) lLocaleVal, bFallBack];
+			string retVal = m_Impl.get_MLDescriptionEx((System.Int32) lLocaleVal, bFallBack);
 			GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -189,7 +190,7 @@ namespace AlraLios.Enterprise.Desktop
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
 			// A null COM result maps to null; otherwise each call builds a new Files wrapper.
-			AlraLios.Enterprise.Internal.ISFiles impl = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.FilesEx[(System.String) bstrLocale, locOptions];
+			AlraLios.Enterprise.Internal.ISFiles impl = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx((System.String) bstrLocale, locOptions);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)
@@ -203,7 +204,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			AlraLios.Enterprise.Internal.ISFiles impl = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.SourceFiles[locOptions];
+			AlraLios.Enterprise.Internal.ISFiles impl = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles(locOptions);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)
@@ -241,7 +242,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			AlraLios.Enterprise.Desktop.Internal.ISGroupIDs impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupIDs) m_Impl.GroupIDs[(System.Int32) inDay, (System.Int32) inMonth, (System.Int32) inYear];
+			AlraLios.Enterprise.Desktop.Internal.ISGroupIDs impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupIDs) m_Impl.get_GroupIDs((System.Int32) inDay, (System.Int32) inMonth, (System.Int32) inYear);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)
@@ -255,7 +256,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions) m_Impl.GroupDescriptions[(System.Int32) groupID];
+			AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions) m_Impl.get_GroupDescriptions((System.Int32) groupID);
 			GC.KeepAlive(m_Impl);
 
 			if (impl == null)

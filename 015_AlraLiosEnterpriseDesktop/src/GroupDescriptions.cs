@@ -11,6 +11,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class GroupDescriptions : MarshalByRefObject,IDisposable, IEnumerable, ISGroupDescriptions
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions m_Impl;
 
 		/// <summary>
 		/// Returns a separate wrapper over a fresh typed object that the caller must dispose; the

@@ -11,6 +11,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class GroupIDs : MarshalByRefObject,IDisposable, IEnumerable, ISGroupIDs
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISGroupIDs m_Impl;
 
 		/// <summary>
 		/// Returns an independent wrapper over a fresh typed object; the temporary IUnknown

@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class Groups : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISGroupAssociates
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates m_Impl;
         /// <summary>
         /// Gives a separate wrapper over the same native object; the temporary IUnknown reference
         /// is released before returning.

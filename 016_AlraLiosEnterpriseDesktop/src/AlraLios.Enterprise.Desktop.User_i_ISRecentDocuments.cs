@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class RecentDocuments : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISRecentDocuments
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISRecentDocuments m_Impl;
         /// <summary>
         /// Builds a second wrapper over the same native object: the IUnknown pointer is re-wrapped
         /// as the runtime type of m_Impl, and the extra reference taken by GetIUnknownForObject is

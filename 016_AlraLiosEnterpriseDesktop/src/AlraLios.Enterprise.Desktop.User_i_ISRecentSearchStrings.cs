@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class RecentSearchStrings : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISRecentSearchStrings
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISRecentSearchStrings m_Impl;
         /// <summary>
         /// Re-wraps the same native object through its IUnknown and releases the extra reference at
         /// once; the new wrapper has its own lifetime separate from this one.

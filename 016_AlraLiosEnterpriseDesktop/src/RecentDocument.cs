@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 		System.IDisposable,
 		ISRecentDocument
 	{	
+		private AlraLios.Enterprise.Desktop.Internal.ISRecentDocument m_Impl;
 		internal ISRecentDocument Interface
 		{			
 			get

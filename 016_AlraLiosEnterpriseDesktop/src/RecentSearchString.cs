@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 		System.IDisposable,
 		ISRecentSearchString
 	{	
+		private AlraLios.Enterprise.Desktop.Internal.ISRecentSearchString m_Impl;
 		internal ISRecentSearchString Interface
 		{			
 			get

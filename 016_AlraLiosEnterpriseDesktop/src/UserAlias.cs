@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 		System.IDisposable,
 		ISAlias
 	{	
+		private AlraLios.Enterprise.Desktop.Internal.ISAlias m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over a fresh runtime-callable wrapper for the same native
 		/// object, so disposing the returned wrapper does not release this one's reference.
@@ -100,7 +101,7 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		
-		public string ID
+		public string Id
 		{			
 			get
 			{

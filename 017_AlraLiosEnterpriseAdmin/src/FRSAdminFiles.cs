@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Admin
 
     public partial class FRSAdminFiles : MarshalByRefObject, IDisposable, IEnumerable, ISFRSAdminFiles
     {
+        private COMAdmin.ISFRSAdminFiles m_Impl;
         /// <summary>
         /// Builds another wrapper for the same COM instance; Release undoes the AddRef taken by
         /// GetIUnknownForObject.

@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Dest
 {
   public partial class Smtp:  DestinationPlugin, System.IDisposable, ISSmtp
   {
+		private AlraLios.Enterprise.Dest.Internal.ISSmtp m_Impl;
 
     /// <summary>
     /// Returns a separately owned Smtp wrapper over a fresh typed object for the same COM instance.
@@ -151,7 +152,7 @@ namespace AlraLios.Enterprise.Dest
     {
       AlraLios.Enterprise.Internal.ISFiles ret;
       if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
-      ret = m_Impl.get_FilesEx( bstrLocale,  locOptions);
+      ret = m_Impl.get_FilesEx( bstrLocale,  (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
       System.GC.KeepAlive( m_Impl );
       if ( ret == null ) return null;
       return new Files( ret );
@@ -163,7 +164,7 @@ namespace AlraLios.Enterprise.Dest
     {
       AlraLios.Enterprise.Internal.ISFiles ret;
       if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
-      ret = m_Impl.get_SourceFiles( locOptions);
+      ret = m_Impl.get_SourceFiles( (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
       System.GC.KeepAlive( m_Impl );
       if ( ret == null ) return null;
       return new Files( ret );

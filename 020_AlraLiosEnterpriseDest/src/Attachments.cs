@@ -9,6 +9,7 @@ namespace AlraLios.Enterprise.Dest
     using AlraLios.Enterprise.Dest.Internal;
     public partial class Attachments : MarshalByRefObject, IDisposable, IEnumerable, ISAttachments  
     {
+		private AlraLios.Enterprise.Dest.Internal.ISAttachments m_Impl;
 
 		internal ISAttachments Interface
         {

@@ -10,6 +10,7 @@ using AlraLios.Enterprise.Admin.Internal;
 
 public partial class CacheServerAdmin : MarshalByRefObject, System.IDisposable, ISCacheServerAdmin 
 {
+  private Internal.ISCacheServerAdmin m_Impl;
   /// <summary>
   /// Each read returns a new CacheServerAdmin over the same server object, and the caller should
   /// dispose it. The Release gives back the reference added by GetIUnknownForObject.

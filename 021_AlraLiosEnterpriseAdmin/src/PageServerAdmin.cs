@@ -10,6 +10,7 @@ using AlraLios.Enterprise.Admin.Internal;
 
 public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, ISPageServerAdmin 
 {
+  private Internal.ISPageServerAdmin m_Impl;
   /// <summary>
   /// Each read builds a new PageServerAdmin around the same server object. The caller owns that
   /// wrapper and should dispose it.
@@ -397,6 +398,7 @@ public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, I
 
 public partial class PageServerConnections : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISPageServerConnections 
 {
+  private Internal.ISPageServerConnections m_Impl;
   /// <summary>
   /// Each read returns a new PageServerConnections that the caller owns and should dispose. The
   /// Release balances the AddRef made by GetIUnknownForObject.

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Admin
 
   public partial class PageServerConnection : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISPageServerConnection
 	{
+		private AlraLios.Enterprise.Admin.Internal.ISPageServerConnection m_Impl;
 		internal AlraLios.Enterprise.Admin.ISPageServerConnection Interface
 		{
 			get

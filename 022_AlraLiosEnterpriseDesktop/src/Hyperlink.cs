@@ -10,9 +10,10 @@ namespace AlraLios.Enterprise.Desktop
 	/// <summary>
 	/// Hyperlink
 	/// </summary>
-	public partial class Hyperlink : InfoObject,IDisposable,ISHyperlink
+	public partial class Hyperlink : AlraLios.Enterprise.InfoObject,IDisposable,ISHyperlink
 
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISHyperlink m_Impl;
 		internal ISHyperlink Interface
 		{
 			get
@@ -200,7 +201,7 @@ namespace AlraLios.Enterprise.Desktop
 		/// <param name="bstrLocale">
 		/// language
 		/// </param>
-		public Files GetFilesEx(string  bstrLocale, CeLocaleOptions  locOptions)
+		public AlraLios.Enterprise.Files GetFilesEx(string  bstrLocale, CeLocaleOptions  locOptions)
 		{
 			if(m_Impl==null) throw new ObjectDisposedException(this.GetType().ToString());
 			// bstrLocale and locOptions are forwarded as given, and no locale validation happens
@@ -210,25 +211,25 @@ namespace AlraLios.Enterprise.Desktop
 			// A null native collection is returned as null rather than as an empty Files. Callers
 			// must check for it.
 			if(__retval == null) return null;
-			return new Files(__retval);
+			return new AlraLios.Enterprise.Files(__retval);
 		}
 
 		/// <summary>
 		/// Accesses all the "File" objects pertaining to the Source Document .
 		/// </summary>
-		public Files GetSourceFiles(CeLocaleOptions  locOptions)
+		public AlraLios.Enterprise.Files GetSourceFiles(CeLocaleOptions  locOptions)
 		{
 			if(m_Impl==null) throw new ObjectDisposedException(this.GetType().ToString());
 			AlraLios.Enterprise.Internal.ISFiles __retval = m_Impl.get_SourceFiles(locOptions);
 			System.GC.KeepAlive(m_Impl);
 			if(__retval == null) return null;
-			return new Files(__retval);
+			return new AlraLios.Enterprise.Files(__retval);
 		}
 
 		/// <summary>
 		/// Returns the list of corporate category ids for an object.
 		/// </summary>
-		public ObjectRelativeIDs CorporateCategories
+		public AlraLios.Enterprise.ObjectRelativeIDs CorporateCategories
 		{
 			get
 			{		
@@ -238,14 +239,14 @@ namespace AlraLios.Enterprise.Desktop
 				// A null native list is returned as null, not wrapped. Otherwise each call builds
 				// a fresh ObjectRelativeIDs around the returned interface.
 				if(__retval == null) return null;
-				return new ObjectRelativeIDs(__retval);
+				return new AlraLios.Enterprise.ObjectRelativeIDs(__retval);
 			}
 		}
 		
 		/// <summary>
 		/// Returns the list of Personal category ids for an object.
 		/// </summary>
-		public ObjectRelativeIDs PersonalCategories
+		public AlraLios.Enterprise.ObjectRelativeIDs PersonalCategories
 		{
 			get
 			{		
@@ -253,7 +254,7 @@ namespace AlraLios.Enterprise.Desktop
 				AlraLios.Enterprise.Internal.ISObjectRelativeIDs __retval=m_Impl.PersonalCategories;
 				System.GC.KeepAlive(m_Impl);
 				if(__retval == null) return null;
-				return new ObjectRelativeIDs(__retval);
+				return new AlraLios.Enterprise.ObjectRelativeIDs(__retval);
 			}
 		}
 	}

@@ -3,6 +3,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportPrinterOptions
     public partial class ReportPrinterOptions : System.MarshalByRefObject, System.IDisposable, ISReportPrinterOptions
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions m_Impl;
         // Internal Object for Wrapper.
         internal ISReportPrinterOptions Interface
         {
@@ -432,6 +433,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlink
     public partial class ReportHyperlink : System.MarshalByRefObject, System.IDisposable, ISReportHyperlink
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlink m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlink Interface
         {
@@ -548,6 +550,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlinks
     public partial class ReportHyperlinks : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISReportHyperlinks
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlinks Interface
         {
@@ -709,6 +712,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlinkResolve
     public partial class ReportHyperlinkResolve : System.MarshalByRefObject, System.IDisposable, ISReportHyperlinkResolve
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlinkResolve Interface
         {
@@ -822,6 +826,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlinkResolves
     public partial class ReportHyperlinkResolves : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISReportHyperlinkResolves
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlinkResolves Interface
         {
@@ -1026,6 +1031,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISProcessingExtension
     public partial class ProcessingExtension : System.MarshalByRefObject, System.IDisposable, ISProcessingExtension
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISProcessingExtension m_Impl;
         // Internal Object for Wrapper.
         internal ISProcessingExtension Interface
         {
@@ -1154,6 +1160,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISProcessingExtensions
     public partial class ProcessingExtensions : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISProcessingExtensions
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISProcessingExtensions m_Impl;
         // Internal Object for Wrapper.
         internal ISProcessingExtensions Interface
         {

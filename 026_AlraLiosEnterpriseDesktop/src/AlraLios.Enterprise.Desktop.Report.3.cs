@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise.Desktop
     /// 	</remarks>
     public class Report : InfoObject, System.IDisposable, ISReport
     {
+        private Internal.ISReport m_Impl;
         /// <summary>
         /// Returns a fresh wrapper that shares the underlying report object with this one, typed
         /// through ISReport.
@@ -1067,7 +1068,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl == null))
                 throw new System.ObjectDisposedException(GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_FilesEx(bstrLocale, locOptions);
+            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             // Returns null instead of wrapping null, so callers must check for it. The same rule
             // holds for every collection accessor below.
@@ -1084,7 +1085,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl == null))
                 throw new System.ObjectDisposedException(GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_SourceFiles(locOptions);
+            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             if ((ret == null))
                 return null;

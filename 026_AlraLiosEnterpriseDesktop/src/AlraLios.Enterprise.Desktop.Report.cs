@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class TablePrefix : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Desktop.ISTablePrefix
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTablePrefix m_Impl;
         /// <summary>
         /// Throws NullReferenceException rather than ObjectDisposedException after Dispose, because
         /// m_Impl.GetType() is called without a disposal check.
@@ -100,6 +101,7 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class TablePrefixes : System.MarshalByRefObject, IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISTablePrefixes
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes m_Impl;
         internal AlraLios.Enterprise.Desktop.ISTablePrefixes Interface
         {
             get
@@ -227,6 +229,7 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class ReportLogon : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Desktop.ISReportLogon
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportLogon m_Impl;
         internal AlraLios.Enterprise.Desktop.ISReportLogon Interface
         {
             get
@@ -425,6 +428,7 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class ReportLogons : System.MarshalByRefObject, IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISReportLogons
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportLogons m_Impl;
         internal AlraLios.Enterprise.Desktop.ISReportLogons Interface
         {
             get
@@ -538,6 +542,7 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class ReportParameter : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Desktop.ISReportParameter
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportParameter m_Impl;
         /// <summary>
         /// Unlike the other wrappers, Interface is public here; it still hands back a second
         /// wrapper that owns its own reference.

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class Locales : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISLocales
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISLocales m_Impl;
         internal ISLocales Interface
         {
             get

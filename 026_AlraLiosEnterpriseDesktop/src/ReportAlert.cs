@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class ReportAlert : System.MarshalByRefObject, System.IDisposable, ISReportAlert
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportAlert m_Impl;
         internal ISReportAlert Interface
         {
             get

@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class ReportAlerts : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISReportAlerts
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportAlerts m_Impl;
         internal ISReportAlerts Interface
         {
             get

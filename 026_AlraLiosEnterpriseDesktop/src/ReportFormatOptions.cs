@@ -5,6 +5,7 @@ using AlraLios.Enterprise.Desktop;
 namespace AlraLios.Enterprise.Desktop {
   public partial class ReportFormatOptions
     : MarshalByRefObject,IDisposable,ISReportFormatOptions {
+    private AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions m_Impl;
     /// <summary>
     /// Re-wraps the same native options object. The returned wrapper has its own finalizer over
     /// that shared object.

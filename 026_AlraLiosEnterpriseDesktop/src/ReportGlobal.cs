@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class ReportGlobal : System.MarshalByRefObject, System.IDisposable, ISReportGlobal
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportGlobal m_Impl;
         internal ISReportGlobal Interface
         {
             get

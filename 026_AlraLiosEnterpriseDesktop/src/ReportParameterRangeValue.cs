@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise.Desktop {
 	using AlraLios.Enterprise.Desktop.Internal;
 	
 	public partial class  ReportParameterRangeValue : AlraLios.Enterprise.Desktop.ReportParameterValue,System.IDisposable, AlraLios.Enterprise.Desktop.ISReportParameterRangeValue {
+		private AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue m_Impl;
 		internal  AlraLios.Enterprise.Desktop.ISReportParameterRangeValue Interface {
 			get {
 				// Takes a new IUnknown reference so a separate runtime-callable wrapper can be

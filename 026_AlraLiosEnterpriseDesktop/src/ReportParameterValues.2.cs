@@ -14,27 +14,28 @@ namespace AlraLios.Enterprise.Desktop
 	//************************************
 	public class ReportParameterSingleValue : ReportParameterValue, IDisposable
 	{
+		private Internal.ISReportParameterSingleValue m_Impl;
 		/// <summary>
 		/// Re-queries the same COM object for ISReportParameterSingleValue and returns a fresh
 		/// runtime callable wrapper for it.
 		/// </summary>
-		internal ISReportParameterSingleValue Interface
+		internal Internal.ISReportParameterSingleValue Interface
 		{
 			get
 			{
 				System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(ISReportParameterSingleValue));
+				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(Internal.ISReportParameterSingleValue));
 				// GetIUnknownForObject added a reference, so it is released here; the typed
 				// wrapper keeps its own reference, so the returned object stays usable.
 				System.Runtime.InteropServices.Marshal.Release(ptr);
-				return (ISReportParameterSingleValue)impl;
+				return (Internal.ISReportParameterSingleValue)impl;
 			}
 		}
 		/// <summary>
 		/// The base is handed the same COM object, so base and derived share one reference, and
 		/// base.Dispose runs after this class releases its own.
 		/// </summary>
-		internal ReportParameterSingleValue(ISReportParameterSingleValue impl) : base(impl)
+		internal ReportParameterSingleValue(Internal.ISReportParameterSingleValue impl) : base(impl)
 		{
 			m_Impl = impl;
 		}

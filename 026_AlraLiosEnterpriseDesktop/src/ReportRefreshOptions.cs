@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class ReportRefreshOptions : System.MarshalByRefObject, System.IDisposable, ISReportRefreshOptions
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions m_Impl;
         /// <summary>
         /// Builds a second wrapper from a fresh runtime callable wrapper over the same COM object's
         /// IUnknown, so disposing the returned wrapper never releases this instance's m_Impl.
@@ -73,7 +74,7 @@ namespace AlraLios.Enterprise.Desktop
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(this.GetType().ToString());
             {
-                m_Impl.AddOption(option);
+                m_Impl.AddOption((AlraLios.Enterprise.Desktop.Internal.CeReportRefreshOption)option);
                 // KeepAlive holds the wrapper reachable until the COM call returns, so a finalizer
                 // on another thread cannot release m_Impl mid-call.
                 System.GC.KeepAlive(m_Impl);
@@ -86,7 +87,7 @@ namespace AlraLios.Enterprise.Desktop
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(this.GetType().ToString());
             {
-                m_Impl.RemoveOption(option);
+                m_Impl.RemoveOption((AlraLios.Enterprise.Desktop.Internal.CeReportRefreshOption)option);
                 System.GC.KeepAlive(m_Impl);
             }
         }

@@ -5,6 +5,7 @@ using AlraLios.Enterprise.Desktop;
 namespace AlraLios.Enterprise.Desktop {
   public partial class ReportXMLItem
     : MarshalByRefObject,IDisposable,ISReportXMLItem {
+    private AlraLios.Enterprise.Desktop.Internal.ISReportXMLItem m_Impl;
     /// <summary>
     /// Re-wraps the same native item under its runtime type. The temporary IUnknown reference is
     /// released right away, so no count is leaked.

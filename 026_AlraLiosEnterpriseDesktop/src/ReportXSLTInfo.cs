@@ -5,6 +5,7 @@ using AlraLios.Enterprise.Desktop;
 namespace AlraLios.Enterprise.Desktop {
   public partial class ReportXSLTInfo
     : MarshalByRefObject,IDisposable,System.Collections.IEnumerable,ISReportXSLTInfo {
+    private AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo m_Impl;
     /// <summary>
     /// Same re-wrapping pattern. Disposing the result can affect this instance, because both share
     /// one runtime callable wrapper.

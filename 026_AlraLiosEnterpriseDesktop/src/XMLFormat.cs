@@ -5,6 +5,7 @@ using AlraLios.Enterprise.Desktop;
 namespace AlraLios.Enterprise.Desktop {
   public partial class XMLFormat
     : MarshalByRefObject,IDisposable,ISXMLFormat {
+    private AlraLios.Enterprise.Desktop.Internal.ISXMLFormat m_Impl;
     /// <summary>
     /// Builds a second wrapper over the same native object, typed as the runtime class of m_Impl.
     /// The IUnknown pointer from GetIUnknownForObject carries its own reference, so it is released
@@ -80,6 +81,7 @@ namespace AlraLios.Enterprise.Desktop {
   }
   public partial class PaginatedTextFormat
     : MarshalByRefObject,IDisposable,ISPaginatedTextFormat {
+    private AlraLios.Enterprise.Desktop.Internal.ISPaginatedTextFormat m_Impl;
     /// <summary>
     /// Same re-wrapping as in XMLFormat. The returned wrapper owns a separate Dispose and finalizer
     /// over the same native object.

@@ -10,6 +10,7 @@ namespace AlraLios.Enterprise.Dest
 	#region Class Ftp
 	public partial class Ftp : DestinationPlugin, System.IDisposable , ISFtp
 	{
+			private AlraLios.Enterprise.Dest.Internal.ISFtp m_Impl;
 			#region Interface to underlying object
 			/// <summary>
 			/// Gives a separate wrapper over the same plugin object, with its own reference to

@@ -90,10 +90,10 @@ namespace AlraLios.Enterprise.Dest
             string get_MLDescriptionEx([In] int lLocaleVal, [In] bool bFallBack);
             [DispId(56)]
             [return: MarshalAsAttribute(UnmanagedType.Interface)]
-            Files get_FilesEx([In, MarshalAs(UnmanagedType.BStr)] string bstrLocale, [In] CeLocaleOptions locOptions);
+            AlraLios.Enterprise.Internal.Files get_FilesEx([In, MarshalAs(UnmanagedType.BStr)] string bstrLocale, [In] CeLocaleOptions locOptions);
             [DispId(57)]
             [return: MarshalAsAttribute(UnmanagedType.Interface)]
-            Files get_SourceFiles([In] CeLocaleOptions locOptions);
+            AlraLios.Enterprise.Internal.Files get_SourceFiles([In] CeLocaleOptions locOptions);
             /// <summary>
             /// Returns the Files collection, so the caller can still see what was removed for that
             /// locale.
@@ -159,6 +159,9 @@ namespace AlraLios.Enterprise.Dest
             /// </summary>
             [DispId(0x60020008)]
             void Delete([In, MarshalAs(UnmanagedType.Struct)] object FileToDelete);
+            // Members the wrappers call that the type library import left out.
+            int Count { get; }
+            string this[object p0] { get; }
         }
 
         /// <summary>
@@ -214,6 +217,9 @@ namespace AlraLios.Enterprise.Dest
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(0x60020008)]
             public virtual extern void Delete([In, MarshalAs(UnmanagedType.Struct)] object FileToDelete);
+            // Members of ISDestinationFiles that the type library import left out.
+            public virtual extern int Count { get; }
+            public virtual extern string this[object p0] { get; }
         }
         #endregion
 
@@ -227,6 +233,7 @@ namespace AlraLios.Enterprise.Dest
         {
         }
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
         /// <summary>
         /// Initialize has to be called before the options are used; the options read their settings
         /// from the stored property bag.
@@ -240,6 +247,7 @@ namespace AlraLios.Enterprise.Dest
             [DispId(107)]
             public virtual extern void Initialize([In, MarshalAs(UnmanagedType.Interface)] Properties pProps, [In] uint lLocale);
         }
+#endif
 
         [ComImport]
         [Guid("38DDB9AC-4256-455B-956C-2087EAB1416A")]
@@ -253,6 +261,13 @@ namespace AlraLios.Enterprise.Dest
             [DispId(107)]
             [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
             void Initialize([In, MarshalAs(UnmanagedType.Interface)] Properties pProps, [In] uint lLocale);
+            // Members the wrappers call that the type library import left out.
+            string Account { get; set; }
+            AlraLios.Enterprise.Dest.Internal.ISDestinationFiles DestinationFiles { get; }
+            string Password { get; set; }
+            int Port { get; set; }
+            string ServerName { get; set; }
+            string UserName { get; set; }
         }
     }
 }

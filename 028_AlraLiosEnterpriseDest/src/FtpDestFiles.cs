@@ -9,6 +9,7 @@ namespace AlraLios.Enterprise.Dest
 	#region Class FtpDestFiles
 	public partial class FtpDestFiles : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable , ISDestinationFiles
 	{
+			private AlraLios.Enterprise.Dest.Internal.ISDestinationFiles m_Impl;
 			#region Interface to underlying object
 			/// <summary>
 			/// Builds a second wrapper over the same COM object: the IUnknown round trip yields a

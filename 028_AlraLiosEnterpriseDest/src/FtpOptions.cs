@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Dest
 	#region Class FtpOptions
 	public partial class FtpOptions : System.MarshalByRefObject, System.IDisposable , ISFtpOptions
 	{
+			private AlraLios.Enterprise.Dest.Internal.ISFtpOptions m_Impl;
 			#region Interface to underlying object
 			/// <summary>
 			/// Returns an independent wrapper over the same options object; its own Dispose

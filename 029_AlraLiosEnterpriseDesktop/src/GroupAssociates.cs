@@ -16,6 +16,7 @@ using System.Collections;
 [System.Runtime.InteropServices.GuidAttribute("F630CE79-1488-4ee4-A5ED-9D8D0F4F8BF2")]
 public partial class GroupAssociates : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISGroupAssociates
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates m_Impl;
     //--------------------------------------------------------------------------
     // .NET BINDER SUPPORT
     //--------------------------------------------------------------------------

@@ -41,6 +41,7 @@ namespace AlraLios.Enterprise.Desktop
 	/// </summary>
 	public class UserGroup : InfoObject, IDisposable, ISUserGroup
 	{
+		private Internal.ISUserGroup m_Impl;
 		/// <summary>
 		/// Hides the base Interface so that callers get a group-typed wrapper. Each call allocates
 		/// a new wrapper that owns its own reference.
@@ -379,6 +380,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		ceParentGroup
 	}
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// COM coclass for group associate collections. The GUID and DispIds must match the server's
 	/// type library exactly, or calls will fail at runtime.
@@ -409,6 +411,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
 		public virtual extern void Clear();
 	} //GroupAssociatesClass
+#endif
 
 	/// <summary>
 	/// Base alias collection, marked hidden. ISGroupAliases redeclares its members with new so that
@@ -456,6 +459,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(4)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		UserGroupAlias AddExisting([In, MarshalAs(UnmanagedType.BStr)] string AliasName, [In, MarshalAs(UnmanagedType.BStr)] string AliasID, [In] bool Disabled = false);
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISAlias this[object p0] { get; }
 	} //ISGroupAliases
 
 	[ComImport, Guid("E2B7CEF3-89BA-4F97-9758-9FFCDCF5E33D"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -479,6 +485,10 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		void Delete([In, MarshalAs(UnmanagedType.Struct)] object Index);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
 		void Clear();
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		int this[object p0] { get; }
+		AlraLios.Enterprise.Desktop.CeGroupAssociateType Type { get; }
 	} //ISGroupAssociates
 
 	/// <summary>
@@ -495,6 +505,11 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		void SetFormula([In, MarshalAs(UnmanagedType.BStr)] string docKind, [In, MarshalAs(UnmanagedType.BStr)] string Formula);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5)]
 		void RemoveFormula([In, MarshalAs(UnmanagedType.BStr)] string docKind);
+		// Members the wrappers call that the type library import left out.
+		string Formula { get; set; }
+		int ProfileID { get; set; }
+		AlraLios.Enterprise.Desktop.CeTargetType TargetType { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems ValueItems { get; }
 	} //ISProfileValue
 
 	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("2A92840A-527A-43F6-9D7F-0830AD69E28B")]
@@ -519,5 +534,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		void Delete([In, MarshalAs(UnmanagedType.Struct)] object Index);
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
 		void Clear();
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem this[object p0] { get; }
 	} //ISProfileValueItems
 } //AlraLios.Enterprise.Desktop.Internal

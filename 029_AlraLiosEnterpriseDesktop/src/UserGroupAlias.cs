@@ -14,6 +14,7 @@ using System;
 [System.Runtime.InteropServices.GuidAttribute("9BC5C46F-5677-4258-B581-04DB86893B40")]
 public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISAlias
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISAlias m_Impl;
     //--------------------------------------------------------------------------
     // .NET BINDER SUPPORT
     //--------------------------------------------------------------------------

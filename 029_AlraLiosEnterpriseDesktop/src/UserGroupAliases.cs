@@ -16,6 +16,7 @@ using System.Collections;
 [System.Runtime.InteropServices.GuidAttribute("6F13EEAC-CA20-44b7-A510-22B7F24AB9F8")]
 public partial class UserGroupAliases : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISGroupAliases
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISGroupAliases m_Impl;
     /// <summary>
     /// Wraps the COM enumerator so that Current yields UserGroupAlias wrappers instead of raw
     /// interop objects.

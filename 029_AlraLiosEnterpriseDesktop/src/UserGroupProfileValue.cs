@@ -14,6 +14,7 @@ using System;
 [System.Runtime.InteropServices.GuidAttribute("14B909CA-0CE5-462d-95E2-8E98B5916111")]
 public partial class UserGroupProfileValue : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISProfileValue
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISProfileValue m_Impl;
     //--------------------------------------------------------------------------
     // .NET BINDER SUPPORT
     //--------------------------------------------------------------------------

@@ -14,6 +14,7 @@ using System;
 [System.Runtime.InteropServices.GuidAttribute("1EC28F94-2FC9-4ecb-BC47-578318938C36")]
 public partial class UserGroupProfileValueItem : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISProfileValueItem
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem m_Impl;
     //--------------------------------------------------------------------------
     // .NET BINDER SUPPORT
     //--------------------------------------------------------------------------

@@ -17,6 +17,7 @@ using System.Collections;
 [System.Runtime.InteropServices.GuidAttribute("C523BFA6-C35D-4d80-A7E1-82A8B253B4EF")]
 public partial class UserGroupProfileValueItems : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISProfileValueItems
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems m_Impl;
     /// <summary>
     /// Wraps the COM enumerator so that Current yields UserGroupProfileValueItem wrappers.
     /// </summary>

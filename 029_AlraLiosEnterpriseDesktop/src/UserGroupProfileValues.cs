@@ -16,6 +16,7 @@ using System.Collections;
 [System.Runtime.InteropServices.GuidAttribute("14408D0E-3816-4a92-BC90-DFF89FAA74B8")]
 public partial class UserGroupProfileValues : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISProfileValues
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISProfileValues m_Impl;
     /// <summary>
     /// Wraps the COM enumerator so that Current yields UserGroupProfileValue wrappers.
     /// </summary>

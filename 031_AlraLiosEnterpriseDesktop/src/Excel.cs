@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class Excel: InfoObject, IDisposable, ISExcel
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISExcel m_Impl;
 		/// <summary>
 		/// Each read returns a new Excel wrapping a separate runtime-callable wrapper for the same
 		/// COM object, so the caller owns it and should dispose it; disposing it does not release
@@ -426,7 +427,7 @@ namespace AlraLios.Enterprise.Desktop
 		public Files GetFilesEx(System.String bstrLocale, CeLocaleOptions locOptions)
 		{
 			if (this.m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
-			AlraLios.Enterprise.Internal.ISFiles retVal=this.m_Impl.get_FilesEx(bstrLocale,locOptions);
+			AlraLios.Enterprise.Internal.ISFiles retVal=this.m_Impl.get_FilesEx(bstrLocale,(AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			GC.KeepAlive(this.m_Impl);
 			if (retVal == null) return null; else return new Files(retVal);
 		}
@@ -434,7 +435,7 @@ namespace AlraLios.Enterprise.Desktop
 		public Files GetSourceFiles(CeLocaleOptions locOptions)
 		{
 			if (this.m_Impl == null) throw new ObjectDisposedException(this.GetType().ToString());
-			AlraLios.Enterprise.Internal.ISFiles retVal=this.m_Impl.get_SourceFiles(locOptions);
+			AlraLios.Enterprise.Internal.ISFiles retVal=this.m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			GC.KeepAlive(this.m_Impl);
 			if (retVal == null) return null; else return new Files(retVal);
 		}

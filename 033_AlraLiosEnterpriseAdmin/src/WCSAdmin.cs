@@ -29,6 +29,7 @@ namespace AlraLios.Enterprise.Admin
 	/// </remarks>  
 	public partial class WCSAdmin: MarshalByRefObject, IDisposable
     {
+        private ISWCSAdmin m_Impl;
         /// <summary>
         /// Returns m_Impl's COM object typed as ISWCSAdmin, for other wrappers in this assembly
         /// that need the raw interface rather than this managed wrapper.
@@ -372,6 +373,7 @@ namespace AlraLios.Enterprise.Admin
 	/// </summary>
 	public partial class LogFields: MarshalByRefObject, IDisposable, IEnumerable
     {
+        private ISLogFields m_Impl;
         internal ISLogFields Interface
         {
             get {
@@ -553,6 +555,7 @@ namespace AlraLios.Enterprise.Admin
 	/// </summary>
 	public partial class LogField: MarshalByRefObject, IDisposable
     {
+        private ISLogField m_Impl;
         internal ISLogField Interface
         {
             get {

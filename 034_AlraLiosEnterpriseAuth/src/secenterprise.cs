@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Auth
 
 	public partial class secEnterprise : AlraLios.Enterprise.InfoObject, System.IDisposable, ISsecEnterprise
 	{
+		private Auth.Internal.ISsecEnterprise m_Impl;
 		/// <summary>
 		/// Returns a fresh wrapper on its own runtime-callable wrapper, so disposing the returned
 		/// object releases that wrapper and leaves this instance's m_Impl usable.

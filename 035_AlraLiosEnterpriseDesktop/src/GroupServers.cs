@@ -2,6 +2,7 @@ using AlraLios.Enterprise.Desktop.Internal;
 namespace AlraLios.Enterprise.Desktop {
 	public partial class GroupServers : System.MarshalByRefObject,System.IDisposable, System.Collections.IEnumerable, ISGroupServers
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISGroupServers m_Impl;
 		/// <summary>
 		/// Builds a second runtime callable wrapper over the same COM object, so the new
 		/// GroupServers can be disposed without releasing this instance's m_Impl.

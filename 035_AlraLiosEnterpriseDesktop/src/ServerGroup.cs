@@ -2,6 +2,7 @@ using AlraLios.Enterprise.Desktop.Internal;
 namespace AlraLios.Enterprise.Desktop {
 	public partial class ServerGroup : InfoObject, System.IDisposable, ISServerGroup
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISServerGroup m_Impl;
 		/// <summary>
 		/// Returns a new ServerGroup over its own runtime callable wrapper; disposing it leaves
 		/// this instance's m_Impl alone.

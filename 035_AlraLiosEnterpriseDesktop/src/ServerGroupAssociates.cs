@@ -2,6 +2,7 @@ using AlraLios.Enterprise.Desktop.Internal;
 namespace AlraLios.Enterprise.Desktop {
 	public partial class ServerGroupAssociates : System.MarshalByRefObject,System.IDisposable, System.Collections.IEnumerable, ISGroupAssociates
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates m_Impl;
 		/// <summary>
 		/// Wraps the same COM object in a fresh runtime callable wrapper so disposing the returned
 		/// object leaves this one usable.

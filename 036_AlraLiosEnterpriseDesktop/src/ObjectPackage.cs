@@ -25,6 +25,7 @@ namespace AlraLios.Enterprise.Desktop
 	/// </summary>
 	public partial class ObjectPackage : InfoObject, IDisposable, ISObjectPackage
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISObjectPackage m_Impl;
 		#region Object interface
 		/// <summary>
 		/// Gives a second, independently releasable wrapper over the same COM object; disposing it
@@ -156,7 +157,7 @@ namespace AlraLios.Enterprise.Desktop
 				throw new ObjectDisposedException(GetType().ToString());
 			AlraLios.Enterprise.Internal.ISFiles retVal;
 			// A null result from the server is returned as null rather than wrapped.
-			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, locOptions);
+			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			System.GC.KeepAlive(m_Impl);
 			if (retVal == null)
 				return null;
@@ -168,7 +169,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new ObjectDisposedException(GetType().ToString());
 			AlraLios.Enterprise.Internal.ISFiles retVal;
-			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles(locOptions);
+			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			System.GC.KeepAlive(m_Impl);
 			if (retVal == null)
 				return null;

@@ -25,6 +25,7 @@ namespace AlraLios.Enterprise.Desktop
 	/// </remarks>
 	public partial class PackageComponents : MarshalByRefObject, IDisposable, IEnumerable, ISPackageComponents
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISPackageComponents m_Impl;
 		#region Object interface
 		internal ISPackageComponents Interface 
 		{

@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Admin
 {
   public partial class CmsAdmin : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISInfoAdmin
   {
+    private AlraLios.Enterprise.Admin.Internal.ISInfoAdmin m_Impl;
     /// <summary>
     /// Returns a second wrapper over the same server object. The caller disposes it separately from
     /// this one.

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposable, ISBinaryProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISBinaryProgram m_Impl;
 
 		/// <summary>
 		/// m_Impl is dereferenced without a disposed check, so after Dispose this getter throws
@@ -267,6 +268,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable, ISJavaProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISJavaProgram m_Impl;
 
 		internal ISJavaProgram Interface
         {
@@ -473,6 +475,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ScriptProgram : System.MarshalByRefObject, System.IDisposable, ISScriptProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISScriptProgram m_Impl;
 
 		internal ISScriptProgram Interface
         {
@@ -641,6 +644,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposable, ISProgramGlobal
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal m_Impl;
 
 		internal ISProgramGlobal Interface
         {
@@ -858,6 +862,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class Program : InfoObject, System.IDisposable, ISProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISProgram m_Impl;
 
 		internal ISProgram Interface
         {
@@ -1008,7 +1013,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
 			// When COM returns null, the result is null rather than an empty Files.
-			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, locOptions);
+			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			GC.KeepAlive(m_Impl);
 			if (value == null)
                 return null;
@@ -1020,7 +1025,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		public Files GetSourceFiles(CeLocaleOptions locOptions)
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles(locOptions);
+			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			GC.KeepAlive(m_Impl);
 			if (value == null)
                 return null;

@@ -28,6 +28,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// FileEvent provides Set and Get access to File Event properties.
     /// </summary>
     public partial class FileEvent : System.MarshalByRefObject, System.IDisposable, ISFileEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISFileEvent m_Impl;
         internal ISFileEvent Interface {
             get {
                 // Same pattern as Event.Interface: GetIUnknownForObject adds a reference that the
@@ -165,6 +166,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// UserEvent lets a User Event be triggered.
     /// </summary>
     public partial class UserEvent : System.MarshalByRefObject, System.IDisposable, ISUserEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISUserEvent m_Impl;
         internal ISUserEvent Interface {
             get {
                 // Same pattern as Event.Interface: GetIUnknownForObject adds a reference that the
@@ -296,6 +298,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// ScheduleEvent provides Set and Get access to Schedule Event properties.
     /// </summary>
     public partial class ScheduleEvent : System.MarshalByRefObject, System.IDisposable, ISScheduleEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISScheduleEvent m_Impl;
         internal ISScheduleEvent Interface {
             get {
                 // Same pattern as Event.Interface: GetIUnknownForObject adds a reference that the
@@ -525,6 +528,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// ScheduleEvent
     /// </summary>
     public partial class Event : InfoObject, System.IDisposable, ISEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISEvent m_Impl;
         /// <summary>
         /// Returns a new Event that wraps the same COM object.
         /// </summary>
@@ -751,7 +755,7 @@ namespace AlraLios.Enterprise.Desktop {
         public Files GetFilesEx(string bstrLocale, CeLocaleOptions locOptions) {
             Enterprise.Internal.ISFiles retval;
             if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
-            retval = m_Impl.get_FilesEx(bstrLocale, locOptions);
+            retval = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             GC.KeepAlive(m_Impl);
             // A null from COM becomes null here rather than a Files wrapper around nothing, so
             // callers must check for null.
@@ -765,7 +769,7 @@ namespace AlraLios.Enterprise.Desktop {
         public Files GetSourceFiles(CeLocaleOptions locOptions) {
             Enterprise.Internal.ISFiles retval;
             if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
-            retval = m_Impl.get_SourceFiles(locOptions);
+            retval = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             GC.KeepAlive(m_Impl);
             // A null from COM becomes null here, so callers must check for null.
             if (retval == null) return null;

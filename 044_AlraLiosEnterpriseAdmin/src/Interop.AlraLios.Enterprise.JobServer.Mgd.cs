@@ -93,6 +93,16 @@ namespace AlraLios.Enterprise.Admin.Internal
         [System.Runtime.InteropServices.DispIdAttribute(0x6e)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         void Commit();
+        // Members the wrappers call that the type library import left out.
+        int CurrentJobs { get; }
+        AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations Destinations { get; }
+        string DLLName { get; }
+        int FailedCreated { get; }
+        int MaxJobs { get; set; }
+        string ObjectTypeName { get; }
+        int ProcType { get; }
+        string TempDir { get; }
+        int TotalJobs { get; }
     }
 
     [ComImport]
@@ -130,8 +140,12 @@ namespace AlraLios.Enterprise.Admin.Internal
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        AlraLios.Enterprise.Admin.Internal.ISJobServerDestination this[object p0] { get; }
     }
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     /// <summary>
     /// Runtime class for the admin object; exposes only Commit directly.
     /// </summary>
@@ -146,7 +160,9 @@ namespace AlraLios.Enterprise.Admin.Internal
         [DispId(110)]
         public virtual extern void Commit();
     }
+#endif
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     /// <summary>
     /// Runtime class for the destinations collection; its dispatch ids must match the interface's
     /// for late-bound calls to reach the same members.
@@ -187,4 +203,5 @@ namespace AlraLios.Enterprise.Admin.Internal
     	[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     	public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
+#endif
 }

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Admin {
 	
     public partial class JobServerDestinations :System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Admin.ISJobServerDestinations
     {
+        private AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations m_Impl;
         /// <summary>
         /// Builds a second runtime wrapper over the same native object, so the returned wrapper can
         /// be disposed without releasing the one this instance holds.
@@ -156,6 +157,7 @@ namespace AlraLios.Enterprise.Admin {
     
     public partial class JobServerAdmin :System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISJobServerAdmin
     {
+        private AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin m_Impl;
         /// <summary>
         /// Same pattern as the destinations wrapper: an independent wrapper over the same native
         /// admin object, with the temporary reference released.
@@ -355,6 +357,7 @@ namespace AlraLios.Enterprise.Admin {
 	
     public partial class JobServerDestination :System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISJobServerDestination
     {
+        private AlraLios.Enterprise.Admin.Internal.ISJobServerDestination m_Impl;
         /// <summary>
         /// Independent wrapper over the same native destination, so disposing it leaves this
         /// instance usable.

@@ -234,6 +234,26 @@ namespace AlraLios.Enterprise.Auth
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			AlraLios.Enterprise.Internal.Files RemoveSourceFiles() ;
 
+			// Members the wrappers call that the type library import left out.
+			string AdminName { get; set; }
+			string AdminPassword { set; }
+			bool AliasAutoAdd { get; set; }
+			bool AttributeBindingEnabled { get; set; }
+			int AttributeBindingPriority { get; set; }
+			int Availability { get; set; }
+			bool CacheSecurityContext { get; set; }
+			bool CreateNamedUsers { get; set; }
+			string DefaultDomain { get; set; }
+			bool EnableSSO { get; set; }
+			bool ImportUsers { get; set; }
+			bool KerberosEnabled { get; set; }
+			string MappedGroups { get; set; }
+			string ServicePrincipalName { get; set; }
+			AlraLios.Enterprise.Auth.CeWinADSSOAccessMode SSOAccessMode { get; set; }
+			string SSOAgent { get; set; }
+			string SSOServersPorts { get; set; }
+			string SSOSharedSecret { set; }
+			AlraLios.Enterprise.Auth.CeWinADSSOVendor SSOVendor { get; set; }
 		}
 
 	}
@@ -241,6 +261,7 @@ namespace AlraLios.Enterprise.Auth
 
     public partial class secWinAD : AlraLios.Enterprise.InfoObject, System.IDisposable, AlraLios.Enterprise.Auth.ISsecWinAD
     {
+        private AlraLios.Enterprise.Auth.Internal.ISsecWinAD m_Impl;
         /// <summary>
         /// Every read builds a new wrapper around a fresh runtime callable wrapper for the same COM
         /// object. The caller owns that wrapper, and disposing it releases only its own reference,

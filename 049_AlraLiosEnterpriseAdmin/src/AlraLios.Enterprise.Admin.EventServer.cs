@@ -3,6 +3,7 @@ namespace AlraLios.Enterprise.Admin
 public partial class EventServerAdminFiles
 	: System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISEventServerAdminFiles
 {
+	private AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFiles m_Impl;
 	internal ISEventServerAdminFiles Interface
 	{
 		get
@@ -181,6 +182,7 @@ public partial class EventServerAdminFiles
 public partial class EventServerAdmin
 	: System.MarshalByRefObject, System.IDisposable, ISEventServerAdmin
 {
+	private AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin m_Impl;
 	internal ISEventServerAdmin Interface
 	{
 		get
@@ -343,6 +345,7 @@ public partial class EventServerAdmin
 public partial class EventServerAdminFile
 	: System.MarshalByRefObject, System.IDisposable, ISEventServerAdminFile
 {
+	private AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFile m_Impl;
 	internal ISEventServerAdminFile Interface
 	{
 		get

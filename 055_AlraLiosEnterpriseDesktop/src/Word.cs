@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 	public partial class Word : InfoObject, System.IDisposable, ISMSWord
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISMSWord m_Impl;
 		//
 		//member variables
 		//

@@ -22,6 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 	//------------------------------------------------------------------------	
 	public partial class FavoritesFolder : InfoObject, IDisposable, ISFavoritesFolder
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISFavoritesFolder m_Impl;
 		//------------------------------------------------------------------------	
 
 		// Expose a wrapper around a fresh RCW through a public accessor

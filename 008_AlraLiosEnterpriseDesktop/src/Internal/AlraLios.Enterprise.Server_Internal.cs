@@ -67,6 +67,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(5)]
 		new void ProcessUpdateBag();
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		object PropNames { get; }
 	}
 
 	/// <summary>
@@ -85,6 +88,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(4)]
 		void Reset();
+		// Members the wrappers call that the type library import left out.
+		object PropNames { get; }
+		AlraLios.Enterprise.Desktop.Internal.IConfigProperty this[string p0] { get; }
 	}
 
 	[ComImport]
@@ -130,6 +136,22 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(21)]
 		void put_Is_Final([In] bool vtbIsFinal);
+		// Members the wrappers call that the type library import left out.
+		object BadValue { get; }
+		int ConstructorArgIndex { get; set; }
+		bool Defaultable { get; set; }
+		object DefaultValue { get; }
+		int ErrorId { get; }
+		int Group { get; }
+		bool IsOverridden { get; }
+		string Name { get; set; }
+		int Order { get; }
+		bool Persists { get; set; }
+		bool RequiresRestart { get; set; }
+		string this[int p0] { get; }
+		AlraLios.Enterprise.Desktop.Internal.IValidValues ValidValues { get; }
+		string Value { get; set; }
+		object ValueEx { get; set; }
 	}
 
 	[ComImport]
@@ -145,6 +167,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(3)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ActualConfigProperty get_Item([In, MarshalAs(UnmanagedType.BStr)] String bstrPropName);
+		// Members the wrappers call that the type library import left out.
+		object PropNames { get; }
 	}
 
 	[ComImport]
@@ -182,6 +206,17 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(19)]
 		void put_Is_Final([In] bool vtbIsFinal);
+		// Members the wrappers call that the type library import left out.
+		object BadValue { get; }
+		int ConstructorArgIndex { get; set; }
+		int ErrorId { get; }
+		int Group { get; }
+		bool IsOverridden { get; }
+		string Name { get; set; }
+		int Order { get; }
+		bool RequiresRestart { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.IValidValues ValidValues { get; }
+		string Value { get; set; }
 	}
 
 	[ComImport]
@@ -219,6 +254,18 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// </summary>
 		[DispId(11)]
 		void SetConfigPropsAsDefaults();
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperties ActualConfigProps { get; }
+		int ConfigError { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.IServiceConfigProperties ConfigProps { get; }
+		string CUID { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.IServiceDeploymentConfig DeploymentConfig { get; }
+		AlraLios.Enterprise.Desktop.Internal.IIntegerProps EnabledAuditEvents { get; }
+		AlraLios.Enterprise.Desktop.Internal.IExecProps ExecProps { get; }
+		AlraLios.Enterprise.Desktop.Internal.IStringProps LocalFiles { get; }
+		int ServiceStatus { get; set; }
+		int ServiceVersion { get; set; }
+		string Type { get; set; }
 	}
 
 	/// <summary>
@@ -238,6 +285,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(3)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		new ActualConfigProperty get_Item([In, MarshalAs(UnmanagedType.BStr)] String bstrPropName);
+		// Members the wrappers call that the type library import left out.
+		object PropNames { get; }
 	}
 
 	/// <summary>
@@ -289,6 +338,17 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(22)]
 		void put_Description([In] int localeID, [In, MarshalAs(UnmanagedType.BStr)] String pbstrDescription);
+		// Members the wrappers call that the type library import left out.
+		object BadValue { get; }
+		int ConstructorArgIndex { get; set; }
+		int ErrorId { get; }
+		int Group { get; }
+		bool IsOverridden { get; }
+		string Name { get; set; }
+		int Order { get; }
+		bool RequiresRestart { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.IValidValues ValidValues { get; }
+		string Value { get; set; }
 	}
 
 	[ComImport]
@@ -304,6 +364,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(3)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		new ActualConfigProperty get_Item([In, MarshalAs(UnmanagedType.BStr)] String bstrPropName);
+		// Members the wrappers call that the type library import left out.
+		object PropNames { get; }
 	}
 
 	/// <summary>
@@ -345,6 +407,17 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(19)]
 		new void put_Is_Final([In] bool vtbIsFinal);
+		// Members the wrappers call that the type library import left out.
+		object BadValue { get; }
+		int ConstructorArgIndex { get; set; }
+		int ErrorId { get; }
+		int Group { get; }
+		bool IsOverridden { get; }
+		string Name { get; set; }
+		int Order { get; }
+		bool RequiresRestart { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.IValidValues ValidValues { get; }
+		string Value { get; set; }
 	}
 
 	[ComImport]
@@ -359,25 +432,25 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// </summary>
 		[DispId(1)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		ConfiguredServices get_HostedServices([In, MarshalAs(UnmanagedType.Interface)] InfoObject ptrInfoObject);
+		ConfiguredServices get_HostedServices([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject ptrInfoObject);
 
 		[DispId(2)]
 		[return: MarshalAs(UnmanagedType.Interface)]
-		ConfiguredContainers get_ConfiguredContainers([In, MarshalAs(UnmanagedType.Interface)] InfoObject ptrInfoObject);
+		ConfiguredContainers get_ConfiguredContainers([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject ptrInfoObject);
 
 		/// <summary>
 		/// PrepareForCommit runs before an InfoObject is committed. bNewObject tells the server
 		/// whether the object is being created or updated.
 		/// </summary>
 		[DispId(3)]
-		void PrepareForCommit([In] bool bNewObject, [In, MarshalAs(UnmanagedType.Interface)] InfoObject ptrInfoObject);
+		void PrepareForCommit([In] bool bNewObject, [In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject ptrInfoObject);
 
 		/// <summary>
 		/// AfterCommit takes the same flag and object as PrepareForCommit, and is called once the
 		/// commit is done.
 		/// </summary>
 		[DispId(4)]
-		void AfterCommit([In] bool bNewObject, [In, MarshalAs(UnmanagedType.Interface)] InfoObject ptrInfoObject);
+		void AfterCommit([In] bool bNewObject, [In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject ptrInfoObject);
 	}
 
 	[ComImport]
@@ -407,8 +480,16 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 		[DispId(12)]
 		void SetConfigPropsAsDefaults();
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Desktop.Internal.IActualConfigProperties ActualConfigProps { get; }
+		AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperties ConfigProps { get; }
+		AlraLios.Enterprise.Desktop.Internal.IIntegerProps EnabledAuditEvents { get; }
+		AlraLios.Enterprise.Desktop.Internal.IExecProps ExecProps { get; }
+		int ID { get; }
+		AlraLios.Enterprise.Desktop.Internal.IStringProps LocalFiles { get; }
 	}
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// FCanCreate lets this class be created with new. The runtime then creates the COM object from
 	/// this Guid.
@@ -463,7 +544,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(5)]
 		public virtual extern void ProcessUpdateBag();
 	}
+#endif
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 	/// <summary>
 	/// This class implements the service-level switches and resets declared on IConfiguredService.
 	/// </summary>
@@ -497,4 +580,5 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(11)]
 		public virtual extern void SetConfigPropsAsDefaults();
 	}
+#endif
 }

@@ -28,6 +28,9 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		[DispId(0)] [return: MarshalAs(UnmanagedType.IDispatch)] object get_Item([In] int lPropID);
 		[DispId(1)] [return: MarshalAs(UnmanagedType.IDispatch)] object Add([In] int lPropID);
 		[DispId(5)] void ProcessUpdateBag();
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		object PropNames { get; }
 	}
 
 	[ComImport, Guid("F31072F6-4A3D-4571-BA7C-E598E87F643B"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -131,6 +134,25 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 			[In, MarshalAs(UnmanagedType.BStr)] string serviceName);
 		[DispId(122), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.Interface)] ConfiguredContainer get_Container();
 		[DispId(123), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)] void put_Container([In, MarshalAs(UnmanagedType.Interface)] ConfiguredContainer ppIConfiguredContainer);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISStringEnum AdminServiceNames { get; }
+		object AuditAdmin { get; }
+		AlraLios.Enterprise.Desktop.CeCommunicationProtocol CommunicationProtocol { get; }
+		AlraLios.Enterprise.Desktop.Internal.IConfiguredContainers ConfiguredContainers { get; }
+		bool CurrentDisabledState { get; }
+		bool Disabled { get; set; }
+		AlraLios.Enterprise.Desktop.CeExpectedRunState ExpectedRunState { get; set; }
+		string FriendlyName { get; }
+		AlraLios.Enterprise.Desktop.Internal.IConfiguredServices HostedServices { get; }
+		object ServerAdmin { get; }
+		string ServerDescriptor { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics ServerGeneralAdmin { get; }
+		string ServerID { get; }
+		string ServerIOR { get; }
+		bool ServerIsAlive { get; }
+		string ServerKind { get; }
+		string ServerName { get; }
+		object SingleSignOnAdmin { get; }
 	}	
 
 	[ComImport, Guid("161703A1-A1F9-11D3-9F2F-00A0C9C84572"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
@@ -185,5 +207,8 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 	public interface IServiceConfigProperties : IConfigProperties {
 		[DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] ConfigProperty Add([In, MarshalAs(UnmanagedType.BStr)] string bstrName);
 		[DispId(4)] void Reset();
+		// Members the wrappers call that the type library import left out.
+		object PropNames { get; }
+		AlraLios.Enterprise.Desktop.Internal.IConfigProperty this[string p0] { get; }
 	}
 }

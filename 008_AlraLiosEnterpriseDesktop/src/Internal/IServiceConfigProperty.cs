@@ -36,5 +36,21 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		void put_DisplayName([In] int localeID, [In, MarshalAs(UnmanagedType.BStr)] string bstrDispName);
 		[DispId(0x18)]
 		void put_Description([In] int localeID, [In, MarshalAs(UnmanagedType.BStr)] string pbstrDescription);
+		// Members the wrappers call that the type library import left out.
+		object BadValue { get; }
+		int ConstructorArgIndex { get; set; }
+		bool Defaultable { get; set; }
+		object DefaultValue { get; }
+		int ErrorId { get; }
+		int Group { get; }
+		bool IsOverridden { get; }
+		string Name { get; set; }
+		int Order { get; }
+		bool Persists { get; set; }
+		bool RequiresRestart { get; set; }
+		string this[int p0] { get; }
+		AlraLios.Enterprise.Desktop.Internal.IValidValues ValidValues { get; }
+		string Value { get; set; }
+		object ValueEx { get; set; }
 	}
 }

@@ -14,5 +14,8 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		ConfigProperty Add([In, MarshalAs(UnmanagedType.BStr)] string bstrName);
 		[DispId(4)]
 		void Reset();
+		// Members the wrappers call that the type library import left out.
+		object PropNames { get; }
+		AlraLios.Enterprise.Desktop.Internal.IConfigProperty this[string p0] { get; }
 	}
 }

@@ -28,5 +28,21 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		string get_Description([In] int localeID);
 		[DispId(0x15)]
 		void put_Is_Final([In] bool vtbIsFinal);
+		// Members the wrappers call that the type library import left out.
+		object BadValue { get; }
+		int ConstructorArgIndex { get; set; }
+		bool Defaultable { get; set; }
+		object DefaultValue { get; }
+		int ErrorId { get; }
+		int Group { get; }
+		bool IsOverridden { get; }
+		string Name { get; set; }
+		int Order { get; }
+		bool Persists { get; set; }
+		bool RequiresRestart { get; set; }
+		string this[int p0] { get; }
+		AlraLios.Enterprise.Desktop.Internal.IValidValues ValidValues { get; }
+		string Value { get; set; }
+		object ValueEx { get; set; }
 	}
 }

@@ -13,5 +13,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		[DispId(2)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		AlraLios.Enterprise.Internal.Properties CopyTo();
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Internal.ISProperties DeploymentDescriptor { get; }
 	}
 }

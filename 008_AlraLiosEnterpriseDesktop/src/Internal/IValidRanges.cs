@@ -19,5 +19,8 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		/// </summary>
 		[DispId(3)]
 		void Remove([In, MarshalAs(UnmanagedType.Interface)] ValidRange ppIValidRangeObj);
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.IValidRange this[int p0] { get; }
 	}
 }

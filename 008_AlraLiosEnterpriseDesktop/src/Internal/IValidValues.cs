@@ -14,5 +14,8 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		/// </summary>
 		[DispId(2)]
 		void Remove([In, MarshalAs(UnmanagedType.Struct)] object vtIndex);
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		object this[int p0] { get; }
 	}
 }

@@ -31,7 +31,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// see it.
         /// </summary>
         [DispId(18), TypeLibFunc(65)]
-        void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)]Var.IWASRequest Request, [In]int IID, [In, MarshalAs(UnmanagedType.BStr)]string SubmitData);
+        void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)]AlraLios.Enterprise.Framework.IWASRequest Request, [In]int IID, [In, MarshalAs(UnmanagedType.BStr)]string SubmitData);
         /// <summary>
         /// Declared as a COM method, this does not override object.Equals; it compares against
         /// another InfoObject across the interop boundary.
@@ -86,5 +86,14 @@ namespace AlraLios.Enterprise.Desktop.Internal
         Var.Files RemoveFiles([In, MarshalAs(UnmanagedType.BStr)]string Locale);
         [DispId(60)]
         Var.Files RemoveSourceFiles();
+        // Members the wrappers call that the type library import left out.
+        System.DateTime ExpiryDate { get; }
+        AlraLios.Enterprise.Desktop.kcLanguage Language { get; }
+        int LicenseCount { get; }
+        string LicenseKey { get; set; }
+        AlraLios.Enterprise.Desktop.kcUserLicenseType LicenseType { get; }
+        AlraLios.Enterprise.Desktop.kcProductLevel ProductLevel { get; }
+        AlraLios.Enterprise.Desktop.kcProductName ProductName { get; }
+        int ProductVersion { get; }
     }
 }

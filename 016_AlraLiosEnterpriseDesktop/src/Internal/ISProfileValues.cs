@@ -42,5 +42,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		void Delete([MarshalAs(UnmanagedType.Struct), In] object Index);
 		[DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
 		void Clear();
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISProfileValue this[object p0] { get; }
 	} 
 }

@@ -57,5 +57,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		int GetMax();
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(11)]
 		void SetMax([In] int maxCount);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Desktop.CeRecentActionType ActionType { get; }
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISRecentDocument this[object p0] { get; }
 	} 
 }

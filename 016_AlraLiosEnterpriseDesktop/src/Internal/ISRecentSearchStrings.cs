@@ -140,5 +140,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		void SetMax([In] int maxCount);
 
 		#endregion SetMax
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISRecentSearchString this[object p0] { get; }
 	}
 }

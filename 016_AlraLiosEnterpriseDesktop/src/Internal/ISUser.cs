@@ -65,7 +65,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[TypeLibFunc( TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden )]
 		[DispId( 0x12 )]
-		void DoHTMLAction([In, MarshalAs( UnmanagedType.Interface )] EnterpriseTypes.IWASRequest Request ,[In] int IID ,[In, MarshalAs( UnmanagedType.BStr )] string SubmitData );
+		void DoHTMLAction([In, MarshalAs( UnmanagedType.Interface )] AlraLios.Enterprise.Framework.IWASRequest Request ,[In] int IID ,[In, MarshalAs( UnmanagedType.BStr )] string SubmitData );
 
 		#endregion DoHTMLAction
 

@@ -12,3 +12,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	public interface UserProfileValueItems : ISProfileValueItems {}
 	public interface UserProfileValues : ISProfileValues {}
 }
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+	public interface UserAliases : ISUserAliases {}
+}

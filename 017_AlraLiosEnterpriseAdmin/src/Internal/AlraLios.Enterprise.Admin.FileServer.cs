@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Admin.Internal
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     /// <summary>
     /// ComImport class with no class interface: calls go through the interfaces below, so their
     /// DispIds must stay identical to the class members.
@@ -31,7 +32,9 @@ namespace AlraLios.Enterprise.Admin.Internal
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
+#endif
 
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     /// <summary>
     /// FCanCreate marks this coclass as creatable through its Guid, unlike the files collection,
     /// which carries no such flag.
@@ -45,6 +48,7 @@ namespace AlraLios.Enterprise.Admin.Internal
         [DispId(120)]
         public virtual extern void Commit();
     }
+#endif
 
     /// <summary>
     /// The DispIds here must match those on FRSAdminFilesClass, or dispatch calls reach the wrong
@@ -67,6 +71,9 @@ namespace AlraLios.Enterprise.Admin.Internal
         [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         System.Collections.IEnumerator GetEnumerator();
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        AlraLios.Enterprise.Admin.Internal.ISFRSAdminFile this[object p0] { get; }
     }
 
     [ComImport, Guid("4B476AB1-F61F-11D3-AFEC-00902775D9DA"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
@@ -75,5 +82,19 @@ namespace AlraLios.Enterprise.Admin.Internal
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(120)]
         void Commit();
+        // Members the wrappers call that the type library import left out.
+        double AvailableDiskPercent { get; }
+        double AvailableDiskSpace { get; }
+        double BytesSent { get; }
+        double BytesWritten { get; }
+        int ClientConnections { get; }
+        double DiskSpaceLeft { get; }
+        string Hostname { get; }
+        AlraLios.Enterprise.Admin.Internal.ISFRSAdminFiles ListActiveFiles { get; }
+        int MaxIdleTime { get; }
+        int MaxIdleTimeUpdate { get; set; }
+        string RootDirectory { get; }
+        string RootDirectoryUpdate { get; set; }
+        double TotalDiskSpace { get; }
     }
 }

@@ -182,6 +182,14 @@ namespace AlraLios.Enterprise.Auth.Internal
         [System.Runtime.InteropServices.DispIdAttribute(60)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
+        // Members the wrappers call that the type library import left out.
+        bool AliasAutoAdd { get; set; }
+        int Availability { get; set; }
+        bool CreateNamedUsers { get; set; }
+        string DefaultDomain { get; set; }
+        bool EnableSSO { get; set; }
+        bool ImportUsers { get; set; }
+        string MappedGroups { get; set; }
     }
     
     

@@ -63,5 +63,8 @@ namespace AlraLios.Enterprise.Dest.Internal
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(2)]
 		void Delete([In, MarshalAs(UnmanagedType.Struct)] object Index);
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Dest.Internal.ISAttachment this[object p0] { get; }
 	}
 }

@@ -143,5 +143,82 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(233)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		ReportParameters get_PromptGroupMembers([In, MarshalAs(UnmanagedType.BStr)] string groupID);
+		// Members the wrappers call that the type library import left out.
+		int ArtifactParentID { get; set; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs BusinessViews { get; }
+		int CacheServerGroup { get; set; }
+		AlraLios.Enterprise.CeGroupChoice CacheServerGroupChoice { get; set; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs CorporateCategories { get; }
+		bool DeliverIfAlertIsTrue { get; set; }
+		bool DeliveryEmptyDocument { get; set; }
+		string DeliveryRuleExpression { get; set; }
+		int DeliveryRuleOptions { get; set; }
+		bool DeliverySkipped { get; set; }
+		bool DisplayCustomDBConfiguration { get; }
+		bool DisplayOriginalDBConfiguration { get; }
+		AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings DynamicRecipientProfileValueMappings { get; }
+		bool EnableRepository { get; set; }
+		bool EnableThumbnail { get; set; }
+		string Format { get; set; }
+		AlraLios.Enterprise.Internal.ISFormatInfos FormatInfos { get; }
+		string GroupFormula { get; set; }
+		bool HasDynamicCascadePrompt { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves HyperlinkResolves { get; }
+		bool IsDynamicRecipeintsScopeBatch { get; set; }
+		bool IsPublicationGlobalDeliveryRuleJob { get; set; }
+		bool IsPublicationJob { get; set; }
+		bool IsRPTR { get; }
+		bool KeepSavedData { get; set; }
+		bool MergedArtifact { get; set; }
+		string MimeType { get; }
+		int MultiPassBursting { get; set; }
+		bool NeedsLogon { get; set; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs PersonalCategories { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISLocales ProcessedLocales { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISProcessingExtensions ProcessingSecurityExtensions { get; }
+		int ProcessingServerGroup { get; set; }
+		AlraLios.Enterprise.CeGroupChoice ProcessingServerGroupChoice { get; set; }
+		AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings PublicationDocumentVariableMappings { get; }
+		bool PublicationKeepSavedData { get; set; }
+		string RecordFormula { get; set; }
+		AlraLios.Enterprise.Desktop.CeProcType ReportAddProcType { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportAlerts ReportAlerts { get; }
+		int ReportDefaultXMLExportSelection { get; }
+		AlraLios.Enterprise.Desktop.CeReportEngineType ReportEngineType { get; }
+		string ReportFileName { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions ReportFormatOptions { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks ReportHyperlinks { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportLogons ReportLogons { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameters ReportParameters { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions ReportPrinterOptions { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions ReportRefreshOptions { get; }
+		int ReportSavedXMLExportSelection { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo ReportXMLInfo { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISLocales RunLocales { get; }
+		bool SchedulingEnableTotalPageCount { get; set; }
+		int SchedulingNumPagesToGenerate { get; set; }
+		bool SchedulingUseReportGenerateCacheSettings { get; set; }
+		bool SchedulingUseReportPageCountSettings { get; set; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs ScopeBatchDocObjects { get; }
+		int ScopeBatchDocumentID { get; set; }
+		int ScopeBatchObjectID { get; set; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs ScopeBatchObjects { get; }
+		AlraLios.Enterprise.Internal.ISScopeBatchScopes ScopeBatchScopes { get; }
+		int ScopeID { get; set; }
+		bool ShowAllDataForNullProfileValues { get; set; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs SourceDocObjects { get; }
+		int SourceDocumentID { get; set; }
+		int TotalPageCount { get; }
+		AlraLios.Enterprise.Internal.ISObjectRelativeIDs Universes { get; }
+		bool UseOldPromptStyle { get; set; }
+		int ViewingLOVShareInterval { get; set; }
+		int ViewingServerGroup { get; set; }
+		AlraLios.Enterprise.CeGroupChoice ViewingServerGroupChoice { get; set; }
+		bool ViewingShareHitDbOnRefresh { get; set; }
+		int ViewingShareInterval { get; set; }
+		bool ViewingShareReport { get; set; }
+		bool ViewingUseLOVCustomSharingSettings { get; set; }
+		bool ViewingUseReportSharingSettings { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.ISLocales VisibleLocales { get; }
 	}
 }

@@ -27,5 +27,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(-4), TypeLibFunc((short)1)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		new System.Collections.IEnumerator GetEnumerator();
+		// Members the wrappers call that the type library import left out.
+		string Body { get; set; }
+		object Count { get; }
+		object this[object p0] { get; }
 	}
 }

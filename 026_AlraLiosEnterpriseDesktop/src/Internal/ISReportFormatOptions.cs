@@ -28,5 +28,20 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// </summary>
         [DispId(0x107), MethodImpl(MethodImplOptions.InternalCall)]
         void SetObjects([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.InfoObject pInfoObj, [In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.Properties pProps, [In] int llocale);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat ExcelDataOnlyFormat { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISExcelFormat ExcelFormat { get; }
+        AlraLios.Enterprise.Desktop.CeReportFormat Format { get; set; }
+        AlraLios.Enterprise.Desktop.Internal.ISPaginatedTextFormat PaginatedTextFormat { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISPDFFormat PDFFormat { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISPlainTextFormat PlainTextFormat { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat RichTextEditableFormat { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat RichTextFormat { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated TextFormatCharacterSeparated { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISTextFormatPaginated TextFormatPaginated { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISTextFormatTabSeparated TextFormatTabSeparated { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISXMLFormat this[AlraLios.Enterprise.Internal.InfoObject p0] { get; }
+        bool UseOptionsInReportFile { get; set; }
+        AlraLios.Enterprise.Desktop.Internal.ISWordFormat WordFormat { get; }
     }
 }

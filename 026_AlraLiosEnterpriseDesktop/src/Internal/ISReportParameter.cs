@@ -24,5 +24,36 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x2c), MethodImpl(MethodImplOptions.InternalCall)]
         ReportParameterRangeValue CreateRangeValue();
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues CurrentValues { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues DefaultValues { get; }
+        bool DisallowEditing { get; }
+        object DynamicCascadePromptData { get; }
+        string DynamicCascadePromptGroupID { get; }
+        string EditMask { get; }
+        bool EnableExclusiveGroup { get; }
+        bool EnableMultipleValues { get; }
+        bool EnableNullValue { get; }
+        bool EnableRangeLimit { get; }
+        bool EnableShowDescriptionOnly { get; }
+        bool EnableSortBasedOnDesc { get; }
+        short GroupNumber { get; }
+        bool HasDynamicCascadePrompt { get; }
+        bool InUse { get; }
+        bool IsCurrentValueSet { get; }
+        bool IsDataParameter { get; }
+        bool IsDefaultValueSet { get; }
+        bool IsOptional { get; }
+        object MaximumValue { get; }
+        object MinimumValue { get; }
+        string ParameterName { get; }
+        bool PartOfGroup { get; }
+        string Prompt { get; }
+        bool PromptOnDemandViewing { get; set; }
+        string ReportName { get; }
+        bool SupportsDiscreteValues { get; }
+        bool SupportsRangeValues { get; }
+        string ValueDisplayString { get; }
+        AlraLios.Enterprise.Desktop.CeReportVariableValueType ValueType { get; }
     }
 }

@@ -24,5 +24,12 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         string MakeDisplayStringLocale([In] int LCID);
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue FromValue { get; }
+        bool HasNoLowerBound { get; set; }
+        bool HasNoUpperBound { get; set; }
+        bool IncludesLowerBound { get; set; }
+        bool IncludesUpperBound { get; set; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue ToValue { get; }
     }
 }

@@ -22,5 +22,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         string MakeDisplayStringLocale([In] int LCID);
+        // Members the wrappers call that the type library import left out.
+        string Description { get; set; }
+        bool ShowDescriptionOnly { get; set; }
+        string Value { get; set; }
     }
 }

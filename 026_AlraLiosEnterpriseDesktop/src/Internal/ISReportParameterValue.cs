@@ -23,5 +23,11 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         string MakeDisplayStringLocale([In] int LCID);
+        // Members the wrappers call that the type library import left out.
+        bool IsNull { get; set; }
+        bool IsRangeValue { get; }
+        bool IsSingleValue { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue RangeValue { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue SingleValue { get; }
     }
 }

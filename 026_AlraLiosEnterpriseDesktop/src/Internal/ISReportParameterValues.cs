@@ -54,5 +54,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x27)]
         void Clear();
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        bool IsNoValue { get; set; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue this[object p0] { get; }
     }
 }

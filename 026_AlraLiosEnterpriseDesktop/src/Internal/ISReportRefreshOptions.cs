@@ -22,5 +22,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(208)]
         void RemoveOption([In] CeReportRefreshOption option);
+        // Members the wrappers call that the type library import left out.
+        object this[AlraLios.Enterprise.Desktop.CeReportRefreshOption p0] { get; }
     }
 }

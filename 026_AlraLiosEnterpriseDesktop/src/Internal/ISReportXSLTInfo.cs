@@ -40,5 +40,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [TypeLibFunc(0x0041), MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         IEnumerator GetEnumerator();
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportXMLItem this[object p0] { get; }
     }
 }

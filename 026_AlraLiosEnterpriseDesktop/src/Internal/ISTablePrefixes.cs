@@ -39,5 +39,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [TypeLibFunc((short)1), DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
         IEnumerator GetEnumerator();
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISTablePrefix this[object p0] { get; }
     }
 }

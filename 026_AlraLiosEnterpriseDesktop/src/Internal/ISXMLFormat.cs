@@ -16,5 +16,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// </summary>
         [DispId(0xf6), MethodImpl(MethodImplOptions.InternalCall)]
         void SetSavedExportSelection();
+        // Members the wrappers call that the type library import left out.
+        int ExportSelection { get; set; }
+        string this[string p0] { get; }
     }
 }

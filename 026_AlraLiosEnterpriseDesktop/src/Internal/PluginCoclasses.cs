@@ -40,3 +40,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	public interface WordFormat : ISWordFormat {}
 	public interface XMLFormat : ISXMLFormat {}
 }
+namespace AlraLios.Enterprise.Desktop.Internal
+{
+	public interface ReportParameterSingleValue : ISReportParameterSingleValue {}
+}

@@ -151,13 +151,13 @@ public interface ISUserGroup
 	[SpecialName]
 	[DispId(56)]
 	[return: MarshalAs(UnmanagedType.Interface)]
-	Files
+	AlraLios.Enterprise.Internal.Files
 		get_FilesEx([In, MarshalAs(UnmanagedType.BStr)] System.String bstrLocale, [In] CeLocaleOptions locOptions);
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[SpecialName]
 	[DispId(57)]
 	[return: MarshalAs(UnmanagedType.Interface)]
-	Files
+	AlraLios.Enterprise.Internal.Files
 		get_SourceFiles([In] CeLocaleOptions locOptions);
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[DispId(59)]
@@ -170,6 +170,12 @@ public interface ISUserGroup
 	Files
 		RemoveSourceFiles();
 	#endregion
+	// Members the wrappers call that the type library import left out.
+	AlraLios.Enterprise.Desktop.Internal.ISGroupAliases Aliases { get; }
+	AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates ParentGroups { get; }
+	AlraLios.Enterprise.Desktop.Internal.ISProfileValues ProfileValues { get; }
+	AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates SubGroups { get; }
+	AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates Users { get; }
 }
 #endregion
 
@@ -226,6 +232,7 @@ public interface ISUserGroupBase
 
 
 #region UserGroupAliasesClass Class
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
 /// <summary>
 /// Coclass with no generated class interface; callers reach it only through the listed interfaces,
 /// and the GUID selects the COM class that gets created.
@@ -306,6 +313,7 @@ public class UserGroupAliasesClass : ISGroupAliases, UserGroupAliases
 	public virtual extern UserGroupAliases
 		Clone();
 }
+#endif
 #endregion
 
 }

@@ -89,5 +89,25 @@ namespace AlraLios.Enterprise.Auth.Internal
         [DispId(60)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Files RemoveSourceFiles();
+        // Members the wrappers call that the type library import left out.
+        bool DisableAccountAfterNFailedLogins { get; set; }
+        bool EnableTrustedAuthentication { get; set; }
+        bool EnforceMaxPasswordAge { get; set; }
+        bool EnforceMinPasswordLength { get; set; }
+        bool EnforceMixedCase { get; set; }
+        bool EnforceReenableAccountTime { get; set; }
+        bool EnforceUnableToRepeatNPasswords { get; set; }
+        System.DateTime LastSharedSecretChangeTime { get; }
+        int MaxNumberOfAttempts { get; set; }
+        int MaxPasswordAge { get; set; }
+        int MaxSharedSecretAge { get; set; }
+        int MinPasswordLength { get; set; }
+        int MinTimeBetweenPasswordChanges { get; set; }
+        int ReenableAccountTime { get; set; }
+        int ResetLogonAttemptCount { get; set; }
+        string SharedSecret { set; }
+        bool SharedSecretNotEmpty { get; }
+        int TrustedPrincipalValidTime { get; set; }
+        int UnableToRepeatNPasswords { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using AlraLios.Enterprise.Desktop.Internal;
 namespace AlraLios.Enterprise.Desktop.Internal {
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     /// <summary>
     /// The COM class, created from its GUID; ClassInterfaceType.None means calls go only through
     /// the interfaces it implements.
@@ -69,6 +70,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
         [System.Runtime.InteropServices.DispId(3)]
         public virtual extern void Clear();
     }
+#endif
 }
 #if REPEAT_BUILT_ELSEWHERE // repeat of 029 UserGroup.cs Internal.ISGroupAssociates (equal); that copy is built
 namespace AlraLios.Enterprise.Desktop.Internal {
@@ -197,5 +199,8 @@ namespace AlraLios.Enterprise.Desktop.Internal {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(3)]
         void Clear();
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        string this[object p0] { get; }
     }
 }

@@ -80,15 +80,19 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
         [DispId(0x38)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        Files get_FilesEx([MarshalAs(UnmanagedType.BStr), In] string bstrLocale, [In] CeLocaleOptions locOptions);
+        AlraLios.Enterprise.Internal.Files get_FilesEx([MarshalAs(UnmanagedType.BStr), In] string bstrLocale, [In] CeLocaleOptions locOptions);
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x39)]
-        Files get_SourceFiles([In] CeLocaleOptions locOptions);
+        AlraLios.Enterprise.Internal.Files get_SourceFiles([In] CeLocaleOptions locOptions);
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x3b)]
         Files RemoveFiles([MarshalAs(UnmanagedType.BStr), In] string Locale);
         [DispId(60)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Files RemoveSourceFiles();
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates ServerIDs { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISGroupServers Servers { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates SubGroups { get; }
     }
 }

@@ -141,6 +141,10 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
+		// Members the wrappers call that the type library import left out.
+		object CorporateCategories { get; }
+		object PackageComponents { get; }
+		object PersonalCategories { get; }
 	}
 
 	/// <summary>

@@ -18,5 +18,9 @@ namespace AlraLios.Enterprise.Admin.Internal
         object ServerAuditAdmin();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
         void Commit();
+        // Members the wrappers call that the type library import left out.
+        string LogDir { get; set; }
+        string ServerKind { get; }
+        bool Status { get; set; }
     }
 }

@@ -5,6 +5,7 @@ using Microsoft.CSharp;
 
 namespace AlraLios.Enterprise.Desktop.Internal
 {
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
   /// <summary>
   /// The Guid is the COM class id used to create the object, so it must match the registered class.
   /// The class has no managed body; every call goes to the COM object.
@@ -19,6 +20,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void AddFile([In, MarshalAs(UnmanagedType.Struct)] object newVal);
   }
+#endif
 
   /// <summary>
   /// The members take their values from declaration order, ceUndefined being 0 through ceScript
@@ -42,6 +44,18 @@ namespace AlraLios.Enterprise.Desktop.Internal
     /// </summary>
     [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
     void AddFile([In, MarshalAs(UnmanagedType.Struct)] object newVal);
+      // Members the wrappers call that the type library import left out.
+      string Args { get; set; }
+      object EnvironmentVars { get; set; }
+      object ExternalDependencies { get; set; }
+      object File { set; }
+      object FileName { get; }
+      object FileNames { get; }
+      object HasPassword { get; }
+      object IsPasswordNotEmpty { get; }
+      string Password { set; }
+      string UserName { get; set; }
+      string WorkingDir { get; set; }
   }
 
   /// <summary>
@@ -124,6 +138,15 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [DispId(60), MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
+      // Members the wrappers call that the type library import left out.
+      object BinaryProgram { get; }
+      object CorporateCategories { get; }
+      object JavaProgram { get; }
+      object PersonalCategories { get; }
+      AlraLios.Enterprise.Desktop.CeProgramType ProgramType { get; set; }
+      object ResultByteStream { get; }
+      object ResultMimeType { get; }
+      object ScriptProgram { get; }
   }
 
   /// <summary>

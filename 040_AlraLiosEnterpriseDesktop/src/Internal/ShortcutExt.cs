@@ -108,6 +108,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 	public partial class Shortcut : AlraLios.Enterprise.InfoObject , System.IDisposable , AlraLios.Enterprise.Desktop.ISShortcut
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISShortcut m_Impl;
 		/// <summary>
 		/// Internal accessor that hands out an independent wrapper over the same component, typed
 		/// to the public interface.

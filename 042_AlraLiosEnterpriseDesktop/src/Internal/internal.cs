@@ -146,6 +146,12 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[System.Runtime.InteropServices.DispId(60), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
+		// Members the wrappers call that the type library import left out.
+		string EventName { get; set; }
+		AlraLios.Enterprise.Desktop.CeEventType EventType { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.ISFileEvent FileEvent { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISScheduleEvent ScheduleEvent { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISUserEvent UserEvent { get; }
 	}
 	/// <summary>
 	/// Shared base for events. FileEvent, UserEvent and ScheduleEvent are read-only views onto the
