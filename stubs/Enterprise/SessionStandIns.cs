@@ -34,10 +34,14 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISEnterpriseSession GetSession(string serializedEnterpriseSession) { return new SessionStandIn(Server.GetSession(serializedEnterpriseSession)); }
 		public In.ISEnterpriseLogonInformation CreateLogonInfo() { return new LogonInformationStandIn(); }
 		public In.ISTrustedPrincipal CreateTrustedPrincipal(string Name, string CMSName) { return new TrustedPrincipalStandIn { Name = Name, CMSName = CMSName }; }
+		/// <summary>The client's shared secret for trusted authentication comes from this setting (or environment variable).</summary>
+		public const string SharedSecretSetting = "AlraLios.EnterpriseServer.SharedSecret";
+
 		public In.ISEnterpriseSession LogonTrustedPrincipal(In.ISTrustedPrincipal TrustedPrincipal)
 		{
-			// Trusted authentication needs a shared secret configured on the server; this one has none.
-			throw EnterpriseServer.Error("Trusted authentication is not enabled on this server.", CeErrorSession.ceErrorSessionDenied);
+			string secret = Environment.GetEnvironmentVariable(SharedSecretSetting);
+			if (string.IsNullOrEmpty(secret)) secret = System.Configuration.ConfigurationManager.AppSettings[SharedSecretSetting];
+			return new SessionStandIn(Server.LogonTrusted(TrustedPrincipal.Name, TrustedPrincipal.CMSName, secret));
 		}
 		public string SOCKSURI { set { } }
 		public In.ISStringEnum InstalledAuthProgIds
@@ -64,8 +68,11 @@ namespace AlraLios.Stubs.Enterprise
 		AlraLios.Enterprise.CeLocale m_locale = AlraLios.Enterprise.CeLocale.ceLocaleUserDefault;
 		AlraLios.Enterprise.CeTimeZone m_timeZone = AlraLios.Enterprise.CeTimeZone.ceTimeZoneDefault;
 
-		/// <summary>Services of the server, by name (the info store registers itself here).</summary>
-		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase);
+		/// <summary>Services of the server, by name; more can be registered here.</summary>
+		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "InfoStore", s => new InfoStoreStandIn(s) },
+		};
 
 		public SessionStandIn(SessionRecord record) { Record = record; }
 
