@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop
       get
       {
         IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-        object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, this.m_Impl.GetType());
+        object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, this.m_Impl.GetType()) : this.m_Impl);
         System.Runtime.InteropServices.Marshal.Release(unk);
         return (IActualConfigProperties)new AlraLios.Enterprise.Desktop.ActualConfigProperties((AlraLios.Enterprise.Desktop.Internal.IActualConfigProperties)typedObjectForIUnknown);
       }
@@ -59,7 +59,7 @@ namespace AlraLios.Enterprise.Desktop
     {
       if (this.m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
         this.m_Impl = null;
       }
       System.GC.SuppressFinalize(this);

@@ -67,7 +67,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
 
@@ -84,7 +84,7 @@ namespace AlraLios.Enterprise.Desktop
                 // leaves this one usable. Release balances the AddRef done by
                 // GetIUnknownForObject.
                 IntPtr pUnk = Marshal.GetIUnknownForObject(m_Impl);
-                object __tmp = Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+                object __tmp = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
                 Marshal.Release(pUnk);
                 return new ActualServiceContainerConfigProperties((Internal.IActualServiceContainerConfigProperties)__tmp);
             }

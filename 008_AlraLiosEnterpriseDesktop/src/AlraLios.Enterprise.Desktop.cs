@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// ReleaseComObject drops this wrapper's hold on the native object. Setting m_Impl
 				// to null afterwards is what later calls check to detect disposal.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -33,7 +33,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.IntPtr trigger = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				// The result is typed as the runtime type of m_Impl. The new wrapper therefore has
 				// the same COM class as this one and can be disposed on its own.
-				object retObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType());
+				object retObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(trigger);
 				// The returned wrapper owns retObj and has its own Dispose and finalizer, so
 				// callers should dispose it separately from this instance.
@@ -381,7 +381,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -396,7 +396,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference to the native object, which the Release
 				// below balances once the typed object has been obtained.
 				System.IntPtr trigger = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object retObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType());
+				object retObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(trigger);
 				// The new wrapper owns retObj and must be disposed separately from this instance.
 				return new ActualServiceContainerConfigProperty((AlraLios.Enterprise.Desktop.Internal.IActualServiceContainerConfigProperty) retObj);
@@ -661,7 +661,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -676,7 +676,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference to the native object, which the Release
 				// two lines down balances after the typed object is created.
 				System.IntPtr trigger = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object retObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType());
+				object retObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(trigger);
 				// The new wrapper owns retObj and must be disposed separately from this instance.
 				return new ConfiguredFactory((AlraLios.Enterprise.Desktop.Internal.IConfiguredFactory) retObj);

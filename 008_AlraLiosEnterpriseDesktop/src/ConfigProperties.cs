@@ -20,7 +20,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Balanced by the Release two lines below; the typed object holds its own
 				// reference.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 				object wrapper = new ConfigProperties((AlraLios.Enterprise.Desktop.Internal.IConfigProperties)re_created);
 				return (IConfigProperties)wrapper;
@@ -69,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if(m_Impl!=null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 

@@ -19,7 +19,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// The reference added here is released below after the typed wrapper exists.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 				object wrapper = new ConfigProperty((AlraLios.Enterprise.Desktop.Internal.IConfigProperty)re_created);
 				return (IConfigProperty)wrapper;
@@ -68,7 +68,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if(m_Impl!=null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 

@@ -20,7 +20,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference; the Release below balances it once the
 				// typed object has been created.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 				// The new wrapper owns re_created and releases it on its own Dispose or
 				// finalization.
@@ -80,7 +80,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// ReleaseComObject drops the wrapper's reference; any other managed wrapper
 				// sharing this object becomes unusable.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 

@@ -230,7 +230,7 @@ namespace AlraLios.Enterprise.Desktop
         public ConfiguredService(ConfiguredServiceFactory existingObject)
         {
             IntPtr pUnk = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object __tmp = Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType());
+            object __tmp = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             Marshal.Release(pUnk);
             m_Impl = (Internal.IConfiguredService)__tmp;
         }
@@ -264,7 +264,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
 
@@ -280,7 +280,7 @@ namespace AlraLios.Enterprise.Desktop
                 // The copy gets its own runtime callable wrapper, so disposing it leaves this
                 // instance usable. Release balances the AddRef done by GetIUnknownForObject.
                 IntPtr pUnk = Marshal.GetIUnknownForObject(m_Impl);
-                object __tmp = Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+                object __tmp = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
                 Marshal.Release(pUnk);
                 return new ConfiguredService((Internal.IConfiguredService)__tmp);
             }

@@ -48,7 +48,7 @@ namespace AlraLios.Enterprise.Desktop
     {
       if (this.m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
         this.m_Impl = null;
       }
       System.GC.SuppressFinalize(this);

@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
         // The IUnknown pointer adds a reference; it is released right after the typed object is
         // obtained, so the raw pointer must not be used past the Release call.
         IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-        object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, this.m_Impl.GetType());
+        object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, this.m_Impl.GetType()) : this.m_Impl);
         System.Runtime.InteropServices.Marshal.Release(unk);
         return (ISServerGeneralMetrics)new AlraLios.Enterprise.Desktop.ServerGeneralMetrics((AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics)typedObjectForIUnknown);
       }
@@ -76,7 +76,7 @@ namespace AlraLios.Enterprise.Desktop
       {
         // ReleaseComObject decrements the shared runtime callable wrapper, so any other holder of
         // the same COM_INTERFACE reference sees a released object afterwards.
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
         this.m_Impl = null;
       }
       System.GC.SuppressFinalize(this);

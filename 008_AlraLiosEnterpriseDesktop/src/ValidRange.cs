@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// The reference added here is released right after the typed object is created.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 				object wrapper = new ValidRange((AlraLios.Enterprise.Desktop.Internal.IValidRange)re_created);
 				return (IValidRange)wrapper;
@@ -64,7 +64,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if(m_Impl!=null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 

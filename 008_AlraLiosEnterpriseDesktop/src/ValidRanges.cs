@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// The added reference is released once the typed object has been obtained.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 				object wrapper = new ValidRanges((AlraLios.Enterprise.Desktop.Internal.IValidRanges)re_created);
 				return (IValidRanges)wrapper;
@@ -63,7 +63,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if(m_Impl!=null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 

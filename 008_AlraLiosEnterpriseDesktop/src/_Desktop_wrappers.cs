@@ -30,7 +30,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 			// Asks for an object of the same runtime type as m_Impl, so the cast in the return
 			// line matches the internal interface.
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			// The typed object now holds its own reference, so the raw pointer is released right
 			// away and nothing is left over from it.
 			Marshal.Release(pIUnknown);
@@ -89,7 +89,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		// Once the native reference is released, the finalizer has nothing left to do.
@@ -465,7 +465,7 @@ public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 			IntPtr pIUnknown = 
 				Marshal.GetIUnknownForObject(m_Impl);
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			Marshal.Release(pIUnknown);
 			return (INameValuePairs)(Object) new 
 				NameValuePairs((AlraLios.Enterprise.Desktop.Internal.INameValuePairs)iface);
@@ -516,7 +516,7 @@ public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		GC.SuppressFinalize(this);
@@ -630,7 +630,7 @@ public class ServerAdmin: MarshalByRefObject, IDisposable
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		GC.SuppressFinalize(this);
@@ -653,7 +653,7 @@ public partial class Server: InfoObject, IDisposable,
 			IntPtr pIUnknown = 
 				Marshal.GetIUnknownForObject(m_Impl);
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			Marshal.Release(pIUnknown);
 			return (ISServer)(Object) new 
 				Server((AlraLios.Enterprise.Desktop.Internal.ISServer)iface);
@@ -685,7 +685,7 @@ public partial class Server: InfoObject, IDisposable,
 		IntPtr pIUnknown = 
 			Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 		Object iface = 
-			Marshal.GetTypedObjectForIUnknown(pIUnknown, existingObject.COM_INTERFACE.GetType());
+			(Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 		// Balances the AddRef from GetIUnknownForObject. The typed object keeps its own reference.
 		Marshal.Release(pIUnknown);
 		m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISServer)iface;
@@ -728,7 +728,7 @@ public partial class Server: InfoObject, IDisposable,
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		// Must stay, or the base InfoObject's native reference is only freed by its finalizer.
@@ -1300,7 +1300,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 			IntPtr pIUnknown = 
 				Marshal.GetIUnknownForObject(m_Impl);
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			Marshal.Release(pIUnknown);
 			return (IActualServiceConfigProperty)(Object) new 
 				ActualServiceConfigProperty((AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperty)iface);
@@ -1351,7 +1351,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		GC.SuppressFinalize(this);

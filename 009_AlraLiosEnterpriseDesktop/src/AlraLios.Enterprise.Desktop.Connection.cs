@@ -19,7 +19,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.IntPtr pUnk;
 				pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object obj;
-				obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				// Balances the reference GetIUnknownForObject added. Without it, every read of
 				// Interface would leak one reference on the native object.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -59,7 +59,7 @@ namespace AlraLios.Enterprise.Desktop
 			System.IntPtr pUnk;
 			pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 			object obj;
-			obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType());
+			obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// Drops the extra reference taken two lines above.
 			System.Runtime.InteropServices.Marshal.Release(pUnk);
 			// The cast throws InvalidCastException if the plugin's object does not implement
@@ -102,7 +102,7 @@ namespace AlraLios.Enterprise.Desktop
             // explicit call each release the COM object at most once.
             if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				// Once this is null, every member below throws ObjectDisposedException instead of
 				// calling into a released object.
 				m_Impl = null;

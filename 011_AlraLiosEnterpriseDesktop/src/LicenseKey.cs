@@ -11,7 +11,7 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 	/// object, so callers should not rely on getting the same instance twice.
 	/// </summary>
 	public ISLicenseKey Interface { get { System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-							object ifc = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+							object ifc = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 							// GetIUnknownForObject adds a reference. Releasing it here keeps the
 							// count balanced, because the typed object holds its own reference.
 							System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -26,8 +26,8 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 	/// </summary>
 	public LicenseKey(PluginInterface existingObject) : base(existingObject) {
 		System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-		object ifc = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(
-				pUnk, existingObject.COM_INTERFACE.GetType() );
+		object ifc = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(
+				pUnk, existingObject.COM_INTERFACE.GetType() ) : existingObject.COM_INTERFACE);
 		System.Runtime.InteropServices.Marshal.Release(pUnk);
 		m_Impl = (Internal.ISLicenseKey) ifc;
 	}
@@ -55,7 +55,7 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 	/// </summary>
 	public override void Dispose() {
 		if ( m_Impl != null ) {
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null; 
 		}
 		base.Dispose();

@@ -14,7 +14,7 @@ namespace AlraLios.Enterprise.Admin {
                 // balances it. The typed object from GetTypedObjectForIUnknown stays usable after
                 // that release.
                 System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(ptr);
                 // Each read of this property builds a new wrapper around the same COM identity.
                 // The wrapper returned is separate from this one and has its own Dispose.
@@ -56,7 +56,7 @@ namespace AlraLios.Enterprise.Admin {
             // A null existingObject fails here with NullReferenceException. The same
             // AddRef/Release pairing as in Interface applies.
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType());
+            System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             // The cast makes the runtime query the COM object for ISReportAppServerAdmin. An
             // object that does not support that interface throws InvalidCastException here.
@@ -112,7 +112,7 @@ namespace AlraLios.Enterprise.Admin {
             // The null check makes repeated Dispose calls harmless. Because of it, the finalizer
             // does nothing after an explicit Dispose.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field is what makes every member below throw
                 // ObjectDisposedException, instead of calling into a released object.
                 m_Impl = null;

@@ -17,7 +17,7 @@ namespace AlraLios.Enterprise.Desktop
 		// GetIUnknownForObject adds a COM reference; the Release below balances it once the typed
 		// object holds its own.
 		IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		object typedObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()); 
+		object typedObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()) : m_Impl); 
 		System.Runtime.InteropServices.Marshal.Release(iUnknown); 
 
 		// The caller owns the new wrapper and should dispose it separately from this instance.
@@ -70,7 +70,7 @@ namespace AlraLios.Enterprise.Desktop
 				// ReleaseComObject decrements the runtime-callable wrapper's count, which every
 				// managed holder of this COM object shares, including wrappers made by the public
 				// constructor.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			} 
 			GC.SuppressFinalize(this);		

@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
-				object obj = Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType());
+				object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType()) : m_Impl);
 				// Balances the reference count taken by GetIUnknownForObject; the typed object
 				// holds its own.
 				Marshal.Release(p);
@@ -113,7 +113,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

@@ -17,7 +17,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
-				object obj = Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType());
+				object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(p);
 				object newObj = new Calendar((AlraLios.Enterprise.Desktop.Internal.ISCalendar) obj);
 				return (ISCalendar)newObj;
@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop
 			// The base constructor has already run with existingObject; the cast below throws
 			// InvalidCastException if the COM object does not support ISCalendar.
 			IntPtr p = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object obj = Marshal.GetTypedObjectForIUnknown(p, existingObject.COM_INTERFACE.GetType());
+			object obj = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(p, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// Drops the extra reference GetIUnknownForObject took.
 			Marshal.Release(p);
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISCalendar) obj;
@@ -82,7 +82,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();

@@ -22,7 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 	get
 	{
 		IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		object typedObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()); 
+		object typedObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()) : m_Impl); 
 		System.Runtime.InteropServices.Marshal.Release(iUnknown); 
 
 		return (ISGroupDescriptions)(new GroupDescriptions((AlraLios.Enterprise.Desktop.Internal.ISGroupDescriptions)typedObj));
@@ -73,7 +73,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// Because one runtime-callable wrapper is shared, this release can invalidate
 				// other wrappers over the same object.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			} 
 			GC.SuppressFinalize(this);		

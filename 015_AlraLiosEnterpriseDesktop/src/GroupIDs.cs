@@ -22,7 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 	get
 	{
 		IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		object typedObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()); 
+		object typedObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknown, m_Impl.GetType()) : m_Impl); 
 		System.Runtime.InteropServices.Marshal.Release(iUnknown); 
 
 		return (ISGroupIDs)(new GroupIDs((AlraLios.Enterprise.Desktop.Internal.ISGroupIDs)typedObj));
@@ -73,7 +73,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// Releasing here also affects any wrapper built from this one through the public
 				// constructor.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			} 
 			GC.SuppressFinalize(this);		

@@ -14,7 +14,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 System.IntPtr hr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object temp = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(hr, this.m_Impl.GetType());
+                object temp = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(hr, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(hr);
                 return (AlraLios.Enterprise.Desktop.ISRecentDocuments)(new AlraLios.Enterprise.Desktop.RecentDocuments((AlraLios.Enterprise.Desktop.Internal.ISRecentDocuments)temp));
             }
@@ -67,7 +67,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

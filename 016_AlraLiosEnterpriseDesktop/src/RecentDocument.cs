@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Returns an independent wrapper over the same native object, so disposing either
 				// one does not affect the other.
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object oRet = new RecentDocument((AlraLios.Enterprise.Desktop.Internal.ISRecentDocument)oIf);
 				return (ISRecentDocument)oRet;			
@@ -62,7 +62,7 @@ namespace AlraLios.Enterprise.Desktop
 			// Releases this wrapper's reference only once; later calls find the field null.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Independent wrapper over the same native object; the extra IUnknown reference is
 				// released before returning.
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object oRet = new RecentSearchString((AlraLios.Enterprise.Desktop.Internal.ISRecentSearchString)oIf);
 				return (ISRecentSearchString)oRet;			
@@ -63,7 +63,7 @@ namespace AlraLios.Enterprise.Desktop
 			// finalizer.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

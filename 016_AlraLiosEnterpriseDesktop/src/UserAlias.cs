@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject added a reference; releasing it here keeps the native count
 				// balanced once the typed object holds its own.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -69,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
 			// The null check makes Dispose safe to call more than once.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

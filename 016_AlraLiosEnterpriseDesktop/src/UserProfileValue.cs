@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Same pattern as the other wrappers: a separate runtime-callable wrapper so the
 				// copy and this object can be disposed independently.
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object oRet = new UserProfileValue((AlraLios.Enterprise.Desktop.Internal.ISProfileValue)oIf);
 				return (ISProfileValue)oRet;			
@@ -61,7 +61,7 @@ namespace AlraLios.Enterprise.Desktop
 			// Repeated calls are harmless because the field is nulled after the first release.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

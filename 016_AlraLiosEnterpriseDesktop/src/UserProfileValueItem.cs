@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Gives a separately disposable wrapper over the same native item; the temporary
 				// IUnknown reference is dropped straight away.
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object oRet = new UserProfileValueItem((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem)oIf);
 				return (ISProfileValueItem)oRet;			
@@ -62,7 +62,7 @@ namespace AlraLios.Enterprise.Desktop
 			// releasing twice.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Builds an independent wrapper over the same native collection, with the
 				// temporary reference released at once.
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
 				object oRet = new UserProfileValueItems((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)oIf);
 				return (ISProfileValueItems)oRet;			
@@ -111,7 +111,7 @@ namespace AlraLios.Enterprise.Desktop
 			// Safe to call more than once because the field is cleared after release.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);

@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Admin
             get
             {
                 IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-                Object Typed = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+                Object Typed = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
                 Marshal.Release(pUnk);
                 Object NetImpl = new FRSAdminFile((COMAdmin.ISFRSAdminFile)Typed);
                 return ((ISFRSAdminFile)NetImpl);
@@ -66,7 +66,7 @@ namespace AlraLios.Enterprise.Admin
             {
                 // Affects every wrapper that shares this RCW, including ones built from it by the
                 // public constructor.
-                Marshal.ReleaseComObject(this.m_Impl);
+                if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             GC.SuppressFinalize(this);

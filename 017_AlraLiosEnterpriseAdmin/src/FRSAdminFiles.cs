@@ -17,7 +17,7 @@ namespace AlraLios.Enterprise.Admin
             get
             {
                 IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-                Object Typed = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+                Object Typed = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
                 Marshal.Release(pUnk);
                 Object NetImpl = new FRSAdminFiles((COMAdmin.ISFRSAdminFiles)Typed);
                 return ((ISFRSAdminFiles)NetImpl);
@@ -74,7 +74,7 @@ namespace AlraLios.Enterprise.Admin
             // ObjectDisposedException.
             if (this.m_Impl != null)
             {
-                Marshal.ReleaseComObject(this.m_Impl);
+                if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             GC.SuppressFinalize(this);

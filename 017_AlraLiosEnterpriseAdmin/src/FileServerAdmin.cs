@@ -17,7 +17,7 @@ namespace AlraLios.Enterprise.Admin
             get
             {
                 IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-                Object Typed = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+                Object Typed = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
                 Marshal.Release(pUnk);
                 Object NetImpl = new FileServerAdmin((COMAdmin.ISFileRepositoryServerAdmin)Typed);
                 return ((ISFileRepositoryServerAdmin)NetImpl);
@@ -47,7 +47,7 @@ namespace AlraLios.Enterprise.Admin
         public FileServerAdmin(ServerAdmin existingObject)
         {
             IntPtr pUnk = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            Object Typed = Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType());
+            Object Typed = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             // Balances the AddRef taken by GetIUnknownForObject; the typed object holds its own
             // reference.
             Marshal.Release(pUnk);
@@ -91,7 +91,7 @@ namespace AlraLios.Enterprise.Admin
             {
                 // Clearing the field makes a second Dispose do nothing and makes every member
                 // throw ObjectDisposedException.
-                Marshal.ReleaseComObject(this.m_Impl);
+                if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             GC.SuppressFinalize(this);

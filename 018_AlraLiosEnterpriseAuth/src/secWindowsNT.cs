@@ -20,7 +20,7 @@ namespace AlraLios.Enterprise.Auth
                 System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Asking for m_Impl's own runtime type gives an object that can be cast to
                 // Internal.ISsecWindowsNT on the next lines.
-                object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+                object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
                 // Releasing here only drops the count taken by GetIUnknownForObject. The object
                 // from GetTypedObjectForIUnknown keeps its own reference.
                 System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -68,7 +68,7 @@ namespace AlraLios.Enterprise.Auth
             // to Internal.ISsecWindowsNT. If the object does not support that interface, the cast
             // on the assignment line throws InvalidCastException.
             System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType());
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             // Balances the AddRef from GetIUnknownForObject. Without it the native object would
             // keep one extra reference and never be freed.
             System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -115,7 +115,7 @@ namespace AlraLios.Enterprise.Auth
                 // ReleaseComObject decrements the runtime callable wrapper's count. Any other
                 // managed wrapper sharing that runtime callable wrapper can then fail on its next
                 // call.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 // Clearing the field is what makes every member below throw
                 // ObjectDisposedException afterwards.
                 this.m_Impl = null;

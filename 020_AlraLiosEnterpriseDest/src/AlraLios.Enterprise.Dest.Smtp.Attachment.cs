@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Dest
     internal ISAttachment Interface {
       get {
         System.IntPtr us = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( m_Impl );
-        System.Object iImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( us, m_Impl.GetType() );
+        System.Object iImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( us, m_Impl.GetType() ) : m_Impl);
         // Balances the reference added by GetIUnknownForObject.
         System.Runtime.InteropServices.Marshal.Release( us );
         System.Object iOurInstance = new Attachment( ( AlraLios.Enterprise.Dest.Internal.ISAttachment ) iImpl );
@@ -60,7 +60,7 @@ namespace AlraLios.Enterprise.Dest
     {
       if ( m_Impl != null )
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl )) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
         m_Impl = null;
       }
       System.GC.SuppressFinalize( this );

@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Dest
     internal ISSMTPAddresses Interface {
       get {
         System.IntPtr us = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( m_Impl );
-        System.Object iImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( us, m_Impl.GetType() );
+        System.Object iImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( us, m_Impl.GetType() ) : m_Impl);
         // GetIUnknownForObject added a reference; releasing it here keeps the COM count balanced
         // once the typed object holds its own.
         System.Runtime.InteropServices.Marshal.Release( us );
@@ -71,7 +71,7 @@ namespace AlraLios.Enterprise.Dest
       {
         // ReleaseComObject drops the shared wrapper's count; any other wrapper built from the same
         // m_Impl through the public constructor stops working after this.
-        System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl )) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
         m_Impl = null;
       }
       System.GC.SuppressFinalize( this );

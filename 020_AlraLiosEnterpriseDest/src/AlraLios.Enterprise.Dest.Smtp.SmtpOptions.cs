@@ -10,7 +10,7 @@ namespace AlraLios.Enterprise.Dest
     internal ISSmtpOptions Interface {
       get {
         System.IntPtr us = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( m_Impl );
-        System.Object iImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( us, m_Impl.GetType() );
+        System.Object iImpl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( us, m_Impl.GetType() ) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release( us );
         System.Object iOurInstance = new SmtpOptions( ( AlraLios.Enterprise.Dest.Internal.ISSmtpOptions ) iImpl );
         return ( ISSmtpOptions ) iOurInstance;
@@ -35,7 +35,7 @@ namespace AlraLios.Enterprise.Dest
     {
 
       System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( existingObject.COM_INTERFACE );
-      System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( ptr, existingObject.COM_INTERFACE.GetType() );
+      System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( ptr, existingObject.COM_INTERFACE.GetType() ) : existingObject.COM_INTERFACE);
       // Releases the extra reference taken by GetIUnknownForObject; the typed object keeps its
       // own.
       System.Runtime.InteropServices.Marshal.Release( ptr );
@@ -80,7 +80,7 @@ namespace AlraLios.Enterprise.Dest
     {
       if ( m_Impl != null )
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl )) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
         m_Impl = null;
       }
       System.GC.SuppressFinalize( this );

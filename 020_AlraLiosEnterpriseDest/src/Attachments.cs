@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Dest
 				// GetIUnknownForObject adds a reference to the native object, so the Release below
 				// is needed to keep the count balanced once the typed object has been made.
 				IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
-				Object castCOMobject = Marshal.GetTypedObjectForIUnknown(p , (Type) m_Impl.GetType());
+				Object castCOMobject = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p , (Type) m_Impl.GetType()) : m_Impl);
 				Marshal.Release(p); 
 				// Each read returns a new wrapper around the same native list.
 				Object protClsObj = new Attachments((AlraLios.Enterprise.Dest.Internal.ISAttachments) castCOMobject);
@@ -73,7 +73,7 @@ namespace AlraLios.Enterprise.Dest
             // other members throw ObjectDisposedException.
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

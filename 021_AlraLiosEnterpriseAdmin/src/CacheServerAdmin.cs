@@ -20,7 +20,7 @@ public partial class CacheServerAdmin : MarshalByRefObject, System.IDisposable, 
     get
     {
       IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-      Object typedComObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+      Object typedComObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
       System.Runtime.InteropServices.Marshal.Release(punk);
       ISCacheServerAdmin typedResult = (ISCacheServerAdmin) (new CacheServerAdmin ((Internal.ISCacheServerAdmin)typedComObject));
       return typedResult;
@@ -47,7 +47,7 @@ public partial class CacheServerAdmin : MarshalByRefObject, System.IDisposable, 
   public CacheServerAdmin(AlraLios.Enterprise.Desktop.ServerAdmin existingObject)
   {
     IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-    Object typedComObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, existingObject.COM_INTERFACE.GetType());
+    Object typedComObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
     System.Runtime.InteropServices.Marshal.Release(punk);
     this.m_Impl = (Internal.ISCacheServerAdmin)typedComObject;
   }
@@ -88,7 +88,7 @@ public partial class CacheServerAdmin : MarshalByRefObject, System.IDisposable, 
   {
     if (m_Impl != null)
     {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);

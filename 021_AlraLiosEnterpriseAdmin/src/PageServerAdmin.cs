@@ -22,7 +22,7 @@ public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, I
       // GetIUnknownForObject adds a reference. The Release below gives it back once the typed
       // object holds its own.
       IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-      Object typedComObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+      Object typedComObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
       System.Runtime.InteropServices.Marshal.Release(punk);
       ISPageServerAdmin typedResult = (ISPageServerAdmin) (new PageServerAdmin ((Internal.ISPageServerAdmin)typedComObject));
       return typedResult;
@@ -53,7 +53,7 @@ public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, I
   public PageServerAdmin(AlraLios.Enterprise.Desktop.ServerAdmin existingObject)
   {
     IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-    Object typedComObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, existingObject.COM_INTERFACE.GetType());
+    Object typedComObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
     // This balances the reference added by GetIUnknownForObject. The typed object keeps its own
     // reference.
     System.Runtime.InteropServices.Marshal.Release(punk);
@@ -103,7 +103,7 @@ public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, I
     {
       // This releases the runtime callable wrapper itself, which any other wrapper built on the
       // same m_Impl also uses.
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);
@@ -408,7 +408,7 @@ public partial class PageServerConnections : MarshalByRefObject, System.IDisposa
     get
     {
       IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-      Object typedComObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType());
+      Object typedComObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
       System.Runtime.InteropServices.Marshal.Release(punk);
       ISPageServerConnections typedResult = (ISPageServerConnections) (new PageServerConnections ((Internal.ISPageServerConnections)typedComObject));
       return typedResult;
@@ -466,7 +466,7 @@ public partial class PageServerConnections : MarshalByRefObject, System.IDisposa
   {
     if (m_Impl != null)
     {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);

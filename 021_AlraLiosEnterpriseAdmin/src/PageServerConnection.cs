@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise.Admin
         // Gets a fresh runtime wrapper over the same COM object, so the returned wrapper does not
         // share m_Impl and disposing one leaves the other usable.
         IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				Object tempObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				Object tempObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject added a reference; releasing it here keeps the count
 				// balanced once tempObject holds its own.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -68,7 +68,7 @@ namespace AlraLios.Enterprise.Admin
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				// Clearing the field makes later Dispose calls no-ops and makes the properties
 				// throw ObjectDisposedException.
 				m_Impl = null;

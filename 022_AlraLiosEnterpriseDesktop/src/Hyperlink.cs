@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference to the native object. The Release below
 				// balances it, so the count is unchanged once the typed wrapper exists.
 				IntPtr unknown=Marshal.GetIUnknownForObject(m_Impl);
-				object typedObject=Marshal.GetTypedObjectForIUnknown(unknown,m_Impl.GetType());
+				object typedObject=(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(unknown,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(unknown);
 				// The result is a new Hyperlink around the typed wrapper. It is a separate managed
 				// object from this one, and disposing it releases that wrapper, not this
@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop
 			// ISHyperlink. The cast throws InvalidCastException if that object does not expose
 			// ISHyperlink.
 			IntPtr unknown=Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object typedObject=Marshal.GetTypedObjectForIUnknown(unknown,existingObject.COM_INTERFACE.GetType());
+			object typedObject=(Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(unknown,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(unknown);
 			m_Impl=(AlraLios.Enterprise.Desktop.Internal.ISHyperlink)typedObject;
 		}
@@ -83,7 +83,7 @@ namespace AlraLios.Enterprise.Desktop
 			// afterwards is what makes every later member throw ObjectDisposedException.
 			if(m_Impl!=null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 			// The base is disposed after this class releases its own reference, so the base sees

@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -81,7 +81,7 @@ namespace AlraLios.Enterprise.Desktop
                 // ReleaseComObject lowers the wrapper's reference count. Any other managed wrapper
                 // built on the same m_Impl, such as one made through the public constructor, then
                 // points at a released object.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // Dispose runs this line whether it is called directly or from the finalizer. Once
@@ -443,7 +443,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -493,7 +493,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -560,7 +560,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -620,7 +620,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -722,7 +722,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -770,7 +770,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -836,7 +836,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -896,7 +896,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -1041,7 +1041,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -1090,7 +1090,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -1170,7 +1170,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -1228,7 +1228,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

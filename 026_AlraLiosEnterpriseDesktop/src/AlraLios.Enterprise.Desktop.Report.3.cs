@@ -25,7 +25,7 @@ namespace AlraLios.Enterprise.Desktop
                 // built from that pointer holds its own reference, so this Release drops only the
                 // extra one taken here.
                 System.IntPtr pUnknownInterface = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object interfaceValue = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, m_Impl.GetType());
+                object interfaceValue = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(pUnknownInterface);
                 // Every read of this property builds a new Report wrapper around the same
                 // underlying object. Two reads give two wrappers, and each can be disposed
@@ -69,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
             // Same pattern as Interface: take an IUnknown, build a typed object from it, then
             // release the extra reference so the count stays balanced.
             System.IntPtr pUnknownInterface = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object interfaceValue = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, existingObject.COM_INTERFACE.GetType());
+            object interfaceValue = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(pUnknownInterface);
             // The cast assumes the plugin object really exposes ISReport. If it does not,
             // construction fails here, after the base constructor has already run.
@@ -123,7 +123,7 @@ namespace AlraLios.Enterprise.Desktop
             // a finalizer that runs after an explicit Dispose skip the release.
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Setting the field to null is what every member below checks, so any use after
                 // disposal throws ObjectDisposedException.
                 m_Impl = null;

@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise.Desktop
                 // m_Impl, and the new TablePrefix owns it. Disposing that wrapper calls
                 // ReleaseComObject on it.
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 // GetIUnknownForObject adds a reference to the native object, so it is released
                 // here once the typed wrapper has been obtained; without this the native object's
                 // count would never return to zero.
@@ -68,7 +68,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             // Setting m_Impl to null makes a second Dispose a no-op and turns every later member
             // access into ObjectDisposedException.
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             // Runs on every Dispose call, including from the finalizer, so the finalizer runs at
             // most once per object.
@@ -107,7 +107,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISTablePrefixes)(new AlraLios.Enterprise.Desktop.TablePrefixes((AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes)inter));
             }
@@ -155,7 +155,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }
@@ -238,7 +238,7 @@ namespace AlraLios.Enterprise.Desktop
                 // here is released once the typed wrapper exists, and the new ReportLogon owns
                 // that wrapper.
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISReportLogon)(new AlraLios.Enterprise.Desktop.ReportLogon((AlraLios.Enterprise.Desktop.Internal.ISReportLogon)inter));
             }
@@ -275,7 +275,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }
@@ -434,7 +434,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISReportLogons)(new AlraLios.Enterprise.Desktop.ReportLogons((AlraLios.Enterprise.Desktop.Internal.ISReportLogons)inter));
             }
@@ -478,7 +478,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }
@@ -552,7 +552,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISReportParameter)(new AlraLios.Enterprise.Desktop.ReportParameter((AlraLios.Enterprise.Desktop.Internal.ISReportParameter)inter));
             }
@@ -590,7 +590,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }

@@ -23,7 +23,7 @@ namespace AlraLios.Enterprise.Desktop
        get
          {
          IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
-         object o = Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType());
+         object o = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType()) : m_Impl);
          Marshal.Release(p);
          object a = new DocumentReader((Internal.IDocumentReader) o);
          return (IDocumentReader) a;
@@ -44,7 +44,7 @@ namespace AlraLios.Enterprise.Desktop
        {
        if(m_Impl != null)
          {
-         Marshal.ReleaseComObject(m_Impl);
+         if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
          m_Impl = null;
          }
        GC.SuppressFinalize(this);

@@ -5,7 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 public partial class ExcelDataOnlyFormat : MarshalByRefObject, IDisposable, ISExcelDataOnlyFormat
 {
 		private AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat m_Impl;
-internal ISExcelDataOnlyFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ExcelDataOnlyFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat) new_int); return (ISExcelDataOnlyFormat) new_cls;}}
+internal ISExcelDataOnlyFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ExcelDataOnlyFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat) new_int); return (ISExcelDataOnlyFormat) new_cls;}}
 
 public AlraLios.Enterprise.Desktop.Internal.ExcelDataOnlyFormat COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ExcelDataOnlyFormat) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat COM_INTERFACE {get { return m_Impl;}}
@@ -16,7 +16,7 @@ public AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat COM_INTERFACE 
 public ExcelDataOnlyFormat(FormatInfoFactory existingObject)
 {
 IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-object new_int = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, existingObject.COM_INTERFACE.GetType());
+object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 // Releases the temporary IUnknown reference so that only the runtime wrapper keeps the object
 // alive.
 System.Runtime.InteropServices.Marshal.Release(unk_ptr);
@@ -51,7 +51,7 @@ public virtual void Dispose()
 {
 if(m_Impl != null)
 {
-System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 m_Impl = null;
 }
 GC.SuppressFinalize(this);

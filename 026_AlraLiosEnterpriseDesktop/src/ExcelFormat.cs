@@ -9,7 +9,7 @@ public partial class ExcelFormat : MarshalByRefObject, IDisposable, ISExcelForma
 /// Returns a new wrapper that shares this COM object. The IUnknown obtained on the way is released
 /// right away to keep the reference count balanced.
 /// </summary>
-internal ISExcelFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ExcelFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelFormat) new_int); return (ISExcelFormat) new_cls;}}
+internal ISExcelFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ExcelFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelFormat) new_int); return (ISExcelFormat) new_cls;}}
 
 public AlraLios.Enterprise.Desktop.Internal.ExcelFormat COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ExcelFormat) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISExcelFormat COM_INTERFACE {get { return m_Impl;}}
@@ -20,7 +20,7 @@ public AlraLios.Enterprise.Desktop.Internal.ISExcelFormat COM_INTERFACE {get { r
 public ExcelFormat(FormatInfoFactory existingObject)
 {
 IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-object new_int = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, existingObject.COM_INTERFACE.GetType());
+object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 // Drops the reference added by GetIUnknownForObject; without this the native object would never be
 // freed.
 System.Runtime.InteropServices.Marshal.Release(unk_ptr);
@@ -57,7 +57,7 @@ public virtual void Dispose()
 {
 if(m_Impl != null)
 {
-System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 m_Impl = null;
 }
 GC.SuppressFinalize(this);

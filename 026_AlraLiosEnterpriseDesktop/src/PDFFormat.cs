@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
                 // GetIUnknownForObject adds a reference, and the Release below removes it after
                 // the typed object exists.
                 IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)m_Impl);
-                object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : (object)m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 object    impl     =  new PDFFormat((AlraLios.Enterprise.Desktop.Internal.ISPDFFormat)typedObj);
 
@@ -48,7 +48,7 @@ namespace AlraLios.Enterprise.Desktop
         public PDFFormat( FormatInfoFactory existingObject)
         {
             IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
-            object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType());
+            object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType()) : (object)existingObject.COM_INTERFACE);
             // Release balances the added reference from GetIUnknownForObject.
             System.Runtime.InteropServices.Marshal.Release(obj);
             this.m_Impl =   (AlraLios.Enterprise.Desktop.Internal.ISPDFFormat) typedObj;
@@ -86,7 +86,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject((object)this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
                 this.m_Impl = null;
     }
             // Stops the finalizer from calling Dispose again after an explicit dispose.

@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Creates an independent runtime callable wrapper over the same alert, so the copy
                 // and this instance are released separately.
                 System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object xx = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType());
+                object xx = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType()) : m_Impl);
                 // Balances the reference added by GetIUnknownForObject; without it the COM object
                 // would never be freed.
                 System.Runtime.InteropServices.Marshal.Release(iit);
@@ -56,7 +56,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // Clearing m_Impl makes repeated Dispose calls harmless and turns later member access

@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop {
     internal ISReportFormatOptions Interface {
       get {
         IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+        object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(ptr);
         return new ReportFormatOptions((AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions)real_impl);
       }
@@ -31,7 +31,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// </summary>
     public ReportFormatOptions(AlraLios.Enterprise.FormatInfoFactory existingObject) { 
       IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-      object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType());
+      object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
       System.Runtime.InteropServices.Marshal.Release(ptr);
       m_Impl=(AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions)real_impl;
     }
@@ -49,7 +49,7 @@ namespace AlraLios.Enterprise.Desktop {
     ~ReportFormatOptions() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }
       GC.SuppressFinalize(this);

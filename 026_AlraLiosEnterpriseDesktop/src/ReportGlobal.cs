@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object xx = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType());
+                object xx = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(iit);
                 object retVal = new ReportGlobal((AlraLios.Enterprise.Desktop.Internal.ISReportGlobal)xx);
                 return (ISReportGlobal)retVal;
@@ -41,7 +41,7 @@ namespace AlraLios.Enterprise.Desktop
             // typed as the plugin's interface, so this instance owns its own reference apart from
             // existingObject.
             System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
-            object xx = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, ((object)existingObject.COM_INTERFACE).GetType());
+            object xx = (System.Runtime.InteropServices.Marshal.IsComObject((object)existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, ((object)existingObject.COM_INTERFACE).GetType()) : (object)existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(iit);
 			// The cast throws InvalidCastException when the plugin object does not implement
 			// ISReportGlobal, so only report plugins convert.
@@ -76,7 +76,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Desktop {
 				// obtained; the reference is released right after, leaving the new wrapper to hold
 				// its own.
 				IntPtr comPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(comPtr,m_Impl.GetType());
+				object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(comPtr,m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(comPtr);
 				// Each read returns a new wrapper over a separate COM object, so the caller owns
 				// it and should dispose it independently of this instance.
@@ -44,7 +44,7 @@ namespace AlraLios.Enterprise.Desktop {
 			{
 				// Releasing the wrapper and then nulling the field makes a second Dispose do
 				// nothing here, and every member afterwards throws ObjectDisposedException.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); 
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); 
 				m_Impl = null;
 			}
 			base.Dispose();

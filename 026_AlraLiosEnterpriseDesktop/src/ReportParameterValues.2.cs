@@ -24,7 +24,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(Internal.ISReportParameterSingleValue));
+				object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(Internal.ISReportParameterSingleValue)) : m_Impl);
 				// GetIUnknownForObject added a reference, so it is released here; the typed
 				// wrapper keeps its own reference, so the returned object stays usable.
 				System.Runtime.InteropServices.Marshal.Release(ptr);
@@ -56,7 +56,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			}
 			m_Impl = null;
 			base.Dispose();
@@ -136,7 +136,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(ISReportParameterRangeValue));
+				object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(ISReportParameterRangeValue)) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(ptr);
 				return (ISReportParameterRangeValue)impl;
 			}
@@ -158,7 +158,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			}
 			m_Impl = null;
 			base.Dispose();

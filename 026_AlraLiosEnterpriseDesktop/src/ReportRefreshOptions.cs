@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object xx = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType());
+                object xx = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType()) : m_Impl);
                 // GetIUnknownForObject adds a COM reference, so it is released here once the typed
                 // object holds its own.
                 System.Runtime.InteropServices.Marshal.Release(iit);
@@ -60,7 +60,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // Dispose is safe to call more than once because m_Impl is cleared; after it, every

@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop {
     internal ISReportXMLItem Interface {
       get {
         IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+        object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(ptr);
         return new ReportXMLItem((AlraLios.Enterprise.Desktop.Internal.ISReportXMLItem)real_impl);
       }
@@ -33,7 +33,7 @@ namespace AlraLios.Enterprise.Desktop {
     ~ReportXMLItem() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }
       GC.SuppressFinalize(this);

@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop {
     internal ISReportXSLTInfo Interface {
       get {
         IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+        object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(ptr);
         return new ReportXSLTInfo((AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo)real_impl);
       }
@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop {
     }
     public virtual void Dispose() {
       if (m_Impl!=null) {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }
       GC.SuppressFinalize(this);

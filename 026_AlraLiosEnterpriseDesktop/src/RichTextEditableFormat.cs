@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
                 // GetIUnknownForObject takes an extra reference, which Release gives back after
                 // the typed object is created.
                 IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)m_Impl);
-                object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : (object)m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 object    impl     =  new RichTextEditableFormat((AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat)typedObj);
 
@@ -48,7 +48,7 @@ namespace AlraLios.Enterprise.Desktop
         public RichTextEditableFormat( FormatInfoFactory existingObject)
         {
             IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
-            object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType());
+            object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType()) : (object)existingObject.COM_INTERFACE);
             // Release balances the reference added by GetIUnknownForObject.
             System.Runtime.InteropServices.Marshal.Release(obj);
             this.m_Impl =   (AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat) typedObj;
@@ -85,7 +85,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject((object)this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
                 this.m_Impl = null;
     }
             // Suppressing finalization avoids a repeat Dispose from the finalizer.

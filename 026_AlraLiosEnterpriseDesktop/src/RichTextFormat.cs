@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
                 // The reference added by GetIUnknownForObject is dropped by the Release that
                 // follows.
                 IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)m_Impl);
-                object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : (object)m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 object    impl     =  new RichTextFormat((AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat)typedObj);
 
@@ -48,7 +48,7 @@ namespace AlraLios.Enterprise.Desktop
         public RichTextFormat( FormatInfoFactory existingObject)
         {
             IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
-            object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType());
+            object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType()) : (object)existingObject.COM_INTERFACE);
             // Release undoes the reference GetIUnknownForObject took. The typed wrapper holds its
             // own reference.
             System.Runtime.InteropServices.Marshal.Release(obj);
@@ -87,7 +87,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject((object)this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
                 this.m_Impl = null;
     }
             // Prevents a second Dispose from the finalizer.

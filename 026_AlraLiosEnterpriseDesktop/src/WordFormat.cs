@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
                 // GetIUnknownForObject adds a reference to the returned pointer, so the Release
                 // below balances it once the typed object has been obtained.
                 IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)m_Impl);
-                object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : (object)m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 // This new wrapper owns its own reference, and the caller is expected to dispose
                 // it separately.
@@ -50,7 +50,7 @@ namespace AlraLios.Enterprise.Desktop
         public WordFormat( FormatInfoFactory existingObject)
         {
             IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
-            object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType());
+            object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType()) : (object)existingObject.COM_INTERFACE);
             // Release balances the reference GetIUnknownForObject added. The runtime callable
             // wrapper keeps its own reference.
             System.Runtime.InteropServices.Marshal.Release(obj);
@@ -90,7 +90,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject((object)this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
                 this.m_Impl = null;
             }
             // Suppressing finalization here keeps the finalizer from running Dispose a second

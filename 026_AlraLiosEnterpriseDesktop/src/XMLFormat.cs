@@ -15,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop {
     internal ISXMLFormat Interface {
       get {
         IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+        object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(ptr);
         return new XMLFormat((AlraLios.Enterprise.Desktop.Internal.ISXMLFormat)real_impl);
       }
@@ -41,7 +41,7 @@ namespace AlraLios.Enterprise.Desktop {
       if (m_Impl!=null) {
         // ReleaseComObject lowers the runtime callable wrapper count shared by every wrapper
         // holding this same object. Other wrappers over it can then stop working.
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }
       // Runs even when m_Impl was already null, so repeated Dispose calls stay harmless.
@@ -89,7 +89,7 @@ namespace AlraLios.Enterprise.Desktop {
     internal ISPaginatedTextFormat Interface {
       get {
         IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+        object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(ptr);
         return new PaginatedTextFormat((AlraLios.Enterprise.Desktop.Internal.ISPaginatedTextFormat)real_impl);
       }
@@ -109,7 +109,7 @@ namespace AlraLios.Enterprise.Desktop {
     ~PaginatedTextFormat() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }
       GC.SuppressFinalize(this);

@@ -27,7 +27,7 @@ namespace AlraLios.Enterprise.Auth
 			// Going through IUnknown gives a reference typed as the runtime type of COM_INTERFACE,
 			// which is then cast to Internal.ISsecLDAP.
 			IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject ((object)existingObject.COM_INTERFACE);
-			System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType());
+			System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// GetIUnknownForObject adds a reference; this Release balances it so the pointer
 			// itself does not keep the object alive.
 			System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -53,7 +53,7 @@ namespace AlraLios.Enterprise.Auth
 			get 
 			{
 				IntPtr pUnk = Marshal.GetIUnknownForObject(m_Impl);
-				Object obj = Marshal.GetTypedObjectForIUnknown(pUnk,m_Impl.GetType());
+				Object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk,m_Impl.GetType()) : m_Impl);
 				// Balances the reference taken by GetIUnknownForObject above.
 				Marshal.Release(pUnk);
 				Object ret = new AlraLios.Enterprise.Auth.secLDAP((AlraLios.Enterprise.Auth.Internal.ISsecLDAP)obj);
@@ -109,7 +109,7 @@ namespace AlraLios.Enterprise.Auth
 			{
 				// Releases this wrapper's reference to the component at once, without waiting for
 				// garbage collection.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				// Cleared so later member calls throw ObjectDisposedException instead of using a
 				// released object.
 				m_Impl = null;

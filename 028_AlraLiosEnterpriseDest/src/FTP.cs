@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise.Dest
 				get
 				{
 					System.IntPtr pIUnknown     = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object        unknownObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType());
+					object        unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType()) : m_Impl);
 					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
 					return (AlraLios.Enterprise.Dest.ISFtp)(new Ftp((AlraLios.Enterprise.Dest.Internal.ISFtp)unknownObject));
 				}
@@ -35,7 +35,7 @@ namespace AlraLios.Enterprise.Dest
 			/// </summary>
 			public Ftp(PluginInterface existingObject) : base(existingObject) {
 					System.IntPtr pIUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-					object unknownObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,existingObject.COM_INTERFACE.GetType());
+					object unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 					// Balances the reference added by GetIUnknownForObject.
 					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
 					m_Impl = (AlraLios.Enterprise.Dest.Internal.ISFtp)unknownObject;
@@ -61,7 +61,7 @@ namespace AlraLios.Enterprise.Dest
 			{
 				if (m_Impl != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				base.Dispose();

@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise.Dest
 				get
 				{
 					System.IntPtr pIUnknown     = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object        unknownObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType());
+					object        unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType()) : m_Impl);
 					// GetIUnknownForObject added a reference; this Release balances it, so only
 					// the wrapper built above keeps the object alive.
 					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
@@ -62,7 +62,7 @@ namespace AlraLios.Enterprise.Dest
 			{
 				if (m_Impl != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				System.GC.SuppressFinalize(this);

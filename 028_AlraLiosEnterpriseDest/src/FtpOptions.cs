@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Dest
 				get
 				{
 					System.IntPtr pIUnknown     = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object        unknownObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType());
+					object        unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType()) : m_Impl);
 					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
 					return (AlraLios.Enterprise.Dest.ISFtpOptions)(new FtpOptions((AlraLios.Enterprise.Dest.Internal.ISFtpOptions)unknownObject));
 				}
@@ -34,7 +34,7 @@ namespace AlraLios.Enterprise.Dest
 			public FtpOptions(DestinationOptions existingObject) 
 			{	
 					System.IntPtr pIUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-					object unknownObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,existingObject.COM_INTERFACE.GetType());
+					object unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 					// Balances the reference taken by GetIUnknownForObject, leaving the new
 					// wrapper as the only extra holder.
 					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
@@ -65,7 +65,7 @@ namespace AlraLios.Enterprise.Dest
 			{
 				if (m_Impl != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				System.GC.SuppressFinalize(this);

@@ -29,7 +29,7 @@ public partial class GroupAssociates : System.MarshalByRefObject, System.IDispos
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new GroupAssociates((AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)obj);
             return (AlraLios.Enterprise.Desktop.ISGroupAssociates)ret;
@@ -89,7 +89,7 @@ public partial class GroupAssociates : System.MarshalByRefObject, System.IDispos
         {
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

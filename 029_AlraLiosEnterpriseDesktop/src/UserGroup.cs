@@ -54,7 +54,7 @@ namespace AlraLios.Enterprise.Desktop
 				// the same COM object. Release balances the reference that GetIUnknownForObject
 				// added. Without it the COM object would never be freed.
 				IntPtr iunk = Marshal.GetIUnknownForObject(m_Impl);
-				object result = Marshal.GetTypedObjectForIUnknown(iunk, m_Impl.GetType());
+				object result = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iunk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(iunk);
 				// The returned UserGroup holds its own reference to the COM object, so disposing
 				// it does not invalidate this instance. Each read of Interface makes a new object
@@ -86,7 +86,7 @@ namespace AlraLios.Enterprise.Desktop
 			// obtained through IUnknown. Disposing this group therefore leaves existingObject
 			// usable, and the reverse also holds.
 			IntPtr iunk = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object result = Marshal.GetTypedObjectForIUnknown(iunk, existingObject.COM_INTERFACE.GetType());
+			object result = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(iunk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(iunk);
 			// This cast throws InvalidCastException when the plugin's COM interface is not a user
 			// group.
@@ -119,7 +119,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();

@@ -28,7 +28,7 @@ public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposa
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             // GetIUnknownForObject added a reference to the pointer, so it is released here once
             // the typed object exists; skipping this leaks one COM reference per call.
             System.Runtime.InteropServices.Marshal.Release(ptr);
@@ -90,7 +90,7 @@ public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposa
             {
             // ReleaseComObject affects every managed wrapper sharing this runtime callable
             // wrapper, not just this instance.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

@@ -27,7 +27,7 @@ public partial class UserGroupProfileValue : System.MarshalByRefObject, System.I
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new UserGroupProfileValue((AlraLios.Enterprise.Desktop.Internal.ISProfileValue)obj);
             return (AlraLios.Enterprise.Desktop.ISProfileValue)ret;
@@ -74,7 +74,7 @@ public partial class UserGroupProfileValue : System.MarshalByRefObject, System.I
         {
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

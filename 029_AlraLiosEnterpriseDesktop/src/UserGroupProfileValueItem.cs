@@ -27,7 +27,7 @@ public partial class UserGroupProfileValueItem : System.MarshalByRefObject, Syst
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new UserGroupProfileValueItem((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem)obj);
             return (AlraLios.Enterprise.Desktop.ISProfileValueItem)ret;
@@ -75,7 +75,7 @@ public partial class UserGroupProfileValueItem : System.MarshalByRefObject, Syst
         // Safe to call again: after the first release the field is null and the block is skipped.
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

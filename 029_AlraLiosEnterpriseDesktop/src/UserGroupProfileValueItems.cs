@@ -72,7 +72,7 @@ public partial class UserGroupProfileValueItems : System.MarshalByRefObject, Sys
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new UserGroupProfileValueItems((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)obj);
             return (AlraLios.Enterprise.Desktop.ISProfileValueItems)ret;
@@ -131,7 +131,7 @@ public partial class UserGroupProfileValueItems : System.MarshalByRefObject, Sys
         {
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

@@ -22,7 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				// Asking for a typed object from the raw IUnknown yields the runtime-callable
 				// wrapper for that identity, typed as m_Impl's runtime type.
-				Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType());
+				Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType()) : m_Impl);
 				// Released only after GetTypedObjectForIUnknown has taken its own reference, so
 				// the pointer is never used after this.
 				System.Runtime.InteropServices.Marshal.Release(p);
@@ -58,7 +58,7 @@ namespace AlraLios.Enterprise.Desktop
 			// wrapper typed as the plugin's interface type. The cast at the end throws
 			// InvalidCastException if that object does not implement the Excel interface.
 			IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, existingObject.COM_INTERFACE.GetType());
+			Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// Balances the reference added by GetIUnknownForObject; omitting it would keep the COM
 			// object alive after both wrappers are released.
 			System.Runtime.InteropServices.Marshal.Release(p);
@@ -99,7 +99,7 @@ namespace AlraLios.Enterprise.Desktop
 			// ObjectDisposedException.
 			if (this.m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
 				this.m_Impl = null;
 			}
 			base.Dispose();

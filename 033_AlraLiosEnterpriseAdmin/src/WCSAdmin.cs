@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Admin
 				// GetIUnknownForObject adds a COM reference. The Release below gives it back once
 				// the typed object exists, so the getter leaves the count unchanged.
 				IntPtr pUnknown = Marshal.GetIUnknownForObject(m_Impl);
-				Object oWCSAdmin = Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISWCSAdmin));
+				Object oWCSAdmin = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISWCSAdmin)) : m_Impl);
 				Marshal.Release(pUnknown);
 				ISWCSAdmin objWCSAdmin = (ISWCSAdmin)oWCSAdmin;
 				return (ISWCSAdmin)objWCSAdmin;
@@ -52,7 +52,7 @@ namespace AlraLios.Enterprise.Admin
 				// Queries the ServerAdmin's COM object for ISWCSAdmin, so only a server admin
 				// object that also exposes that interface can be wrapped this way.
 				IntPtr pUnknown = Marshal.GetIUnknownForObject((object)existingObject.Interface);
-				Object o = Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISWCSAdmin));
+				Object o = (Marshal.IsComObject((object)existingObject.Interface) ? Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISWCSAdmin)) : (object)existingObject.Interface);
 				// Balances the reference taken by GetIUnknownForObject. m_Impl keeps its own hold
 				// through the runtime callable wrapper.
 				Marshal.Release(pUnknown);
@@ -92,7 +92,7 @@ namespace AlraLios.Enterprise.Admin
 			{
 				// Gives up this wrapper's hold on the COM object now instead of waiting for
 				// garbage collection.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}        
 
@@ -380,7 +380,7 @@ namespace AlraLios.Enterprise.Admin
 				// Same reference balance as WCSAdmin.Interface: the Release undoes the AddRef from
 				// GetIUnknownForObject.
 				IntPtr pUnknown = Marshal.GetIUnknownForObject(m_Impl);
-				Object oLogFields = Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISLogFields));
+				Object oLogFields = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISLogFields)) : m_Impl);
 				Marshal.Release(pUnknown);
 				return (ISLogFields)oLogFields;
             }
@@ -462,7 +462,7 @@ namespace AlraLios.Enterprise.Admin
 			// The null test makes a second Dispose, or the finalizer after one, do nothing.
 			if ( m_Impl != null )
 			{
-					Marshal.ReleaseComObject(m_Impl);
+					if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 			}        
 
@@ -562,7 +562,7 @@ namespace AlraLios.Enterprise.Admin
 				// The Release undoes the AddRef from GetIUnknownForObject, leaving the reference
 				// count as it was.
 				IntPtr pUnknown = Marshal.GetIUnknownForObject(m_Impl);
-				Object oLogField = Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISLogField));
+				Object oLogField = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISLogField)) : m_Impl);
 				Marshal.Release(pUnknown);
 				return (ISLogField)oLogField;
             }
@@ -588,7 +588,7 @@ namespace AlraLios.Enterprise.Admin
 			// The null test makes a second Dispose, or the finalizer after one, do nothing.
 			if ( m_Impl != null )
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}        
 

@@ -17,7 +17,7 @@ namespace AlraLios.Enterprise.Auth
 				// The IUnknown round trip yields a separate wrapper object. Release balances the
 				// reference GetIUnknownForObject added, so no COM reference leaks.
 				IntPtr COMPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(COMPtr, m_Impl.GetType());
+				object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(COMPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(COMPtr);
 				return (Auth.ISsecEnterprise)new secEnterprise((Auth.Internal.ISsecEnterprise)impl);
 			}
@@ -33,7 +33,7 @@ namespace AlraLios.Enterprise.Auth
 			: base(existingObject)
 		{
 			IntPtr COMPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(COMPtr, existingObject.COM_INTERFACE.GetType());
+			object impl = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(COMPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// GetTypedObjectForIUnknown has taken its own reference by now, so the one from
 			// GetIUnknownForObject must be dropped here or it is never released.
 			System.Runtime.InteropServices.Marshal.Release(COMPtr);
@@ -735,7 +735,7 @@ namespace AlraLios.Enterprise.Auth
 				// ReleaseComObject decrements this runtime-callable wrapper's count. The
 				// constructors give each instance its own wrapper so that other holders are left
 				// alone.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// The base is disposed after m_Impl is released, and finalization is suppressed only

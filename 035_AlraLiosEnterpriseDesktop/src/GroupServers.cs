@@ -12,7 +12,7 @@ namespace AlraLios.Enterprise.Desktop {
 				get
 				{
 					System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType());
+					object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType()) : m_Impl);
 					// GetIUnknownForObject added a reference; releasing it here keeps the count
 					// balanced once the typed wrapper holds its own.
 					System.Runtime.InteropServices.Marshal.Release(ip);
@@ -71,7 +71,7 @@ namespace AlraLios.Enterprise.Desktop {
 				{
 					// ReleaseComObject drops this wrapper's reference; setting m_Impl to null
 					// makes a second Dispose a no-op.
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				System.GC.SuppressFinalize (this);

@@ -12,7 +12,7 @@ namespace AlraLios.Enterprise.Desktop {
 				get
 				{
 					System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType());
+					object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType()) : m_Impl);
 					System.Runtime.InteropServices.Marshal.Release(ip);
 					object temp = new ServerGroup((AlraLios.Enterprise.Desktop.Internal.ISServerGroup)obj);
 					return (ISServerGroup)temp;
@@ -37,7 +37,7 @@ namespace AlraLios.Enterprise.Desktop {
 				// Gets a separate typed wrapper for the plugin's COM object so ServerGroup can
 				// release its reference without touching the one held by existingObject.
 				System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-				m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISServerGroup)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, existingObject.COM_INTERFACE.GetType());
+				m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISServerGroup)(System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 				// Releases the extra reference added by GetIUnknownForObject.
 				System.Runtime.InteropServices.Marshal.Release(ip);
 			}
@@ -71,7 +71,7 @@ namespace AlraLios.Enterprise.Desktop {
 			{
 				if (m_Impl != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				base.Dispose();

@@ -12,7 +12,7 @@ namespace AlraLios.Enterprise.Desktop {
 				get
 				{
 					System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType());
+					object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType()) : m_Impl);
 					// Balances the reference taken by GetIUnknownForObject.
 					System.Runtime.InteropServices.Marshal.Release(ip);
 					object temp = new ServerGroupAssociates((AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)obj);
@@ -65,7 +65,7 @@ namespace AlraLios.Enterprise.Desktop {
 			{
 				if (m_Impl != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				System.GC.SuppressFinalize (this);

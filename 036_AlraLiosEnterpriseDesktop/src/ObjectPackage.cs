@@ -36,7 +36,7 @@ namespace AlraLios.Enterprise.Desktop
 			get 
 			{				
 				IntPtr pIUnk = Marshal.GetIUnknownForObject( m_Impl );
-				Object o = Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType());
+				Object o = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pIUnk);
 				return new ObjectPackage((AlraLios.Enterprise.Desktop.Internal.ISObjectPackage) o);
 			}
@@ -62,7 +62,7 @@ namespace AlraLios.Enterprise.Desktop
 		public ObjectPackage(PluginInterface existingObject) : base(existingObject)
 		{
 			IntPtr pIUnk = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			Object o = Marshal.GetTypedObjectForIUnknown(pIUnk, existingObject.COM_INTERFACE.GetType());
+			Object o = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(pIUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(pIUnk);
 			m_Impl = (Desktop.Internal.ISObjectPackage)o;
 		}
@@ -100,7 +100,7 @@ namespace AlraLios.Enterprise.Desktop
 			// release implementation object
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();

@@ -35,7 +35,7 @@ namespace AlraLios.Enterprise.Desktop
 				// disposed without releasing m_Impl; the extra IUnknown reference is released
 				// right away.
 				IntPtr pIUnk = Marshal.GetIUnknownForObject( m_Impl );
-				Object o = Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType());
+				Object o = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pIUnk);
 				return new PackageComponents((AlraLios.Enterprise.Desktop.Internal.ISPackageComponents) o);
 			}
@@ -100,7 +100,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// ReleaseComObject drops this RCW's reference count; other wrappers sharing the
 				// same RCW see it as released too.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// Safe to call repeatedly: m_Impl is nulled, so a second call does nothing but

@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Admin
             System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             // Requests a typed object of the same runtime type as m_Impl, so the cast on line 16
             // to the internal interface holds.
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(unk);
             // Uses the internal constructor, which stores the interface directly without another
             // round trip through IUnknown.
@@ -57,7 +57,7 @@ namespace AlraLios.Enterprise.Admin
     public CmsAdmin(AlraLios.Enterprise.Desktop.ServerAdmin existingObject)
     {
       System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-      object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, existingObject.COM_INTERFACE.GetType());
+      object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
       // Balances the reference added by GetIUnknownForObject. Without this call the COM object
       // would keep an extra reference for as long as the process runs.
       System.Runtime.InteropServices.Marshal.Release(unk);
@@ -107,7 +107,7 @@ namespace AlraLios.Enterprise.Admin
       {
         // Releases the runtime-callable wrapper's reference. Wrappers sharing this same interface
         // see a released object afterwards.
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         // A null m_Impl is the disposed marker that every property checks before use.
         m_Impl = null;
       }

@@ -19,7 +19,7 @@ namespace AlraLios.Enterprise.Admin
                 // GetIUnknownForObject adds a COM reference; the Release below balances it once
                 // GetTypedObjectForIUnknown holds its own.
                 IntPtr iUnknownForObject = Marshal.GetIUnknownForObject(this.m_Impl);
-                object objectForIUnknown = Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType());
+                object objectForIUnknown = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType()) : this.m_Impl);
                 Marshal.Release(iUnknownForObject);
                 return (ISWebiServerAuditAdmin) new WebiServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISWebiServerAuditAdmin) objectForIUnknown);
             }
@@ -55,7 +55,7 @@ namespace AlraLios.Enterprise.Admin
         public WebiServerAuditAdmin(AlraLios.Enterprise.Admin.ServerAuditAdmin existingObject)
         {
             IntPtr iUnknownForObject = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object objectForIUnknown = Marshal.GetTypedObjectForIUnknown(iUnknownForObject, existingObject.COM_INTERFACE.GetType());
+            object objectForIUnknown = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(iUnknownForObject, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             // Releases the extra reference taken by GetIUnknownForObject so the count stays
             // balanced.
             Marshal.Release(iUnknownForObject);
@@ -96,7 +96,7 @@ namespace AlraLios.Enterprise.Admin
             {
                 // ReleaseComObject drops the runtime callable wrapper's count, so any other
                 // wrapper sharing the same runtime callable wrapper loses its COM object too.
-                Marshal.ReleaseComObject(this.m_Impl);
+                if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             // Suppressing finalization after the release avoids a redundant run from the finalizer

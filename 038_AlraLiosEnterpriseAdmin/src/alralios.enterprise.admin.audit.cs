@@ -46,7 +46,7 @@ public class ServerAuditAdmin : System.MarshalByRefObject, IDisposable
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     System.GC.SuppressFinalize(this);
@@ -74,7 +74,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 		// GetIUnknownForObject adds a reference. The Release below balances it, so the net count
 		// held here is unchanged.
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		// Must come after GetTypedObjectForIUnknown, which needs the pointer still valid. Skipping
 		// it would leak one COM reference on every call.
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
@@ -107,7 +107,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 	// obtained through GetTypedObjectForIUnknown.
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISAuditAdmin)newObj;
@@ -150,7 +150,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -277,7 +277,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new JobServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin)newObj);
 
@@ -306,7 +306,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin)newObj;
@@ -347,7 +347,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -447,7 +447,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new CMSAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin)newObj);
 
@@ -475,7 +475,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin)newObj;
@@ -516,7 +516,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -846,7 +846,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new EventServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin)newObj);
 
@@ -874,7 +874,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin)newObj;
@@ -915,7 +915,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -1034,7 +1034,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new ReportApplicationServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin)newObj);
 
@@ -1063,7 +1063,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin)newObj;
@@ -1104,7 +1104,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -1273,7 +1273,7 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new CacheServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin)newObj);
 
@@ -1301,7 +1301,7 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin)newObj;
@@ -1342,7 +1342,7 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 

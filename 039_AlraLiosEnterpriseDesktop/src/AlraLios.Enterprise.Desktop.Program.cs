@@ -21,7 +21,7 @@ public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposab
 				// BinaryProgram owns its own reference. Disposing it does not dispose this
 				// instance.
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject added a reference. It is released once the typed wrapper
 				// holds its own, and skipping this release would leak one COM reference on every
 				// call.
@@ -74,7 +74,7 @@ public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposab
 				// ReleaseComObject drops the wrapper's reference count, which ends the COM object
 				// for every managed wrapper sharing it, including wrappers made by the public copy
 				// constructor.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// This is called even when m_Impl was already null, so a repeated Dispose stays
@@ -277,7 +277,7 @@ public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable
 				// A fresh wrapper is built and the extra IUnknown reference is released once it
 				// has been wrapped.
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISJavaProgram) (new AlraLios.Enterprise.Desktop.JavaProgram((AlraLios.Enterprise.Desktop.Internal.ISJavaProgram) typedObjectForIUnknown));
             }
@@ -315,7 +315,7 @@ public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -482,7 +482,7 @@ public partial class ScriptProgram : System.MarshalByRefObject, System.IDisposab
             get
             {
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISScriptProgram) (new AlraLios.Enterprise.Desktop.ScriptProgram((AlraLios.Enterprise.Desktop.Internal.ISScriptProgram) typedObjectForIUnknown));
             }
@@ -520,7 +520,7 @@ public partial class ScriptProgram : System.MarshalByRefObject, System.IDisposab
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -651,7 +651,7 @@ public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposab
             get
             {
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISProgramGlobal) (new AlraLios.Enterprise.Desktop.ProgramGlobal((AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal) typedObjectForIUnknown));
             }
@@ -685,7 +685,7 @@ public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposab
 		public ProgramGlobal(PluginInterface existingObject)
 		{
 			IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType());
+			object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal) typedObjectForIUnknown;
 		}
@@ -711,7 +711,7 @@ public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposab
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -869,7 +869,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
             get
             {
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISProgram) (new AlraLios.Enterprise.Desktop.Program((AlraLios.Enterprise.Desktop.Internal.ISProgram) typedObjectForIUnknown));
             }
@@ -903,7 +903,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		public Program(PluginInterface existingObject) : base(existingObject)
 		{
 			IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType());
+			object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISProgram) typedObjectForIUnknown;
 		}
@@ -931,7 +931,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();

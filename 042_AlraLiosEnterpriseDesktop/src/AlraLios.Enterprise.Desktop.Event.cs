@@ -35,7 +35,7 @@ namespace AlraLios.Enterprise.Desktop {
                 // Release below gives back, and the result is a new wrapper the caller must
                 // dispose.
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
                 object retval = new FileEvent((Internal.ISFileEvent)impl);
                 return (ISFileEvent)retval;
@@ -99,7 +99,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes a second Dispose, or the finalizer after an explicit Dispose, a
             // no-op.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field makes every later member call throw ObjectDisposedException.
                 m_Impl = null;
             }
@@ -173,7 +173,7 @@ namespace AlraLios.Enterprise.Desktop {
                 // Release below gives back, and the result is a new wrapper the caller must
                 // dispose.
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
                 object retval = new UserEvent((Internal.ISUserEvent)impl);
                 return (ISUserEvent)retval;
@@ -233,7 +233,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes a second Dispose, or the finalizer after an explicit Dispose, a
             // no-op.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field makes every later call to Trigger throw
                 // ObjectDisposedException.
                 m_Impl = null;
@@ -305,7 +305,7 @@ namespace AlraLios.Enterprise.Desktop {
                 // Release below gives back, and the result is a new wrapper the caller must
                 // dispose.
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
                 object retval = new ScheduleEvent((Internal.ISScheduleEvent)impl);
                 return (ISScheduleEvent)retval;
@@ -365,7 +365,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes a second Dispose, or the finalizer after an explicit Dispose, a
             // no-op.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field makes every later member call throw ObjectDisposedException.
                 m_Impl = null;
             }
@@ -542,7 +542,7 @@ namespace AlraLios.Enterprise.Desktop {
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Passing the runtime type of m_Impl yields a typed object of the same interop
                 // class that m_Impl already has.
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 // Release must come only after GetTypedObjectForIUnknown has taken what it needs.
                 // Releasing earlier could drop the last reference while the pointer is still in
                 // use.
@@ -586,7 +586,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The base class has already been built from existingObject. This step obtains the
             // same COM object again, typed for the event members.
             IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, existingObject.COM_INTERFACE.GetType());
+            object impl = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             // This gives back the reference added by GetIUnknownForObject. Without it, each
             // conversion from a PluginInterface would leak one reference.
             System.Runtime.InteropServices.Marshal.Release(parent);
@@ -633,7 +633,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes Dispose safe to call more than once, including from the
             // finalizer after an explicit Dispose.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field is what makes every member afterwards throw
                 // ObjectDisposedException.
                 m_Impl = null;

@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Admin {
         internal AlraLios.Enterprise.Admin.ISJobServerDestinations Interface {
             get {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
-	            object obj = Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType());
+	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            // GetIUnknownForObject added a reference; releasing it here leaves only the count
 	            // held by the new typed object.
 	            Marshal.Release(iptr);
@@ -78,7 +78,7 @@ namespace AlraLios.Enterprise.Admin {
             if (m_Impl != null) {
                 // ReleaseComObject drops the runtime wrapper's reference; other wrappers sharing
                 // the same runtime object become unusable too.
-                Marshal.ReleaseComObject((object)m_Impl);
+                if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize (this);
@@ -165,7 +165,7 @@ namespace AlraLios.Enterprise.Admin {
         internal AlraLios.Enterprise.Admin.ISJobServerAdmin Interface {
             get {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
-	            object obj = Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType());
+	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            Marshal.Release(iptr);
 	            object wrapper = new JobServerAdmin((AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin)obj);
 	            return (AlraLios.Enterprise.Admin.ISJobServerAdmin)wrapper;
@@ -225,7 +225,7 @@ namespace AlraLios.Enterprise.Admin {
         public virtual void Dispose ()
         {
             if (m_Impl != null) {
-                Marshal.ReleaseComObject((object)m_Impl);
+                if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize (this);
@@ -365,7 +365,7 @@ namespace AlraLios.Enterprise.Admin {
         internal AlraLios.Enterprise.Admin.ISJobServerDestination Interface {
             get {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
-	            object obj = Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType());
+	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            Marshal.Release(iptr);
 	            object wrapper = new JobServerDestination((AlraLios.Enterprise.Admin.Internal.ISJobServerDestination)obj);
 	            return (AlraLios.Enterprise.Admin.ISJobServerDestination)wrapper;
@@ -404,7 +404,7 @@ namespace AlraLios.Enterprise.Admin {
         public virtual void Dispose ()
         {
             if (m_Impl != null) {
-                Marshal.ReleaseComObject((object)m_Impl);
+                if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize (this);

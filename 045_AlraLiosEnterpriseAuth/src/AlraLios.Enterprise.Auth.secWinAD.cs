@@ -277,7 +277,7 @@ namespace AlraLios.Enterprise.Auth
                 // Asks the runtime for a wrapper of the same type as m_Impl over the raw pointer.
                 // That wrapper holds its own reference, which is why the raw one can be dropped
                 // next.
-                System.Object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, m_Impl.GetType());
+                System.Object o = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(v);
                 AlraLios.Enterprise.Auth.secWinAD native = new AlraLios.Enterprise.Auth.secWinAD((AlraLios.Enterprise.Auth.Internal.ISsecWinAD)o);
                 return native;
@@ -292,7 +292,7 @@ namespace AlraLios.Enterprise.Auth
             // Same add-reference, wrap and release sequence as the Interface property. Skipping
             // the Release would leak one COM reference per constructed wrapper.
             System.IntPtr v = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            System.Object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, existingObject.COM_INTERFACE.GetType());
+            System.Object o = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(v);
             // The cast fails with InvalidCastException when the supplied plug-in object does not
             // implement this interface.
@@ -345,7 +345,7 @@ namespace AlraLios.Enterprise.Auth
             {
                 // Releasing before clearing the field means every accessor afterwards sees null
                 // and throws ObjectDisposedException instead of calling a released object.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // The base class is disposed after this wrapper's own reference is gone, so its

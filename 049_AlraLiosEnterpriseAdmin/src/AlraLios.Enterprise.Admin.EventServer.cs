@@ -12,7 +12,7 @@ public partial class EventServerAdminFiles
 			// the same COM object; the reference is released on the next line once the wrapper
 			// holds its own.
 			System.IntPtr			iunknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-			System.Object			obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType());			
+			System.Object			obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType()) : m_Impl);			
 			// The IUnknown from GetIUnknownForObject carries an added reference count, and without
 			// this Release each read of Interface would keep the COM object alive one reference
 			// longer.
@@ -91,7 +91,7 @@ public partial class EventServerAdminFiles
 			// ReleaseComObject drops the runtime callable wrapper's count, which touches every
 			// .NET object sharing this wrapper, including those built by the public constructor
 			// taking an interface.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			// Clearing the field is what makes later member calls throw ObjectDisposedException
 			// and makes a second Dispose do nothing.
 			m_Impl = null;
@@ -190,7 +190,7 @@ public partial class EventServerAdmin
 			// Same pattern as the files collection: a new wrapper over the same COM object, with
 			// the extra IUnknown reference released straight after.
 			System.IntPtr			iunknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-			System.Object			obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType());			
+			System.Object			obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType()) : m_Impl);			
 			System.Runtime.InteropServices.Marshal.Release(iunknown);
 			return (ISEventServerAdmin)(new EventServerAdmin((AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin)obj));
 		}
@@ -225,7 +225,7 @@ public partial class EventServerAdmin
 		// for the event server admin interface; the cast on the assignment below fails if that
 		// object does not implement it.
 		System.IntPtr			iunknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-		System.Object			obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, existingObject.COM_INTERFACE.GetType());
+		System.Object			obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 		// Balances the reference added by GetIUnknownForObject; the new wrapper keeps its own.
 		System.Runtime.InteropServices.Marshal.Release(iunknown);
 		// This instance now owns a wrapper independent of existingObject, so either one can be
@@ -262,7 +262,7 @@ public partial class EventServerAdmin
 		{
 			// Releases the wrapper that may be shared with other EventServerAdmin instances built
 			// from this one through the public interface constructor.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		System.GC.SuppressFinalize(this);
@@ -353,7 +353,7 @@ public partial class EventServerAdminFile
 			// Same pattern as the other wrappers: a new wrapper over the same COM object, and the
 			// temporary IUnknown reference released at once.
 			System.IntPtr			iunknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-			System.Object			obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType());			
+			System.Object			obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iunknown, m_Impl.GetType()) : m_Impl);			
 			System.Runtime.InteropServices.Marshal.Release(iunknown);
 			return (ISEventServerAdminFile)(new EventServerAdminFile((AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFile)obj));
 		}
@@ -408,7 +408,7 @@ public partial class EventServerAdminFile
 		{
 			// Releases the wrapper, possibly shared with other instances built from this one
 			// through the public interface constructor.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		System.GC.SuppressFinalize(this);

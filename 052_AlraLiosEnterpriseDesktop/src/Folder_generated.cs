@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 				// holds its own runtime callable wrapper; disposing it then releases only that
 				// copy, not this one's.
 				IntPtr ppv = Marshal.GetIUnknownForObject(m_Impl);
-				object oNew = (Internal.ISFolder)Marshal.GetTypedObjectForIUnknown(ppv, m_Impl.GetType());
+				object oNew = (Internal.ISFolder)(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ppv, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject added a reference; release it here or the component object
 				// is never freed.
 				Marshal.Release(ppv);
@@ -48,7 +48,7 @@ namespace AlraLios.Enterprise.Desktop
 			// A fresh wrapper is made so that releasing it in Dispose does not tear down the
 			// wrapper still held by existingObject.
 			IntPtr ppv = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object oNew = (Internal.ISFolder)Marshal.GetTypedObjectForIUnknown(ppv, existingObject.COM_INTERFACE.GetType());
+			object oNew = (Internal.ISFolder)(Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(ppv, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(ppv);
 			m_Impl = (Internal.ISFolder)oNew;
 		}
@@ -81,7 +81,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// Releases this wrapper's reference; calls through m_Impl after this would fail,
 				// so it is nulled and every method checks for null first.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();

@@ -39,7 +39,7 @@ namespace AlraLios.Enterprise.Dest
             // Asking for the IUnknown and building a typed object from it gives a reference of the
             // same runtime type as the source interface.
             IntPtr iUnknownForObject = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, existingObject.COM_INTERFACE.GetType());
+            object impl = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             // GetIUnknownForObject added a reference count; releasing it here keeps the native
             // count balanced once the typed object holds its own.
             System.Runtime.InteropServices.Marshal.Release(iUnknownForObject);
@@ -156,7 +156,7 @@ namespace AlraLios.Enterprise.Dest
             {
                 // ReleaseComObject affects every managed holder of the same runtime wrapper,
                 // including copies handed out through COM_INTERFACE.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 // Clearing the field makes a second Dispose, including one from the finalizer, do
                 // nothing here.
                 this.m_Impl = null;
@@ -182,7 +182,7 @@ namespace AlraLios.Enterprise.Dest
             get
             {
                 IntPtr iUnknownForObject = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(iUnknownForObject);
                 return new AlraLios.Enterprise.Dest.DiskUnmanaged((AlraLios.Enterprise.Dest.Internal.ISDiskUnmanaged) impl);
             }
@@ -242,7 +242,7 @@ namespace AlraLios.Enterprise.Dest
         {
             if (this.m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -304,7 +304,7 @@ namespace AlraLios.Enterprise.Dest
             get
             {
                 IntPtr iUnknownForObject = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(iUnknownForObject);
                 return new AlraLios.Enterprise.Dest.DiskUnmanagedDestFiles((AlraLios.Enterprise.Dest.Internal.ISDestinationFiles) impl);
             }
@@ -349,7 +349,7 @@ namespace AlraLios.Enterprise.Dest
         public DiskUnmanagedOptions(DestinationOptions existingObject)
         {
             IntPtr iUnknownForObject = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, existingObject.COM_INTERFACE.GetType());
+            object impl = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(iUnknownForObject);
             // Throws InvalidCastException when the options do not belong to the disk-unmanaged
             // plugin.
@@ -365,7 +365,7 @@ namespace AlraLios.Enterprise.Dest
         {
             if (this.m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -403,7 +403,7 @@ namespace AlraLios.Enterprise.Dest
             get
             {
                 IntPtr iUnknownForObject = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iUnknownForObject, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(iUnknownForObject);
                 return new AlraLios.Enterprise.Dest.DiskUnmanagedOptions((AlraLios.Enterprise.Dest.Internal.ISDiskUnmanagedOptions) impl);
             }

@@ -22,7 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				// The wrapper is requested with the runtime type of m_Impl, so the cast to
 				// ISMSWord below succeeds whenever m_Impl itself implements it.
-				object comObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk,  m_Impl.GetType());
+				object comObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk,  m_Impl.GetType()) : m_Impl);
 				// This releases only the reference taken by GetIUnknownForObject. The wrapper
 				// created above holds its own reference.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -64,7 +64,7 @@ namespace AlraLios.Enterprise.Desktop
 			System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 			// The existing object's COM interface is re-wrapped as its own runtime type, so m_Impl
 			// is typed once here and each call below needs no cast.
-			object comObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk,  existingObject.COM_INTERFACE.GetType());
+			object comObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk,  existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// This balances the reference added by GetIUnknownForObject. The new wrapper keeps its
 			// own reference.
 			System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -112,7 +112,7 @@ namespace AlraLios.Enterprise.Desktop
 			if(m_Impl != null)
 			{
 				//release the interface
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				//set the interface to null to let us know the object has been disposed
 				m_Impl = null;
 			}

@@ -34,7 +34,7 @@ namespace AlraLios.Enterprise.Desktop
 				// obtained. Each access returns a new FavoritesFolder, and every returned wrapper
 				// is a separate object that can be disposed on its own.
 				IntPtr ip = Marshal.GetIUnknownForObject(m_Impl);
-				object obj = Marshal.GetTypedObjectForIUnknown(ip,m_Impl.GetType());
+				object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ip,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ip);
 				return new AlraLios.Enterprise.Desktop.FavoritesFolder((AlraLios.Enterprise.Desktop.Internal.ISFavoritesFolder)obj);
 			}
@@ -69,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
 			// source's, so the cast to ISFavoritesFolder fails if the source object does not
 			// support that interface.
 			IntPtr ip = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object obj = Marshal.GetTypedObjectForIUnknown(ip,existingObject.COM_INTERFACE.GetType());
+			object obj = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(ip,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(ip);
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISFavoritesFolder)obj;
 		}
@@ -132,7 +132,7 @@ namespace AlraLios.Enterprise.Desktop
 				// ReleaseComObject decrements the runtime callable wrapper's count, so any other
 				// wrapper built over the same RCW, including those from the ISFavoritesFolder
 				// constructor, can no longer use it.
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// The base class is disposed after the COM object is released, and SuppressFinalize

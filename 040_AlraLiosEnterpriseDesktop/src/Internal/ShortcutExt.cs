@@ -122,7 +122,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject, so the count is unchanged once the typed object holds its
 				// own.
 				System.IntPtr pUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( m_Impl );
-				object typedObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , m_Impl.GetType() );
+				object typedObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , m_Impl.GetType() ) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release( pUnknown );
 				// Each read builds a new Shortcut around the typed object, so callers get a
 				// separate wrapper that they own and should dispose.
@@ -143,7 +143,7 @@ namespace AlraLios.Enterprise.Desktop
 			// ISShortcut. The cast on the last line throws InvalidCastException if the object does
 			// not implement that interface.
 			System.IntPtr pUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( existingObject.COM_INTERFACE );
-			object typedObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , existingObject.COM_INTERFACE.GetType() );
+			object typedObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , existingObject.COM_INTERFACE.GetType() ) : existingObject.COM_INTERFACE);
 			// Release must follow GetTypedObjectForIUnknown, not precede it, or the pointer could
 			// be freed before the wrapper takes its reference.
 			System.Runtime.InteropServices.Marshal.Release( pUnknown );
@@ -178,7 +178,7 @@ namespace AlraLios.Enterprise.Desktop
 				// ReleaseComObject drops this wrapper's reference on the runtime-callable wrapper;
 				// any other managed code holding the same RCW sees it fail afterwards, so callers
 				// must not share m_Impl beyond this object's lifetime.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl )) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
 				// Nulling the field makes Dispose idempotent and is what every member checks to
 				// throw ObjectDisposedException after disposal.
 				m_Impl = null;
