@@ -4,6 +4,7 @@ namespace AlraLios.Enterprise.Admin {
     /// Managed InProcServer wrapper for ReportAppServerAdmin
     /// </summary>
     public partial class ReportAppServerAdmin : System.MarshalByRefObject, System.IDisposable, ISReportAppServerAdmin {
+        private AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin m_Impl;
         /// <summary>
         /// Interface reference originally supporting this class
         /// </summary>
@@ -13,7 +14,7 @@ namespace AlraLios.Enterprise.Admin {
                 // balances it. The typed object from GetTypedObjectForIUnknown stays usable after
                 // that release.
                 System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(ptr);
                 // Each read of this property builds a new wrapper around the same COM identity.
                 // The wrapper returned is separate from this one and has its own Dispose.
@@ -55,7 +56,7 @@ namespace AlraLios.Enterprise.Admin {
             // A null existingObject fails here with NullReferenceException. The same
             // AddRef/Release pairing as in Interface applies.
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType());
+            System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             // The cast makes the runtime query the COM object for ISReportAppServerAdmin. An
             // object that does not support that interface throws InvalidCastException here.
@@ -111,7 +112,7 @@ namespace AlraLios.Enterprise.Admin {
             // The null check makes repeated Dispose calls harmless. Because of it, the finalizer
             // does nothing after an explicit Dispose.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field is what makes every member below throw
                 // ObjectDisposedException, instead of calling into a released object.
                 m_Impl = null;
@@ -380,8 +381,25 @@ namespace AlraLios.Enterprise.Admin.Internal {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(113)]
         void Commit();
+        // Members the wrappers call that the type library import left out.
+        int AgentTimeout { get; set; }
+        bool AutomaticDBDisconnect { get; set; }
+        int CurrentAgentCount { get; }
+        int CurrentDocumentCount { get; }
+        bool EnableAsyncQuery { get; set; }
+        bool EnablePushDownGroupBy { get; set; }
+        bool EnableSelectDistinctRecords { get; set; }
+        int MaxNumOfRecords { get; set; }
+        int MaxReportJobs { get; set; }
+        int MinutesBetweenDBRefresh { get; set; }
+        int NumOfBrowsingRecords { get; set; }
+        int RowsetBatchSize { get; set; }
+        int TotalAgentCount { get; }
+        int TotalDocumentCount { get; }
+        bool UseInprocAgent { get; set; }
     }
     
+#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
     // Description for ReportAppServerAdmin
     [System.Runtime.InteropServices.Guid("5445EEA2-753C-4A16-A57D-EF8EBC61B575")]
     [System.Runtime.InteropServices.TypeLibType(((System.Int16)(0x0002)))]
@@ -397,4 +415,5 @@ namespace AlraLios.Enterprise.Admin.Internal {
         [System.Runtime.InteropServices.DispId(113)]
         public virtual extern void Commit() ;
     }
+#endif
 }

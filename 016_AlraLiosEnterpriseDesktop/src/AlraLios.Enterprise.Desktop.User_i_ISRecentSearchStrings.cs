@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class RecentSearchStrings : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISRecentSearchStrings
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISRecentSearchStrings m_Impl;
         /// <summary>
         /// Re-wraps the same native object through its IUnknown and releases the extra reference at
         /// once; the new wrapper has its own lifetime separate from this one.
@@ -11,7 +12,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 System.IntPtr hr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-                object temp = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(hr, this.m_Impl.GetType());
+                object temp = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(hr, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(hr);
                 return (AlraLios.Enterprise.Desktop.ISRecentSearchStrings)(new AlraLios.Enterprise.Desktop.RecentSearchStrings((AlraLios.Enterprise.Desktop.Internal.ISRecentSearchStrings)temp));
             }
@@ -60,7 +61,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

@@ -6,10 +6,10 @@ namespace AlraLios.Enterprise.Dest
 	using System.Runtime.InteropServices.ComTypes;
     using AlraLios.Enterprise;
     using AlraLios.Enterprise.Desktop;
-    using AlraLios.Enterprise.InfoStore;
     using AlraLios.Enterprise.Dest.Internal;
     public partial class Attachments : MarshalByRefObject, IDisposable, IEnumerable, ISAttachments  
     {
+		private AlraLios.Enterprise.Dest.Internal.ISAttachments m_Impl;
 
 		internal ISAttachments Interface
         {
@@ -18,7 +18,7 @@ namespace AlraLios.Enterprise.Dest
 				// GetIUnknownForObject adds a reference to the native object, so the Release below
 				// is needed to keep the count balanced once the typed object has been made.
 				IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
-				Object castCOMobject = Marshal.GetTypedObjectForIUnknown(p , (Type) m_Impl.GetType());
+				Object castCOMobject = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p , (Type) m_Impl.GetType()) : m_Impl);
 				Marshal.Release(p); 
 				// Each read returns a new wrapper around the same native list.
 				Object protClsObj = new Attachments((AlraLios.Enterprise.Dest.Internal.ISAttachments) castCOMobject);
@@ -73,7 +73,7 @@ namespace AlraLios.Enterprise.Dest
             // other members throw ObjectDisposedException.
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -221,8 +221,8 @@ namespace AlraLios.Enterprise.Dest
 		string GetMLTitleEx( int lLocaleVal,  bool bFallBack);
 		string GetMLDescription( int lLocaleVal);
 		string GetMLDescriptionEx( int lLocaleVal, bool bFallBack);
-        Files GetFilesEx( string bstrLocale, AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions);
-        Files GetSourceFiles(AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions);	
+        Files GetFilesEx( string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
+        Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);	
 	}
 
 	public interface ISSmtpOptions 
@@ -230,7 +230,7 @@ namespace AlraLios.Enterprise.Dest
 		string DomainName { get; set;} 
 		string ServerName { get; set;} 
 		int Port { get; set;} 
-		CeAuthentication SMTPAuthentication { get; set;} 
+		AlraLios.Enterprise.Dest.Internal.CeAuthentication SMTPAuthentication { get; set;} 
 		string SMTPUserName { get; set;} 
 		string SMTPPassword { get; set;} 
 		string SenderAddress { get; set;} 

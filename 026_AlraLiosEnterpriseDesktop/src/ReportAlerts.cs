@@ -5,12 +5,13 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class ReportAlerts : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISReportAlerts
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportAlerts m_Impl;
         internal ISReportAlerts Interface
         {
             get
             {
                 System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object xx = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType());
+                object xx = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(iit);
                 // Returns a separately owned wrapper over the same collection, built from a new
                 // runtime callable wrapper.
@@ -62,7 +63,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

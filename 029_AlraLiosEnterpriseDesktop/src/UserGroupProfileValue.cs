@@ -14,6 +14,7 @@ using System;
 [System.Runtime.InteropServices.GuidAttribute("14B909CA-0CE5-462d-95E2-8E98B5916111")]
 public partial class UserGroupProfileValue : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISProfileValue
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISProfileValue m_Impl;
     //--------------------------------------------------------------------------
     // .NET BINDER SUPPORT
     //--------------------------------------------------------------------------
@@ -26,7 +27,7 @@ public partial class UserGroupProfileValue : System.MarshalByRefObject, System.I
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new UserGroupProfileValue((AlraLios.Enterprise.Desktop.Internal.ISProfileValue)obj);
             return (AlraLios.Enterprise.Desktop.ISProfileValue)ret;
@@ -73,7 +74,7 @@ public partial class UserGroupProfileValue : System.MarshalByRefObject, System.I
         {
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

@@ -17,6 +17,7 @@ using System.Collections;
 [System.Runtime.InteropServices.GuidAttribute("C523BFA6-C35D-4d80-A7E1-82A8B253B4EF")]
 public partial class UserGroupProfileValueItems : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISProfileValueItems
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems m_Impl;
     /// <summary>
     /// Wraps the COM enumerator so that Current yields UserGroupProfileValueItem wrappers.
     /// </summary>
@@ -71,7 +72,7 @@ public partial class UserGroupProfileValueItems : System.MarshalByRefObject, Sys
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new UserGroupProfileValueItems((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)obj);
             return (AlraLios.Enterprise.Desktop.ISProfileValueItems)ret;
@@ -130,7 +131,7 @@ public partial class UserGroupProfileValueItems : System.MarshalByRefObject, Sys
         {
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Admin {
 	
     public partial class JobServerDestinations :System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Admin.ISJobServerDestinations
     {
+        private AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations m_Impl;
         /// <summary>
         /// Builds a second runtime wrapper over the same native object, so the returned wrapper can
         /// be disposed without releasing the one this instance holds.
@@ -15,7 +16,7 @@ namespace AlraLios.Enterprise.Admin {
         internal AlraLios.Enterprise.Admin.ISJobServerDestinations Interface {
             get {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
-	            object obj = Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType());
+	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            // GetIUnknownForObject added a reference; releasing it here leaves only the count
 	            // held by the new typed object.
 	            Marshal.Release(iptr);
@@ -77,7 +78,7 @@ namespace AlraLios.Enterprise.Admin {
             if (m_Impl != null) {
                 // ReleaseComObject drops the runtime wrapper's reference; other wrappers sharing
                 // the same runtime object become unusable too.
-                Marshal.ReleaseComObject((object)m_Impl);
+                if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize (this);
@@ -156,6 +157,7 @@ namespace AlraLios.Enterprise.Admin {
     
     public partial class JobServerAdmin :System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISJobServerAdmin
     {
+        private AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin m_Impl;
         /// <summary>
         /// Same pattern as the destinations wrapper: an independent wrapper over the same native
         /// admin object, with the temporary reference released.
@@ -163,7 +165,7 @@ namespace AlraLios.Enterprise.Admin {
         internal AlraLios.Enterprise.Admin.ISJobServerAdmin Interface {
             get {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
-	            object obj = Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType());
+	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            Marshal.Release(iptr);
 	            object wrapper = new JobServerAdmin((AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin)obj);
 	            return (AlraLios.Enterprise.Admin.ISJobServerAdmin)wrapper;
@@ -223,7 +225,7 @@ namespace AlraLios.Enterprise.Admin {
         public virtual void Dispose ()
         {
             if (m_Impl != null) {
-                Marshal.ReleaseComObject((object)m_Impl);
+                if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize (this);
@@ -355,6 +357,7 @@ namespace AlraLios.Enterprise.Admin {
 	
     public partial class JobServerDestination :System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISJobServerDestination
     {
+        private AlraLios.Enterprise.Admin.Internal.ISJobServerDestination m_Impl;
         /// <summary>
         /// Independent wrapper over the same native destination, so disposing it leaves this
         /// instance usable.
@@ -362,7 +365,7 @@ namespace AlraLios.Enterprise.Admin {
         internal AlraLios.Enterprise.Admin.ISJobServerDestination Interface {
             get {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
-	            object obj = Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType());
+	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            Marshal.Release(iptr);
 	            object wrapper = new JobServerDestination((AlraLios.Enterprise.Admin.Internal.ISJobServerDestination)obj);
 	            return (AlraLios.Enterprise.Admin.ISJobServerDestination)wrapper;
@@ -401,7 +404,7 @@ namespace AlraLios.Enterprise.Admin {
         public virtual void Dispose ()
         {
             if (m_Impl != null) {
-                Marshal.ReleaseComObject((object)m_Impl);
+                if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize (this);

@@ -88,7 +88,7 @@ namespace AlraLios.Enterprise.Auth
 			[System.Runtime.InteropServices.TypeLibFuncAttribute((System.Int16)65)]
 			[System.Runtime.InteropServices.DispIdAttribute((System.Int32)18)]
 			void DoHTMLAction(
-			[System.Runtime.InteropServices.InAttribute()]  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  AlraLios.Enterprise.Internal.IWASRequest Request,
+			[System.Runtime.InteropServices.InAttribute()]  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]  AlraLios.Enterprise.Framework.IWASRequest Request,
 			[System.Runtime.InteropServices.InAttribute()]  System.Int32 IID,
 			[System.Runtime.InteropServices.InAttribute()]  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]  System.String SubmitData) ;
 			
@@ -234,6 +234,26 @@ namespace AlraLios.Enterprise.Auth
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 			AlraLios.Enterprise.Internal.Files RemoveSourceFiles() ;
 
+			// Members the wrappers call that the type library import left out.
+			string AdminName { get; set; }
+			string AdminPassword { set; }
+			bool AliasAutoAdd { get; set; }
+			bool AttributeBindingEnabled { get; set; }
+			int AttributeBindingPriority { get; set; }
+			int Availability { get; set; }
+			bool CacheSecurityContext { get; set; }
+			bool CreateNamedUsers { get; set; }
+			string DefaultDomain { get; set; }
+			bool EnableSSO { get; set; }
+			bool ImportUsers { get; set; }
+			bool KerberosEnabled { get; set; }
+			string MappedGroups { get; set; }
+			string ServicePrincipalName { get; set; }
+			AlraLios.Enterprise.Auth.CeWinADSSOAccessMode SSOAccessMode { get; set; }
+			string SSOAgent { get; set; }
+			string SSOServersPorts { get; set; }
+			string SSOSharedSecret { set; }
+			AlraLios.Enterprise.Auth.CeWinADSSOVendor SSOVendor { get; set; }
 		}
 
 	}
@@ -241,6 +261,7 @@ namespace AlraLios.Enterprise.Auth
 
     public partial class secWinAD : AlraLios.Enterprise.InfoObject, System.IDisposable, AlraLios.Enterprise.Auth.ISsecWinAD
     {
+        private AlraLios.Enterprise.Auth.Internal.ISsecWinAD m_Impl;
         /// <summary>
         /// Every read builds a new wrapper around a fresh runtime callable wrapper for the same COM
         /// object. The caller owns that wrapper, and disposing it releases only its own reference,
@@ -256,7 +277,7 @@ namespace AlraLios.Enterprise.Auth
                 // Asks the runtime for a wrapper of the same type as m_Impl over the raw pointer.
                 // That wrapper holds its own reference, which is why the raw one can be dropped
                 // next.
-                System.Object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, m_Impl.GetType());
+                System.Object o = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(v);
                 AlraLios.Enterprise.Auth.secWinAD native = new AlraLios.Enterprise.Auth.secWinAD((AlraLios.Enterprise.Auth.Internal.ISsecWinAD)o);
                 return native;
@@ -271,7 +292,7 @@ namespace AlraLios.Enterprise.Auth
             // Same add-reference, wrap and release sequence as the Interface property. Skipping
             // the Release would leak one COM reference per constructed wrapper.
             System.IntPtr v = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            System.Object o = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, existingObject.COM_INTERFACE.GetType());
+            System.Object o = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(v, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(v);
             // The cast fails with InvalidCastException when the supplied plug-in object does not
             // implement this interface.
@@ -324,7 +345,7 @@ namespace AlraLios.Enterprise.Auth
             {
                 // Releasing before clearing the field means every accessor afterwards sees null
                 // and throws ObjectDisposedException instead of calling a released object.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // The base class is disposed after this wrapper's own reference is gone, so its
