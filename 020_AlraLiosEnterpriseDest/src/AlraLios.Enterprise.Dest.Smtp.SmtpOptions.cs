@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Dest
 {
   public partial class SmtpOptions:  System.MarshalByRefObject, System.IDisposable, ISSmtpOptions
   {
+		private AlraLios.Enterprise.Dest.Internal.ISSmtpOptions m_Impl;
 
     /// <summary>
     /// Produces an independent wrapper whose lifetime is separate from this one's.
@@ -267,6 +268,24 @@ namespace AlraLios.Enterprise.Dest
       {
         if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
         m_Impl.EnableAttachments = value;
+        System.GC.KeepAlive( m_Impl );
+      }
+    }
+
+
+    public System.Boolean EnableSSL
+    {
+      get
+      {
+        if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
+        System.Boolean ret = m_Impl.EnableSSL;
+        System.GC.KeepAlive( m_Impl );
+        return ret;
+      }
+      set
+      {
+        if ( m_Impl == null ) throw new System.ObjectDisposedException( this.GetType().ToString() );
+        m_Impl.EnableSSL = value;
         System.GC.KeepAlive( m_Impl );
       }
     }

@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise.Desktop
     /// 	</remarks>
     public class Report : InfoObject, System.IDisposable, ISReport
     {
+        private Internal.ISReport m_Impl;
         /// <summary>
         /// Returns a fresh wrapper that shares the underlying report object with this one, typed
         /// through ISReport.
@@ -62,7 +63,7 @@ namespace AlraLios.Enterprise.Desktop
         /// Wraps an object that already exists as a plugin interface. The base class is built from
         /// the same object, and this class takes its own typed reference to the report interface.
         /// </summary>
-        public Report(AlraLios.Enterprise.Desktop.PluginInterface existingObject)
+        public Report(AlraLios.Enterprise.PluginInterface existingObject)
             : base(existingObject)
         {
             // Same pattern as Interface: take an IUnknown, build a typed object from it, then
@@ -77,7 +78,7 @@ namespace AlraLios.Enterprise.Desktop
         /// <summary>
         /// Casting Operator
         /// </summary>
-        public static explicit operator Report(AlraLios.Enterprise.Desktop.PluginInterface existingObject)
+        public static explicit operator Report(AlraLios.Enterprise.PluginInterface existingObject)
         {
             return new Report(existingObject);
         }
@@ -1067,7 +1068,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl == null))
                 throw new System.ObjectDisposedException(GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_FilesEx(bstrLocale, locOptions);
+            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             // Returns null instead of wrapping null, so callers must check for it. The same rule
             // holds for every collection accessor below.
@@ -1084,7 +1085,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl == null))
                 throw new System.ObjectDisposedException(GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_SourceFiles(locOptions);
+            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             if ((ret == null))
                 return null;

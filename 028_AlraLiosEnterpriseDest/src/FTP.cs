@@ -2,9 +2,7 @@ using AlraLios.Enterprise.Dest.Internal;
 using AlraLios.Enterprise.Internal;
 using AlraLios.Enterprise.Framework;
 using AlraLios.Enterprise.Dest;
-using AlraLios.Enterprise.PluginManager;
 using AlraLios.Enterprise;
-using AlraLios.Enterprise.InfoStore;
 using System.Runtime.InteropServices;
 using AlraLios.Enterprise.Dest;
 namespace AlraLios.Enterprise.Dest
@@ -12,6 +10,7 @@ namespace AlraLios.Enterprise.Dest
 	#region Class Ftp
 	public partial class Ftp : DestinationPlugin, System.IDisposable , ISFtp
 	{
+			private AlraLios.Enterprise.Dest.Internal.ISFtp m_Impl;
 			#region Interface to underlying object
 			/// <summary>
 			/// Gives a separate wrapper over the same plugin object, with its own reference to

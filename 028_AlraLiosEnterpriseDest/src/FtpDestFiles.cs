@@ -1,9 +1,7 @@
 using AlraLios.Enterprise.Dest.Internal;
 using AlraLios.Enterprise.Framework;
 using AlraLios.Enterprise.Dest;
-using AlraLios.Enterprise.PluginManager;
 using AlraLios.Enterprise;
-using AlraLios.Enterprise.InfoStore;
 using System.Runtime.InteropServices;
 using AlraLios.Enterprise.Dest;
 namespace AlraLios.Enterprise.Dest
@@ -11,6 +9,7 @@ namespace AlraLios.Enterprise.Dest
 	#region Class FtpDestFiles
 	public partial class FtpDestFiles : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable , ISDestinationFiles
 	{
+			private AlraLios.Enterprise.Dest.Internal.ISDestinationFiles m_Impl;
 			#region Interface to underlying object
 			/// <summary>
 			/// Builds a second wrapper over the same COM object: the IUnknown round trip yields a

@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Admin
 {
   public partial class CmsAdmin : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Admin.ISInfoAdmin
   {
+    private AlraLios.Enterprise.Admin.Internal.ISInfoAdmin m_Impl;
     /// <summary>
     /// Returns a second wrapper over the same server object. The caller disposes it separately from
     /// this one.
@@ -115,7 +116,7 @@ namespace AlraLios.Enterprise.Admin
 
     #region Active Property: ClusterMembers
 
-    public AlraLios.Enterprise.Admin.Strings ClusterMembers
+    public AlraLios.Enterprise.Strings ClusterMembers
     {
       get
       {
@@ -132,7 +133,7 @@ namespace AlraLios.Enterprise.Admin
         // Strings.
         if (rt == null) return null;
 
-        return new AlraLios.Enterprise.Admin.Strings(rt);
+        return new AlraLios.Enterprise.Strings(rt);
       }
     }
     #endregion

@@ -30,7 +30,7 @@ namespace AlraLios.Enterprise.Auth.Internal
         [return: MarshalAs(UnmanagedType.IDispatch)]
         object get_PluginInterface([Optional, MarshalAs(UnmanagedType.BStr)] string InterfaceName);
         [TypeLibFunc((short) 0x41), DispId(0x12)]
-        void DoHTMLAction([MarshalAs(UnmanagedType.Interface)] IWASRequest Request, int IID, [MarshalAs(UnmanagedType.BStr)] string SubmitData);
+        void DoHTMLAction([MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, int IID, [MarshalAs(UnmanagedType.BStr)] string SubmitData);
         [DispId(0x13)]
         bool Equals([MarshalAs(UnmanagedType.Interface)] InfoObject pTargetObj);
         [DispId(0x1c)]
@@ -89,5 +89,25 @@ namespace AlraLios.Enterprise.Auth.Internal
         [DispId(60)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Files RemoveSourceFiles();
+        // Members the wrappers call that the type library import left out.
+        bool DisableAccountAfterNFailedLogins { get; set; }
+        bool EnableTrustedAuthentication { get; set; }
+        bool EnforceMaxPasswordAge { get; set; }
+        bool EnforceMinPasswordLength { get; set; }
+        bool EnforceMixedCase { get; set; }
+        bool EnforceReenableAccountTime { get; set; }
+        bool EnforceUnableToRepeatNPasswords { get; set; }
+        System.DateTime LastSharedSecretChangeTime { get; }
+        int MaxNumberOfAttempts { get; set; }
+        int MaxPasswordAge { get; set; }
+        int MaxSharedSecretAge { get; set; }
+        int MinPasswordLength { get; set; }
+        int MinTimeBetweenPasswordChanges { get; set; }
+        int ReenableAccountTime { get; set; }
+        int ResetLogonAttemptCount { get; set; }
+        string SharedSecret { set; }
+        bool SharedSecretNotEmpty { get; }
+        int TrustedPrincipalValidTime { get; set; }
+        int UnableToRepeatNPasswords { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// in place because removing it would shift the vtable slots of every later member.
 		/// </summary>
 		[System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | System.Runtime.InteropServices.TypeLibFuncFlags.FHidden), System.Runtime.InteropServices.DispId(18), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-		void DoHTMLAction([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface), System.Runtime.InteropServices.In] AlraLios.Enterprise.Internal.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string SubmitData);
+		void DoHTMLAction([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface), System.Runtime.InteropServices.In] AlraLios.Enterprise.Framework.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string SubmitData);
 
 		/// <summary>
 		/// Equality against another InfoObject through COM. Declaring it here hides object.Equals
@@ -146,6 +146,12 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[System.Runtime.InteropServices.DispId(60), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
 		AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
+		// Members the wrappers call that the type library import left out.
+		string EventName { get; set; }
+		AlraLios.Enterprise.Desktop.CeEventType EventType { get; set; }
+		AlraLios.Enterprise.Desktop.Internal.ISFileEvent FileEvent { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISScheduleEvent ScheduleEvent { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISUserEvent UserEvent { get; }
 	}
 	/// <summary>
 	/// Shared base for events. FileEvent, UserEvent and ScheduleEvent are read-only views onto the
