@@ -37,5 +37,18 @@ namespace AlraLios.Tests
             }
             Assert.Equal(new[] { 211, 202, 201 }, seen);
         }
+
+        [Fact]
+        public void QueriesObjectsChangedSinceALocalDate()
+        {
+            Identity identity = new Identity();
+            identity.Logon("Administrator", "", "localhost", "secEnterprise");
+            // 2026/09/30 19:30 in Paris is 17:30 UTC: Balance Sheet (18:00 UTC) and World Sales Report follow it.
+            string since = EnterpriseQuery.ValueDate(new System.DateTime(2026, 9, 30, 19, 30, 0), CeTimeZone.ceTimeZoneRomance);
+            InfoObjects changed = identity.InfoStore.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_KIND = 'Report' AND SI_UPDATE_TS > " + since + " ORDER BY SI_ID");
+            Assert.Equal(2, changed.Count);
+            Assert.Equal(201, changed[1].ID);
+            Assert.Equal(211, changed[2].ID);
+        }
     }
 }
