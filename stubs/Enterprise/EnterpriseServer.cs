@@ -73,6 +73,7 @@ namespace AlraLios.Stubs.Enterprise
 
 		public readonly string Name;
 		public readonly string Cluster;
+		public readonly int Version; // as the SDK numbers versions: 1200 for 12.0
 		readonly string m_sharedSecret; // trusted authentication: empty when not enabled
 		public readonly SortedDictionary<int, ObjectRecord> Objects = new SortedDictionary<int, ObjectRecord>();
 		public readonly List<PluginRecord> Plugins = new List<PluginRecord>();
@@ -110,6 +111,7 @@ namespace AlraLios.Stubs.Enterprise
 			Name = root.GetAttribute("name");
 			Cluster = root.GetAttribute("cluster");
 			m_sharedSecret = root.GetAttribute("sharedSecret");
+			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
 				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))

@@ -121,8 +121,8 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISStringEnum ServerNames { get { return new StringsStandIn { Server.Name }; } }
 		public string SessionCUID { get { return Record.Id; } }
 		public int TimeOffSet { get { return 0; } }
-		public AlraLios.Enterprise.CeAPSVersion APSVersion { get { return (AlraLios.Enterprise.CeAPSVersion)Enum.GetValues(typeof(AlraLios.Enterprise.CeAPSVersion)).GetValue(Enum.GetValues(typeof(AlraLios.Enterprise.CeAPSVersion)).Length - 1); } }
-		public AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get { return (AlraLios.Enterprise.CeEnterpriseVersion)Enum.GetValues(typeof(AlraLios.Enterprise.CeEnterpriseVersion)).GetValue(Enum.GetValues(typeof(AlraLios.Enterprise.CeEnterpriseVersion)).Length - 1); } }
+		public AlraLios.Enterprise.CeAPSVersion APSVersion { get { return (AlraLios.Enterprise.CeAPSVersion)Server.Version; } }
+		public AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get { return (AlraLios.Enterprise.CeEnterpriseVersion)Server.Version; } }
 		public string CMSName { get { return Server.Name; } }
 		public string SerializedSession { get { Check(); return Server.Serialize(Record); } }
 		public string SessionURI { get { return "osca:iiop://" + Server.Name + ";SI_SESSIONID=" + Record.Id; } }
