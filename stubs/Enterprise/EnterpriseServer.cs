@@ -62,6 +62,7 @@ namespace AlraLios.Stubs.Enterprise
 	public class PluginRecord
 	{
 		public string Kind, ProgID, Category;
+		public int ObjectType;
 	}
 
 	/// <summary>The server: one per process, shared by every session.</summary>
@@ -113,7 +114,7 @@ namespace AlraLios.Stubs.Enterprise
 			m_sharedSecret = root.GetAttribute("sharedSecret");
 			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
-				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
+				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture) });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
 			{
 				ObjectRecord r = new ObjectRecord();
@@ -134,7 +135,11 @@ namespace AlraLios.Stubs.Enterprise
 					}
 				}
 				PluginRecord plugin = PluginByKind(r.Kind);
-				if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
+				if (plugin != null)
+				{
+					r["SI_PROGID"] = plugin.ProgID;
+					r["SI_OBJTYPE"] = plugin.ObjectType;
+				}
 				Objects[r.Id] = r;
 			}
 			foreach (XmlElement g in root.SelectNodes("rights/grant"))

@@ -112,6 +112,7 @@ namespace AlraLios.Stubs.Enterprise
 			r["SI_CUID"] = NewCuid();
 			r["SI_KIND"] = plugin.Kind;
 			r["SI_PROGID"] = plugin.ProgID;
+			r["SI_OBJTYPE"] = plugin.ObjectType;
 			r["SI_NAME"] = "";
 			r["SI_PARENTID"] = 0;
 			r["SI_OWNERID"] = Store.Session.UserId;
@@ -257,7 +258,7 @@ namespace AlraLios.Stubs.Enterprise
 		public virtual In.ISActions Actions { get { throw NotSupported.Here(); } }
 		public virtual In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
 		public virtual In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
-		public virtual int ObjectType { get { throw NotSupported.Here(); } }
+		public virtual int ObjectType { get { return Convert.ToInt32(Record["SI_OBJTYPE"] ?? 0, CultureInfo.InvariantCulture); } }
 		public virtual In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }
 		public bool Locked { get { return false; } }
 		public AE.CeLockStatus LockStatus { get { throw NotSupported.Here(); } }

@@ -129,7 +129,7 @@ namespace AlraLios.Stubs.Enterprise
 				for (int i = 0; i < result.Count; i++)
 				{
 					ObjectRecord full = result[i], part = new ObjectRecord { Table = full.Table };
-					foreach (string p in new string[] { "SI_ID", "SI_KIND", "SI_PROGID" }) part[p] = full[p];
+					foreach (string p in new string[] { "SI_ID", "SI_KIND", "SI_PROGID", "SI_OBJTYPE" }) part[p] = full[p];
 					foreach (string p in select) if (full[p] != null) part[p] = full[p];
 					foreach (KeyValuePair<string, byte[]> f in full.Files) part.Files[f.Key] = f.Value;
 					result[i] = part;

@@ -258,8 +258,8 @@ namespace AlraLios.Stubs.Enterprise
 			if (plgkey is string) p = Server.PluginByKind((string)plgkey);
 			else if (plgkey is int)
 			{
-				ObjectRecord r;
-				if (Server.Objects.TryGetValue((int)plgkey, out r)) p = Server.PluginByKind(r.Kind);
+				// by object type
+				foreach (PluginRecord candidate in Server.Plugins) if (candidate.ObjectType == (int)plgkey) p = candidate;
 			}
 			if (p == null) throw EnterpriseServer.Error("Plug-in " + plgkey + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
 			return p;
