@@ -59,7 +59,11 @@ namespace AlraLios.Stubs.Enterprise
 			return p == null ? null : p.Kind;
 		}
 		public In.ISLanguageMgr LanguageMgr { get { return new LanguageMgrStandIn(); } }
-		public string UnpackString(string bstrInputStr) { return bstrInputStr; }
+		// The native client unpacks its own packed strings; this stand-in has no such strings to unpack.
+		public string UnpackString(string bstrInputStr)
+		{
+			throw EnterpriseServer.Error("Unpacking strings is not offered by the stand-in session manager.", CeErrorSession.ceErrorSessionNotSupported);
+		}
 	}
 
 	public class SessionStandIn : In.EnterpriseSession
