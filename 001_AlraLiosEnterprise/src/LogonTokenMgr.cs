@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise
    
 public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonTokenMgr
    {
+		private AlraLios.Enterprise.Internal.ISLogonTokenMgr m_Impl;
       /// <summary>
       /// Returns a second wrapper over the same token manager, with its own reference. The
       /// temporary IUnknown pointer is released straight away.
@@ -21,7 +22,7 @@ public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonToke
          get
          {
             IntPtr pUnk = Marshal.GetIUnknownForObject(this.m_Impl);
-            object newObj = Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType());
+            object newObj = (Marshal.IsComObject(this.m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, this.m_Impl.GetType()) : this.m_Impl);
             Marshal.Release(pUnk);
             return (ISLogonTokenMgr)(new LogonTokenMgr((AlraLios.Enterprise.Internal.ISLogonTokenMgr)newObj));
          }
@@ -72,7 +73,7 @@ public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonToke
       {
          if(m_Impl != null)
          {
-            Marshal.ReleaseComObject(m_Impl);
+            if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
          }
          GC.SuppressFinalize(this);

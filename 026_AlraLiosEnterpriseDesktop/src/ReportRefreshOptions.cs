@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public partial class ReportRefreshOptions : System.MarshalByRefObject, System.IDisposable, ISReportRefreshOptions
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions m_Impl;
         /// <summary>
         /// Builds a second wrapper from a fresh runtime callable wrapper over the same COM object's
         /// IUnknown, so disposing the returned wrapper never releases this instance's m_Impl.
@@ -14,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object xx = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType());
+                object xx = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType()) : m_Impl);
                 // GetIUnknownForObject adds a COM reference, so it is released here once the typed
                 // object holds its own.
                 System.Runtime.InteropServices.Marshal.Release(iit);
@@ -59,7 +60,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // Dispose is safe to call more than once because m_Impl is cleared; after it, every
@@ -73,7 +74,7 @@ namespace AlraLios.Enterprise.Desktop
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(this.GetType().ToString());
             {
-                m_Impl.AddOption(option);
+                m_Impl.AddOption((AlraLios.Enterprise.Desktop.Internal.CeReportRefreshOption)option);
                 // KeepAlive holds the wrapper reachable until the COM call returns, so a finalizer
                 // on another thread cannot release m_Impl mid-call.
                 System.GC.KeepAlive(m_Impl);
@@ -86,7 +87,7 @@ namespace AlraLios.Enterprise.Desktop
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(this.GetType().ToString());
             {
-                m_Impl.RemoveOption(option);
+                m_Impl.RemoveOption((AlraLios.Enterprise.Desktop.Internal.CeReportRefreshOption)option);
                 System.GC.KeepAlive(m_Impl);
             }
         }

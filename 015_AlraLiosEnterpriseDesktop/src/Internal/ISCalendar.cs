@@ -45,7 +45,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [DispId(18)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [TypeLibFunc((short) 65)]
-    void DoHTMLAction([In] [MarshalAs(UnmanagedType.Interface)] IWASRequest Request, [In] int IID, [In] [MarshalAs(UnmanagedType.BStr)] string SubmitData);
+    void DoHTMLAction([In] [MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In] [MarshalAs(UnmanagedType.BStr)] string SubmitData);
 
     /// <summary>
     /// COM method, not an override of object.Equals; it takes an InfoObject and returns a
@@ -195,5 +195,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [return: MarshalAs(UnmanagedType.VariantBool)]
     [DispId(107)]
     bool MoreThanOneDay([In] int GroupID);
+      // Members the wrappers call that the type library import left out.
+      AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays Days { get; }
   }
 }

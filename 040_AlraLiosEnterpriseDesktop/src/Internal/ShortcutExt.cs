@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	{
 		[ System.Runtime.InteropServices.DispId( 0x0000000A ) ]
 		[return: System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Struct )]
-		object get_Picture( [ System.Runtime.InteropServices.In ] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureState_Default ) ;
+		object get_Picture( [ System.Runtime.InteropServices.In ] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureWIN32Normal ) ;
 		[ System.Runtime.InteropServices.DispId( 0x0000000B ) ]
 		void DoAction( [System.Runtime.InteropServices.In] int WindowHandle, [System.Runtime.InteropServices.In] int ActionId, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Struct )] object Argument ) ;
 		[ System.Runtime.InteropServices.DispId( 0x0000000D ) ]
@@ -24,7 +24,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		/// </summary>
 		[ System.Runtime.InteropServices.DispId( 18 ) ]
 		[ System.Runtime.InteropServices.TypeLibFunc( System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | System.Runtime.InteropServices.TypeLibFuncFlags.FHidden ) ]
-		void DoHTMLAction( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Interface )] AlraLios.Enterprise.Internal.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.BStr )] string SubmitData ) ;
+		void DoHTMLAction( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Interface )] AlraLios.Enterprise.Framework.IWASRequest Request, [System.Runtime.InteropServices.In] int IID, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.BStr )] string SubmitData ) ;
 		[ System.Runtime.InteropServices.DispId( 0x00000013 ) ]
 		bool Equals( [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs( System.Runtime.InteropServices.UnmanagedType.Interface )] AlraLios.Enterprise.Internal.InfoObject pTargetObj ) ;
 		[ System.Runtime.InteropServices.DispId( 0x0000001C ) ]
@@ -106,8 +106,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 
 namespace AlraLios.Enterprise.Desktop
 {
-	public partial class Shortcut : AlraLios.Enterprise.Desktop.InfoObject , System.IDisposable , AlraLios.Enterprise.Desktop.ISShortcut
+	public partial class Shortcut : AlraLios.Enterprise.InfoObject , System.IDisposable , AlraLios.Enterprise.Desktop.ISShortcut
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISShortcut m_Impl;
 		/// <summary>
 		/// Internal accessor that hands out an independent wrapper over the same component, typed
 		/// to the public interface.
@@ -121,7 +122,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject, so the count is unchanged once the typed object holds its
 				// own.
 				System.IntPtr pUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( m_Impl );
-				object typedObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , m_Impl.GetType() );
+				object typedObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , m_Impl.GetType() ) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release( pUnknown );
 				// Each read builds a new Shortcut around the typed object, so callers get a
 				// separate wrapper that they own and should dispose.
@@ -136,20 +137,20 @@ namespace AlraLios.Enterprise.Desktop
 		public AlraLios.Enterprise.Desktop.Internal.Shortcut COM_CLASS => (AlraLios.Enterprise.Desktop.Internal.Shortcut) m_Impl;
 		public AlraLios.Enterprise.Desktop.Internal.ISShortcut COM_INTERFACE => m_Impl;
 
-		public Shortcut(AlraLios.Enterprise.Desktop.PluginInterface existingObject) : base(existingObject)
+		public Shortcut(AlraLios.Enterprise.PluginInterface existingObject) : base(existingObject)
 		{
 			// Same IUnknown round trip as Interface: it re-types the plugin's component as
 			// ISShortcut. The cast on the last line throws InvalidCastException if the object does
 			// not implement that interface.
 			System.IntPtr pUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( existingObject.COM_INTERFACE );
-			object typedObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , existingObject.COM_INTERFACE.GetType() );
+			object typedObject = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pUnknown , existingObject.COM_INTERFACE.GetType() ) : existingObject.COM_INTERFACE);
 			// Release must follow GetTypedObjectForIUnknown, not precede it, or the pointer could
 			// be freed before the wrapper takes its reference.
 			System.Runtime.InteropServices.Marshal.Release( pUnknown );
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISShortcut) typedObject;
 		}
 
-		public static explicit operator Shortcut( AlraLios.Enterprise.Desktop.PluginInterface existingObject )
+		public static explicit operator Shortcut( AlraLios.Enterprise.PluginInterface existingObject )
 		{
 			return new Shortcut( existingObject );
 		} // end of operator explicit(Shortcut)
@@ -177,7 +178,7 @@ namespace AlraLios.Enterprise.Desktop
 				// ReleaseComObject drops this wrapper's reference on the runtime-callable wrapper;
 				// any other managed code holding the same RCW sees it fail afterwards, so callers
 				// must not share m_Impl beyond this object's lifetime.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl )) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
 				// Nulling the field makes Dispose idempotent and is what every member checks to
 				// throw ObjectDisposedException after disposal.
 				m_Impl = null;
@@ -249,7 +250,7 @@ namespace AlraLios.Enterprise.Desktop
 			return __retval;
 		}
 
-		public AlraLios.Enterprise.Desktop.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if( null == m_Impl ) throw new System.ObjectDisposedException( this.GetType().ToString() );
 			// The public CeLocaleOptions is cast straight to the internal enum, so both must keep
@@ -258,18 +259,18 @@ namespace AlraLios.Enterprise.Desktop
 			System.GC.KeepAlive( m_Impl );
 			// A null from the component is passed on as null rather than wrapped; a non-null
 			// result becomes a new Files wrapper the caller owns.
-			return __retval == null ? null : new AlraLios.Enterprise.Desktop.Files( __retval );
+			return __retval == null ? null : new AlraLios.Enterprise.Files( __retval );
 		}
 
-		public AlraLios.Enterprise.Desktop.Files GetSourceFiles(AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if( null == m_Impl ) throw new System.ObjectDisposedException( this.GetType().ToString() );
 			AlraLios.Enterprise.Internal.ISFiles __retval = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions) locOptions);
 			System.GC.KeepAlive( m_Impl );
-			return __retval == null ? null : new AlraLios.Enterprise.Desktop.Files( __retval );
+			return __retval == null ? null : new AlraLios.Enterprise.Files( __retval );
 		}
 
-		public AlraLios.Enterprise.Desktop.InfoObject Target
+		public AlraLios.Enterprise.InfoObject Target
 		{
 			get
 			{
@@ -278,7 +279,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.GC.KeepAlive( m_Impl );
 				// Target is wrapped as a plain InfoObject, not as its specific kind; a null target
 				// comes back as null.
-				return __retval == null ? null : new AlraLios.Enterprise.Desktop.InfoObject( __retval );
+				return __retval == null ? null : new AlraLios.Enterprise.InfoObject( __retval );
 			}
 		}
 
@@ -296,9 +297,9 @@ namespace AlraLios.Enterprise.Desktop
 		string GetMLTitleEx(int lLocaleVal, bool bFallBack) ;
 		string GetMLDescription(int lLocaleVal) ;
 		string GetMLDescriptionEx(int lLocaleVal, bool bFallBack) ;
-		AlraLios.Enterprise.Desktop.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions) ;
-		AlraLios.Enterprise.Desktop.Files GetSourceFiles(AlraLios.Enterprise.Desktop.CeLocaleOptions locOptions) ;
-		AlraLios.Enterprise.Desktop.InfoObject Target { get ; }
+		AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions) ;
+		AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions) ;
+		AlraLios.Enterprise.InfoObject Target { get ; }
 	}
 
 } // end of namespace AlraLios.Enterprise.Desktop
