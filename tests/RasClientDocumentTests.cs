@@ -177,9 +177,8 @@ namespace AlraLios.Tests
             var source = new ReportAppFactoryClass().OpenReportSource(Path.Combine(dir, "Shop.rptx"));
             var etf = ((AlraLios.ReportAppServer.CommonObjectModel.ByteArray)source.GetTotaller(new TotallerRequestContextClass())).ByteArray;
 
-            Assert.Equal(400, BitConverter.ToInt16(etf, 0));
-            Assert.Equal(2, BitConverter.ToInt32(etf, 8 + 2 + 4));
-            Assert.Equal(new byte[8], etf.Skip(etf.Length - 8).ToArray());
+            var tree = new AlraLios.FenraBex.ETFTotallerTreeFactory.TotallerTreeFactory().GetTotallerTree(new MemoryStream(etf));
+            Assert.Equal(new[] { "UK", "US" }, new[] { tree.TreeRoot.getNthSubgroup(0).GroupName, tree.TreeRoot.getNthSubgroup(1).GroupName });
             Assert.Equal(4, source.GetReportInfo(new RequestContextClass()).RecordCount);
         }
     }

@@ -4,9 +4,10 @@
 // TSLV layout (all numbers little-endian; TSLVReader in 041 reads the same):
 //   record header: int16 recordType, int16 schema, int32 length of the value in bytes (8 bytes in all,
 //                  TSLVHeaderData.headerLength = 8, byteValueLength = the int32)
-//   Read8_16 / Write8_16:   int16          Read16_32 / Write16_32: int32
+//   Read8_16 / Write8_16:   1 byte for 0..0x7f, else 2 bytes high byte first with 0x80 set
+//   Read16_32 / Write16_32: UInt16 for 0..0x7fff, else two UInt16 high word first with 0x8000 set
 //   ReadInt32, ReadUInt32, ReadTwip: 4 bytes   ReadByte: 1 byte
-//   ReadString: int32 count of UTF-16 code units, then the UTF-16LE code units (no terminator)
+//   ReadString: the UTF-16LE code units, then a 0x0000 terminator
 //   a stream ends with a record of type 0 and no value.
 // ETF (group tree), as TotallerTreeFactory.loadETF reads it:
 //   400 totaller: Write8_16 number of group levels, UInt32 mask of visible levels (bit n = level n),
@@ -45,16 +46,24 @@ namespace AlraLios.ReportAppServer.StandIn
             value = null;
         }
 
-        public void Write8_16(short v) => value.Write(BitConverter.GetBytes(v), 0, 2);
-        public void Write16_32(int v) => value.Write(BitConverter.GetBytes(v), 0, 4);
+        public void Write8_16(short v)
+        {
+            if (v > 0x7f) value.WriteByte((byte)(0x80 | v >> 8));
+            value.WriteByte((byte)(v & 0xff));
+        }
+
+        public void Write16_32(int v)
+        {
+            if (v > 0x7fff) value.Write(BitConverter.GetBytes((ushort)(0x8000 | v >> 16)), 0, 2);
+            value.Write(BitConverter.GetBytes((ushort)(v & 0xffff)), 0, 2);
+        }
+
         public void WriteUInt32(uint v) => value.Write(BitConverter.GetBytes(v), 0, 4);
         public void WriteByte(byte v) => value.WriteByte(v);
 
         public void WriteString(string s)
         {
-            s = s ?? "";
-            Write16_32(s.Length);
-            var bytes = Encoding.Unicode.GetBytes(s);
+            var bytes = Encoding.Unicode.GetBytes((s ?? "") + "\0");
             value.Write(bytes, 0, bytes.Length);
         }
 
