@@ -119,7 +119,6 @@ namespace AlraLios.FenraBex.ViewerObjectModel
 
         public FontColor FontColor { get; set; }
         public FieldFormat FieldFormat { get; set; }
-        public object Value { get; set; }
 
         public FieldValueType ValueType
         {
