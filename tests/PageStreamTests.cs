@@ -96,7 +96,7 @@ namespace AlraLios.Tests
             Assert.Equal("Sales report", text.getObjectText());
             Assert.Equal("Title", text.ObjectName);
             FontColor font = ((TextElement)text.Paragraphs[0].TextLines[0].ParagraphElements[0]).FontColor;
-            Assert.True(font.Bold);
+            Assert.Equal(700, font.Weight);
             Assert.Equal(255, font.ForeColor.R);
 
             NumericFieldObjectInstance field = (NumericFieldObjectInstance)page.SectionInstances[1].ReportObjectInstances[0];

@@ -22,14 +22,6 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         public Color ForeColor { get; set; } = Color.Black;
         public bool RotatedFont { get; set; }
         public uint DefaultVector { get; set; }
-
-        /// <summary>
-        /// Weight 600 and above is bold, as in a LOGFONT.
-        /// </summary>
-        public bool Bold
-        {
-            get { return Weight >= 600; }
-        }
     }
 
     /// <summary>
