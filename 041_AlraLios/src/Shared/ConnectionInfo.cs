@@ -8,7 +8,7 @@ namespace AlraLios.Shared
     /// </summary>
     [CLSCompliant(true)]
     [XmlRoot]
-    public class ConnectionInfo : ICloneable
+    public class ConnectionInfo
     {
         [XmlAttribute] public string ServerName = string.Empty;
         [XmlAttribute] public string DatabaseName = string.Empty;
@@ -34,11 +34,6 @@ namespace AlraLios.Shared
             Type = info.Type;
             if (info.Attributes != null)
                 Attributes = new DbConnectionAttributes(info.Attributes);
-        }
-
-        public object Clone()
-        {
-            return new ConnectionInfo(this);
         }
     }
 }
