@@ -47,8 +47,9 @@ namespace AlraLios.ReportAppServer.StandIn
         public GroupController GroupController => (GroupController)StandInProxy.Wrap(new GroupHandler(Doc));
         public FormulaFieldController FormulaFieldController => (FormulaFieldController)StandInProxy.Wrap(new FormulaFieldHandler(Doc));
         public ParameterFieldController ParameterFieldController => (ParameterFieldController)StandInProxy.Wrap(new ParameterFieldHandler(Doc));
-        public FilterController RecordFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, false));
-        public FilterController GroupFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, true));
+        public FilterController RecordFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.RecordFilter, true));
+        public FilterController GroupFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.GroupFilter, false));
+        public FilterController SavedDataFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.SavedDataFilter, false));
         public ResultFieldController ResultFieldController => (ResultFieldController)StandInProxy.Wrap(new ResultFieldHandler(Doc));
 
         public ISCRField FindFieldByFormulaForm(string bsFormulaForm)
@@ -186,15 +187,23 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public bool CanGroupOn(ISCRField Field) => Field is ISCRDBField || Field is ISCRFormulaField;
 
+        public void Modify(object OldGroup, Group NewGroup)
+        {
+            if (!CanGroupOn(NewGroup.ConditionField)) throw new ArgumentException("The report can't group on " + NewGroup.ConditionField?.FormulaForm + ".");
+            int i = IndexOf(Def.Groups, OldGroup is ISCRGroup g ? FindGroup(g.ConditionField) : OldGroup, x => ((ISCRGroup)x).ConditionField?.Name);
+            Def.Groups[i] = NewGroup.Clone(true);
+        }
+
         public Group FindGroup(ISCRField ConditionField) =>
             (Group)Def.Groups.Cast<ISCRGroup>().FirstOrDefault(g => g.ConditionField?.FormulaForm == ConditionField?.FormulaForm);
     }
 
     public class FilterHandler : Handler
     {
-        readonly bool group;
-        public FilterHandler(ReportClientDocumentClass doc, bool group) : base(doc) { this.group = group; }
-        Filter Current => group ? Def.GroupFilter : Def.RecordFilter;
+        readonly Func<DataDefinitionClass, Filter> which;
+        readonly bool selectsRecords;
+        public FilterHandler(ReportClientDocumentClass doc, Func<DataDefinitionClass, Filter> which, bool selectsRecords) : base(doc) { this.which = which; this.selectsRecords = selectsRecords; }
+        Filter Current => which(Def);
 
         public string GetFormulaText() => Current?.FreeEditingText ?? "";
 
@@ -205,10 +214,10 @@ namespace AlraLios.ReportAppServer.StandIn
         /// </summary>
         public void SetFormulaText(string newText)
         {
-            var filter = group ? Def.GroupFilter : Def.RecordFilter;
+            var filter = Current;
             var old = filter.FreeEditingText;
             filter.FreeEditingText = newText;
-            if (group || string.IsNullOrEmpty(newText)) return;
+            if (!selectsRecords || string.IsNullOrEmpty(newText)) return;
             try { ReportEngine.Run(Doc); }
             catch (InvalidExpressionException e)
             {
@@ -277,6 +286,19 @@ namespace AlraLios.ReportAppServer.StandIn
             Add(new FormulaFieldClass { Name = formulaName, Text = formulaText, Syntax = FormulaSyntax, Type = CrFieldValueTypeEnum.crFieldValueTypeNumberField });
 
         public void Remove(object FormulaField) => Def.FormulaFields.Remove(IndexOf(Def.FormulaFields, FormulaField is ISCRField f ? f.Name : FormulaField, x => ((ISCRField)x).Name));
+
+        public void Modify(object OldFormulaField, FormulaField NewFormulaField)
+        {
+            int i = IndexOf(Def.FormulaFields, OldFormulaField is ISCRField f ? f.Name : OldFormulaField, x => ((ISCRField)x).Name);
+            var copy = NewFormulaField.Clone(true);
+            copy.Kind = CrFieldKindEnum.crFieldKindFormula;
+            copy.FormulaForm = "{@" + copy.Name + "}";
+            var old = Def.FormulaFields[i];
+            Def.FormulaFields.Remove(i);
+            var error = Check(copy);
+            Def.FormulaFields.Insert(i, error == "" ? copy : old);
+            if (error != "") throw new ArgumentException(error);
+        }
 
         /// <summary>An empty string when the formula works out over the report's rows, else the reason it doesn't.</summary>
         public string Check(FormulaField FormulaField)
@@ -365,11 +387,36 @@ namespace AlraLios.ReportAppServer.StandIn
         public ReportDefinition ReportDefinition { get { Doc.CheckOpen(); return Doc.Layout; } }
         public ReportObjectController ReportObjectController => (ReportObjectController)StandInProxy.Wrap(new ReportObjectHandler(Doc));
         public ReportSectionController ReportSectionController => (ReportSectionController)StandInProxy.Wrap(new ReportSectionHandler(Doc));
+        public ReportAreaController ReportAreaController => (ReportAreaController)StandInProxy.Wrap(new ReportAreaHandler(Doc));
+    }
+
+    public class ReportAreaHandler : Handler
+    {
+        public ReportAreaHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public void SetProperty(ISCRArea Area, CrReportAreaPropertyEnum Property, object PropertyValue)
+        {
+            var area = Doc.Layout.Areas.Cast<ISCRArea>().FirstOrDefault(a => a.Name == Area.Name) ?? throw new ArgumentException("The report has no area " + Area.Name + ".");
+            if (Property == CrReportAreaPropertyEnum.crReportAreaPropertyName) area.Name = (string)PropertyValue;
+            else area.Format = ((ISCRAreaFormat)PropertyValue).Clone(true);
+        }
     }
 
     public class ReportSectionHandler : Handler
     {
         public ReportSectionHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        public void SetProperty(Section Section, CrReportSectionPropertyEnum Property, object PropertyValue)
+        {
+            var section = Doc.Layout.Areas.Cast<ISCRArea>().SelectMany(a => a.Sections.Cast<ISCRSection>()).FirstOrDefault(x => x.Name == Section.Name)
+                ?? throw new ArgumentException("The report has no section " + Section.Name + ".");
+            switch (Property)
+            {
+                case CrReportSectionPropertyEnum.crReportSectionPropertyName: section.Name = (string)PropertyValue; break;
+                case CrReportSectionPropertyEnum.crReportSectionPropertyFormat: section.Format = ((ISCRSectionFormat)PropertyValue).Clone(true); break;
+                case CrReportSectionPropertyEnum.crReportSectionPropertyHeight: section.Height = Convert.ToInt32(PropertyValue, CultureInfo.InvariantCulture); break;
+            }
+        }
 
         public void Add(Section Section, ISCRArea Area, int IndexToAdd)
         {
@@ -417,6 +464,15 @@ namespace AlraLios.ReportAppServer.StandIn
                     for (int i = 0; i < s.ReportObjects.Count; i++)
                         if (s.ReportObjects[i].Name == ReportObject.Name) { s.ReportObjects.Remove(i); return; }
             throw new ArgumentException("The report has no object " + ReportObject.Name + ".");
+        }
+
+        public void Modify(ISCRReportObject OldObject, ISCRReportObject NewObject)
+        {
+            foreach (ISCRArea a in Doc.Layout.Areas)
+                foreach (ISCRSection sec in a.Sections)
+                    for (int i = 0; i < sec.ReportObjects.Count; i++)
+                        if (sec.ReportObjects[i].Name == OldObject.Name) { sec.ReportObjects[i] = NewObject.Clone(true); return; }
+            throw new ArgumentException("The report has no object " + OldObject.Name + ".");
         }
 
         public ReportObjects GetAllReportObjects()

@@ -284,7 +284,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public string FreeEditingText { get; set; }
         public FilterItems FilterItems { get; set; } = new FilterItemsClass();
     }
-    public partial interface ISCRDataDefinition { DataDefinition Clone(bool DeepClone); void CopyTo(DataDefinition Target, bool DeepCopy); string ClassName { get; } CubeDefinition CubeDefinition { get; set; } Fields ResultFields { get; set; } Fields FormulaFields { get; set; } Fields ParameterFields { get; set; } Groups Groups { get; set; } Sorts Sorts { get; set; } Filter RecordFilter { get; set; } Filter GroupFilter { get; set; } Fields SummaryFields { get; set; } Fields RunningTotalFields { get; set; } }
+    public partial interface ISCRDataDefinition { DataDefinition Clone(bool DeepClone); void CopyTo(DataDefinition Target, bool DeepCopy); string ClassName { get; } CubeDefinition CubeDefinition { get; set; } Fields ResultFields { get; set; } Fields FormulaFields { get; set; } Fields ParameterFields { get; set; } Groups Groups { get; set; } Sorts Sorts { get; set; } Filter RecordFilter { get; set; } Filter GroupFilter { get; set; } Filter SavedDataFilter { get; set; } Fields SummaryFields { get; set; } Fields RunningTotalFields { get; set; } }
     public partial interface DataDefinition : ISCRDataDefinition { }
     public partial class DataDefinitionClass : ModelObject, DataDefinition
     {
@@ -298,6 +298,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public Sorts Sorts { get; set; } = new SortsClass();
         public Filter RecordFilter { get; set; } = new FilterClass();
         public Filter GroupFilter { get; set; } = new FilterClass();
+        public Filter SavedDataFilter { get; set; } = new FilterClass();
         public Fields SummaryFields { get; set; } = new FieldsClass();
         public Fields RunningTotalFields { get; set; } = new FieldsClass();
     }
