@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	//
 	public partial class ConfigProperty : MarshalByRefObject, System.IDisposable, IConfigProperty
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IConfigProperty m_Impl;
 		/// <summary>
 		/// Returns an independent wrapper over the same native property; disposing it leaves this
 		/// instance usable.
@@ -18,7 +19,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// The reference added here is released below after the typed wrapper exists.
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
-				object re_created = Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
 				object wrapper = new ConfigProperty((AlraLios.Enterprise.Desktop.Internal.IConfigProperty)re_created);
 				return (IConfigProperty)wrapper;
@@ -67,7 +68,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if(m_Impl!=null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 
@@ -102,7 +103,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
 
-			bool returnValue=m_Impl.Is_Final;
+			bool returnValue=m_Impl.get_Is_Final();
 			GC.KeepAlive(m_Impl);
 			return returnValue;
 		}
@@ -165,7 +166,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			AlraLios.Enterprise.Desktop.Internal.IValidRanges tmp;
 			if (m_Impl==null)throw new System.ObjectDisposedException(this.GetType().ToString());
-			tmp=m_Impl.ValidRanges;
+			tmp=m_Impl.get_ValidRanges();
 			GC.KeepAlive(m_Impl);
 			if (tmp==null)return null;
 			else return new ValidRanges(tmp);

@@ -4,7 +4,6 @@ using AlraLios.Enterprise;
 using AlraLios.Enterprise.Internal;
 using AlraLios.Enterprise.Desktop;
 using AlraLios.Enterprise.Desktop.Internal;
-using AlraLios.Enterprise.Exceptions.Runtime;
 using PluginInterface = AlraLios.Enterprise.PluginInterface;
 using InfoObjects = AlraLios.Enterprise.InfoObjects;
 using InfoObject = AlraLios.Enterprise.InfoObject;
@@ -15,6 +14,7 @@ namespace AlraLios.Enterprise.Desktop
 public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	IActualConfigProperty
 {
+	private AlraLios.Enterprise.Desktop.Internal.IActualConfigProperty m_Impl;
 	/// <summary>
 	/// Builds a second wrapper over the same native object. Each call returns a new wrapper that
 	/// the caller owns and must dispose on its own.
@@ -30,7 +30,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 			// Asks for an object of the same runtime type as m_Impl, so the cast in the return
 			// line matches the internal interface.
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			// The typed object now holds its own reference, so the raw pointer is released right
 			// away and nothing is left over from it.
 			Marshal.Release(pIUnknown);
@@ -89,7 +89,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		// Once the native reference is released, the finalizer has nothing left to do.
@@ -135,7 +135,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Reads the Is_Final property of the native object. The wrapper exposes it as a method,
 		// not a property.
-		System.Boolean o = m_Impl.Is_Final;
+		System.Boolean o = m_Impl.get_Is_Final();
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -215,7 +215,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.ValidRanges;
+		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.get_ValidRanges();
 		GC.KeepAlive(m_Impl);
 
 		// A null native result comes back as null, not as an empty wrapper. The caller owns and
@@ -452,6 +452,7 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 	INameValuePairs
 {
+	private AlraLios.Enterprise.Desktop.Internal.INameValuePairs m_Impl;
 	/// <summary>
 	/// Follows the same pattern as ActualConfigProperty.Interface. A new wrapper is returned each
 	/// time, and the caller disposes it.
@@ -464,7 +465,7 @@ public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 			IntPtr pIUnknown = 
 				Marshal.GetIUnknownForObject(m_Impl);
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			Marshal.Release(pIUnknown);
 			return (INameValuePairs)(Object) new 
 				NameValuePairs((AlraLios.Enterprise.Desktop.Internal.INameValuePairs)iface);
@@ -515,7 +516,7 @@ public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		GC.SuppressFinalize(this);
@@ -629,7 +630,7 @@ public class ServerAdmin: MarshalByRefObject, IDisposable
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		GC.SuppressFinalize(this);
@@ -640,6 +641,7 @@ public class ServerAdmin: MarshalByRefObject, IDisposable
 public partial class Server: InfoObject, IDisposable,
 	ISServer
 {
+	private AlraLios.Enterprise.Desktop.Internal.ISServer m_Impl;
 	/// <summary>
 	/// Unlike the other wrappers, this is public. It still returns a new Server that the caller
 	/// must dispose.
@@ -651,7 +653,7 @@ public partial class Server: InfoObject, IDisposable,
 			IntPtr pIUnknown = 
 				Marshal.GetIUnknownForObject(m_Impl);
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			Marshal.Release(pIUnknown);
 			return (ISServer)(Object) new 
 				Server((AlraLios.Enterprise.Desktop.Internal.ISServer)iface);
@@ -683,7 +685,7 @@ public partial class Server: InfoObject, IDisposable,
 		IntPtr pIUnknown = 
 			Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 		Object iface = 
-			Marshal.GetTypedObjectForIUnknown(pIUnknown, existingObject.COM_INTERFACE.GetType());
+			(Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 		// Balances the AddRef from GetIUnknownForObject. The typed object keeps its own reference.
 		Marshal.Release(pIUnknown);
 		m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISServer)iface;
@@ -726,7 +728,7 @@ public partial class Server: InfoObject, IDisposable,
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		// Must stay, or the base InfoObject's native reference is only freed by its finalizer.
@@ -767,7 +769,7 @@ public partial class Server: InfoObject, IDisposable,
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		System.Boolean o = m_Impl.ManageServer(operation, timeoutSeconds, userName, password);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, timeoutSeconds, userName, password);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -781,7 +783,7 @@ public partial class Server: InfoObject, IDisposable,
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// With the password omitted, it is sent as an empty string.
-		System.Boolean o = m_Impl.ManageServer(operation, timeoutSeconds, userName, "" /* default value */);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, timeoutSeconds, userName, "" /* default value */);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -791,7 +793,7 @@ public partial class Server: InfoObject, IDisposable,
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Sends the request with no credentials, as empty user name and password strings.
-		System.Boolean o = m_Impl.ManageServer(operation, timeoutSeconds, "" /* default value */, "" /* default value */);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, timeoutSeconds, "" /* default value */, "" /* default value */);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -802,7 +804,7 @@ public partial class Server: InfoObject, IDisposable,
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// The default timeout is 20. For example, ManageServer(op) behaves the same as
 		// ManageServer(op, 20, "", "").
-		System.Boolean o = m_Impl.ManageServer(operation, 20 /* default value */, "" /* default value */, "" /* default value */);
+		System.Boolean o = m_Impl.ManageServer((AlraLios.Enterprise.Desktop.Internal.CeServerManageOp)operation, 20 /* default value */, "" /* default value */, "" /* default value */);
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -916,7 +918,7 @@ public partial class Server: InfoObject, IDisposable,
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Returns null when the native side has no file set for the locale. Otherwise it returns a
 		// Files wrapper that the caller must dispose.
-		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_FilesEx(bstrLocale, locOptions);
+		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 		GC.KeepAlive(m_Impl);
 
 		if (o == null) return null;
@@ -932,7 +934,7 @@ public partial class Server: InfoObject, IDisposable,
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_SourceFiles(locOptions);
+		AlraLios.Enterprise.Internal.ISFiles o = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 		GC.KeepAlive(m_Impl);
 
 		if (o == null) return null;
@@ -1286,6 +1288,7 @@ public partial class Server: InfoObject, IDisposable,
 public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposable,
 	IActualServiceConfigProperty
 {
+	private AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperty m_Impl;
 	/// <summary>
 	/// Creates a new wrapper each call. Disposing it releases the native object it holds.
 	/// </summary>
@@ -1297,7 +1300,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 			IntPtr pIUnknown = 
 				Marshal.GetIUnknownForObject(m_Impl);
 			Object iface = 
-				Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType());
+				(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnknown, m_Impl.GetType()) : m_Impl);
 			Marshal.Release(pIUnknown);
 			return (IActualServiceConfigProperty)(Object) new 
 				ActualServiceConfigProperty((AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperty)iface);
@@ -1348,7 +1351,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 	{
 		if (m_Impl != null )
 		{
-			Marshal.ReleaseComObject(m_Impl);
+			if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
 		GC.SuppressFinalize(this);
@@ -1389,7 +1392,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 			throw new System.ObjectDisposedException(this.GetType().ToString());
 		// Reads the native Is_Final property through a method, the same as in
 		// ActualConfigProperty.
-		System.Boolean o = m_Impl.Is_Final;
+		System.Boolean o = m_Impl.get_Is_Final();
 		GC.KeepAlive(m_Impl);
 		return o;
 	}
@@ -1468,7 +1471,7 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 	{
 		if (m_Impl == null)
 			throw new System.ObjectDisposedException(this.GetType().ToString());
-		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.ValidRanges;
+		AlraLios.Enterprise.Desktop.Internal.IValidRanges o = m_Impl.get_ValidRanges();
 		GC.KeepAlive(m_Impl);
 
 		// Returns null when there are no ranges. HasValidRanges can be checked first.

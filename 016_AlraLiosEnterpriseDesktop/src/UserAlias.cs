@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 		System.IDisposable,
 		ISAlias
 	{	
+		private AlraLios.Enterprise.Desktop.Internal.ISAlias m_Impl;
 		/// <summary>
 		/// Builds a second wrapper over a fresh runtime-callable wrapper for the same native
 		/// object, so disposing the returned wrapper does not release this one's reference.
@@ -17,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object oIf = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject added a reference; releasing it here keeps the native count
 				// balanced once the typed object holds its own.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -68,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
 			// The null check makes Dispose safe to call more than once.
 			if ( m_Impl != null )
 			{ 
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			System.GC.SuppressFinalize(this);
@@ -100,7 +101,7 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		
-		public string ID
+		public string Id
 		{			
 			get
 			{

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class TablePrefix : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Desktop.ISTablePrefix
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTablePrefix m_Impl;
         /// <summary>
         /// Throws NullReferenceException rather than ObjectDisposedException after Dispose, because
         /// m_Impl.GetType() is called without a disposal check.
@@ -20,7 +21,7 @@ namespace AlraLios.Enterprise.Desktop
                 // m_Impl, and the new TablePrefix owns it. Disposing that wrapper calls
                 // ReleaseComObject on it.
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 // GetIUnknownForObject adds a reference to the native object, so it is released
                 // here once the typed wrapper has been obtained; without this the native object's
                 // count would never return to zero.
@@ -67,7 +68,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             // Setting m_Impl to null makes a second Dispose a no-op and turns every later member
             // access into ObjectDisposedException.
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             // Runs on every Dispose call, including from the finalizer, so the finalizer runs at
             // most once per object.
@@ -100,12 +101,13 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class TablePrefixes : System.MarshalByRefObject, IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISTablePrefixes
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes m_Impl;
         internal AlraLios.Enterprise.Desktop.ISTablePrefixes Interface
         {
             get
             {
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISTablePrefixes)(new AlraLios.Enterprise.Desktop.TablePrefixes((AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes)inter));
             }
@@ -153,7 +155,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }
@@ -227,6 +229,7 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class ReportLogon : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Desktop.ISReportLogon
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportLogon m_Impl;
         internal AlraLios.Enterprise.Desktop.ISReportLogon Interface
         {
             get
@@ -235,7 +238,7 @@ namespace AlraLios.Enterprise.Desktop
                 // here is released once the typed wrapper exists, and the new ReportLogon owns
                 // that wrapper.
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISReportLogon)(new AlraLios.Enterprise.Desktop.ReportLogon((AlraLios.Enterprise.Desktop.Internal.ISReportLogon)inter));
             }
@@ -272,7 +275,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }
@@ -425,12 +428,13 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class ReportLogons : System.MarshalByRefObject, IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISReportLogons
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportLogons m_Impl;
         internal AlraLios.Enterprise.Desktop.ISReportLogons Interface
         {
             get
             {
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISReportLogons)(new AlraLios.Enterprise.Desktop.ReportLogons((AlraLios.Enterprise.Desktop.Internal.ISReportLogons)inter));
             }
@@ -474,7 +478,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }
@@ -538,6 +542,7 @@ namespace AlraLios.Enterprise.Desktop
     
     public partial class ReportParameter : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Desktop.ISReportParameter
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportParameter m_Impl;
         /// <summary>
         /// Unlike the other wrappers, Interface is public here; it still hands back a second
         /// wrapper that owns its own reference.
@@ -547,7 +552,7 @@ namespace AlraLios.Enterprise.Desktop
             get
             {
                 IntPtr obj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object inter = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object inter = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 return (AlraLios.Enterprise.Desktop.ISReportParameter)(new AlraLios.Enterprise.Desktop.ReportParameter((AlraLios.Enterprise.Desktop.Internal.ISReportParameter)inter));
             }
@@ -585,7 +590,7 @@ namespace AlraLios.Enterprise.Desktop
 
         public virtual void Dispose()
         {
-            if (m_Impl != null) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
+            if (m_Impl != null) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null; }
 
             System.GC.SuppressFinalize(this);
         }

@@ -1,9 +1,7 @@
 using AlraLios.Enterprise.Dest.Internal;
 using AlraLios.Enterprise.Framework;
 using AlraLios.Enterprise.Dest;
-using AlraLios.Enterprise.PluginManager;
 using AlraLios.Enterprise;
-using AlraLios.Enterprise.InfoStore;
 using System.Runtime.InteropServices;
 using AlraLios.Enterprise.Dest;
 namespace AlraLios.Enterprise.Dest
@@ -11,6 +9,7 @@ namespace AlraLios.Enterprise.Dest
 	#region Class FtpDestFiles
 	public partial class FtpDestFiles : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable , ISDestinationFiles
 	{
+			private AlraLios.Enterprise.Dest.Internal.ISDestinationFiles m_Impl;
 			#region Interface to underlying object
 			/// <summary>
 			/// Builds a second wrapper over the same COM object: the IUnknown round trip yields a
@@ -22,7 +21,7 @@ namespace AlraLios.Enterprise.Dest
 				get
 				{
 					System.IntPtr pIUnknown     = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-					object        unknownObject = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType());
+					object        unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown,m_Impl.GetType()) : m_Impl);
 					// GetIUnknownForObject added a reference; this Release balances it, so only
 					// the wrapper built above keeps the object alive.
 					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
@@ -63,7 +62,7 @@ namespace AlraLios.Enterprise.Dest
 			{
 				if (m_Impl != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 					m_Impl = null;
 				}
 				System.GC.SuppressFinalize(this);

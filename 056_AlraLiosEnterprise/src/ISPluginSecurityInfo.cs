@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise
 {
 	public partial class PluginSecurityInfo : System.MarshalByRefObject,IDisposable,ISPluginSecurityInfo
 	{
+		private AlraLios.Enterprise.Internal.ISPluginSecurityInfo m_Impl;
 		internal ISPluginSecurityInfo Interface
 		{
 			get
@@ -14,7 +15,7 @@ namespace AlraLios.Enterprise
 				// GetIUnknownForObject adds a COM reference, and the Release below balances it.
 				// The typed object obtained here is what the returned wrapper holds.
 				IntPtr pUnk	= Marshal.GetIUnknownForObject( m_Impl );
-				Object tmp	= Marshal.GetTypedObjectForIUnknown( pUnk, m_Impl.GetType() );
+				Object tmp	= (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pUnk);
 
 				// Each call returns a separate wrapper with its own Dispose.
@@ -65,7 +66,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				// Nulling the field makes every later property access throw
 				// ObjectDisposedException.
 				m_Impl = null;
@@ -140,12 +141,13 @@ namespace AlraLios.Enterprise
 
 	public partial class RootFolderIDs : System.MarshalByRefObject,IDisposable,IEnumerable,ISRootFolderIDs
 	{
+		private AlraLios.Enterprise.Internal.ISRootFolderIDs m_Impl;
 		internal ISRootFolderIDs Interface
 		{
 			get
 			{
 				IntPtr pUnk	= Marshal.GetIUnknownForObject( m_Impl );
-				Object tmp	= Marshal.GetTypedObjectForIUnknown( pUnk, m_Impl.GetType() );
+				Object tmp	= (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pUnk);
 
 				ISRootFolderIDs newObj	= new RootFolderIDs((Internal.ISRootFolderIDs)tmp);
@@ -198,7 +200,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -237,12 +239,13 @@ namespace AlraLios.Enterprise
 
 	public partial class PluginRole : System.MarshalByRefObject,IDisposable,ISPluginRole
 	{
+		private AlraLios.Enterprise.Internal.ISPluginRole m_Impl;
 		internal ISPluginRole Interface
 		{
 			get
 			{
 				IntPtr pUnk	= Marshal.GetIUnknownForObject( m_Impl );
-				Object tmp	= Marshal.GetTypedObjectForIUnknown( pUnk, m_Impl.GetType() );
+				Object tmp	= (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pUnk);
 
 				ISPluginRole newObj	= new PluginRole((Internal.ISPluginRole)tmp);
@@ -286,7 +289,7 @@ namespace AlraLios.Enterprise
 		{
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);

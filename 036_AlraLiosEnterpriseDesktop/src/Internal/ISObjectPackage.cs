@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[DispId(10)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		object get_Picture([In] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureState_NewSize);
+		object get_Picture([In] AlraLios.Enterprise.Internal.CePictureState RequestedPicture = AlraLios.Enterprise.Internal.CePictureState.cePictureWIN32Normal);
 		
 		[DispId(11)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -33,7 +33,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[TypeLibFunc((short) 65)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(18)]
-		void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Internal.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
+		void DoHTMLAction([In, MarshalAs(UnmanagedType.Interface)] AlraLios.Enterprise.Framework.IWASRequest Request, [In] int IID, [In, MarshalAs(UnmanagedType.BStr)] string SubmitData);
 
 		/// <summary>
 		/// This COM Equals compares against another InfoObject and is separate from object.Equals.
@@ -141,6 +141,10 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
+		// Members the wrappers call that the type library import left out.
+		object CorporateCategories { get; }
+		object PackageComponents { get; }
+		object PersonalCategories { get; }
 	}
 
 	/// <summary>
