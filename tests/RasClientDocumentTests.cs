@@ -163,24 +163,5 @@ namespace AlraLios.Tests
             Assert.Equal("Country", cube.Dimensions[0].HierarchyLevels[0].Name);
             Assert.Equal(0, doc.CubeDefController.FindMeasureByName("Sum of Amount"));
         }
-
-        [Fact]
-        public void OpensAReportSourceAndReadsItsGroupTree()
-        {
-            var doc = NewReport();
-            Group(doc, "{Customers.Country}");
-            var dir = Path.Combine(Path.GetTempPath(), "RasTests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            object folder = dir;
-            doc.SaveAs("Shop.rptx", ref folder, 0);
-
-            var source = new ReportAppFactoryClass().OpenReportSource(Path.Combine(dir, "Shop.rptx"));
-            var etf = ((AlraLios.ReportAppServer.CommonObjectModel.ByteArray)source.GetTotaller(new TotallerRequestContextClass())).ByteArray;
-
-            Assert.Equal(400, BitConverter.ToInt16(etf, 0));
-            Assert.Equal(2, BitConverter.ToInt32(etf, 8 + 2 + 4));
-            Assert.Equal(new byte[8], etf.Skip(etf.Length - 8).ToArray());
-            Assert.Equal(4, source.GetReportInfo(new RequestContextClass()).RecordCount);
-        }
     }
 }

@@ -587,10 +587,40 @@ namespace AlraLios.ReportAppServer.StandIn
         public int FindDimension(Dimension Dimension) => FindDimensionByName(Dimension.Name);
     }
 
-    /// <summary>A report source over a client document: the group tree as ETF, exports and report info.</summary>
+    /// <summary>A report source over a client document: pages as EPF and the group tree as ETF, finding text
+    /// and groups, exports and report info. A request whose TotallerNodeID names a group (a drill-down
+    /// view) gets the pages of that group alone.</summary>
     public class ReportSourceHandler : Handler
     {
         public ReportSourceHandler(ReportClientDocumentClass doc) : base(doc) { }
+
+        ReportPages Pages(ISCRRequestContext context)
+        {
+            Doc.CheckOpen();
+            var view = (context as ISCRPageRequestContext)?.RequestContext?.TotallerNodeID ?? context?.TotallerNodeID;
+            return new ReportPages(Doc, view?.GroupPath);
+        }
+
+        public object GetPage(PageRequestContext pPageRequestContext) =>
+            new ByteArrayClass { ByteArray = Pages(pPageRequestContext).Page(pPageRequestContext.PageNumber) };
+
+        /// <summary>The page, from PageNumber on (back to page 1 when SearchMode is 0, as 051's converter gives a backward search), that holds the text; 0 if none does.</summary>
+        public int FindText(FindTextRequestContext pFindTextRequestContext)
+        {
+            var pages = Pages(pFindTextRequestContext);
+            int step = (int)pFindTextRequestContext.SearchMode == 0 ? -1 : 1;
+            for (int n = Math.Max(1, pFindTextRequestContext.PageNumber); n >= 1 && n <= pages.Pages.Count; n += step)
+            {
+                int skip = 0;
+                var page = new AlraLios.FenraBex.EPFPageObjectFactory.PageObjectFactory().GetPage(new System.IO.MemoryStream(pages.Page(n)));
+                if (page.findString(pFindTextRequestContext.Text, ref skip)) return n;
+            }
+            return 0;
+        }
+
+        /// <summary>The first page of the group that the request's TotallerNodeID names; 0 if no page shows it.</summary>
+        public int FindGroup(FindGroupRequestContext pFindGroupRequestContext) =>
+            Pages(null).FindGroup(pFindGroupRequestContext.TotallerNodeID?.GroupPath);
 
         public object GetTotaller(TotallerRequestContext pTotallerRequestContext)
         {
@@ -606,8 +636,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public ExportOptionsList GetAvailableExportFormats() => Doc.GetAvailableExportFormats();
 
-        /// <summary>Pages are the text pages of the report, 60 lines each, as the PDF export makes them.</summary>
-        public int GetLastPageNumber(RequestContext pRequestContext) => (ReportExport.Lines(Doc).Count + 59) / 60;
+        public int GetLastPageNumber(RequestContext pRequestContext) => Pages(pRequestContext).Pages.Count;
 
         public ReportInfo GetReportInfo(RequestContext pRequestContext) =>
             new ReportInfoClass { PageCount = GetLastPageNumber(pRequestContext), RecordCount = ReportEngine.Run(Doc).Length };

@@ -53,7 +53,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
         static string Heading(ISCRField f) => string.IsNullOrEmpty(f.HeadingText) ? f.Name : f.HeadingText;
 
-        static string Text(object v) => v == null || v is DBNull ? "" : v is DateTime d ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
+        internal static string Text(object v) => v == null || v is DBNull ? "" : v is DateTime d ? d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
 
         static byte[] Separated(ReportClientDocumentClass doc, string separator, string quote)
         {

@@ -1,19 +1,15 @@
 // Stand-in for the native report engine's page and group tree streams: writes TSLV records, and the
 // group tree of a report as the ETF stream that 041's TotallerTreeFactory reads.
 //
-// TSLV layout (all numbers little-endian; TSLVReader in 041 reads the same):
-//   record header: int16 recordType, int16 schema, int32 length of the value in bytes (8 bytes in all,
-//                  TSLVHeaderData.headerLength = 8, byteValueLength = the int32)
-//   Read8_16 / Write8_16:   int16          Read16_32 / Write16_32: int32
-//   ReadInt32, ReadUInt32, ReadTwip: 4 bytes   ReadByte: 1 byte
-//   ReadString: int32 count of UTF-16 code units, then the UTF-16LE code units (no terminator)
-//   a stream ends with a record of type 0 and no value.
+// TSLV layout: the one that 041's TSLVReader reads and describes at its top (record header int16 type,
+// int16 schema, int32 value length; 8_16 and 16_32 in their short or long form; strings UTF-16LE
+// ended by 0x0000); a stream ends with a record of type 0 and no value.
 // ETF (group tree), as TotallerTreeFactory.loadETF reads it:
-//   400 totaller: Write8_16 number of group levels, UInt32 mask of visible levels (bit n = level n),
-//       Write16_32 number of top-level groups;
-//   then level by level, parents before children: 402 level start (Write8_16 level, byte 0x01 =
-//       children already sent), the 401 group nodes (Write8_16 level, string group name, level x
-//       Write16_32 group path, Write16_32 number of children), 403 level end; then 0.
+//   400 totaller: 8_16 number of group levels, UInt32 mask of visible levels (bit n = level n),
+//       16_32 number of top-level groups;
+//   then level by level, parents before children: 402 level start (8_16 level, byte 0x01 =
+//       children already sent), the 401 group nodes (8_16 level, string group name, level x
+//       16_32 group path, 16_32 number of children), 403 level end; then 0.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,16 +41,27 @@ namespace AlraLios.ReportAppServer.StandIn
             value = null;
         }
 
-        public void Write8_16(short v) => value.Write(BitConverter.GetBytes(v), 0, 2);
-        public void Write16_32(int v) => value.Write(BitConverter.GetBytes(v), 0, 4);
+        public void Write8_16(int v)
+        {
+            if (v > 0x7f) value.WriteByte((byte)(0x80 | v >> 8));
+            value.WriteByte((byte)v);
+        }
+
+        public void Write16_32(int v)
+        {
+            if (v > 0x7fff) WriteUInt16(0x8000 | v >> 16);
+            WriteUInt16(v & 0xffff);
+        }
+
+        void WriteUInt16(int v) => value.Write(BitConverter.GetBytes((ushort)v), 0, 2);
+        public void WriteInt32(int v) => value.Write(BitConverter.GetBytes(v), 0, 4);
         public void WriteUInt32(uint v) => value.Write(BitConverter.GetBytes(v), 0, 4);
         public void WriteByte(byte v) => value.WriteByte(v);
+        public void WriteTwipPoint(int x, int y) { WriteInt32(x); WriteInt32(y); }
 
         public void WriteString(string s)
         {
-            s = s ?? "";
-            Write16_32(s.Length);
-            var bytes = Encoding.Unicode.GetBytes(s);
+            var bytes = Encoding.Unicode.GetBytes((s ?? "") + "\0");
             value.Write(bytes, 0, bytes.Length);
         }
 
@@ -70,12 +77,12 @@ namespace AlraLios.ReportAppServer.StandIn
         {
             var w = new TslvWriter();
             w.StartRecord(400);
-            w.Write8_16((short)groupLevels);
+            w.Write8_16(groupLevels);
             w.WriteUInt32(uint.MaxValue);
             w.Write16_32(root.Children.Count);
             w.EndRecord();
             var level = new List<ISCRTotallerNode> { root };
-            for (short depth = 1; depth <= groupLevels; depth++)
+            for (int depth = 1; depth <= groupLevels; depth++)
             {
                 var next = new List<ISCRTotallerNode>();
                 w.StartRecord(402);

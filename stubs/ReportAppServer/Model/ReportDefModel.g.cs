@@ -596,12 +596,15 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         FindGroupRequestContext ISCRFindGroupRequestContext.Clone(bool DeepClone) => (FindGroupRequestContext)CloneModel(DeepClone);
         void ISCRFindGroupRequestContext.CopyTo(FindGroupRequestContext Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRFindTextRequestContext : ISCRRequestContext { new FindTextRequestContext Clone(bool DeepClone); void CopyTo(FindTextRequestContext Target, bool DeepCopy); }
+    public partial interface ISCRFindTextRequestContext : ISCRRequestContext { new FindTextRequestContext Clone(bool DeepClone); void CopyTo(FindTextRequestContext Target, bool DeepCopy); int PageNumber { get; set; } CrSearchModeEnum SearchMode { get; set; } string Text { get; set; } }
     public partial interface FindTextRequestContext : ISCRFindTextRequestContext { }
     public partial class FindTextRequestContextClass : RequestContextClass, FindTextRequestContext
     {
         FindTextRequestContext ISCRFindTextRequestContext.Clone(bool DeepClone) => (FindTextRequestContext)CloneModel(DeepClone);
         void ISCRFindTextRequestContext.CopyTo(FindTextRequestContext Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public int PageNumber { get; set; }
+        public CrSearchModeEnum SearchMode { get; set; }
+        public string Text { get; set; }
     }
     public partial interface ISCRGetExportInfoRequestContext : ISCRRequestContext { new GetExportInfoRequestContext Clone(bool DeepClone); void CopyTo(GetExportInfoRequestContext Target, bool DeepCopy); }
     public partial interface GetExportInfoRequestContext : ISCRGetExportInfoRequestContext { }

@@ -1,0 +1,290 @@
+// Stand-in for the native report engine's page formatting: lays the report definition's sections out
+// over the rows the engine works out (report header, group headers, details, group footers, report
+// footer; page header and footer on every page), and writes each page as the EPF record stream that
+// 041's PageObjectFactory reads (each record's fields in the order of its loader):
+//   3 report; 76 the group of each group section; per report object (field, text, line and box
+//   objects; other kinds are not drawn) 13 its font, 14 its format, 15 its border, then 26/27/43/44
+//   the object, all indexed by the object's place in the report; 9 page; per section 46, its 48 field
+//   and 49 (30 32 35 per line) 50 text instances, 47; 67/68 line and box instances; 0.
+// The n-th group header area belongs to the n-th group, the footer areas to the groups in reverse order.
+// A field object's DataSource is a field's formula form ({Table.Field}, {@Formula}, a summary's) or
+// GroupName ({Table.Field}); a summary covers the rows of the section's group (all rows elsewhere).
+// A colour of 0, the model's unset value, draws no background.
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.DataDefModel;
+using AlraLios.ReportAppServer.ReportDefModel;
+
+namespace AlraLios.ReportAppServer.StandIn
+{
+    public class ReportPages
+    {
+        /// <summary>A section placed on a page, with the row its fields show and the rows its summaries cover.</summary>
+        public class Band
+        {
+            public ISCRSection Section;
+            public int Y;
+            public DataRow Row;
+            public DataRow[] Rows;
+            public int[] Path;
+            public bool IsGroup;
+            public string GroupName, GroupNamePath;
+        }
+
+        readonly ReportClientDocumentClass doc;
+        readonly List<ISCRReportObject> objects;
+        public readonly List<List<Band>> Pages = new List<List<Band>>();
+        public readonly int Width, Height;
+        readonly PageMargins margins;
+
+        /// <summary>The pages of the report, or of the group that view names (a drill-down), in its current state.</summary>
+        public ReportPages(ReportClientDocumentClass doc, ISCRGroupPath view)
+        {
+            this.doc = doc;
+            var areas = doc.Layout.Areas.Cast<ISCRArea>().ToList();
+            objects = areas.SelectMany(a => a.Sections.Cast<ISCRSection>()).SelectMany(s => s.ReportObjects.Cast<ISCRReportObject>())
+                .Where(o => o is ISCRFieldObject || o is ISCRTextObject || o is ISCRLineObject || o is ISCRBoxObject).ToList();
+            bool a4 = doc.Print.PaperSize == CrPaperSizeEnum.crPaperSizeA4;
+            Width = a4 ? 11906 : 12240;
+            Height = a4 ? 16838 : 15840;
+            if (doc.Print.PaperOrientation == CrPaperOrientationEnum.crPaperOrientationLandscape) { var t = Width; Width = Height; Height = t; }
+            margins = doc.Print.PageMargins;
+
+            var sections = new Dictionary<CrAreaSectionKindEnum, List<ISCRArea>>();
+            foreach (var a in areas)
+            {
+                if (!sections.ContainsKey(a.Kind)) sections[a.Kind] = new List<ISCRArea>();
+                sections[a.Kind].Add(a);
+            }
+            List<ISCRArea> Areas(CrAreaSectionKindEnum k) => sections.TryGetValue(k, out var l) ? l : new List<ISCRArea>();
+            var headers = Areas(CrAreaSectionKindEnum.crAreaSectionKindGroupHeader);
+            var footers = Enumerable.Reverse(Areas(CrAreaSectionKindEnum.crAreaSectionKindGroupFooter)).ToList();
+
+            var rows = ReportEngine.RowsOf(doc, ReportEngine.Run(doc), view);
+            var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
+            int top = view?.Count ?? 0, n = groups.Count;
+            var path = new int[n];
+            for (int i = 0; i < top; i++) path[i] = view[i];
+            var start = new int[n];
+            var body = new List<Band>();
+            void Add(IEnumerable<ISCRArea> from, DataRow row, DataRow[] covered, int level = -1)
+            {
+                foreach (var s in from.SelectMany(a => a.Sections.Cast<ISCRSection>()).Where(s => !s.Format.EnableSuppress))
+                {
+                    var b = new Band { Section = s, Row = row, Rows = covered, Path = path.Take(level < 0 ? n : level + 1).ToArray(), IsGroup = level >= 0 };
+                    if (b.IsGroup)
+                    {
+                        b.GroupName = ReportExport.Text(row[groups[level]]);
+                        b.GroupNamePath = string.Concat(Enumerable.Range(0, level + 1).Select(l => "/[" + ReportExport.Text(row[groups[l]]) + "]"));
+                    }
+                    body.Add(b);
+                }
+            }
+            void CloseGroups(int to, int end)
+            {
+                for (int l = n - 1; l >= to; l--)
+                    if (l < footers.Count) Add(new[] { footers[l] }, rows[end - 1], rows.Skip(start[l]).Take(end - start[l]).ToArray(), l);
+            }
+
+            Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportHeader), rows.FirstOrDefault(), rows);
+            for (int i = 0; i < rows.Length; i++)
+            {
+                int changed = i == 0 ? top : Enumerable.Range(top, n - top).Where(l => !Equals(rows[i - 1][groups[l]], rows[i][groups[l]])).DefaultIfEmpty(n).First();
+                if (i > 0) CloseGroups(changed, i);
+                for (int l = changed; l < n; l++)
+                {
+                    path[l] = i > 0 && l == changed ? path[l] + 1 : 0;
+                    start[l] = i;
+                    if (l < headers.Count) Add(new[] { headers[l] }, rows[i], rows.Skip(i).TakeWhile(r => Enumerable.Range(0, l + 1).All(k => Equals(r[groups[k]], rows[i][groups[k]]))).ToArray(), l);
+                }
+                Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindDetail), rows[i], rows);
+            }
+            if (rows.Length > 0) CloseGroups(top, rows.Length);
+            Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportFooter), rows.LastOrDefault(), rows);
+
+            // Body sections fill the room between the page header and footer; a section that no longer fits starts a new page.
+            var pageHeader = Areas(CrAreaSectionKindEnum.crAreaSectionKindPageHeader).SelectMany(a => a.Sections.Cast<ISCRSection>()).Where(s => !s.Format.EnableSuppress).ToList();
+            var pageFooter = Areas(CrAreaSectionKindEnum.crAreaSectionKindPageFooter).SelectMany(a => a.Sections.Cast<ISCRSection>()).Where(s => !s.Format.EnableSuppress).ToList();
+            int footerTop = Height - margins.Top - margins.Bottom - pageFooter.Sum(s => s.Height), y = 0;
+            List<Band> page = null;
+            void NewPage()
+            {
+                page = new List<Band>();
+                Pages.Add(page);
+                y = 0;
+                foreach (var s in pageHeader) { page.Add(new Band { Section = s, Y = y, Rows = rows }); y += s.Height; }
+            }
+            NewPage();
+            bool hasBody = false, breakAfter = false;
+            foreach (var b in body)
+            {
+                if (hasBody && (breakAfter || b.Section.Format.EnableNewPageBefore || y + b.Section.Height > footerTop)) { NewPage(); hasBody = false; }
+                b.Y = y;
+                y += b.Section.Height;
+                page.Add(b);
+                hasBody = true;
+                breakAfter = b.Section.Format.EnableNewPageAfter;
+            }
+            foreach (var p in Pages)
+            {
+                y = footerTop;
+                foreach (var s in pageFooter) { p.Add(new Band { Section = s, Y = y, Rows = rows }); y += s.Height; }
+            }
+        }
+
+        /// <summary>The first page that shows the group a path names (with its subgroups and records); 0 if none does.</summary>
+        public int FindGroup(ISCRGroupPath group)
+        {
+            int[] target = group == null ? new int[0] : Enumerable.Range(0, group.Count).Select(i => group[i]).ToArray();
+            int at = Pages.FindIndex(p => p.Any(b => b.Path != null && b.Path.Length >= target.Length && b.Path.Take(target.Length).SequenceEqual(target)));
+            return at + 1;
+        }
+
+        ISCRField FieldOf(ISCRFieldObject o, out bool groupName)
+        {
+            var m = Regex.Match(o.DataSource ?? "", @"^GroupName \((.*)\)$");
+            groupName = m.Success;
+            return new DataDefHandler(doc).FindFieldByFormulaForm(m.Success ? m.Groups[1].Value : o.DataSource);
+        }
+
+        string Value(ISCRFieldObject o, Band b)
+        {
+            var f = FieldOf(o, out _) ?? throw new System.InvalidOperationException("The report has no field " + o.DataSource + ".");
+            if (f is ISCRSummaryField s) return ReportExport.Text(ReportEngine.Summarize(b.Rows.Select(r => r[ReportEngine.Column(s.SummarizedField)]), s.Operation));
+            return b.Row == null ? "" : ReportExport.Text(b.Row[ReportEngine.Column(f)]);
+        }
+
+        static readonly Dictionary<CrAreaSectionKindEnum, byte> SectionKinds = new Dictionary<CrAreaSectionKindEnum, byte> {
+            { CrAreaSectionKindEnum.crAreaSectionKindGroupHeader, 0x01 }, { CrAreaSectionKindEnum.crAreaSectionKindGroupFooter, 0x02 },
+            { CrAreaSectionKindEnum.crAreaSectionKindReportHeader, 0x04 }, { CrAreaSectionKindEnum.crAreaSectionKindReportFooter, 0x08 },
+            { CrAreaSectionKindEnum.crAreaSectionKindPageHeader, 0x10 }, { CrAreaSectionKindEnum.crAreaSectionKindPageFooter, 0x20 },
+            { CrAreaSectionKindEnum.crAreaSectionKindDetail, 0x40 } };
+
+        static readonly Dictionary<CrFieldKindEnum, byte> DefinitionTypes = new Dictionary<CrFieldKindEnum, byte> {
+            { CrFieldKindEnum.crFieldKindDatabase, 1 }, { CrFieldKindEnum.crFieldKindFormula, 5 }, { CrFieldKindEnum.crFieldKindSummary, 6 },
+            { CrFieldKindEnum.crFieldKindSpecial, 7 }, { CrFieldKindEnum.crFieldKindParameter, 9 } };
+
+        static uint Back(uint colour) => colour == 0 ? 0xFFFFFFFF : colour;
+
+        /// <summary>Page n (from 1) as an EPF stream.</summary>
+        public byte[] Page(int n)
+        {
+            var bands = Pages[n - 1];
+            var w = new TslvWriter();
+            w.StartRecord(3); w.Write8_16(0); w.Write8_16(0); w.EndRecord();
+            var groupBands = bands.Where(b => b.IsGroup).ToList();
+            foreach (var b in groupBands)
+            {
+                w.StartRecord(76);
+                w.Write8_16(b.Path.Length);
+                foreach (var i in b.Path) w.Write16_32(i);
+                w.WriteString(b.GroupName);
+                w.WriteString(b.GroupNamePath);
+                w.EndRecord();
+            }
+            foreach (var o in objects)
+            {
+                var fc = (o as ISCRTextObject)?.FontColor ?? (o as ISCRFieldObject)?.FontColor;
+                var font = fc?.Font;
+                w.StartRecord(13);
+                w.WriteUInt32(0); w.WriteString(font?.Name ?? "Arial"); w.WriteString(""); w.WriteByte((byte)(font?.Charset ?? 0)); w.WriteByte(0); w.WriteUInt32(0);
+                w.WriteInt32((int)((font == null || font.Size == 0 ? 10 : font.Size) * 20)); w.WriteInt32(0);
+                w.WriteUInt32((uint)((font?.Italic == true ? 2 : 0) | (font?.Underline == true ? 4 : 0) | (font?.Strikethrough == true ? 8 : 0)));
+                w.WriteUInt32((uint)(font?.Weight > 0 ? font.Weight : font?.Bold == true ? 700 : 400));
+                w.WriteUInt32(fc?.Color ?? 0);
+                w.EndRecord();
+            }
+            foreach (var o in objects)
+            {
+                w.StartRecord(14);
+                w.WriteByte((byte)((o.Format.EnableSuppress ? 0 : 0x01) | (o.Format.EnableCanGrow ? 0x04 : 0)));
+                w.WriteByte((byte)o.Format.HorizontalAlignment);
+                w.EndRecord();
+            }
+            foreach (var o in objects)
+            {
+                var border = o.Border;
+                w.StartRecord(15);
+                foreach (var style in new[] { border.LeftLineStyle, border.RightLineStyle, border.TopLineStyle, border.BottomLineStyle }) w.WriteByte((byte)style);
+                w.WriteByte((byte)(border.HasDropShadow ? 0x04 : 0));
+                w.WriteUInt32(border.BorderColor);
+                w.WriteUInt32(Back(o is ISCRBoxObject box ? box.FillColor : border.BackgroundColor));
+                w.WriteInt32(20); w.WriteByte(0); w.WriteByte((byte)(o is ISCRBoxObject ? 1 : 0));
+                for (int i = 0; i < 5; i++) w.WriteInt32(0);
+                w.EndRecord();
+            }
+            foreach (var o in objects)
+            {
+                w.StartRecord((short)(o is ISCRFieldObject ? 26 : o is ISCRTextObject ? 27 : o is ISCRLineObject ? 43 : 44));
+                w.WriteTwipPoint(o.Left, o.Top); w.WriteTwipPoint(o.Width, o.Height);
+                for (int i = 0; i < 4; i++) w.WriteInt32(0);
+                if (o is ISCRFieldObject fo)
+                {
+                    var f = FieldOf(fo, out bool groupName);
+                    w.WriteString(fo.DataSource);
+                    w.WriteByte((byte)((int)fo.FieldValueType <= 15 ? (int)fo.FieldValueType : 255));
+                    w.WriteByte(groupName ? (byte)8 : f != null && DefinitionTypes.TryGetValue(f.Kind, out var t) ? t : (byte)0);
+                }
+                if (o is ISCRLineObject) w.WriteByte((byte)(o.Height == 0 ? 1 : 0));
+                if (o is ISCRBoxObject) w.WriteByte(1);
+                if (o is ISCRFieldObject || o is ISCRTextObject) w.WriteString("");
+                w.WriteString(o.Name);
+                w.EndRecord();
+            }
+            w.StartRecord(9);
+            w.WriteTwipPoint(Width, Height);
+            w.WriteInt32(margins.Left); w.WriteInt32(margins.Top); w.WriteInt32(margins.Right); w.WriteInt32(margins.Bottom);
+            w.Write16_32(n); w.Write16_32(Pages.Count); w.WriteByte((byte)(n == Pages.Count ? 0x03 : 0x02)); w.Write8_16(0);
+            w.EndRecord();
+            var drawings = new List<(Band, ISCRReportObject)>();
+            foreach (var b in bands)
+            {
+                w.StartRecord(46);
+                w.WriteTwipPoint(0, b.Y); w.WriteTwipPoint(Width - margins.Left - margins.Right, b.Section.Height);
+                w.WriteUInt32(Back(b.Section.Format.BackgroundColor));
+                w.WriteByte(SectionKinds.TryGetValue(b.Section.Kind, out var kind) ? kind : (byte)0);
+                if (b.IsGroup) w.Write8_16(groupBands.IndexOf(b));
+                w.EndRecord();
+                foreach (var o in b.Section.ReportObjects.Cast<ISCRReportObject>())
+                {
+                    int i = objects.IndexOf(o);
+                    if (i < 0) continue;
+                    if (o is ISCRLineObject || o is ISCRBoxObject) { drawings.Add((b, o)); continue; }
+                    w.StartRecord((short)(o is ISCRFieldObject ? 48 : 49));
+                    w.WriteByte((byte)(o.Format.EnableSuppress ? 0 : 0x08));
+                    w.Write8_16(i); w.Write8_16(i); w.Write8_16(i);
+                    if (o is ISCRFieldObject field)
+                    {
+                        w.Write8_16(i); w.Write8_16(0x7fff); w.Write8_16(1); w.WriteString(Value(field, b));
+                        w.EndRecord();
+                        continue;
+                    }
+                    var lines = (((ISCRTextObject)o).Text ?? "").Split('\n');
+                    w.Write8_16(1); w.Write8_16(lines.Length);
+                    w.EndRecord();
+                    foreach (var line in lines)
+                    {
+                        w.StartRecord(30); w.WriteByte((byte)o.Format.HorizontalAlignment); w.WriteInt32(0); w.WriteInt32(0); w.WriteInt32(0); w.EndRecord();
+                        w.StartRecord(32); w.EndRecord();
+                        w.StartRecord(35); w.Write8_16(i); w.WriteString(line.TrimEnd('\r')); w.EndRecord();
+                    }
+                    w.StartRecord(50); w.EndRecord();
+                }
+                w.StartRecord(47); w.EndRecord();
+            }
+            foreach (var (b, o) in drawings)
+            {
+                int i = objects.IndexOf(o);
+                w.StartRecord((short)(o is ISCRLineObject ? 67 : 68));
+                w.WriteTwipPoint(o.Left, b.Y + o.Top); w.WriteTwipPoint(o.Left + o.Width, b.Y + o.Top + o.Height);
+                w.Write8_16(i); w.Write8_16(i); w.Write8_16(i);
+                if (o is ISCRBoxObject) w.WriteByte(0x03);
+                w.EndRecord();
+            }
+            return w.Finish();
+        }
+    }
+}
