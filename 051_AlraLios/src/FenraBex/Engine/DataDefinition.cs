@@ -589,7 +589,7 @@ namespace AlraLios.FenraBex.Engine
 			}
 			get
 			{
-				return Shared.ImageFormat.PNG; //default value in EPF Options
+				return Shared.ImageFormat.PNGImage; //default value in EPF Options
 			}
 		}
 

@@ -254,7 +254,7 @@ namespace AlraLios.FenraBex.Engine
 
 		public virtual D.Strings QuerySubreportNames()
 		{
-			return ((ISCRSubreportController)ClientDocument.SubreportController).QuerySubreportNames();
+			return ClientDocument.SubreportController.QuerySubreportNames();
 		}
 
 		public virtual ReportDocument OpenSubreport(string subreportName)
@@ -262,8 +262,15 @@ namespace AlraLios.FenraBex.Engine
 			return GetSubreport(subreportName);
 		}
 
+		/// <summary>
+		/// The subreport of the name. The client document hands a subreport out with its data
+		/// definition only, so a subreport the report holds cannot be opened as a document here.
+		/// </summary>
 		internal ReportDocument GetSubreport(string subreportName)
 		{
+			foreach (string name in (IEnumerable)QuerySubreportNames())
+				if (name == subreportName)
+					throw new NotSupportedException(subreportName);
 			throw new SubreportException(subreportName, EngineExceptionErrorID.SubreportNotFound);
 		}
 

@@ -55,7 +55,7 @@ namespace AlraLios.FenraBex.Engine
 				// Maps the server section kind onto the .NET AreaSectionKind so callers never see
 				// the server enum.
 				CrAreaSectionKindEnum section =  RasSection.Kind;
-				return ConvertDotNetToErom.EromAreaSectionKindEnumToDotNetAreaSectionKind(section);
+				return Migration.ReportSourceConverter.EromAreaSectionKindEnumToDotNetAreaSectionKind(section);
 			}
 		}
 		

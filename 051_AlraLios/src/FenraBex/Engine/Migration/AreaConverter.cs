@@ -13,7 +13,7 @@ namespace AlraLios.FenraBex.Engine.Migration
 		{
 			if(eAreaSectionKind == CrAreaSectionKindEnum.crAreaSectionKindUnknown)
 			{
-                return AreaSectionKind.Unknown;
+                return AreaSectionKind.Invalid;
 			}
 			// Values outside 0 to 8 throw IndexOutOfRangeException.
 			return sm_dnetAreaSectionKinds[(int)eAreaSectionKind];
@@ -21,7 +21,7 @@ namespace AlraLios.FenraBex.Engine.Migration
 
         public static CrAreaSectionKindEnum DNETAreaSectionKindToEROMAreaSectionKind(AreaSectionKind eAreaSectionKind)
 		{
-            if (eAreaSectionKind == AreaSectionKind.Unknown)
+            if (eAreaSectionKind == AreaSectionKind.Invalid)
 			{
 				return CrAreaSectionKindEnum.crAreaSectionKindUnknown;
 			}

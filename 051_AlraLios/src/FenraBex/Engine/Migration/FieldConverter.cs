@@ -251,7 +251,7 @@ namespace AlraLios.FenraBex.Engine.Migration
 				DNET.SpecialVarType.ReportTitle,
 				DNET.SpecialVarType.FileAuthor,
 				DNET.SpecialVarType.FileCreationDate,
-				DNET.SpecialVarType.FileName,
+				DNET.SpecialVarType.Filename,
 				DNET.SpecialVarType.DataTimeStamp,
 				DNET.SpecialVarType.PrintTimeStamp,
 				(DNET.SpecialVarType)(-1),

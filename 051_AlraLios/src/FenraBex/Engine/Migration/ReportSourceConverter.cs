@@ -1527,9 +1527,7 @@ namespace AlraLios.FenraBex.Engine.Migration
             System.Data.DataColumn column = new System.Data.DataColumn();
             int intMaxBytesInField = 0;
             column.ColumnName = crField.get_LongName(AlraLios.ReportAppServer.LocaleUtil.CurrentLocaleID);
-            // The type lookup goes through ConvertDotNetToErom, not through
-            // EromFieldValueTypeToDotNetType in this class.
-            Type systemType = AlraLios.ReportAppServer.ConvertDotNetToErom.EromFieldValueTypeToDotNetType(crField.Type, out intMaxBytesInField);
+            Type systemType = EromFieldValueTypeToDotNetType(crField.Type, out intMaxBytesInField);
             column.DataType = systemType;
             if (systemType == typeof(string))
             {

@@ -56,7 +56,7 @@ namespace AlraLios.FenraBex.Engine.Migration
         {
             SortDirection.AscendingOrder,   // crSortDirectionAscendingOrder 
             SortDirection.DescendingOrder,  // crSortDirectionDescendingOrder
-            SortDirection.OriginalOrder,    // crSortDirectionOriginalOrder
+            SortDirection.NoSortOrder,      // crSortDirectionOriginalOrder
             UnsupportedDNETSortDirection,   // crSortDirectionSpecifiedOrder
             SortDirection.TopNOrder,        // crSortDirectionTopNOrder
             SortDirection.BottomNOrder,     // crSortDirectionBottomNOrder
