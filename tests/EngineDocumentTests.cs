@@ -16,10 +16,11 @@ namespace AlraLios.Tests
 
         static ReportEngine Engine()
         {
-            var service = new AlraLios.Enterprise.EnterpriseService(new BusinessObjects.Enterprise.RE.Internal.StandInReportEngine());
-            GC.SuppressFinalize(service); // its release mend for managed objects lands with issue 3
-            var engine = new ReportEngine(service);
-            engine.Init("session-1", "en");
+            // The stand-in enterprise server hands the stand-in document engine out as its "ReportEngine" service.
+            AlraLios.Stubs.Enterprise.SessionStandIn.Services["ReportEngine"] = s => new BusinessObjects.Enterprise.RE.Internal.StandInReportEngine();
+            var session = new AlraLios.Enterprise.SessionMgr().Logon("Administrator", "", "localhost", "secEnterprise");
+            var engine = new ReportEngine(session.GetService("ReportEngine"));
+            engine.Init(session.SessionCUID, "en");
             return engine;
         }
 
