@@ -215,7 +215,7 @@ namespace AlraLios.FenraBex.Engine
 			// The old wrapped object is kept so the factory can move its cache entry from the
 			// replaced format to the new one.
 			object old=RasObject;
-			((ISCRReportAreaController)(((ISCRReportDefController2)(RasDocument.ReportDefController)).ReportAreaController)).SetProperty(RasArea,CrReportAreaPropertyEnum.crraFormat,newObject);
+			((ISCRReportAreaController)(((ISCRReportDefController2)(RasDocument.ReportDefController)).ReportAreaController)).SetProperty(RasArea,CrReportAreaPropertyEnum.crReportAreaPropertyFormat,newObject);
 			// After SetProperty the area holds a new format object, so the wrapper re-reads it;
 			// otherwise later reads and clones would start from the stale format.
 			RasObject=RasArea.Format;

@@ -287,9 +287,19 @@ namespace AlraLios.FenraBex.Engine
 		/// <summary>Gives the parameter of the named subreport the value.</summary>
 		public virtual void SetParameterValue(string name, object val, string subreport)
 		{
-			ParameterFieldDefinition field = DataDefinition.ParameterFields[name, subreport];
-			if (field == null)
-				throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
+			foreach (ParameterFieldDefinition field in DataDefinition.ParameterFields)
+			{
+				if (string.Compare(field.Name, name, true) == 0 && string.Compare(field.ReportName, subreport, true) == 0)
+				{
+					SetParameterValue(field, val);
+					return;
+				}
+			}
+			throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
+		}
+
+		private static void SetParameterValue(ParameterFieldDefinition field, object val)
+		{
 			ParameterValues values = new ParameterValues();
 			if (val is ParameterValues)
 				values = (ParameterValues)val;
