@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("689A8501-5C19-4266-9767-9FD21C07E5DB")]
     public partial class ServiceDeploymentConfig : MarshalByRefObject, IDisposable, IServiceDeploymentConfig
     {
+        private Internal.IServiceDeploymentConfig m_Impl;
         /// <summary>
         /// The COM result is wrapped in a new Properties object, or comes back as null when COM
         /// returns none.
@@ -52,7 +53,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
 
@@ -68,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
                 // disposing it leaves this instance usable. Release balances the AddRef done by
                 // GetIUnknownForObject.
                 IntPtr pUnk = Marshal.GetIUnknownForObject(m_Impl);
-                object __tmp = Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+                object __tmp = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
                 Marshal.Release(pUnk);
                 return new ServiceDeploymentConfig((Internal.IServiceDeploymentConfig)__tmp);
             }

@@ -14,27 +14,28 @@ namespace AlraLios.Enterprise.Desktop
 	//************************************
 	public class ReportParameterSingleValue : ReportParameterValue, IDisposable
 	{
+		private Internal.ISReportParameterSingleValue m_Impl;
 		/// <summary>
 		/// Re-queries the same COM object for ISReportParameterSingleValue and returns a fresh
 		/// runtime callable wrapper for it.
 		/// </summary>
-		internal ISReportParameterSingleValue Interface
+		internal Internal.ISReportParameterSingleValue Interface
 		{
 			get
 			{
 				System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(ISReportParameterSingleValue));
+				object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(Internal.ISReportParameterSingleValue)) : m_Impl);
 				// GetIUnknownForObject added a reference, so it is released here; the typed
 				// wrapper keeps its own reference, so the returned object stays usable.
 				System.Runtime.InteropServices.Marshal.Release(ptr);
-				return (ISReportParameterSingleValue)impl;
+				return (Internal.ISReportParameterSingleValue)impl;
 			}
 		}
 		/// <summary>
 		/// The base is handed the same COM object, so base and derived share one reference, and
 		/// base.Dispose runs after this class releases its own.
 		/// </summary>
-		internal ReportParameterSingleValue(ISReportParameterSingleValue impl) : base(impl)
+		internal ReportParameterSingleValue(Internal.ISReportParameterSingleValue impl) : base(impl)
 		{
 			m_Impl = impl;
 		}
@@ -55,7 +56,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			}
 			m_Impl = null;
 			base.Dispose();
@@ -120,6 +121,7 @@ namespace AlraLios.Enterprise.Desktop
 
 
 
+#if REPEAT_BUILT_ELSEWHERE // repeat of ReportParameterRangeValue.cs (fuller); that copy is built
 	//************************************
 	// ReportParameterRangeValue class
 	//************************************
@@ -134,7 +136,7 @@ namespace AlraLios.Enterprise.Desktop
 			get
 			{
 				System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(ISReportParameterRangeValue));
+				object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,typeof(ISReportParameterRangeValue)) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(ptr);
 				return (ISReportParameterRangeValue)impl;
 			}
@@ -156,7 +158,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			}
 			m_Impl = null;
 			base.Dispose();
@@ -256,4 +258,5 @@ namespace AlraLios.Enterprise.Desktop
 			}
 		}
 	}
+#endif
 }

@@ -25,6 +25,7 @@ namespace AlraLios.Enterprise.Desktop
 	/// </summary>
 	public partial class ObjectPackage : InfoObject, IDisposable, ISObjectPackage
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISObjectPackage m_Impl;
 		#region Object interface
 		/// <summary>
 		/// Gives a second, independently releasable wrapper over the same COM object; disposing it
@@ -35,7 +36,7 @@ namespace AlraLios.Enterprise.Desktop
 			get 
 			{				
 				IntPtr pIUnk = Marshal.GetIUnknownForObject( m_Impl );
-				Object o = Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType());
+				Object o = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pIUnk, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pIUnk);
 				return new ObjectPackage((AlraLios.Enterprise.Desktop.Internal.ISObjectPackage) o);
 			}
@@ -61,7 +62,7 @@ namespace AlraLios.Enterprise.Desktop
 		public ObjectPackage(PluginInterface existingObject) : base(existingObject)
 		{
 			IntPtr pIUnk = Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			Object o = Marshal.GetTypedObjectForIUnknown(pIUnk, existingObject.COM_INTERFACE.GetType());
+			Object o = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(pIUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(pIUnk);
 			m_Impl = (Desktop.Internal.ISObjectPackage)o;
 		}
@@ -99,7 +100,7 @@ namespace AlraLios.Enterprise.Desktop
 			// release implementation object
 			if (m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();
@@ -156,7 +157,7 @@ namespace AlraLios.Enterprise.Desktop
 				throw new ObjectDisposedException(GetType().ToString());
 			AlraLios.Enterprise.Internal.ISFiles retVal;
 			// A null result from the server is returned as null rather than wrapped.
-			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, locOptions);
+			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			System.GC.KeepAlive(m_Impl);
 			if (retVal == null)
 				return null;
@@ -168,7 +169,7 @@ namespace AlraLios.Enterprise.Desktop
 			if (m_Impl == null)
 				throw new ObjectDisposedException(GetType().ToString());
 			AlraLios.Enterprise.Internal.ISFiles retVal;
-			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles(locOptions);
+			retVal = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			System.GC.KeepAlive(m_Impl);
 			if (retVal == null)
 				return null;

@@ -7,6 +7,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposable, ISBinaryProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISBinaryProgram m_Impl;
 
 		/// <summary>
 		/// m_Impl is dereferenced without a disposed check, so after Dispose this getter throws
@@ -20,7 +21,7 @@ public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposab
 				// BinaryProgram owns its own reference. Disposing it does not dispose this
 				// instance.
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				// GetIUnknownForObject added a reference. It is released once the typed wrapper
 				// holds its own, and skipping this release would leak one COM reference on every
 				// call.
@@ -73,7 +74,7 @@ public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposab
 				// ReleaseComObject drops the wrapper's reference count, which ends the COM object
 				// for every managed wrapper sharing it, including wrappers made by the public copy
 				// constructor.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			// This is called even when m_Impl was already null, so a repeated Dispose stays
@@ -267,6 +268,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable, ISJavaProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISJavaProgram m_Impl;
 
 		internal ISJavaProgram Interface
         {
@@ -275,7 +277,7 @@ public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable
 				// A fresh wrapper is built and the extra IUnknown reference is released once it
 				// has been wrapped.
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISJavaProgram) (new AlraLios.Enterprise.Desktop.JavaProgram((AlraLios.Enterprise.Desktop.Internal.ISJavaProgram) typedObjectForIUnknown));
             }
@@ -313,7 +315,7 @@ public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -473,13 +475,14 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ScriptProgram : System.MarshalByRefObject, System.IDisposable, ISScriptProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISScriptProgram m_Impl;
 
 		internal ISScriptProgram Interface
         {
             get
             {
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISScriptProgram) (new AlraLios.Enterprise.Desktop.ScriptProgram((AlraLios.Enterprise.Desktop.Internal.ISScriptProgram) typedObjectForIUnknown));
             }
@@ -517,7 +520,7 @@ public partial class ScriptProgram : System.MarshalByRefObject, System.IDisposab
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -641,13 +644,14 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposable, ISProgramGlobal
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal m_Impl;
 
 		internal ISProgramGlobal Interface
         {
             get
             {
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISProgramGlobal) (new AlraLios.Enterprise.Desktop.ProgramGlobal((AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal) typedObjectForIUnknown));
             }
@@ -681,7 +685,7 @@ public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposab
 		public ProgramGlobal(PluginInterface existingObject)
 		{
 			IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType());
+			object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal) typedObjectForIUnknown;
 		}
@@ -707,7 +711,7 @@ public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposab
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
@@ -858,13 +862,14 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class Program : InfoObject, System.IDisposable, ISProgram
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISProgram m_Impl;
 
 		internal ISProgram Interface
         {
             get
             {
 				IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType());
+				object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 				return (ISProgram) (new AlraLios.Enterprise.Desktop.Program((AlraLios.Enterprise.Desktop.Internal.ISProgram) typedObjectForIUnknown));
             }
@@ -898,7 +903,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		public Program(PluginInterface existingObject) : base(existingObject)
 		{
 			IntPtr unknownPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType());
+			object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknownPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			System.Runtime.InteropServices.Marshal.Release(unknownPtr);
 			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISProgram) typedObjectForIUnknown;
 		}
@@ -926,7 +931,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 			base.Dispose();
@@ -1008,7 +1013,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
 			// When COM returns null, the result is null rather than an empty Files.
-			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, locOptions);
+			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			GC.KeepAlive(m_Impl);
 			if (value == null)
                 return null;
@@ -1020,7 +1025,7 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		public Files GetSourceFiles(CeLocaleOptions locOptions)
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles(locOptions);
+			AlraLios.Enterprise.Internal.ISFiles value = (AlraLios.Enterprise.Internal.ISFiles) m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
 			GC.KeepAlive(m_Impl);
 			if (value == null)
                 return null;

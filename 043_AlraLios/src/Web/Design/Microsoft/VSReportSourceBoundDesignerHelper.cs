@@ -23,6 +23,7 @@ using System.Web.Configuration;
 using AlraLios.FenraBex.Engine;
 using Microsoft.VisualStudio.Shell;
 using AlraLios.VSDesigner;
+using AlraLios.FenraBex.Design;
 
 namespace AlraLios.Web.Design.Microsoft
 {
@@ -150,7 +151,7 @@ namespace AlraLios.Web.Design.Microsoft
                 {
                     // try to modify the web.config file and add image cleaner entries
                     // get the web config object first
-                    Configuration webConfig = iWebApp.OpenWebConfiguration(false);
+                    System.Configuration.Configuration webConfig = iWebApp.OpenWebConfiguration(false);
 
                     // get the appSettings section of the web config
                     AppSettingsSection appSettings = webConfig.AppSettings;
