@@ -59,7 +59,11 @@ namespace AlraLios.Stubs.Enterprise
 			return p == null ? null : p.Kind;
 		}
 		public In.ISLanguageMgr LanguageMgr { get { return new LanguageMgrStandIn(); } }
-		public string UnpackString(string bstrInputStr) { return bstrInputStr; }
+		// The native client unpacks its own packed strings; this stand-in has no such strings to unpack.
+		public string UnpackString(string bstrInputStr)
+		{
+			throw EnterpriseServer.Error("Unpacking strings is not offered by the stand-in session manager.", CeErrorSession.ceErrorSessionNotSupported);
+		}
 	}
 
 	public class SessionStandIn : In.EnterpriseSession
@@ -121,8 +125,8 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISStringEnum ServerNames { get { return new StringsStandIn { Server.Name }; } }
 		public string SessionCUID { get { return Record.Id; } }
 		public int TimeOffSet { get { return 0; } }
-		public AlraLios.Enterprise.CeAPSVersion APSVersion { get { return (AlraLios.Enterprise.CeAPSVersion)Enum.GetValues(typeof(AlraLios.Enterprise.CeAPSVersion)).GetValue(Enum.GetValues(typeof(AlraLios.Enterprise.CeAPSVersion)).Length - 1); } }
-		public AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get { return (AlraLios.Enterprise.CeEnterpriseVersion)Enum.GetValues(typeof(AlraLios.Enterprise.CeEnterpriseVersion)).GetValue(Enum.GetValues(typeof(AlraLios.Enterprise.CeEnterpriseVersion)).Length - 1); } }
+		public AlraLios.Enterprise.CeAPSVersion APSVersion { get { return (AlraLios.Enterprise.CeAPSVersion)Server.Version; } }
+		public AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get { return (AlraLios.Enterprise.CeEnterpriseVersion)Server.Version; } }
 		public string CMSName { get { return Server.Name; } }
 		public string SerializedSession { get { Check(); return Server.Serialize(Record); } }
 		public string SessionURI { get { return "osca:iiop://" + Server.Name + ";SI_SESSIONID=" + Record.Id; } }
@@ -258,8 +262,8 @@ namespace AlraLios.Stubs.Enterprise
 			if (plgkey is string) p = Server.PluginByKind((string)plgkey);
 			else if (plgkey is int)
 			{
-				ObjectRecord r;
-				if (Server.Objects.TryGetValue((int)plgkey, out r)) p = Server.PluginByKind(r.Kind);
+				// by object type
+				foreach (PluginRecord candidate in Server.Plugins) if (candidate.ObjectType == (int)plgkey) p = candidate;
 			}
 			if (p == null) throw EnterpriseServer.Error("Plug-in " + plgkey + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
 			return p;
