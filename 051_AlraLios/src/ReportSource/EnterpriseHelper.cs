@@ -183,10 +183,9 @@ namespace AlraLios.ReportSource
             else
             {
                 Type logonType = logon.GetType();
-                // The type is resolved by its full assembly-qualified name, so the match only
-                // succeeds for that exact assembly version and key; any other logon type falls
+                // The enterprise logon info of a report document; any other logon type falls
                 // through to the bad-logon exception.
-                Type entLogonType = Type.GetType("AlraLios.ReportAppServer.EnterpriseLogonInfo, AlraLios.ReportSource, Version=14.0.3500.0, Culture=neutral, PublicKeyToken=692fbea5521e1304");
+                Type entLogonType = typeof(AlraLios.ReportAppServer.InternalEnterpriseLogonInfo);
                 if (logonType == entLogonType)
                 {
                     PropertyInfo logonTokenProp = entLogonType.GetProperty("LogonToken", typeof(string));
