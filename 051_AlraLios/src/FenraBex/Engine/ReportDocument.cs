@@ -254,7 +254,7 @@ namespace AlraLios.FenraBex.Engine
 
 		public virtual D.Strings QuerySubreportNames()
 		{
-			return ((ISCRSubreportController)ClientDocument.SubreportController).QuerySubreportNames();
+			return ClientDocument.SubreportController.QuerySubreportNames();
 		}
 
 		public virtual ReportDocument OpenSubreport(string subreportName)
@@ -262,8 +262,15 @@ namespace AlraLios.FenraBex.Engine
 			return GetSubreport(subreportName);
 		}
 
+		/// <summary>
+		/// The subreport of the name. The client document hands a subreport out with its data
+		/// definition only, so a subreport the report holds cannot be opened as a document here.
+		/// </summary>
 		internal ReportDocument GetSubreport(string subreportName)
 		{
+			foreach (string name in (IEnumerable)QuerySubreportNames())
+				if (name == subreportName)
+					throw new NotSupportedException(subreportName);
 			throw new SubreportException(subreportName, EngineExceptionErrorID.SubreportNotFound);
 		}
 
@@ -280,9 +287,19 @@ namespace AlraLios.FenraBex.Engine
 		/// <summary>Gives the parameter of the named subreport the value.</summary>
 		public virtual void SetParameterValue(string name, object val, string subreport)
 		{
-			ParameterFieldDefinition field = DataDefinition.ParameterFields[name, subreport];
-			if (field == null)
-				throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
+			foreach (ParameterFieldDefinition field in DataDefinition.ParameterFields)
+			{
+				if (string.Compare(field.Name, name, true) == 0 && string.Compare(field.ReportName, subreport, true) == 0)
+				{
+					SetParameterValue(field, val);
+					return;
+				}
+			}
+			throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
+		}
+
+		private static void SetParameterValue(ParameterFieldDefinition field, object val)
+		{
 			ParameterValues values = new ParameterValues();
 			if (val is ParameterValues)
 				values = (ParameterValues)val;
