@@ -1,0 +1,494 @@
+// Stand-in for the enterprise server's side of the plug-ins (the native plug-in objects, the job
+// server that runs schedules and the destination plug-ins that deliver them, the server admin
+// objects): registers the plug-in kinds with the stand-in info store (stubs/Enterprise), seeds the
+// plug-in catalogue and objects from PluginObjects.xml, runs schedules now or on a calendar and
+// delivers their documents for real into a folder on this machine: mail as a message file, FTP and
+// disk as files, inbox as a new object. The folder is the setting AlraLios.EnterpriseServer.Output
+// (environment variable or appSettings); by default <temp>/AlraLiosEnterpriseOutput.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Net.Mail;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Xml;
+using AlraLios.Enterprise;
+using In = AlraLios.Enterprise.Internal;
+using D = AlraLios.Enterprise.Desktop.Internal;
+using Dest = AlraLios.Enterprise.Dest.Internal;
+using Adm = AlraLios.Enterprise.Admin.Internal;
+
+namespace System.Runtime.CompilerServices
+{
+	[AttributeUsage(AttributeTargets.Method, Inherited = false)]
+	internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
+namespace AlraLios.Stubs.Enterprise.Plugins
+{
+	public static class PluginServer
+	{
+		public const string OutputSetting = "AlraLios.EnterpriseServer.Output";
+		static readonly List<EnterpriseServer> s_seeded = new List<EnterpriseServer>();
+
+		[ModuleInitializer]
+		internal static void Register()
+		{
+			Kind("Folder", (c, r, n) => new FolderObject(c, r, n));
+			Kind("FavoritesFolder", (c, r, n) => new FavoritesFolderObject(c, r, n));
+			Kind("Report", (c, r, n) => new ReportObject(c, r, n));
+			Kind("UserGroup", (c, r, n) => new UserGroupObject(c, r, n));
+			Kind("Smtp", (c, r, n) => new SmtpObject(c, r, n));
+			Kind("Ftp", (c, r, n) => new FtpObject(c, r, n));
+			Kind("DiskUnmanaged", (c, r, n) => new DiskUnmanagedObject(c, r, n));
+			Kind("secEnterprise", (c, r, n) => new SecEnterpriseObject(c, r, n));
+			Kind("secLDAP", (c, r, n) => new SecLDAPObject(c, r, n));
+			Kind("secWindowsNT", (c, r, n) => new SecWindowsNTObject(c, r, n));
+			Kind("secWinAD", (c, r, n) => new SecWinADObject(c, r, n));
+			Kind("Hyperlink", (c, r, n) => new HyperlinkObject(c, r, n));
+			Kind("Shortcut", (c, r, n) => new ShortcutObject(c, r, n));
+			Kind("Program", (c, r, n) => new ProgramObject(c, r, n));
+			Kind("Excel", (c, r, n) => new ExcelObject(c, r, n));
+			Kind("Word", (c, r, n) => new WordObject(c, r, n));
+			Kind("Connection", (c, r, n) => new ConnectionObject(c, r, n));
+			Kind("Event", (c, r, n) => new EventObject(c, r, n));
+			Kind("Calendar", (c, r, n) => new CalendarObject(c, r, n));
+			Kind("ServerGroup", (c, r, n) => new ServerGroupObject(c, r, n));
+			Kind("ObjectPackage", (c, r, n) => new ObjectPackageObject(c, r, n));
+			Kind("LicenseKey", (c, r, n) => new LicenseKeyObject(c, r, n));
+			Kind("Server", (c, r, n) => new ServerObject(c, r, n));
+			SessionStandIn.Services["InfoStore"] = s => { Seed(s.Server); return new PluginInfoStoreStandIn(s); };
+		}
+
+		static void Kind(string kind, Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn> make)
+		{
+			InfoObjectStandIn.Kinds[kind] = make;
+		}
+
+		public static string OutputFolder
+		{
+			get
+			{
+				string path = Environment.GetEnvironmentVariable(OutputSetting);
+				try { if (string.IsNullOrEmpty(path)) path = ConfigurationManager.AppSettings[OutputSetting]; }
+				catch (ConfigurationException) { }
+				return string.IsNullOrEmpty(path) ? Path.Combine(Path.GetTempPath(), "AlraLiosEnterpriseOutput") : path;
+			}
+		}
+
+		/// <summary>Adds the plug-in catalogue and objects of PluginObjects.xml to a server once.</summary>
+		static void Seed(EnterpriseServer server)
+		{
+			lock (s_seeded)
+			{
+				if (s_seeded.Contains(server)) return;
+				s_seeded.Add(server);
+				XmlDocument doc = new XmlDocument();
+				using (Stream s = typeof(PluginServer).Assembly.GetManifestResourceStream("AlraLios.Stubs.Enterprise.PluginObjects.xml")) doc.Load(s);
+				lock (server)
+				{
+					foreach (XmlElement p in doc.SelectNodes("/server/plugins/plugin"))
+						if (server.PluginByKind(p.GetAttribute("kind")) == null)
+							server.Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
+					foreach (XmlElement o in doc.SelectNodes("/server/objects/object"))
+					{
+						ObjectRecord r = new ObjectRecord();
+						foreach (XmlAttribute a in o.Attributes)
+						{
+							switch (a.Name)
+							{
+								case "id": case "parent": case "owner": r["SI_" + (a.Name == "parent" ? "PARENTID" : a.Name == "owner" ? "OWNERID" : "ID")] = int.Parse(a.Value, CultureInfo.InvariantCulture); break;
+								case "table": r.Table = a.Value; break;
+								default: r["SI_" + a.Name.ToUpperInvariant()] = a.Value; break;
+							}
+						}
+						if (server.Objects.ContainsKey(r.Id)) continue;
+						PluginRecord plugin = server.PluginByKind(r.Kind);
+						if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
+						server.Objects[r.Id] = r;
+						while (server.NextId() < r.Id) { } // new ids come after the seeded ones
+					}
+				}
+			}
+		}
+	}
+
+	/// <summary>The info store of a session, with scheduling.</summary>
+	public class PluginInfoStoreStandIn : InfoStoreStandIn
+	{
+		public PluginInfoStoreStandIn(SessionStandIn session) : base(session) { }
+
+		public override void Schedule(In.InfoObjects InfoObjects)
+		{
+			foreach (InfoObjectStandIn o in ((InfoObjectsStandIn)InfoObjects).Items) JobServer.Schedule(this, o);
+			JobServer.RunDue(this, DateTime.Now);
+		}
+
+		public override void SendTo(In.InfoObjects InfoObjects)
+		{
+			// sending is a schedule that runs now
+			foreach (InfoObjectStandIn o in ((InfoObjectsStandIn)InfoObjects).Items)
+			{
+				o.SchedulingInfo.RightNow = true;
+				JobServer.Schedule(this, o);
+			}
+			JobServer.RunDue(this, DateTime.Now);
+		}
+
+		public override void DeliverToInbox(In.InfoObjects InfoObjects)
+		{
+			foreach (InfoObjectStandIn o in ((InfoObjectsStandIn)InfoObjects).Items) JobServer.ToInbox(Server, o.Record, Session.UserId);
+		}
+	}
+
+	/// <summary>Runs schedules: an instance per schedule, run when due, delivered to its destinations.</summary>
+	public static class JobServer
+	{
+		public static void Schedule(PluginInfoStoreStandIn store, InfoObjectStandIn source)
+		{
+			In.ISSchedulingInfo info = source.SchedulingInfo;
+			ObjectRecord instance = source.Record.Clone();
+			instance.Props.Remove("SI_SCHEDULEINFO");
+			instance["SI_ID"] = store.Server.NextId();
+			instance["SI_CUID"] = Guid.NewGuid().ToString("N");
+			instance["SI_PARENTID"] = source.ID;
+			instance["SI_INSTANCE"] = "true";
+			instance["SI_OWNERID"] = store.Session.UserId;
+			InternalSchedulingInfoStandIn run = new InternalSchedulingInfoStandIn();
+			foreach (KeyValuePair<string, object> p in ((PluginBag)info).Values) run.Values[p.Key] = p.Value;
+			run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusPending;
+			run.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomePending;
+			instance["SI_SCHEDULEINFO"] = run;
+			DateTime? next = NextRun(store, info, DateTime.Now);
+			if (next == null)
+			{
+				run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusFailure;
+				run.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomeFailSchedule;
+				run.Values["SI_ERRORMESSAGE"] = "The calendar has no day on or after the begin date.";
+			}
+			else instance["SI_NEXTRUNTIME"] = next.Value;
+			store.Server.Commit(new List<ObjectRecord> { instance }, new List<int>(), store.Session.UserId);
+		}
+
+		/// <summary>When a schedule first runs: now, at its begin date, or on the first calendar day from then.</summary>
+		static DateTime? NextRun(PluginInfoStoreStandIn store, In.ISSchedulingInfo info, DateTime now)
+		{
+			if (info.RightNow) return now;
+			DateTime begin = info.BeginDate == DateTime.MinValue ? now : info.BeginDate;
+			if (info.Type != CeScheduleType.ceScheduleTypeCalendar) return begin;
+			ObjectRecord calendar;
+			if (!store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
+			PluginList days = calendar["SI_DAYS"] as PluginList;
+			if (days == null) return null;
+			DateTime? first = null;
+			foreach (PluginBag day in days.Items)
+			{
+				DateTime from = Date(day, "START"), to = Date(day, "END");
+				for (DateTime d = from > begin.Date ? from : begin.Date; d <= to; d = d.AddDays(1))
+				{
+					CeDayOfWeek dow = B.Get<CeDayOfWeek>(day.Values, "SI_DAYOFWEEK");
+					if (dow != CeDayOfWeek.ceDayAll && (int)dow != (int)d.DayOfWeek + 1) continue;
+					DateTime at = d.Date + begin.TimeOfDay;
+					if (first == null || at < first) first = at;
+					break;
+				}
+			}
+			return first;
+		}
+
+		static DateTime Date(PluginBag day, string which)
+		{
+			return new DateTime(B.Get<int>(day.Values, "SI_" + which + "YEAR"), B.Get<int>(day.Values, "SI_" + which + "MONTH"), B.Get<int>(day.Values, "SI_" + which + "DAY"));
+		}
+
+		/// <summary>Runs every pending instance whose time has come.</summary>
+		public static void RunDue(PluginInfoStoreStandIn store, DateTime now)
+		{
+			List<ObjectRecord> due = new List<ObjectRecord>();
+			lock (store.Server)
+				foreach (ObjectRecord r in store.Server.Objects.Values)
+				{
+					InternalSchedulingInfoStandIn run = r["SI_SCHEDULEINFO"] as InternalSchedulingInfoStandIn;
+					if ((string)r["SI_INSTANCE"] == "true" && run != null && (CeScheduleStatus)run.Values["SI_STATUS"] == CeScheduleStatus.ceStatusPending
+						&& r["SI_NEXTRUNTIME"] is DateTime && (DateTime)r["SI_NEXTRUNTIME"] <= now) due.Add(r);
+				}
+			foreach (ObjectRecord r in due) Run(store, r);
+		}
+
+		static void Run(PluginInfoStoreStandIn store, ObjectRecord instance)
+		{
+			InternalSchedulingInfoStandIn run = (InternalSchedulingInfoStandIn)instance["SI_SCHEDULEINFO"];
+			try
+			{
+				Dictionary<string, byte[]> documents = Documents(instance);
+				PluginList destinations = run.Values.ContainsKey("SI_DESTINATIONS") ? run.Values["SI_DESTINATIONS"] as PluginList : null;
+				if (destinations == null || destinations.Items.Count == 0) ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
+				else foreach (InternalDestinationStandIn d in destinations.Items) Deliver(store, instance, d, documents);
+				run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusSuccess;
+				run.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomeSuccess;
+			}
+			catch (Exception e)
+			{
+				run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusFailure;
+				run.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomeFailJobServerPlugin;
+				run.Values["SI_ERRORMESSAGE"] = e.Message;
+			}
+			instance["SI_ENDTIME"] = DateTime.Now;
+		}
+
+		/// <summary>
+		/// The documents of an instance: the files of the scheduled object; one without files (there is
+		/// no report engine here to render it) gives a text listing of its properties.
+		/// </summary>
+		static Dictionary<string, byte[]> Documents(ObjectRecord instance)
+		{
+			Dictionary<string, byte[]> docs = new Dictionary<string, byte[]>();
+			foreach (KeyValuePair<string, byte[]> f in instance.Files) docs[Path.GetFileName(f.Key.Replace('\\', '/'))] = f.Value;
+			if (docs.Count > 0) return docs;
+			StringBuilder text = new StringBuilder();
+			foreach (KeyValuePair<string, object> p in instance.Props)
+				if (p.Value is string || p.Value is int || p.Value is DateTime) text.Append(p.Key).Append('=').Append(Convert.ToString(p.Value, CultureInfo.InvariantCulture)).Append('\n');
+			docs[Safe(instance.Name) + ".txt"] = Encoding.UTF8.GetBytes(text.ToString());
+			return docs;
+		}
+
+		static string Safe(string name)
+		{
+			foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
+			return name;
+		}
+
+		static void Deliver(PluginInfoStoreStandIn store, ObjectRecord instance, InternalDestinationStandIn destination, Dictionary<string, byte[]> documents)
+		{
+			string name = B.Get<string>(destination.Values, "SI_PROGID") ?? B.Get<string>(destination.Values, "SI_NAME");
+			PluginRecord plugin = store.Server.PluginByKind(name ?? "");
+			string kind = plugin != null ? plugin.Kind : name;
+			object options = destination.Values.ContainsKey("SI_OPTIONS") ? destination.Values["SI_OPTIONS"] : null;
+			string root = PluginServer.OutputFolder;
+			switch (kind)
+			{
+				case "Smtp":
+					Mail((Dest.ISSmtpOptions)options, Path.Combine(root, "mail"), documents);
+					break;
+				case "Ftp":
+				{
+					Dest.ISFtpOptions ftp = (Dest.ISFtpOptions)options;
+					WriteAll(Path.Combine(Path.Combine(root, "ftp"), Safe(ftp.ServerName ?? "")), Names(ftp.DestinationFiles), documents);
+					break;
+				}
+				case "DiskUnmanaged":
+					WriteAll(Path.Combine(root, "disk"), Names(((Dest.ISDiskUnmanagedOptions)options).DestinationFiles), documents);
+					break;
+				case "Inbox":
+					ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
+					break;
+				default:
+					throw EnterpriseServer.Error("The destination " + name + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
+			}
+		}
+
+		static List<string> Names(object destinationFiles)
+		{
+			List<string> names = new List<string>();
+			PluginList list = destinationFiles as PluginList;
+			if (list != null) foreach (object f in list.Items) names.Add(Convert.ToString(f, CultureInfo.InvariantCulture));
+			return names;
+		}
+
+		/// <summary>Writes each document under the names given (paths keep only their file name), or its own name.</summary>
+		static void WriteAll(string folder, List<string> names, Dictionary<string, byte[]> documents)
+		{
+			Directory.CreateDirectory(folder);
+			int i = 0;
+			foreach (KeyValuePair<string, byte[]> doc in documents)
+			{
+				string target = i < names.Count ? names[i] : doc.Key;
+				string[] parts = target.Split('\\', '/');
+				System.IO.File.WriteAllBytes(Path.Combine(folder, parts[parts.Length - 1]), doc.Value);
+				i++;
+			}
+		}
+
+		/// <summary>A message file in the mail folder, as an SMTP server would receive it.</summary>
+		static void Mail(Dest.ISSmtpOptions o, string folder, Dictionary<string, byte[]> documents)
+		{
+			Directory.CreateDirectory(folder);
+			using (MailMessage message = new MailMessage())
+			{
+				message.From = new MailAddress(o.SenderAddress);
+				foreach (object to in ((PluginList)o.ToAddresses).Items) message.To.Add((string)to);
+				foreach (object cc in ((PluginList)o.CCAddresses).Items) message.CC.Add((string)cc);
+				message.Subject = o.Subject ?? "";
+				message.Body = o.Message ?? "";
+				if (o.EnableAttachments)
+					foreach (KeyValuePair<string, byte[]> doc in documents) message.Attachments.Add(new Attachment(new MemoryStream(doc.Value), doc.Key));
+				SmtpClient client = new SmtpClient(string.IsNullOrEmpty(o.ServerName) ? "localhost" : o.ServerName);
+				client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+				client.PickupDirectoryLocation = Path.GetFullPath(folder);
+				client.Send(message);
+			}
+		}
+
+		/// <summary>Puts a copy of the object into the user's inbox as a new object.</summary>
+		public static void ToInbox(EnterpriseServer server, ObjectRecord source, int userId)
+		{
+			ObjectRecord inbox = null;
+			lock (server)
+				foreach (ObjectRecord r in server.Objects.Values)
+					if (r.Kind == "Inbox" && r["SI_OWNERID"] is int && (int)r["SI_OWNERID"] == userId) inbox = r;
+			if (inbox == null) throw EnterpriseServer.Error("User " + userId + " has no inbox.", CeErrorSession.ceErrorSessionNotFound);
+			ObjectRecord copy = source.Clone();
+			copy.Props.Remove("SI_SCHEDULEINFO");
+			copy["SI_ID"] = server.NextId();
+			copy["SI_CUID"] = Guid.NewGuid().ToString("N");
+			copy["SI_PARENTID"] = inbox.Id;
+			copy["SI_OWNERID"] = userId;
+			server.Commit(new List<ObjectRecord> { copy }, new List<int>(), userId);
+		}
+	}
+
+	// ---- the members that do more than keep a value ----
+
+	public partial class ReportObject
+	{
+		public override In.ISSchedulingInfo SchedulingInfo { get { return B.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
+	}
+
+	public partial class ProgramObject
+	{
+		public override In.ISSchedulingInfo SchedulingInfo { get { return B.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
+	}
+
+	public partial class SmtpObject
+	{
+		object In.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestSmtpOptionsStandIn()); } }
+	}
+
+	public partial class FtpObject
+	{
+		object In.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestFtpOptionsStandIn()); } }
+	}
+
+	public partial class DiskUnmanagedObject
+	{
+		object In.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestDiskUnmanagedOptionsStandIn()); } }
+	}
+
+	public partial class InternalDestinationStandIn
+	{
+		/// <summary>Takes the plug-in's kind and its current options (the options object itself).</summary>
+		void In.ISDestination.SetFromPlugin(In.DestinationPlugin Plugin)
+		{
+			Values["SI_PROGID"] = ((InfoObjectStandIn)Plugin).ProgID;
+			Values["SI_NAME"] = ((InfoObjectStandIn)Plugin).ProgID;
+			Values["SI_OPTIONS"] = Plugin.ScheduleOptions;
+		}
+
+		void In.ISDestination.CopyToPlugin(In.DestinationPlugin Plugin)
+		{
+			InfoObjectStandIn target = (InfoObjectStandIn)Plugin;
+			if (Values.ContainsKey("SI_OPTIONS")) target.Record["SI_DEST_SCHEDULEOPTIONS"] = Values["SI_OPTIONS"];
+			target.MarkDirty();
+		}
+
+		void In.ISDestination.Clear()
+		{
+			Values.Clear();
+		}
+	}
+
+	public partial class UserGroupObject
+	{
+		D.ISGroupAssociates D.ISUserGroup.Users { get { return new GroupMembersStandIn(this); } }
+	}
+
+	/// <summary>The users of a group: the server's own member list (SI_MEMBERS), which rights follow.</summary>
+	public class GroupMembersStandIn : DesktopGroupAssociatesStandIn, D.ISGroupAssociates
+	{
+		public GroupMembersStandIn(InfoObjectStandIn group)
+		{
+			Owner = group;
+			string members = group.Record["SI_MEMBERS"] as string;
+			if (!string.IsNullOrEmpty(members))
+				foreach (string id in members.Split(',')) Items.Add(int.Parse(id, CultureInfo.InvariantCulture));
+		}
+
+		void Changed()
+		{
+			List<string> ids = new List<string>();
+			foreach (object id in Items) ids.Add(Convert.ToString(id, CultureInfo.InvariantCulture));
+			Owner.Record["SI_MEMBERS"] = string.Join(",", ids.ToArray());
+			Owner.MarkDirty();
+		}
+
+		void D.ISGroupAssociates.Add(int newId) { if (!Items.Contains(newId)) Items.Add(newId); Changed(); }
+		void D.ISGroupAssociates.Delete(object Index) { Items.Remove(Convert.ToInt32(Index, CultureInfo.InvariantCulture)); Changed(); }
+		void D.ISGroupAssociates.Clear() { Items.Clear(); Changed(); }
+	}
+
+	public partial class DesktopGroupAliasesStandIn
+	{
+		D.UserGroupAlias D.ISGroupAliases.Add(string AliasName, bool Disabled)
+		{
+			DesktopUserGroupAliasStandIn alias = new DesktopUserGroupAliasStandIn();
+			alias.Values["SI_NAME"] = AliasName;
+			alias.Values["SI_ID"] = AliasName;
+			alias.Values["SI_DISABLED"] = Disabled;
+			alias.Values["SI_AUTHENTICATION"] = AliasName.Split(':')[0];
+			Items.Add(alias);
+			return alias;
+		}
+	}
+
+	public partial class ServerObject
+	{
+		/// <summary>The admin object of the server's kind, over the server's own properties.</summary>
+		object D.ISServer.ServerAdmin { get { return Admin(); } }
+		object D.ISServer.AuditAdmin { get { return Admin(); } }
+
+		PluginBag Admin()
+		{
+			string kind = B.Get<string>(Record.Props, "SI_SERVERKIND") ?? "";
+			PluginBag admin;
+			switch (kind.ToLowerInvariant())
+			{
+				case "cms": admin = new CmsAdminStandIn(); break;
+				case "jobserver": admin = new JobServerAdminStandIn(); break;
+				case "eventserver": admin = new EventServerAdminStandIn(); break;
+				case "fileserver": admin = new FileServerAdminStandIn(); break;
+				case "cacheserver": admin = new CacheServerAdminStandIn(); break;
+				case "pageserver": admin = new PageServerAdminStandIn(); break;
+				case "rptappserver": admin = new ReportAppServerAdminStandIn(); break;
+				case "wcs": admin = new WCSAdminStandIn(); break;
+				default: throw NotSupported.Here();
+			}
+			admin.Values = Record.Props;
+			admin.Owner = this;
+			return admin;
+		}
+	}
+
+	public partial class CmsAdminStandIn
+	{
+		/// <summary>Jobs counted from the instances the job server holds.</summary>
+		int Jobs(CeScheduleStatus status)
+		{
+			int n = 0;
+			EnterpriseServer server = EnterpriseServer.Instance;
+			lock (server)
+				foreach (ObjectRecord r in server.Objects.Values)
+				{
+					InternalSchedulingInfoStandIn run = r["SI_SCHEDULEINFO"] as InternalSchedulingInfoStandIn;
+					if ((string)r["SI_INSTANCE"] == "true" && run != null && (CeScheduleStatus)run.Values["SI_STATUS"] == status) n++;
+				}
+			return n;
+		}
+
+		int Adm.ISInfoAdmin.PendingJobs { get { return Jobs(CeScheduleStatus.ceStatusPending); } }
+		int Adm.ISInfoAdmin.RunningJobs { get { return Jobs(CeScheduleStatus.ceStatusRunning); } }
+		int Adm.ISInfoAdmin.FailedJobs { get { return Jobs(CeScheduleStatus.ceStatusFailure); } }
+	}
+}
