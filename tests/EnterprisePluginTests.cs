@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Desktop;
+using AlraLios.Enterprise.Admin;
+using AlraLios.Enterprise.Auth;
 using AlraLios.Enterprise.Dest;
 using Xunit;
 
@@ -58,6 +60,161 @@ namespace AlraLios.Tests
 
             string[] mails = Directory.GetFiles(Path.Combine(Output, "mail"), "*.eml");
             Assert.Contains(mails, m => System.IO.File.ReadAllText(m).Contains("Subject: Customer List"));
+        }
+        [Fact]
+        public void SchedulesAReportOnACalendarToFtpDiskAndInbox()
+        {
+            InfoStore store = Logon();
+            DateTime today = DateTime.Today;
+            Calendar calendar = (Calendar)ById(store, 340);
+            calendar.Days.Add(today.Day, today.Month, today.Year, today.Day, today.Month, today.Year);
+            calendar.Save();
+
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 211");
+            Report report = (Report)objects[1];
+            Ftp ftp = (Ftp)ById(store, 302);
+            FtpOptions ftpOptions = new FtpOptions(Options(ftp));
+            ftpOptions.ServerName = "files.localhost";
+            DiskUnmanaged disk = (DiskUnmanaged)ById(store, 303);
+            DiskUnmanagedOptions diskOptions = new DiskUnmanagedOptions(Options(disk));
+            diskOptions.DestinationFiles.Add(@"C:\reports\balance.txt");
+            SchedulingInfo scheduling = report.SchedulingInfo;
+            scheduling.Type = CeScheduleType.ceScheduleTypeCalendar;
+            scheduling.CalendarTemplate = 340;
+            scheduling.BeginDate = today;
+            scheduling.Destinations.Add("WeltaRen.Ftp").SetFromPlugin(ftp);
+            scheduling.Destinations.Add("WeltaRen.DiskUnmanaged").SetFromPlugin(disk);
+            scheduling.Destinations.Add("WeltaRen.Inbox");
+            store.Schedule(objects);
+
+            Assert.True(System.IO.File.Exists(Path.Combine(Output, "ftp", "files.localhost", "Balance Sheet.txt")));
+            Assert.Contains("SI_NAME=Balance Sheet", System.IO.File.ReadAllText(Path.Combine(Output, "disk", "balance.txt")));
+            Assert.Contains("Balance Sheet", Titles(store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 310")));
+        }
+
+        static string Titles(InfoObjects objects)
+        {
+            string titles = "";
+            foreach (InfoObject o in objects) titles += o.Title + ";";
+            return titles;
+        }
+
+        [Fact]
+        public void SetsAReportsParametersLogonsFormatAndPrinter()
+        {
+            InfoStore store = Logon();
+            Report report = (Report)ById(store, 201);
+            ReportParameter country = report.ReportParameters[1];
+            ReportParameterSingleValue value = country.CreateSingleValue();
+            value.Value = "France";
+            country.CurrentValues.Add(value);
+            report.ReportLogons[1].UserName = "reports";
+            report.ReportLogons[1].Password = "secret";
+            report.ReportFormatOptions.Format = CeReportFormat.ceFormatPDF;
+            report.ReportPrinterOptions.Enabled = true;
+            report.ReportPrinterOptions.Copies = 2;
+            report.Save();
+
+            Report again = (Report)ById(store, 201);
+            Assert.Equal("Country", again.ReportParameters[1].ParameterName);
+            Assert.Equal("France", ((ReportParameterSingleValue)again.ReportParameters[1].CurrentValues[1]).Value);
+            Assert.Equal("reports", again.ReportLogons[1].UserName);
+            Assert.Equal(CeReportFormat.ceFormatPDF, again.ReportFormatOptions.Format);
+            Assert.Equal(2, again.ReportPrinterOptions.Copies);
+        }
+
+        [Fact]
+        public void CreatesAUserAndAGroupAddsTheUserAndSetsAnAlias()
+        {
+            InfoStore store = Logon();
+            InfoObjects objects = store.NewInfoObjectCollection();
+            InfoObject user = objects.Add("WeltaRen.User");
+            user.Title = "bob";
+            user.ParentID = 1;
+            UserGroup group = (UserGroup)objects.Add("WeltaRen.UserGroup");
+            group.Title = "Analysts";
+            group.ParentID = 2;
+            store.Commit(objects);
+            group.Users.Add(user.ID);
+            group.Aliases.Add("secEnterprise:Analysts", false);
+            group.Save();
+
+            UserGroup found = (UserGroup)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'Analysts'")[1];
+            Assert.Equal(user.ID, found.Users[1]);
+            Assert.Equal("secEnterprise:Analysts", found.Aliases[1].Name);
+        }
+
+        [Fact]
+        public void ReadsAndChangesAuthenticationPluginSettings()
+        {
+            InfoStore store = Logon();
+            secEnterprise enterprise = (secEnterprise)ById(store, 320);
+            enterprise.MinPasswordLength = 8;
+            secLDAP ldap = (secLDAP)ById(store, 321);
+            Assert.Equal("localhost:389", ldap.HostAndPort);
+            ldap.BaseDN = "dc=example,dc=org";
+            secWindowsNT nt = (secWindowsNT)ById(store, 322);
+            nt.DefaultDomain = "LOCAL";
+            secWinAD ad = (secWinAD)ById(store, 323);
+            Assert.Equal("example.com", ad.DefaultDomain);
+            ad.KerberosEnabled = true;
+            enterprise.Save(); ldap.Save(); nt.Save(); ad.Save();
+
+            Assert.Equal(8, ((secEnterprise)ById(store, 320)).MinPasswordLength);
+            Assert.Equal("dc=example,dc=org", ((secLDAP)ById(store, 321)).BaseDN);
+            Assert.Equal("LOCAL", ((secWindowsNT)ById(store, 322)).DefaultDomain);
+            Assert.True(((secWinAD)ById(store, 323)).KerberosEnabled);
+        }
+
+        [Fact]
+        public void ReadsServersAndChangesSettingsThroughTheirAdminObjects()
+        {
+            InfoStore store = Logon();
+            Server cms = (Server)ById(store, 330);
+            Assert.Equal("cms", cms.ServerKind);
+            Assert.Equal("12.0", new CmsAdmin(cms.ServerAdmin).ProductVersion);
+            new CMSAuditAdmin(new AuditAdmin(cms.ServerAdmin).ServerAuditAdmin()).FolderCreation = true;
+
+            JobServerAdmin job = new JobServerAdmin(((Server)ById(store, 331)).ServerAdmin);
+            Assert.Equal(5, job.MaxJobs);
+            job.MaxJobs = 8;
+            job.Commit();
+            new EventServerAdmin(((Server)ById(store, 332)).ServerAdmin).FilePollTime = 20;
+            new FileServerAdmin(((Server)ById(store, 333)).ServerAdmin).MaxIdleTimeUpdate = 30;
+            new CacheServerAdmin(((Server)ById(store, 334)).ServerAdmin).CacheSizeUpdate = 6000;
+            new PageServerAdmin(((Server)ById(store, 335)).ServerAdmin).MaxThreadsUpdate = 8;
+            ReportAppServerAdmin ras = new ReportAppServerAdmin(((Server)ById(store, 336)).ServerAdmin);
+            ras.MaxReportJobs = 50;
+            ras.Commit();
+            new WCSAdmin(((Server)ById(store, 337)).ServerAdmin).Logging = true;
+
+            Assert.Equal(8, new JobServerAdmin(((Server)ById(store, 331)).ServerAdmin).MaxJobs);
+            Assert.Equal(50, new ReportAppServerAdmin(((Server)ById(store, 336)).ServerAdmin).MaxReportJobs);
+        }
+
+        [Fact]
+        public void ReadsAndChangesObjectsOfTheOtherKinds()
+        {
+            InfoStore store = Logon();
+            Assert.IsType<Folder>(ById(store, 349));
+            Assert.IsType<FavoritesFolder>(ById(store, 358));
+            Assert.IsType<ObjectPackage>(ById(store, 356));
+            Assert.IsType<Excel>(ById(store, 353));
+            Assert.IsType<Word>(ById(store, 354));
+            Assert.IsType<Program>(ById(store, 352));
+            Assert.IsType<Event>(ById(store, 341));
+            Assert.IsType<ServerGroup>(ById(store, 342));
+            Assert.Equal("alice", ((Connection)ById(store, 355)).UserAlias);
+
+            Hyperlink link = (Hyperlink)ById(store, 350);
+            link.Name = "http://localhost/reports";
+            link.Save();
+            Assert.Equal("http://localhost/reports", ((Hyperlink)ById(store, 350)).Name);
+
+            Shortcut shortcut = (Shortcut)ById(store, 351);
+            shortcut.TargetID = 202;
+            shortcut.Save();
+            Assert.Equal("Customer List", ((Shortcut)ById(store, 351)).Target.Title);
         }
     }
 }

@@ -191,7 +191,7 @@ namespace AlraLios.Enterprise.Admin {
         public JobServerAdmin (AlraLios.Enterprise.Desktop.ServerAdmin existingObject )
         {
             IntPtr iptr = Marshal.GetIUnknownForObject (existingObject.COM_INTERFACE);
-            object obj = Marshal.GetTypedObjectForIUnknown (iptr, existingObject.COM_INTERFACE.GetType ());
+            object obj = (Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown (iptr, existingObject.COM_INTERFACE.GetType ()) : existingObject.COM_INTERFACE);
             // Releases the extra reference taken by GetIUnknownForObject; m_Impl keeps its own.
             Marshal.Release (iptr);
             m_Impl = (AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin)obj;

@@ -68,8 +68,6 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		string AlraLios.Enterprise.Desktop.Internal.ISReport.ReportFileName { get { return B.Get<string>(Record.Props, "SI_REPORTFILENAME"); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions AlraLios.Enterprise.Desktop.Internal.ISReport.ReportFormatOptions { get { return B.Sub(Record.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks AlraLios.Enterprise.Desktop.Internal.ISReport.ReportHyperlinks { get { return B.Sub(Record.Props, "SI_REPORTHYPERLINKS", () => new DesktopReportHyperlinksStandIn()); } }
-		AlraLios.Enterprise.Desktop.Internal.ISReportLogons AlraLios.Enterprise.Desktop.Internal.ISReport.ReportLogons { get { return B.Sub(Record.Props, "SI_REPORTLOGONS", () => new DesktopReportLogonsStandIn()); } }
-		AlraLios.Enterprise.Desktop.Internal.ISReportParameters AlraLios.Enterprise.Desktop.Internal.ISReport.ReportParameters { get { return B.Sub(Record.Props, "SI_REPORTPARAMETERS", () => new DesktopReportParametersStandIn()); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions AlraLios.Enterprise.Desktop.Internal.ISReport.ReportPrinterOptions { get { return B.Sub(Record.Props, "SI_REPORTPRINTEROPTIONS", () => new DesktopReportPrinterOptionsStandIn()); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions AlraLios.Enterprise.Desktop.Internal.ISReport.ReportRefreshOptions { get { return B.Sub(Record.Props, "SI_REPORTREFRESHOPTIONS", () => new DesktopReportRefreshOptionsStandIn()); } }
 		int AlraLios.Enterprise.Desktop.Internal.ISReport.ReportSavedXMLExportSelection { get { return B.Get<int>(Record.Props, "SI_REPORTSAVEDXMLEXPORTSELECTION"); } }
@@ -250,7 +248,6 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	public partial class ShortcutObject : InfoObjectStandIn, AlraLios.Enterprise.Desktop.Internal.Shortcut
 	{
 		public ShortcutObject(InfoObjectsStandIn collection, ObjectRecord record, bool isNew) : base(collection, record, isNew) { }
-		AlraLios.Enterprise.Internal.InfoObject AlraLios.Enterprise.Desktop.Internal.ISShortcutBase.Target { get { return B.Get<AlraLios.Enterprise.Internal.InfoObject>(Record.Props, "SI_TARGET"); } }
 		int AlraLios.Enterprise.Desktop.Internal.ISShortcutBase.TargetID { get { return B.Get<int>(Record.Props, "SI_TARGETID"); } set { B.Put(Record.Props, "SI_TARGETID", value); MarkDirty(); } }
 	}
 	public partial class ProgramObject : InfoObjectStandIn, AlraLios.Enterprise.Desktop.Internal.Program
@@ -470,15 +467,15 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		int AlraLios.Enterprise.Admin.Internal.ISInfoAdmin.UserExistingNamedUsers { get { return B.Get<int>(Values, "SI_USEREXISTINGNAMEDUSERS"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISInfoAdmin.UserTokenConnections { get { return B.Get<int>(Values, "SI_USERTOKENCONNECTIONS"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISInfoAdmin.WaitingJobs { get { return B.Get<int>(Values, "SI_WAITINGJOBS"); } }
-		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { throw NotSupported.Here(); }
+		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { return new ServerAuditStandIn { Values = Values, Owner = Owner }; }
+		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.LogDir { get { return B.Get<string>(Values, "SI_LOGDIR"); } set { B.Put(Values, "SI_LOGDIR", value); } }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerKind { get { return B.Get<string>(Values, "SI_SERVERKIND"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Status { get { return B.Get<bool>(Values, "SI_STATUS"); } set { B.Put(Values, "SI_STATUS", value); } }
 	}
 	public partial class JobServerAdminStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.JobServerAdmin, AlraLios.Enterprise.Admin.Internal.AuditAdmin
 	{
-		void AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		int AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.CurrentJobs { get { return B.Get<int>(Values, "SI_CURRENTJOBS"); } }
 		AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.Destinations { get { return B.Sub(Values, "SI_DESTINATIONS", () => new AdminJobServerDestinationsStandIn()); } }
 		string AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.DLLName { get { return B.Get<string>(Values, "SI_DLLNAME"); } }
@@ -488,28 +485,28 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		int AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.ProcType { get { return B.Get<int>(Values, "SI_PROCTYPE"); } }
 		string AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.TempDir { get { return B.Get<string>(Values, "SI_TEMPDIR"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin.TotalJobs { get { return B.Get<int>(Values, "SI_TOTALJOBS"); } }
-		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { throw NotSupported.Here(); }
+		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { return new ServerAuditStandIn { Values = Values, Owner = Owner }; }
+		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.LogDir { get { return B.Get<string>(Values, "SI_LOGDIR"); } set { B.Put(Values, "SI_LOGDIR", value); } }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerKind { get { return B.Get<string>(Values, "SI_SERVERKIND"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Status { get { return B.Get<bool>(Values, "SI_STATUS"); } set { B.Put(Values, "SI_STATUS", value); } }
 	}
 	public partial class EventServerAdminStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.EventServerAdmin, AlraLios.Enterprise.Admin.Internal.AuditAdmin
 	{
-		void AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		int AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin.FilePollTime { get { return B.Get<int>(Values, "SI_FILEPOLLTIME"); } set { B.Put(Values, "SI_FILEPOLLTIME", value); } }
 		string AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin.Hostname { get { return B.Get<string>(Values, "SI_HOSTNAME"); } }
 		AlraLios.Enterprise.Admin.Internal.EventServerAdminFiles AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin.ListFileMonitored { get { return B.Sub(Values, "SI_LISTFILEMONITORED", () => new AdminEventServerAdminFilesStandIn()); } }
 		int AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin.Events { get { return B.Get<int>(Values, "SI_EVENTS"); } }
-		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { throw NotSupported.Here(); }
+		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { return new ServerAuditStandIn { Values = Values, Owner = Owner }; }
+		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.LogDir { get { return B.Get<string>(Values, "SI_LOGDIR"); } set { B.Put(Values, "SI_LOGDIR", value); } }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerKind { get { return B.Get<string>(Values, "SI_SERVERKIND"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Status { get { return B.Get<bool>(Values, "SI_STATUS"); } set { B.Put(Values, "SI_STATUS", value); } }
 	}
 	public partial class FileServerAdminStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.FileServerAdmin
 	{
-		void AlraLios.Enterprise.Admin.Internal.ISFileRepositoryServerAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.Internal.ISFileRepositoryServerAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		double AlraLios.Enterprise.Admin.Internal.ISFileRepositoryServerAdmin.AvailableDiskPercent { get { return B.Get<double>(Values, "SI_AVAILABLEDISKPERCENT"); } }
 		double AlraLios.Enterprise.Admin.Internal.ISFileRepositoryServerAdmin.AvailableDiskSpace { get { return B.Get<double>(Values, "SI_AVAILABLEDISKSPACE"); } }
 		double AlraLios.Enterprise.Admin.Internal.ISFileRepositoryServerAdmin.BytesSent { get { return B.Get<double>(Values, "SI_BYTESSENT"); } }
@@ -526,7 +523,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	}
 	public partial class CacheServerAdminStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.CacheServerAdmin, AlraLios.Enterprise.Admin.Internal.AuditAdmin
 	{
-		void AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		int AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.BytesTransferred { get { return B.Get<int>(Values, "SI_BYTESTRANSFERRED"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.CacheSize { get { return B.Get<int>(Values, "SI_CACHESIZE"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.CacheSizeUpdate { get { return B.Get<int>(Values, "SI_CACHESIZEUPDATE"); } set { B.Put(Values, "SI_CACHESIZEUPDATE", value); } }
@@ -548,15 +545,15 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		string AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.ServerLoad { get { return B.Get<string>(Values, "SI_SERVERLOAD"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.Threads { get { return B.Get<int>(Values, "SI_THREADS"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISCacheServerAdmin.TotalRequests { get { return B.Get<int>(Values, "SI_TOTALREQUESTS"); } }
-		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { throw NotSupported.Here(); }
+		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { return new ServerAuditStandIn { Values = Values, Owner = Owner }; }
+		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.LogDir { get { return B.Get<string>(Values, "SI_LOGDIR"); } set { B.Put(Values, "SI_LOGDIR", value); } }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerKind { get { return B.Get<string>(Values, "SI_SERVERKIND"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Status { get { return B.Get<bool>(Values, "SI_STATUS"); } set { B.Put(Values, "SI_STATUS", value); } }
 	}
 	public partial class PageServerAdminStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.PageServerAdmin
 	{
-		void AlraLios.Enterprise.Admin.Internal.ISPageServerAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.Internal.ISPageServerAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		bool AlraLios.Enterprise.Admin.Internal.ISPageServerAdmin.AutomaticDBDisconnect { get { return B.Get<bool>(Values, "SI_AUTOMATICDBDISCONNECT"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISPageServerAdmin.AutomaticDBDisconnectUpdate { get { return B.Get<bool>(Values, "SI_AUTOMATICDBDISCONNECTUPDATE"); } set { B.Put(Values, "SI_AUTOMATICDBDISCONNECTUPDATE", value); } }
 		int AlraLios.Enterprise.Admin.Internal.ISPageServerAdmin.BytesTransferred { get { return B.Get<int>(Values, "SI_BYTESTRANSFERRED"); } }
@@ -581,7 +578,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	}
 	public partial class ReportAppServerAdminStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.ReportAppServerAdmin, AlraLios.Enterprise.Admin.Internal.AuditAdmin
 	{
-		void AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		int AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.AgentTimeout { get { return B.Get<int>(Values, "SI_AGENTTIMEOUT"); } set { B.Put(Values, "SI_AGENTTIMEOUT", value); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.AutomaticDBDisconnect { get { return B.Get<bool>(Values, "SI_AUTOMATICDBDISCONNECT"); } set { B.Put(Values, "SI_AUTOMATICDBDISCONNECT", value); } }
 		int AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.CurrentAgentCount { get { return B.Get<int>(Values, "SI_CURRENTAGENTCOUNT"); } }
@@ -597,8 +594,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		int AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.TotalAgentCount { get { return B.Get<int>(Values, "SI_TOTALAGENTCOUNT"); } }
 		int AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.TotalDocumentCount { get { return B.Get<int>(Values, "SI_TOTALDOCUMENTCOUNT"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin.UseInprocAgent { get { return B.Get<bool>(Values, "SI_USEINPROCAGENT"); } set { B.Put(Values, "SI_USEINPROCAGENT", value); } }
-		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { throw NotSupported.Here(); }
+		object AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerAuditAdmin() { return new ServerAuditStandIn { Values = Values, Owner = Owner }; }
+		void AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.LogDir { get { return B.Get<string>(Values, "SI_LOGDIR"); } set { B.Put(Values, "SI_LOGDIR", value); } }
 		string AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.ServerKind { get { return B.Get<string>(Values, "SI_SERVERKIND"); } }
 		bool AlraLios.Enterprise.Admin.Internal.ISAuditAdmin.Status { get { return B.Get<bool>(Values, "SI_STATUS"); } set { B.Put(Values, "SI_STATUS", value); } }
@@ -615,7 +612,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		double AlraLios.Enterprise.Admin.ISWCSAdmin.TotalBytes { get { return B.Get<double>(Values, "SI_TOTALBYTES"); } }
 		int AlraLios.Enterprise.Admin.ISWCSAdmin.TotalRequests { get { return B.Get<int>(Values, "SI_TOTALREQUESTS"); } }
 		double AlraLios.Enterprise.Admin.ISWCSAdmin.TotalTime { get { return B.Get<double>(Values, "SI_TOTALTIME"); } }
-		void AlraLios.Enterprise.Admin.ISWCSAdmin.Commit() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Admin.ISWCSAdmin.Commit() { if (Owner == null) throw NotSupported.Here(); Owner.Save(); }
 		bool AlraLios.Enterprise.Admin.ISWCSAdmin.ADSingleSignOn { get { return B.Get<bool>(Values, "SI_ADSINGLESIGNON"); } set { B.Put(Values, "SI_ADSINGLESIGNON", value); } }
 	}
 	public partial class ServerAuditStandIn : PluginBag, AlraLios.Enterprise.Admin.Internal.CMSAuditAdmin, AlraLios.Enterprise.Admin.Internal.JobServerAuditAdmin, AlraLios.Enterprise.Admin.Internal.EventServerAuditAdmin, AlraLios.Enterprise.Admin.Internal.CacheServerAuditAdmin, AlraLios.Enterprise.Admin.Internal.ReportApplicationServerAuditAdmin, AlraLios.Enterprise.Admin.Internal.WebiServerAuditAdmin
@@ -769,6 +766,100 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		string AlraLios.Enterprise.Desktop.Internal.ISAlias.Name { get { return B.Get<string>(Values, "SI_NAME"); } }
 		AlraLios.Enterprise.Desktop.CeAlias AlraLios.Enterprise.Desktop.Internal.ISAlias.Type { get { return B.Get<AlraLios.Enterprise.Desktop.CeAlias>(Values, "SI_TYPE"); } }
 	}
+	public partial class DesktopReportParameterStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportParameter
+	{
+		AlraLios.Enterprise.Desktop.Internal.ReportParameterRangeValue AlraLios.Enterprise.Desktop.Internal.ISReportParameter.CreateRangeValue() { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues AlraLios.Enterprise.Desktop.Internal.ISReportParameter.CurrentValues { get { return B.Sub(Values, "SI_CURRENTVALUES", () => new DesktopReportParameterValuesStandIn()); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues AlraLios.Enterprise.Desktop.Internal.ISReportParameter.DefaultValues { get { return B.Sub(Values, "SI_DEFAULTVALUES", () => new DesktopReportParameterValuesStandIn()); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.DisallowEditing { get { return B.Get<bool>(Values, "SI_DISALLOWEDITING"); } }
+		object AlraLios.Enterprise.Desktop.Internal.ISReportParameter.DynamicCascadePromptData { get { return B.Get<object>(Values, "SI_DYNAMICCASCADEPROMPTDATA"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameter.DynamicCascadePromptGroupID { get { return B.Get<string>(Values, "SI_DYNAMICCASCADEPROMPTGROUPID"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EditMask { get { return B.Get<string>(Values, "SI_EDITMASK"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EnableExclusiveGroup { get { return B.Get<bool>(Values, "SI_ENABLEEXCLUSIVEGROUP"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EnableMultipleValues { get { return B.Get<bool>(Values, "SI_ENABLEMULTIPLEVALUES"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EnableNullValue { get { return B.Get<bool>(Values, "SI_ENABLENULLVALUE"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EnableRangeLimit { get { return B.Get<bool>(Values, "SI_ENABLERANGELIMIT"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EnableShowDescriptionOnly { get { return B.Get<bool>(Values, "SI_ENABLESHOWDESCRIPTIONONLY"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.EnableSortBasedOnDesc { get { return B.Get<bool>(Values, "SI_ENABLESORTBASEDONDESC"); } }
+		short AlraLios.Enterprise.Desktop.Internal.ISReportParameter.GroupNumber { get { return B.Get<short>(Values, "SI_GROUPNUMBER"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.HasDynamicCascadePrompt { get { return B.Get<bool>(Values, "SI_HASDYNAMICCASCADEPROMPT"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.InUse { get { return B.Get<bool>(Values, "SI_INUSE"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.IsCurrentValueSet { get { return B.Get<bool>(Values, "SI_ISCURRENTVALUESET"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.IsDataParameter { get { return B.Get<bool>(Values, "SI_ISDATAPARAMETER"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.IsDefaultValueSet { get { return B.Get<bool>(Values, "SI_ISDEFAULTVALUESET"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.IsOptional { get { return B.Get<bool>(Values, "SI_ISOPTIONAL"); } }
+		object AlraLios.Enterprise.Desktop.Internal.ISReportParameter.MaximumValue { get { return B.Get<object>(Values, "SI_MAXIMUMVALUE"); } }
+		object AlraLios.Enterprise.Desktop.Internal.ISReportParameter.MinimumValue { get { return B.Get<object>(Values, "SI_MINIMUMVALUE"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameter.ParameterName { get { return B.Get<string>(Values, "SI_PARAMETERNAME"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.PartOfGroup { get { return B.Get<bool>(Values, "SI_PARTOFGROUP"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameter.Prompt { get { return B.Get<string>(Values, "SI_PROMPT"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.PromptOnDemandViewing { get { return B.Get<bool>(Values, "SI_PROMPTONDEMANDVIEWING"); } set { B.Put(Values, "SI_PROMPTONDEMANDVIEWING", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameter.ReportName { get { return B.Get<string>(Values, "SI_REPORTNAME"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.SupportsDiscreteValues { get { return B.Get<bool>(Values, "SI_SUPPORTSDISCRETEVALUES"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameter.SupportsRangeValues { get { return B.Get<bool>(Values, "SI_SUPPORTSRANGEVALUES"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameter.ValueDisplayString { get { return B.Get<string>(Values, "SI_VALUEDISPLAYSTRING"); } }
+		AlraLios.Enterprise.Desktop.CeReportVariableValueType AlraLios.Enterprise.Desktop.Internal.ISReportParameter.ValueType { get { return B.Get<AlraLios.Enterprise.Desktop.CeReportVariableValueType>(Values, "SI_VALUETYPE"); } }
+	}
+	public partial class DesktopReportLogonStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportLogon
+	{
+		int AlraLios.Enterprise.Desktop.Internal.ISReportLogon.ConnectionInfoKind { get { return B.Get<int>(Values, "SI_CONNECTIONINFOKIND"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.CustomDatabaseDLLName { get { return B.Get<string>(Values, "SI_CUSTOMDATABASEDLLNAME"); } set { B.Put(Values, "SI_CUSTOMDATABASEDLLNAME", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.CustomDatabaseName { get { return B.Get<string>(Values, "SI_CUSTOMDATABASENAME"); } set { B.Put(Values, "SI_CUSTOMDATABASENAME", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.CustomPassword { get { return B.Get<string>(Values, "SI_CUSTOMPASSWORD"); } set { B.Put(Values, "SI_CUSTOMPASSWORD", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.CustomServerName { get { return B.Get<string>(Values, "SI_CUSTOMSERVERNAME"); } set { B.Put(Values, "SI_CUSTOMSERVERNAME", value); } }
+		AlraLios.Enterprise.Desktop.CeReportServerType AlraLios.Enterprise.Desktop.Internal.ISReportLogon.CustomServerType { get { return B.Get<AlraLios.Enterprise.Desktop.CeReportServerType>(Values, "SI_CUSTOMSERVERTYPE"); } set { B.Put(Values, "SI_CUSTOMSERVERTYPE", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.CustomUserName { get { return B.Get<string>(Values, "SI_CUSTOMUSERNAME"); } set { B.Put(Values, "SI_CUSTOMUSERNAME", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.DatabaseName { get { return B.Get<string>(Values, "SI_DATABASENAME"); } set { B.Put(Values, "SI_DATABASENAME", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportLogon.DisplayOriginalDBConfiguration { get { return B.Get<bool>(Values, "SI_DISPLAYORIGINALDBCONFIGURATION"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportLogon.IsCustomizable { get { return B.Get<bool>(Values, "SI_ISCUSTOMIZABLE"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportLogon.OLAPDataSource { get { return B.Get<bool>(Values, "SI_OLAPDATASOURCE"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.Password { get { return B.Get<string>(Values, "SI_PASSWORD"); } set { B.Put(Values, "SI_PASSWORD", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportLogon.PromptOnDemandViewing { get { return B.Get<bool>(Values, "SI_PROMPTONDEMANDVIEWING"); } set { B.Put(Values, "SI_PROMPTONDEMANDVIEWING", value); } }
+		AlraLios.Enterprise.Desktop.CeReportLogonMode AlraLios.Enterprise.Desktop.Internal.ISReportLogon.ReportLogonMode { get { return B.Get<AlraLios.Enterprise.Desktop.CeReportLogonMode>(Values, "SI_REPORTLOGONMODE"); } set { B.Put(Values, "SI_REPORTLOGONMODE", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.ServerName { get { return B.Get<string>(Values, "SI_SERVERNAME"); } set { B.Put(Values, "SI_SERVERNAME", value); } }
+		AlraLios.Enterprise.Desktop.CeReportServerType AlraLios.Enterprise.Desktop.Internal.ISReportLogon.ServerType { get { return B.Get<AlraLios.Enterprise.Desktop.CeReportServerType>(Values, "SI_SERVERTYPE"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportLogon.SSOEnabled { get { return B.Get<bool>(Values, "SI_SSOENABLED"); } set { B.Put(Values, "SI_SSOENABLED", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.SubReportName { get { return B.Get<string>(Values, "SI_SUBREPORTNAME"); } set { B.Put(Values, "SI_SUBREPORTNAME", value); } }
+		AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes AlraLios.Enterprise.Desktop.Internal.ISReportLogon.TableLocationPrefixes { get { return B.Sub(Values, "SI_TABLELOCATIONPREFIXES", () => new DesktopTablePrefixesStandIn()); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportLogon.UseOriginalDataSource { get { return B.Get<bool>(Values, "SI_USEORIGINALDATASOURCE"); } set { B.Put(Values, "SI_USEORIGINALDATASOURCE", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportLogon.UserName { get { return B.Get<string>(Values, "SI_USERNAME"); } set { B.Put(Values, "SI_USERNAME", value); } }
+	}
+	public partial class DesktopReportParameterSingleValueStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportParameterSingleValue, AlraLios.Enterprise.Desktop.Internal.ReportParameterValue
+	{
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue.MakeDisplayString() { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue.MakeDisplayStringLocale(int @LCID) { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue.Description { get { return B.Get<string>(Values, "SI_DESCRIPTION"); } set { B.Put(Values, "SI_DESCRIPTION", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue.ShowDescriptionOnly { get { return B.Get<bool>(Values, "SI_SHOWDESCRIPTIONONLY"); } set { B.Put(Values, "SI_SHOWDESCRIPTIONONLY", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue.Value { get { return B.Get<string>(Values, "SI_VALUE"); } set { B.Put(Values, "SI_VALUE", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.MakeDisplayString() { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.MakeDisplayStringLocale(int @LCID) { throw NotSupported.Here(); }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.IsNull { get { return B.Get<bool>(Values, "SI_ISNULL"); } set { B.Put(Values, "SI_ISNULL", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.IsRangeValue { get { return B.Get<bool>(Values, "SI_ISRANGEVALUE"); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.RangeValue { get { return B.Sub(Values, "SI_RANGEVALUE", () => new DesktopReportParameterRangeValueStandIn()); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.SingleValue { get { return B.Sub(Values, "SI_SINGLEVALUE", () => new DesktopReportParameterSingleValueStandIn()); } }
+	}
+	public partial class DesktopReportParametersStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportParameters
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Next(int @lNumReq, out AlraLios.Enterprise.Desktop.Internal.ReportParameter @ppParameter, out int @plNumRet) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Skip(int @numActions) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.ReportParameters AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISReportParameters.GetEnumerator() { return Items.GetEnumerator(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Count { get { return Items.Count; } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameter AlraLios.Enterprise.Desktop.Internal.ISReportParameters.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportParameter)Item(@p0); } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class DesktopReportLogonsStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportLogons
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Next(int @lNumReq, out AlraLios.Enterprise.Desktop.Internal.ReportLogon @ppReportLogon, out int @plNumRet) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Skip(int @NumLogons) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.ReportLogons AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISReportLogons.GetEnumerator() { return Items.GetEnumerator(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Count { get { return Items.Count; } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportLogon AlraLios.Enterprise.Desktop.Internal.ISReportLogons.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportLogon)Item(@p0); } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
 	public partial class DesktopReportHyperlinkResolvesStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportHyperlinkResolves
 	{
 		void AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves.Next(int @NumRequested, out AlraLios.Enterprise.Desktop.Internal.ReportHyperlinkResolve @HyperlinkResolve, out int @NumberReturned) { throw NotSupported.Here(); }
@@ -840,28 +931,6 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks.GetEnumerator() { return Items.GetEnumerator(); }
 		int AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks.Count { get { return Items.Count; } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlink AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportHyperlink)Item(@p0); } }
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
-	}
-	public partial class DesktopReportLogonsStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportLogons
-	{
-		void AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Next(int @lNumReq, out AlraLios.Enterprise.Desktop.Internal.ReportLogon @ppReportLogon, out int @plNumRet) { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Reset() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Skip(int @NumLogons) { throw NotSupported.Here(); }
-		AlraLios.Enterprise.Desktop.Internal.ReportLogons AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Clone() { throw NotSupported.Here(); }
-		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISReportLogons.GetEnumerator() { return Items.GetEnumerator(); }
-		int AlraLios.Enterprise.Desktop.Internal.ISReportLogons.Count { get { return Items.Count; } }
-		AlraLios.Enterprise.Desktop.Internal.ISReportLogon AlraLios.Enterprise.Desktop.Internal.ISReportLogons.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportLogon)Item(@p0); } }
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
-	}
-	public partial class DesktopReportParametersStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportParameters
-	{
-		void AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Next(int @lNumReq, out AlraLios.Enterprise.Desktop.Internal.ReportParameter @ppParameter, out int @plNumRet) { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Reset() { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Skip(int @numActions) { throw NotSupported.Here(); }
-		AlraLios.Enterprise.Desktop.Internal.ReportParameters AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Clone() { throw NotSupported.Here(); }
-		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISReportParameters.GetEnumerator() { return Items.GetEnumerator(); }
-		int AlraLios.Enterprise.Desktop.Internal.ISReportParameters.Count { get { return Items.Count; } }
-		AlraLios.Enterprise.Desktop.Internal.ISReportParameter AlraLios.Enterprise.Desktop.Internal.ISReportParameters.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportParameter)Item(@p0); } }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
 	}
 	public partial class DesktopReportPrinterOptionsStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportPrinterOptions
@@ -1132,6 +1201,50 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		int AlraLios.Enterprise.Dest.Internal.ISDestinationFiles.Count { get { return Items.Count; } }
 		string AlraLios.Enterprise.Dest.Internal.ISDestinationFiles.this[object @p0] { get { return (string)Item(@p0); } }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class DesktopReportParameterValuesStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportParameterValues
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Next(int @lNumReq, out AlraLios.Enterprise.Desktop.Internal.ReportParameterValue @ppParameterValue, out int @plNumRet) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Skip(int @numActions) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.ReportParameterValues AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.GetEnumerator() { return Items.GetEnumerator(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Add(AlraLios.Enterprise.Desktop.Internal.ReportParameterValue @pParameterValue) { Items.Add(@pParameterValue); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Delete(int @lIndex) { RemoveItem(@lIndex); }
+		void AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Clear() { Items.Clear(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.Count { get { return Items.Count; } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.IsNoValue { get { return B.Get<bool>(Values, "SI_ISNOVALUE"); } set { B.Put(Values, "SI_ISNOVALUE", value); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue)Item(@p0); } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class DesktopTablePrefixesStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.TablePrefixes
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.Next(int @lNumReq, out AlraLios.Enterprise.Desktop.Internal.TablePrefix @ppTableLoc, out int @plNumRet) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.Skip(int @NumTables) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.TablePrefixes AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.GetEnumerator() { return Items.GetEnumerator(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.Count { get { return Items.Count; } }
+		AlraLios.Enterprise.Desktop.Internal.ISTablePrefix AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISTablePrefix)Item(@p0); } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class DesktopReportParameterRangeValueStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportParameterRangeValue
+	{
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.MakeDisplayString() { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.MakeDisplayStringLocale(int @LCID) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.FromValue { get { return B.Sub(Values, "SI_FROMVALUE", () => new DesktopReportParameterSingleValueStandIn()); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.HasNoLowerBound { get { return B.Get<bool>(Values, "SI_HASNOLOWERBOUND"); } set { B.Put(Values, "SI_HASNOLOWERBOUND", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.HasNoUpperBound { get { return B.Get<bool>(Values, "SI_HASNOUPPERBOUND"); } set { B.Put(Values, "SI_HASNOUPPERBOUND", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.IncludesLowerBound { get { return B.Get<bool>(Values, "SI_INCLUDESLOWERBOUND"); } set { B.Put(Values, "SI_INCLUDESLOWERBOUND", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.IncludesUpperBound { get { return B.Get<bool>(Values, "SI_INCLUDESUPPERBOUND"); } set { B.Put(Values, "SI_INCLUDESUPPERBOUND", value); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue.ToValue { get { return B.Sub(Values, "SI_TOVALUE", () => new DesktopReportParameterSingleValueStandIn()); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.MakeDisplayString() { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.MakeDisplayStringLocale(int @LCID) { throw NotSupported.Here(); }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.IsNull { get { return B.Get<bool>(Values, "SI_ISNULL"); } set { B.Put(Values, "SI_ISNULL", value); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.IsRangeValue { get { return B.Get<bool>(Values, "SI_ISRANGEVALUE"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.IsSingleValue { get { return B.Get<bool>(Values, "SI_ISSINGLEVALUE"); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.RangeValue { get { return B.Sub(Values, "SI_RANGEVALUE", () => new DesktopReportParameterRangeValueStandIn()); } }
+		AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.SingleValue { get { return B.Sub(Values, "SI_SINGLEVALUE", () => new DesktopReportParameterSingleValueStandIn()); } }
 	}
 	public partial class DesktopReportHyperlinkResolveStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportHyperlinkResolve
 	{

@@ -105,7 +105,13 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 								default: r["SI_" + a.Name.ToUpperInvariant()] = a.Value; break;
 							}
 						}
-						if (server.Objects.ContainsKey(r.Id)) continue;
+						ObjectRecord existing;
+						if (server.Objects.TryGetValue(r.Id, out existing))
+						{
+							// more properties of an object of the core seed
+							foreach (KeyValuePair<string, object> prop in r.Props) if (prop.Key != "SI_ID") existing[prop.Key] = prop.Value;
+							continue;
+						}
 						PluginRecord plugin = server.PluginByKind(r.Kind);
 						if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
 						server.Objects[r.Id] = r;
@@ -357,6 +363,59 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		public override In.ISSchedulingInfo SchedulingInfo { get { return B.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
 	}
 
+
+	public partial class ReportObject
+	{
+		/// <summary>The report's parameters and database logons, as its definition names them (SI_PARAMETERS, SI_LOGONS).</summary>
+		D.ISReportParameters D.ISReport.ReportParameters
+		{
+			get
+			{
+				return B.Sub(Record.Props, "SI_REPORTPARAMETERS", () =>
+				{
+					DesktopReportParametersStandIn list = new DesktopReportParametersStandIn();
+					foreach (string name in ((Record["SI_PARAMETERS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					{
+						DesktopReportParameterStandIn p = new DesktopReportParameterStandIn();
+						p.Values["SI_PARAMETERNAME"] = name;
+						p.Values["SI_NAME"] = name;
+						list.Items.Add(p);
+					}
+					return list;
+				});
+			}
+		}
+
+		D.ISReportLogons D.ISReport.ReportLogons
+		{
+			get
+			{
+				return B.Sub(Record.Props, "SI_REPORTLOGONS", () =>
+				{
+					DesktopReportLogonsStandIn list = new DesktopReportLogonsStandIn();
+					foreach (string logon in ((Record["SI_LOGONS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					{
+						DesktopReportLogonStandIn l = new DesktopReportLogonStandIn();
+						l.Values["SI_SERVERNAME"] = logon.Split(':')[0];
+						l.Values["SI_DATABASENAME"] = logon.Contains(":") ? logon.Split(':')[1] : "";
+						list.Items.Add(l);
+					}
+					return list;
+				});
+			}
+		}
+	}
+
+	public partial class DesktopReportParameterSingleValueStandIn
+	{
+		bool D.ISReportParameterValue.IsSingleValue { get { return true; } }
+	}
+
+	public partial class DesktopReportParameterStandIn
+	{
+		D.ReportParameterSingleValue D.ISReportParameter.CreateSingleValue() { return new DesktopReportParameterSingleValueStandIn(); }
+	}
+
 	public partial class ProgramObject
 	{
 		public override In.ISSchedulingInfo SchedulingInfo { get { return B.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
@@ -440,6 +499,19 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			alias.Values["SI_AUTHENTICATION"] = AliasName.Split(':')[0];
 			Items.Add(alias);
 			return alias;
+		}
+	}
+
+	public partial class ShortcutObject
+	{
+		/// <summary>The object the shortcut points at (SI_TARGETID), as the user may see it.</summary>
+		In.InfoObject D.ISShortcutBase.Target
+		{
+			get
+			{
+				In.InfoObjects found = Collection.Store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = " + B.Get<int>(Record.Props, "SI_TARGETID").ToString(CultureInfo.InvariantCulture));
+				return found.Count == 0 ? null : (In.InfoObject)found[1];
+			}
 		}
 	}
 
