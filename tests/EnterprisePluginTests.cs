@@ -216,5 +216,31 @@ namespace AlraLios.Tests
             shortcut.Save();
             Assert.Equal("Customer List", ((Shortcut)ById(store, 351)).Target.Title);
         }
+        [Fact]
+        public void ACalendarWithoutADayToRunFailsTheScheduleWithItsReason()
+        {
+            InfoStore store = Logon();
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 201");
+            SchedulingInfo scheduling = ((Report)objects[1]).SchedulingInfo;
+            scheduling.Type = CeScheduleType.ceScheduleTypeCalendar;
+            scheduling.CalendarTemplate = 342; // a server group, not a calendar
+            store.Schedule(objects);
+
+            InfoObjects instances = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 201 AND SI_INSTANCE = 'true'");
+            SchedulingInfo run = instances[instances.Count].SchedulingInfo;
+            Assert.Equal(CeScheduleStatus.ceStatusFailure, run.Status);
+            Assert.NotEmpty(run.ErrorMessage);
+        }
+
+        [Fact]
+        public void OptionsOfAnotherDestinationAndDisposedWrappersAreRefused()
+        {
+            InfoStore store = Logon();
+            Ftp ftp = (Ftp)ById(store, 302);
+            Assert.Throws<InvalidCastException>(() => new SmtpOptions(Options(ftp)));
+            Folder folder = (Folder)ById(store, 349);
+            folder.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => folder.GetMLTitle(0));
+        }
     }
 }
