@@ -7,7 +7,10 @@ namespace EnterpriseConsole
     /// <summary>
     /// Logs on to the enterprise server through SessionMgr, runs a query on the info store and prints
     /// each object (id, kind, name, parent). With --rename ID NAME it changes that object's name and commits it.
-    /// usage: EnterpriseConsole USER PASSWORD SERVER AUTHENTICATION "QUERY" [--rename ID NAME]
+    /// An object of a plug-in kind comes back as its typed wrapper, whose own properties are printed too.
+    /// With --schedule ID DESTINATION_ID it schedules object ID to run now to the destination plug-in
+    /// object DESTINATION_ID (mail, FTP or disk; the stand-in server writes into a folder on this machine).
+    /// usage: EnterpriseConsole USER PASSWORD SERVER AUTHENTICATION "QUERY" [--rename ID NAME | --schedule ID DESTINATION_ID]
     /// </summary>
     static class Program
     {
@@ -43,16 +46,38 @@ namespace EnterpriseConsole
                 infoStore.Commit(toRename);
                 Console.WriteLine("Renamed {0} to {1}", args[6], args[7]);
             }
+            if (args.Length >= 8 && args[5] == "--schedule")
+            {
+                InfoObjects toRun = infoStore.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = " + int.Parse(args[6]));
+                DestinationPlugin destination = (DestinationPlugin)infoStore.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_ID = " + int.Parse(args[7]))[1];
+                SchedulingInfo scheduling = toRun[1].SchedulingInfo;
+                scheduling.RightNow = true;
+                scheduling.Destinations.Add(destination.ProgID).SetFromPlugin(destination);
+                infoStore.Schedule(toRun);
+                Console.WriteLine("Scheduled {0} to {1}", args[6], destination.Title);
+            }
 
             InfoObjects objects = infoStore.Query(args[4]);
             Console.WriteLine("{0,6}  {1,-12} {2,-30} {3}", "ID", "KIND", "NAME", "PARENT");
             foreach (InfoObject o in objects)
             {
                 Console.WriteLine("{0,6}  {1,-12} {2,-30} {3}", o.ID, o.Kind, o.Title, o.ParentID);
+                if (o.GetType() != typeof(InfoObject)) PrintOwnProperties(o);
             }
             Console.WriteLine("{0} object(s)", objects.Count);
             session.Logoff();
             return 0;
+        }
+
+        /// <summary>The simple-valued properties that the object's typed wrapper declares itself.</summary>
+        static void PrintOwnProperties(InfoObject o)
+        {
+            foreach (System.Reflection.PropertyInfo p in o.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly))
+            {
+                if (p.GetIndexParameters().Length > 0 || !(p.PropertyType.IsPrimitive || p.PropertyType.IsEnum || p.PropertyType == typeof(string))) continue;
+                try { Console.WriteLine("{0,6}  {1}.{2} = {3}", "", o.GetType().Name, p.Name, p.GetValue(o, null)); }
+                catch (System.Reflection.TargetInvocationException) { } // a property the server does not offer
+            }
         }
     }
 }
