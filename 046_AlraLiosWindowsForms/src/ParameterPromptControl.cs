@@ -141,6 +141,15 @@ namespace AlraLios.Windows.Forms
 				fieldInfos = new ParameterFieldsInfos(fields);
 				for (int i = 0; i < fieldInfos.Count; i++)
 				{
+					// Every field to prompt is edited here, and one without a value gets an empty
+					// row to type it in.
+					fieldInfos[i].ParameterFieldUsage2 |= ParameterFieldUsage2.EditableOnPanel;
+					if (!fieldInfos[i].HasCurrentValue)
+					{
+						ParameterValues values = new ParameterValues();
+						values.Add(new ParameterDiscreteValue());
+						fieldInfos[i].CurrentValues = values;
+					}
 					ParameterUnit unit = new ParameterUnit();
 					unit.LocaleManager = LocaleManager;
 					unit.RefreshStrings();
@@ -179,16 +188,25 @@ namespace AlraLios.Windows.Forms
 				ParameterUnit unit = control as ParameterUnit;
 				if (unit == null)
 					continue;
+				// commits the row being edited, as leaving the unit does
+				unit.LoseFocus();
 				if (unit.HasError)
 				{
 					unit.ShowErrorMessages();
 					return;
 				}
 				unit.UpdateValues();
-				if (unit.ParameterFieldInfo.CurrentValues.IsNoValue)
+				ParameterFieldInfo info = unit.ParameterFieldInfo;
+				string error = null;
+				if (info.CurrentValues.IsNoValue)
+					error = CRViewerSys.GetString(LocaleManager.ProductLocale, CRViewerSys.IDS_INTERACTIVE_PARAMETERS_NOVALUE);
+				else
+					foreach (ParameterValue value in info.CurrentValues)
+						if (value is ParameterDiscreteValue && !info.Validate(((ParameterDiscreteValue)value).Value, true, out error))
+							break;
+				if (error != null)
 				{
-					messageLabel.Text = unit.ParameterFieldName + ": " +
-						CRViewerSys.GetString(LocaleManager.ProductLocale, CRViewerSys.IDS_INTERACTIVE_PARAMETERS_NOVALUE);
+					messageLabel.Text = unit.ParameterFieldName + ": " + error;
 					unit.SetHighlight(true);
 					return;
 				}

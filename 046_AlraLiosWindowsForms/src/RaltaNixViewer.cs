@@ -94,6 +94,7 @@ namespace AlraLios.Windows.Forms
 
 			toolStrip = new ToolStrip();
 			toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			toolStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
 			toolStrip.Dock = DockStyle.Top;
 			btnExport = NewButton(new EventHandler(OnExportClick));
 			btnPrint = NewButton(new EventHandler(OnPrintClick));
@@ -154,8 +155,10 @@ namespace AlraLios.Windows.Forms
 			progressButton = new ProgressButton(null, String.Empty);
 
 			splitContainer = new SplitContainer();
-			splitContainer.Dock = DockStyle.Fill;
+			splitContainer.Size = new Size(800, 550);
+			splitContainer.FixedPanel = FixedPanel.Panel1;
 			splitContainer.SplitterDistance = 200;
+			splitContainer.Dock = DockStyle.Fill;
 			splitContainer.Panel1.Controls.Add(groupTree);
 			splitContainer.Panel1.Controls.Add(parameterPanel);
 			splitContainer.Panel2.Controls.Add(progressButton);

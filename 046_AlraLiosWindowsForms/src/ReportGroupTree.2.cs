@@ -534,16 +534,18 @@ namespace AlraLios.Windows.Forms
 		{
 			if ( disposeManaged )
 			{
-				if ( m_fontTreeView != null )
-				{
-					m_fontTreeView.Dispose();
-                    m_fontTreeView = null;
-				}
+				// The nodes are cleared while the tree's font is still alive: clearing them
+				// measures the rows with it.
 				if ( this.rootNode != null )
 				{
 					this.rootNode.Nodes.Clear();
 					this.rootNode.GroupNode = null;
 					this.rootNode = null;
+				}
+				if ( m_fontTreeView != null )
+				{
+					m_fontTreeView.Dispose();
+                    m_fontTreeView = null;
 				}
 			}
 			base.Dispose(disposeManaged);
