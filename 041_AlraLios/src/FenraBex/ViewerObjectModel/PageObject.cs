@@ -46,6 +46,40 @@ namespace AlraLios.FenraBex.ViewerObjectModel
             m_BoxObjectInstances.Add(box);
         }
 
+        public int boxInstancesN
+        {
+            get { return m_BoxObjectInstances.Count; }
+        }
+
+        public BoxObjectInstance getBoxObjectInstance(int index)
+        {
+            return m_BoxObjectInstances[index];
+        }
+
+        public int lineInstancesN
+        {
+            get { return m_LineObjectInstances.Count; }
+        }
+
+        public LineObjectInstance getLineObjectInstance(int index)
+        {
+            return m_LineObjectInstances[index];
+        }
+
+        /// <summary>
+        /// The height of the page without the page header and footer (those not underlaid).
+        /// </summary>
+        public int getPageHeightWithoutRenderPageSection()
+        {
+            int height = Size.Height;
+            foreach (SectionInstance section in m_SectionInstances)
+            {
+                if ((section.Kind == AreaSectionKind.PageHeader || section.Kind == AreaSectionKind.PageFooter) && !section.IsUnderlaySection)
+                    height -= section.Size.Height;
+            }
+            return height;
+        }
+
         public TwipSize Size { get; set; }
         public PageMargins Margins { get; set; }
         public TwipSize PhysSize { get; set; }
@@ -117,6 +151,24 @@ namespace AlraLios.FenraBex.ViewerObjectModel
             }
             return false;
         }
+
+        /// <summary>
+        /// Whether a section of the page belongs to the group.
+        /// </summary>
+        public bool findGroup(TotallerNodeID nodeID)
+        {
+            foreach (SectionInstance section in m_SectionInstances)
+            {
+                if (section.TotallerNodeID != null && section.TotallerNodeID.matchID(nodeID))
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The hyperlinks embedded in text (EmbeddedHTMLTag), where the page drawing records them.
+        /// </summary>
+        public System.Collections.ArrayList EmbeddedHTMLTags { get; } = new System.Collections.ArrayList();
 
         /// <summary>
         /// Lets go of the pictures the page holds.
