@@ -3,6 +3,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportPrinterOptions
     public partial class ReportPrinterOptions : System.MarshalByRefObject, System.IDisposable, ISReportPrinterOptions
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions m_Impl;
         // Internal Object for Wrapper.
         internal ISReportPrinterOptions Interface
         {
@@ -12,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -80,7 +81,7 @@ namespace AlraLios.Enterprise.Desktop
                 // ReleaseComObject lowers the wrapper's reference count. Any other managed wrapper
                 // built on the same m_Impl, such as one made through the public constructor, then
                 // points at a released object.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             // Dispose runs this line whether it is called directly or from the finalizer. Once
@@ -432,6 +433,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlink
     public partial class ReportHyperlink : System.MarshalByRefObject, System.IDisposable, ISReportHyperlink
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlink m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlink Interface
         {
@@ -441,7 +443,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -491,7 +493,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -548,6 +550,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlinks
     public partial class ReportHyperlinks : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISReportHyperlinks
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlinks Interface
         {
@@ -557,7 +560,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -617,7 +620,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -709,6 +712,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlinkResolve
     public partial class ReportHyperlinkResolve : System.MarshalByRefObject, System.IDisposable, ISReportHyperlinkResolve
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlinkResolve Interface
         {
@@ -718,7 +722,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -766,7 +770,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -822,6 +826,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISReportHyperlinkResolves
     public partial class ReportHyperlinkResolves : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISReportHyperlinkResolves
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves m_Impl;
         // Internal Object for Wrapper.
         internal ISReportHyperlinkResolves Interface
         {
@@ -831,7 +836,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -891,7 +896,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -1026,6 +1031,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISProcessingExtension
     public partial class ProcessingExtension : System.MarshalByRefObject, System.IDisposable, ISProcessingExtension
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISProcessingExtension m_Impl;
         // Internal Object for Wrapper.
         internal ISProcessingExtension Interface
         {
@@ -1035,7 +1041,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -1084,7 +1090,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);
@@ -1154,6 +1160,7 @@ namespace AlraLios.Enterprise.Desktop
     // Generated .Net wrapper class for interface ISProcessingExtensions
     public partial class ProcessingExtensions : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISProcessingExtensions
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISProcessingExtensions m_Impl;
         // Internal Object for Wrapper.
         internal ISProcessingExtensions Interface
         {
@@ -1163,7 +1170,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Get the IUnknown interface
                 System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Map it to a .NET object.
-                System.Object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType());
+                System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, m_Impl.GetType()) : m_Impl);
                 // Release the IUnknown, since we don't need it (RPC did own AddRef)
                 System.Runtime.InteropServices.Marshal.Release(unk);
                 // Cast to the COM interface
@@ -1221,7 +1228,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             System.GC.SuppressFinalize(this);

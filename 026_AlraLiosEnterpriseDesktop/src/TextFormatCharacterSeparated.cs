@@ -5,6 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
     public partial class TextFormatCharacterSeparated: System.MarshalByRefObject, System.IDisposable, ISTextFormatCharacterSeparated
     {
+        private AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated m_Impl;
         #region Constructors and Destructors
         /// <summary>
         /// Produces a separately owned wrapper over a new runtime callable wrapper for the same
@@ -17,7 +18,7 @@ namespace AlraLios.Enterprise.Desktop
                 // The extra reference from GetIUnknownForObject is released right after
                 // GetTypedObjectForIUnknown.
                 IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)m_Impl);
-                object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType());
+                object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, m_Impl.GetType()) : (object)m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(obj);
                 object    impl     =  new TextFormatCharacterSeparated((AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated)typedObj);
 
@@ -47,7 +48,7 @@ namespace AlraLios.Enterprise.Desktop
         public TextFormatCharacterSeparated( FormatInfoFactory existingObject)
         {
             IntPtr    obj      =  System.Runtime.InteropServices.Marshal.GetIUnknownForObject((object)existingObject.COM_INTERFACE);
-            object    typedObj =  System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType());
+            object    typedObj =  (System.Runtime.InteropServices.Marshal.IsComObject((object)existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(obj, ((object)existingObject.COM_INTERFACE).GetType()) : (object)existingObject.COM_INTERFACE);
             // Release drops the reference GetIUnknownForObject added. The typed wrapper keeps its
             // own reference.
             System.Runtime.InteropServices.Marshal.Release(obj);
@@ -85,7 +86,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject((object)this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject((object)this.m_Impl);
                 this.m_Impl = null;
     }
             // Keeps the finalizer from disposing a second time.

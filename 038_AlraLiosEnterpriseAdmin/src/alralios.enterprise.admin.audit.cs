@@ -46,7 +46,7 @@ public class ServerAuditAdmin : System.MarshalByRefObject, IDisposable
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     System.GC.SuppressFinalize(this);
@@ -60,6 +60,7 @@ public class ServerAuditAdmin : System.MarshalByRefObject, IDisposable
 ///  Contains properties for managing an audit administration.
 /// </summary>
 public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISAuditAdmin {
+		private AlraLios.Enterprise.Admin.Internal.ISAuditAdmin m_Impl;
 
   // type=class name=AuditAdmin
 
@@ -73,7 +74,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 		// GetIUnknownForObject adds a reference. The Release below balances it, so the net count
 		// held here is unchanged.
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		// Must come after GetTypedObjectForIUnknown, which needs the pointer still valid. Skipping
 		// it would leak one COM reference on every call.
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
@@ -106,7 +107,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 	// obtained through GetTypedObjectForIUnknown.
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISAuditAdmin)newObj;
@@ -149,7 +150,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -265,6 +266,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 ///  Contains properties for managing a supported auditor job server state.
 /// </summary>
 public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISJobServerAuditAdmin {
+		private AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin m_Impl;
 
   // type=class name=JobServerAuditAdmin
 
@@ -275,7 +277,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new JobServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin)newObj);
 
@@ -304,7 +306,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin)newObj;
@@ -345,7 +347,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -434,6 +436,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
 ///  Contains properties for managing a supported CMS auditor state.
 /// </summary>
 public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISCMSAuditAdmin {
+		private AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin m_Impl;
 
   // type=class name=CMSAuditAdmin
 
@@ -444,7 +447,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new CMSAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin)newObj);
 
@@ -472,7 +475,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin)newObj;
@@ -513,7 +516,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -832,6 +835,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
 ///  Contains properties for managing an event server audit administration.
 /// </summary>
 public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISEventServerAuditAdmin {
+		private AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin m_Impl;
 
   // type=class name=EventServerAuditAdmin
 
@@ -842,7 +846,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new EventServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin)newObj);
 
@@ -870,7 +874,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin)newObj;
@@ -911,7 +915,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -1019,6 +1023,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
 ///  Contains properties for managing a supported auditor report application server state.
 /// </summary>
 public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISReportApplicationServerAuditAdmin {
+		private AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin m_Impl;
 
   // type=class name=ReportApplicationServerAuditAdmin
 
@@ -1029,7 +1034,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new ReportApplicationServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin)newObj);
 
@@ -1058,7 +1063,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin)newObj;
@@ -1099,7 +1104,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 
@@ -1257,6 +1262,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 ///  Contains properties for managing a supported auditor cache server state.
 /// </summary>
 public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISCacheServerAuditAdmin {
+		private AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin m_Impl;
 
   // type=class name=CacheServerAuditAdmin
 
@@ -1267,7 +1273,7 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	  object newObj;
 		IntPtr	iPtr;
 		iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-		newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType());	  
+		newObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, m_Impl.GetType()) : m_Impl);	  
 		System.Runtime.InteropServices.Marshal.Release(iPtr);
 		return new CacheServerAuditAdmin((AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin)newObj);
 
@@ -1295,7 +1301,7 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
 	IntPtr iPtr;
 	iPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 	Object newObj;
-	newObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType());
+	newObj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iPtr, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 	System.Runtime.InteropServices.Marshal.Release(iPtr);
 	// Assign result to remoting object:
 	this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin)newObj;
@@ -1336,7 +1342,7 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
   public virtual void Dispose() 
   {
     if (m_Impl != null) {
-      System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+      if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
 

@@ -62,6 +62,7 @@ namespace AlraLios.Stubs.Enterprise
 	public class PluginRecord
 	{
 		public string Kind, ProgID, Category;
+		public int ObjectType;
 	}
 
 	/// <summary>The server: one per process, shared by every session.</summary>
@@ -73,6 +74,8 @@ namespace AlraLios.Stubs.Enterprise
 
 		public readonly string Name;
 		public readonly string Cluster;
+		public readonly int Version; // as the SDK numbers versions: 1200 for 12.0
+		readonly string m_sharedSecret; // trusted authentication: empty when not enabled
 		public readonly SortedDictionary<int, ObjectRecord> Objects = new SortedDictionary<int, ObjectRecord>();
 		public readonly List<PluginRecord> Plugins = new List<PluginRecord>();
 		// object id -> principal id -> granted right ids (null: all rights)
@@ -93,12 +96,6 @@ namespace AlraLios.Stubs.Enterprise
 			}
 		}
 
-		/// <summary>Starts again from the seed data (tests use it to begin from a known store).</summary>
-		public static void Reset()
-		{
-			lock (s_lock) s_instance = null;
-		}
-
 		static EnterpriseServer Load()
 		{
 			string path = Environment.GetEnvironmentVariable(DataSetting);
@@ -114,8 +111,10 @@ namespace AlraLios.Stubs.Enterprise
 		{
 			Name = root.GetAttribute("name");
 			Cluster = root.GetAttribute("cluster");
+			m_sharedSecret = root.GetAttribute("sharedSecret");
+			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
-				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
+				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture) });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
 			{
 				ObjectRecord r = new ObjectRecord();
@@ -131,11 +130,16 @@ namespace AlraLios.Stubs.Enterprise
 						case "owner": r["SI_OWNERID"] = int.Parse(a.Value, CultureInfo.InvariantCulture); break;
 						case "description": r["SI_DESCRIPTION"] = a.Value; break;
 						case "table": r.Table = a.Value; break;
+						case "updated": r["SI_UPDATE_TS"] = DateTime.Parse(a.Value, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal); break;
 						default: r["SI_" + a.Name.ToUpperInvariant()] = a.Value; break;
 					}
 				}
 				PluginRecord plugin = PluginByKind(r.Kind);
-				if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
+				if (plugin != null)
+				{
+					r["SI_PROGID"] = plugin.ProgID;
+					r["SI_OBJTYPE"] = plugin.ObjectType;
+				}
 				Objects[r.Id] = r;
 			}
 			foreach (XmlElement g in root.SelectNodes("rights/grant"))
@@ -189,6 +193,21 @@ namespace AlraLios.Stubs.Enterprise
 			}
 		}
 
+		/// <summary>Trusted authentication: the client proves the shared secret instead of the user's password.</summary>
+		public SessionRecord LogonTrusted(string userName, string cmsName, string sharedSecret)
+		{
+			lock (this)
+			{
+				CheckServer(cmsName);
+				if (string.IsNullOrEmpty(m_sharedSecret) || sharedSecret != m_sharedSecret)
+					throw Error("Trusted authentication is not enabled for this client.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
+				ObjectRecord user = FindUser(userName);
+				if (user == null)
+					throw Error("Enter a valid user name.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPassword);
+				return NewSession(user.Id, "secEnterprise");
+			}
+		}
+
 		public SessionRecord LogonWithToken(string token)
 		{
 			lock (this)
@@ -207,8 +226,9 @@ namespace AlraLios.Stubs.Enterprise
 			{
 				SessionRecord s;
 				string id = serialized == null ? null : serialized.Split(',')[0];
+				// a session the server no longer holds is an unknown object to the framework
 				if (id == null || !m_sessions.TryGetValue(id, out s) || s.LoggedOff)
-					throw Error("The session is not valid.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionNotFound);
+					throw new COMException("The session is not known to the server.", (int)AlraLios.Enterprise.CeErrorFramework.ceErrorFrameworkUnknown);
 				return s;
 			}
 		}
@@ -294,6 +314,8 @@ namespace AlraLios.Stubs.Enterprise
 					int folder = exists ? r.Id : r.ParentId;
 					if (!HasRight(userId, folder, exists ? RightEdit : RightAdd))
 						throw Error("Not enough rights to commit " + r.Name + ".", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
+					if (r[GrantsProperty] != null && exists && !HasRight(userId, r.Id, RightModifyRights))
+						throw Error("Not enough rights to change the rights on " + r.Name + ".", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
 					if (r.ParentId != 0 && !Objects.ContainsKey(r.ParentId))
 						throw Error("The parent folder " + r.ParentId + " does not exist.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionFailed);
 				}
@@ -308,6 +330,13 @@ namespace AlraLios.Stubs.Enterprise
 					ObjectRecord stored;
 					if (!Objects.TryGetValue(r.Id, out stored)) Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
 					foreach (KeyValuePair<string, object> prop in r.Props) stored[prop.Key] = prop.Value;
+					Dictionary<int, List<int>> grants = stored[GrantsProperty] as Dictionary<int, List<int>>;
+					if (grants != null)
+					{
+						stored.Props.Remove(GrantsProperty);
+						Grants[r.Id] = new Dictionary<int, List<int>>(grants);
+					}
+					stored.Files.Clear();
 					foreach (KeyValuePair<string, byte[]> file in r.Files) stored.Files[file.Key] = file.Value;
 					stored["SI_UPDATE_TS"] = DateTime.UtcNow;
 				}
@@ -328,8 +357,12 @@ namespace AlraLios.Stubs.Enterprise
 		}
 
 		// ---- rights ----
-		// Right ids as the SDK's CeSecurityID numbers them where the code names them.
-		public const int RightView = 3, RightAdd = 5, RightEdit = 6, RightDelete = 4;
+		// Right ids as the SDK numbers them (CeSystemRights).
+		/// <summary>Where an object carries the grants changed on it until it is committed.</summary>
+		public const string GrantsProperty = "SI_STANDIN_GRANTS";
+		public const int RightModifyRights = (int)AlraLios.Enterprise.CeSystemRights.ceRightModifyRights;
+		public const int RightView = (int)AlraLios.Enterprise.CeSystemRights.ceRightView, RightAdd = (int)AlraLios.Enterprise.CeSystemRights.ceRightAdd,
+			RightEdit = (int)AlraLios.Enterprise.CeSystemRights.ceRightEdit, RightDelete = (int)AlraLios.Enterprise.CeSystemRights.ceRightDelete;
 
 		public void SetGrant(int objectId, int principalId, List<int> rights)
 		{

@@ -34,10 +34,14 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISEnterpriseSession GetSession(string serializedEnterpriseSession) { return new SessionStandIn(Server.GetSession(serializedEnterpriseSession)); }
 		public In.ISEnterpriseLogonInformation CreateLogonInfo() { return new LogonInformationStandIn(); }
 		public In.ISTrustedPrincipal CreateTrustedPrincipal(string Name, string CMSName) { return new TrustedPrincipalStandIn { Name = Name, CMSName = CMSName }; }
+		/// <summary>The client's shared secret for trusted authentication comes from this setting (or environment variable).</summary>
+		public const string SharedSecretSetting = "AlraLios.EnterpriseServer.SharedSecret";
+
 		public In.ISEnterpriseSession LogonTrustedPrincipal(In.ISTrustedPrincipal TrustedPrincipal)
 		{
-			// Trusted authentication needs a shared secret configured on the server; this one has none.
-			throw EnterpriseServer.Error("Trusted authentication is not enabled on this server.", CeErrorSession.ceErrorSessionDenied);
+			string secret = Environment.GetEnvironmentVariable(SharedSecretSetting);
+			if (string.IsNullOrEmpty(secret)) secret = System.Configuration.ConfigurationManager.AppSettings[SharedSecretSetting];
+			return new SessionStandIn(Server.LogonTrusted(TrustedPrincipal.Name, TrustedPrincipal.CMSName, secret));
 		}
 		public string SOCKSURI { set { } }
 		public In.ISStringEnum InstalledAuthProgIds
@@ -55,7 +59,11 @@ namespace AlraLios.Stubs.Enterprise
 			return p == null ? null : p.Kind;
 		}
 		public In.ISLanguageMgr LanguageMgr { get { return new LanguageMgrStandIn(); } }
-		public string UnpackString(string bstrInputStr) { return bstrInputStr; }
+		// The native client unpacks its own packed strings; this stand-in has no such strings to unpack.
+		public string UnpackString(string bstrInputStr)
+		{
+			throw EnterpriseServer.Error("Unpacking strings is not offered by the stand-in session manager.", CeErrorSession.ceErrorSessionNotSupported);
+		}
 	}
 
 	public class SessionStandIn : In.EnterpriseSession
@@ -64,8 +72,11 @@ namespace AlraLios.Stubs.Enterprise
 		AlraLios.Enterprise.CeLocale m_locale = AlraLios.Enterprise.CeLocale.ceLocaleUserDefault;
 		AlraLios.Enterprise.CeTimeZone m_timeZone = AlraLios.Enterprise.CeTimeZone.ceTimeZoneDefault;
 
-		/// <summary>Services of the server, by name (the info store registers itself here).</summary>
-		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase);
+		/// <summary>Services of the server, by name; more can be registered here.</summary>
+		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "InfoStore", s => new InfoStoreStandIn(s) },
+		};
 
 		public SessionStandIn(SessionRecord record) { Record = record; }
 
@@ -114,8 +125,8 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISStringEnum ServerNames { get { return new StringsStandIn { Server.Name }; } }
 		public string SessionCUID { get { return Record.Id; } }
 		public int TimeOffSet { get { return 0; } }
-		public AlraLios.Enterprise.CeAPSVersion APSVersion { get { return (AlraLios.Enterprise.CeAPSVersion)Enum.GetValues(typeof(AlraLios.Enterprise.CeAPSVersion)).GetValue(Enum.GetValues(typeof(AlraLios.Enterprise.CeAPSVersion)).Length - 1); } }
-		public AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get { return (AlraLios.Enterprise.CeEnterpriseVersion)Enum.GetValues(typeof(AlraLios.Enterprise.CeEnterpriseVersion)).GetValue(Enum.GetValues(typeof(AlraLios.Enterprise.CeEnterpriseVersion)).Length - 1); } }
+		public AlraLios.Enterprise.CeAPSVersion APSVersion { get { return (AlraLios.Enterprise.CeAPSVersion)Server.Version; } }
+		public AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get { return (AlraLios.Enterprise.CeEnterpriseVersion)Server.Version; } }
 		public string CMSName { get { return Server.Name; } }
 		public string SerializedSession { get { Check(); return Server.Serialize(Record); } }
 		public string SessionURI { get { return "osca:iiop://" + Server.Name + ";SI_SESSIONID=" + Record.Id; } }
@@ -251,8 +262,8 @@ namespace AlraLios.Stubs.Enterprise
 			if (plgkey is string) p = Server.PluginByKind((string)plgkey);
 			else if (plgkey is int)
 			{
-				ObjectRecord r;
-				if (Server.Objects.TryGetValue((int)plgkey, out r)) p = Server.PluginByKind(r.Kind);
+				// by object type
+				foreach (PluginRecord candidate in Server.Plugins) if (candidate.ObjectType == (int)plgkey) p = candidate;
 			}
 			if (p == null) throw EnterpriseServer.Error("Plug-in " + plgkey + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
 			return p;

@@ -6,11 +6,7 @@ using System.Collections;
 
 using AlraLios.Enterprise;			
 using AlraLios.Enterprise.Internal;
-using CrystalInternal = AlraLios.Enterprise.Internal.Constants;
-using FenraBexInternal = AlraLios.Enterprise.Desktop.Report.Constants;
-using CrystalDesktopInternal = AlraLios.Enterprise.Desktop.Constants;
 
-using SNMPUtils = AlraLios.Enterprise.Framework.CESNMPUtils;
 
 namespace AlraLios.Enterprise.Desktop.Internal
 {
@@ -61,5 +57,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// </summary>
         [DispId(0xdb), MethodImpl(MethodImplOptions.InternalCall)]
         void Delete([In, MarshalAs(UnmanagedType.Struct)] object Index);	
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve this[object p0] { get; }
 	}
 }
