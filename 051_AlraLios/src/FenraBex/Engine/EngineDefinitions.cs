@@ -45,17 +45,17 @@ namespace AlraLios.FenraBex.Engine
 		}
 
 		/// <summary>Makes the values the field's current values in the report.</summary>
-		public virtual void ApplyCurrentValues(ParameterValues currentValues)
+		public virtual void ApplyCurrentValues(ICollection currentValues)
 		{
 			ISCRParameterFieldController controller = (ISCRParameterFieldController)RasDocument.DataDefController.ParameterFieldController;
-			controller.SetCurrentValues(ReportName, RasParameterField.Name, Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(currentValues));
+			controller.SetCurrentValues(ReportName, RasParameterField.Name, Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(new ParameterValues(currentValues)));
 		}
 
 		/// <summary>Makes the values the field's default values in the report.</summary>
-		public virtual void ApplyDefaultValues(ParameterValues defaultValues)
+		public virtual void ApplyDefaultValues(ICollection defaultValues)
 		{
-			ParameterField clone = RasParameterField.Clone(true);
-			clone.DefaultValues = Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(defaultValues);
+			AlraLios.ReportAppServer.DataDefModel.ParameterField clone = RasParameterField.Clone(true);
+			clone.DefaultValues = Migration.ReportSourceConverter.DotNetParamValuesToEromParamValues(new ParameterValues(defaultValues));
 			((ISCRParameterFieldController)RasDocument.DataDefController.ParameterFieldController).Modify(RasObject, clone);
 		}
 	}
@@ -242,8 +242,8 @@ namespace AlraLios.FenraBex.Engine
 		{
 			get
 			{
-				ISCRField field = RasDocument.DataDefController.FindFieldByFormulaForm(RasFieldObject.DataSource);
-				return (FieldDefinition)EngineObjectFactory.GetEngineObject(Migration.TypeConverter.EROMFieldToDNETFieldDefinition(field), field);
+				ISCRField rasField = ((ISCRDataDefController)RasDocument.DataDefController).FindFieldByFormulaForm(RasFieldObject.DataSource);
+				return (FieldDefinition)EngineObjectFactory.GetEngineObject(Migration.TypeConverter.EROMFieldToDNETFieldDefinition(rasField), rasField);
 			}
 		}
 	}
