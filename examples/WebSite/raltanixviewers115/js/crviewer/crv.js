@@ -35,8 +35,16 @@ bobj.crv.viewerEvent = function (id, type) {
     return false;
 };
 
+/** The prompting pages' buttons: sends the fields of the page (element arg) with the prompt topic. */
 bobj.event = bobj.event || {
-    publish: function (topic, id, arg) { bobj.crv.post(id, { crprompt: topic.replace('crprompt_', ''), arg: arg }); }
+    publish: function (topic, id, arg) {
+        var evt = { crprompt: topic.replace('crprompt_', ''), arg: arg };
+        var page = document.getElementById(arg), inputs = page ? page.getElementsByTagName('input') : [];
+        for (var i = 0; i < inputs.length; i++)
+            if (inputs[i].name && (inputs[i].type !== 'checkbox' || inputs[i].checked))
+                evt[inputs[i].name] = inputs[i].type === 'checkbox' ? 'on' : inputs[i].value;
+        bobj.crv.post(id, evt);
+    }
 };
 
 bobj.crv.writeWidget = function (json, element, uniqueId) {
