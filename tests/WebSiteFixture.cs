@@ -42,11 +42,35 @@ namespace AlraLios.Tests
             throw new InvalidOperationException("the web site did not start");
         }
 
+        private readonly CookieContainer _cookies = new CookieContainer();
+
         /// <summary>GET a site-relative URL; returns status, content type and body (4xx/5xx included).</summary>
         public (int Status, string ContentType, byte[] Body) Get(string url)
         {
+            return Send(url, null);
+        }
+
+        /// <summary>POST form fields to a site-relative URL, keeping the session cookie.</summary>
+        public (int Status, string ContentType, byte[] Body) Post(string url, System.Collections.Generic.IDictionary<string, string> form)
+        {
+            var body = new System.Text.StringBuilder();
+            foreach (var field in form)
+                body.Append(body.Length == 0 ? "" : "&").Append(Uri.EscapeDataString(field.Key)).Append('=').Append(Uri.EscapeDataString(field.Value ?? ""));
+            return Send(url, System.Text.Encoding.UTF8.GetBytes(body.ToString()));
+        }
+
+        private (int Status, string ContentType, byte[] Body) Send(string url, byte[] form)
+        {
             var req = (HttpWebRequest)WebRequest.Create(BaseUrl + url);
             req.Timeout = 30000;
+            req.CookieContainer = _cookies;
+            if (form != null)
+            {
+                req.Method = "POST";
+                req.ContentType = "application/x-www-form-urlencoded";
+                using (var s = req.GetRequestStream())
+                    s.Write(form, 0, form.Length);
+            }
             HttpWebResponse res;
             try { res = (HttpWebResponse)req.GetResponse(); }
             catch (WebException e) when (e.Response != null) { res = (HttpWebResponse)e.Response; }
