@@ -8,6 +8,7 @@ namespace AlraLios.Enterprise.Desktop
     [ComVisible(true), Guid("1E2AEB26-48C0-45c3-8D79-DDC29ABD8F7C")]
     public partial class ActualServiceConfigProperties : MarshalByRefObject, IDisposable, IActualServiceConfigProperties
     {
+        private Internal.IActualServiceConfigProperties m_Impl;
         /// <summary>
         /// Each call returns a new ActualConfigProperty wrapper, or null when COM returns none. The
         /// caller owns the wrapper and must dispose it.
@@ -67,7 +68,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if (m_Impl != null)
             {
-                Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
 
@@ -84,7 +85,7 @@ namespace AlraLios.Enterprise.Desktop
                 // leaves this one usable. Release balances the AddRef done by
                 // GetIUnknownForObject.
                 IntPtr pUnk = Marshal.GetIUnknownForObject(m_Impl);
-                object __tmp = Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+                object __tmp = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
                 Marshal.Release(pUnk);
                 return new ActualServiceConfigProperties((Internal.IActualServiceConfigProperties)__tmp);
             }

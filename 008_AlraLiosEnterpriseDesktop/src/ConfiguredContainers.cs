@@ -6,6 +6,7 @@ namespace AlraLios.Enterprise.Desktop
   
   public partial class ConfiguredContainers : MarshalByRefObject, System.Collections.IEnumerable, IDisposable, IConfiguredContainers
   {
+    private AlraLios.Enterprise.Desktop.Internal.IConfiguredContainers m_Impl;
     /// <summary>
     /// Produces an independent wrapper holding its own reference to the same native collection.
     /// </summary>
@@ -14,7 +15,7 @@ namespace AlraLios.Enterprise.Desktop
       get
       {
         IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
-        object typedObjectForIUnknown = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, this.m_Impl.GetType());
+        object typedObjectForIUnknown = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, this.m_Impl.GetType()) : this.m_Impl);
         System.Runtime.InteropServices.Marshal.Release(unk);
         return (IConfiguredContainers)new AlraLios.Enterprise.Desktop.ConfiguredContainers((AlraLios.Enterprise.Desktop.Internal.IConfiguredContainers)typedObjectForIUnknown);
       }
@@ -68,7 +69,7 @@ namespace AlraLios.Enterprise.Desktop
     {
       if (this.m_Impl != null)
       {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
         this.m_Impl = null;
       }
       System.GC.SuppressFinalize(this);

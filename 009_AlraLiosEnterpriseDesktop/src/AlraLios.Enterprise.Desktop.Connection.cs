@@ -5,8 +5,9 @@ namespace AlraLios.Enterprise.Desktop
 	using AlraLios.Enterprise.Internal;
 	using System.Runtime.InteropServices;
 
-	public partial class Connection : AlraLios.Enterprise.Desktop.InfoObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISConnection
+	public partial class Connection : AlraLios.Enterprise.InfoObject, System.IDisposable, AlraLios.Enterprise.Desktop.ISConnection
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISConnection m_Impl;
 		/// <summary>
 		/// Every read builds a new Connection wrapper around a freshly typed reference. The wrapper
 		/// has its own finalizer and Dispose, so callers should dispose what they get.
@@ -18,7 +19,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.IntPtr pUnk;
 				pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object obj;
-				obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType());
+				obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				// Balances the reference GetIUnknownForObject added. Without it, every read of
 				// Interface would leak one reference on the native object.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
@@ -58,7 +59,7 @@ namespace AlraLios.Enterprise.Desktop
 			System.IntPtr pUnk;
 			pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
 			object obj;
-			obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType());
+			obj = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			// Drops the extra reference taken two lines above.
 			System.Runtime.InteropServices.Marshal.Release(pUnk);
 			// The cast throws InvalidCastException if the plugin's object does not implement
@@ -75,7 +76,7 @@ namespace AlraLios.Enterprise.Desktop
 		
 		/// <include file='enterprisewrapper.xml' path='ISConnection/ctor_internal_impl_concrete/*'/>
 		internal Connection(AlraLios.Enterprise.Desktop.Internal.ISConnection impl)
-			: base((ISInfoObject)impl)
+			: base((AlraLios.Enterprise.Internal.ISInfoObject)impl)
 		{
 			// This class and its base hold the same native object.
 			m_Impl = impl;
@@ -101,7 +102,7 @@ namespace AlraLios.Enterprise.Desktop
             // explicit call each release the COM object at most once.
             if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				// Once this is null, every member below throws ObjectDisposedException instead of
 				// calling into a released object.
 				m_Impl = null;
@@ -176,7 +177,7 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetFilesEx/*'/>
-		public Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if (m_Impl == null) {throw new System.ObjectDisposedException(GetType().ToString());}
 
@@ -185,11 +186,11 @@ namespace AlraLios.Enterprise.Desktop
             System.GC.KeepAlive(m_Impl);
 			// A null from the native side stays null instead of being wrapped in an empty Files.
 			if (ret == null) {return null;}
-			return new Files(ret);
+			return new AlraLios.Enterprise.Files(ret);
 		}
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetSourceFiles/*'/>
-		public Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions)
+		public AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions)
 		{
 			if (m_Impl == null) {throw new System.ObjectDisposedException(GetType().ToString());}
 			
@@ -197,7 +198,7 @@ namespace AlraLios.Enterprise.Desktop
 			ret = m_Impl.get_SourceFiles(locOptions);
             System.GC.KeepAlive(m_Impl);
 			if (ret == null) {return null;}
-			return new Files(ret);
+			return new AlraLios.Enterprise.Files(ret);
 		}
 
 		/// <include file='iscwrapper.xml' path='ISConnection/UserAlias/*'/>
@@ -314,10 +315,10 @@ namespace AlraLios.Enterprise.Desktop
 		string GetMLDescriptionEx(int lLocaleVal, bool bFallBack);
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetFilesEx/*'/>
-		AlraLios.Enterprise.Desktop.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
+		AlraLios.Enterprise.Files GetFilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
 
 		/// <include file='iscwrapper.xml' path='ISConnection/GetSourceFiles/*'/>
-		AlraLios.Enterprise.Desktop.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);
+		AlraLios.Enterprise.Files GetSourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);
 
 		/// <include file='iscwrapper.xml' path='ISConnection/UserAlias/*'/>
 		string UserAlias

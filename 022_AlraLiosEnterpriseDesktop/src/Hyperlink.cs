@@ -5,15 +5,15 @@ namespace AlraLios.Enterprise.Desktop
 	using System.Security.Permissions;
 	using AlraLios.Enterprise.Desktop.Internal;
 	using AlraLios.Enterprise.Framework;
-	using AlraLios.Enterprise.InfoStore.Internal;
 	using AlraLios.Enterprise.Internal;
 		
 	/// <summary>
 	/// Hyperlink
 	/// </summary>
-	public partial class Hyperlink : InfoObject,IDisposable,ISHyperlink
+	public partial class Hyperlink : AlraLios.Enterprise.InfoObject,IDisposable,ISHyperlink
 
 	{
+		private AlraLios.Enterprise.Desktop.Internal.ISHyperlink m_Impl;
 		internal ISHyperlink Interface
 		{
 			get
@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference to the native object. The Release below
 				// balances it, so the count is unchanged once the typed wrapper exists.
 				IntPtr unknown=Marshal.GetIUnknownForObject(m_Impl);
-				object typedObject=Marshal.GetTypedObjectForIUnknown(unknown,m_Impl.GetType());
+				object typedObject=(Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(unknown,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(unknown);
 				// The result is a new Hyperlink around the typed wrapper. It is a separate managed
 				// object from this one, and disposing it releases that wrapper, not this
@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop
 			// ISHyperlink. The cast throws InvalidCastException if that object does not expose
 			// ISHyperlink.
 			IntPtr unknown=Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-			object typedObject=Marshal.GetTypedObjectForIUnknown(unknown,existingObject.COM_INTERFACE.GetType());
+			object typedObject=(Marshal.IsComObject(existingObject.COM_INTERFACE) ? Marshal.GetTypedObjectForIUnknown(unknown,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
 			Marshal.Release(unknown);
 			m_Impl=(AlraLios.Enterprise.Desktop.Internal.ISHyperlink)typedObject;
 		}
@@ -83,7 +83,7 @@ namespace AlraLios.Enterprise.Desktop
 			// afterwards is what makes every later member throw ObjectDisposedException.
 			if(m_Impl!=null)
 			{
-				Marshal.ReleaseComObject(m_Impl);
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}
 			// The base is disposed after this class releases its own reference, so the base sees
@@ -201,7 +201,7 @@ namespace AlraLios.Enterprise.Desktop
 		/// <param name="bstrLocale">
 		/// language
 		/// </param>
-		public Files GetFilesEx(string  bstrLocale, CeLocaleOptions  locOptions)
+		public AlraLios.Enterprise.Files GetFilesEx(string  bstrLocale, CeLocaleOptions  locOptions)
 		{
 			if(m_Impl==null) throw new ObjectDisposedException(this.GetType().ToString());
 			// bstrLocale and locOptions are forwarded as given, and no locale validation happens
@@ -211,25 +211,25 @@ namespace AlraLios.Enterprise.Desktop
 			// A null native collection is returned as null rather than as an empty Files. Callers
 			// must check for it.
 			if(__retval == null) return null;
-			return new Files(__retval);
+			return new AlraLios.Enterprise.Files(__retval);
 		}
 
 		/// <summary>
 		/// Accesses all the "File" objects pertaining to the Source Document .
 		/// </summary>
-		public Files GetSourceFiles(CeLocaleOptions  locOptions)
+		public AlraLios.Enterprise.Files GetSourceFiles(CeLocaleOptions  locOptions)
 		{
 			if(m_Impl==null) throw new ObjectDisposedException(this.GetType().ToString());
 			AlraLios.Enterprise.Internal.ISFiles __retval = m_Impl.get_SourceFiles(locOptions);
 			System.GC.KeepAlive(m_Impl);
 			if(__retval == null) return null;
-			return new Files(__retval);
+			return new AlraLios.Enterprise.Files(__retval);
 		}
 
 		/// <summary>
 		/// Returns the list of corporate category ids for an object.
 		/// </summary>
-		public ObjectRelativeIDs CorporateCategories
+		public AlraLios.Enterprise.ObjectRelativeIDs CorporateCategories
 		{
 			get
 			{		
@@ -239,14 +239,14 @@ namespace AlraLios.Enterprise.Desktop
 				// A null native list is returned as null, not wrapped. Otherwise each call builds
 				// a fresh ObjectRelativeIDs around the returned interface.
 				if(__retval == null) return null;
-				return new ObjectRelativeIDs(__retval);
+				return new AlraLios.Enterprise.ObjectRelativeIDs(__retval);
 			}
 		}
 		
 		/// <summary>
 		/// Returns the list of Personal category ids for an object.
 		/// </summary>
-		public ObjectRelativeIDs PersonalCategories
+		public AlraLios.Enterprise.ObjectRelativeIDs PersonalCategories
 		{
 			get
 			{		
@@ -254,7 +254,7 @@ namespace AlraLios.Enterprise.Desktop
 				AlraLios.Enterprise.Internal.ISObjectRelativeIDs __retval=m_Impl.PersonalCategories;
 				System.GC.KeepAlive(m_Impl);
 				if(__retval == null) return null;
-				return new ObjectRelativeIDs(__retval);
+				return new AlraLios.Enterprise.ObjectRelativeIDs(__retval);
 			}
 		}
 	}

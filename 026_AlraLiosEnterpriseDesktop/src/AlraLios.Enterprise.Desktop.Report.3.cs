@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise.Desktop
     /// 	</remarks>
     public class Report : InfoObject, System.IDisposable, ISReport
     {
+        private Internal.ISReport m_Impl;
         /// <summary>
         /// Returns a fresh wrapper that shares the underlying report object with this one, typed
         /// through ISReport.
@@ -24,7 +25,7 @@ namespace AlraLios.Enterprise.Desktop
                 // built from that pointer holds its own reference, so this Release drops only the
                 // extra one taken here.
                 System.IntPtr pUnknownInterface = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object interfaceValue = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, m_Impl.GetType());
+                object interfaceValue = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(pUnknownInterface);
                 // Every read of this property builds a new Report wrapper around the same
                 // underlying object. Two reads give two wrappers, and each can be disposed
@@ -62,13 +63,13 @@ namespace AlraLios.Enterprise.Desktop
         /// Wraps an object that already exists as a plugin interface. The base class is built from
         /// the same object, and this class takes its own typed reference to the report interface.
         /// </summary>
-        public Report(AlraLios.Enterprise.Desktop.PluginInterface existingObject)
+        public Report(AlraLios.Enterprise.PluginInterface existingObject)
             : base(existingObject)
         {
             // Same pattern as Interface: take an IUnknown, build a typed object from it, then
             // release the extra reference so the count stays balanced.
             System.IntPtr pUnknownInterface = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object interfaceValue = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, existingObject.COM_INTERFACE.GetType());
+            object interfaceValue = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknownInterface, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             System.Runtime.InteropServices.Marshal.Release(pUnknownInterface);
             // The cast assumes the plugin object really exposes ISReport. If it does not,
             // construction fails here, after the base constructor has already run.
@@ -77,7 +78,7 @@ namespace AlraLios.Enterprise.Desktop
         /// <summary>
         /// Casting Operator
         /// </summary>
-        public static explicit operator Report(AlraLios.Enterprise.Desktop.PluginInterface existingObject)
+        public static explicit operator Report(AlraLios.Enterprise.PluginInterface existingObject)
         {
             return new Report(existingObject);
         }
@@ -122,7 +123,7 @@ namespace AlraLios.Enterprise.Desktop
             // a finalizer that runs after an explicit Dispose skip the release.
             if ((m_Impl != null))
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Setting the field to null is what every member below checks, so any use after
                 // disposal throws ObjectDisposedException.
                 m_Impl = null;
@@ -1067,7 +1068,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl == null))
                 throw new System.ObjectDisposedException(GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_FilesEx(bstrLocale, locOptions);
+            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             // Returns null instead of wrapping null, so callers must check for it. The same rule
             // holds for every collection accessor below.
@@ -1084,7 +1085,7 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl == null))
                 throw new System.ObjectDisposedException(GetType().ToString());
-            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_SourceFiles(locOptions);
+            AlraLios.Enterprise.Internal.ISFiles ret = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             System.GC.KeepAlive(m_Impl);
             if ((ret == null))
                 return null;

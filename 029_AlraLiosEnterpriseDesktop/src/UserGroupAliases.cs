@@ -16,6 +16,7 @@ using System.Collections;
 [System.Runtime.InteropServices.GuidAttribute("6F13EEAC-CA20-44b7-A510-22B7F24AB9F8")]
 public partial class UserGroupAliases : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.Desktop.ISGroupAliases
 {
+    private AlraLios.Enterprise.Desktop.Internal.ISGroupAliases m_Impl;
     /// <summary>
     /// Wraps the COM enumerator so that Current yields UserGroupAlias wrappers instead of raw
     /// interop objects.
@@ -72,7 +73,7 @@ public partial class UserGroupAliases : System.MarshalByRefObject, System.IDispo
         {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
             Type type = m_Impl.GetType();
-            object obj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
             object ret = new UserGroupAliases((AlraLios.Enterprise.Desktop.Internal.ISGroupAliases)obj);
             return (AlraLios.Enterprise.Desktop.ISGroupAliases)ret;
@@ -132,7 +133,7 @@ public partial class UserGroupAliases : System.MarshalByRefObject, System.IDispo
         {
         if (m_Impl != null)
             {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }
         GC.SuppressFinalize(this);

@@ -28,13 +28,14 @@ namespace AlraLios.Enterprise.Desktop {
     /// FileEvent provides Set and Get access to File Event properties.
     /// </summary>
     public partial class FileEvent : System.MarshalByRefObject, System.IDisposable, ISFileEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISFileEvent m_Impl;
         internal ISFileEvent Interface {
             get {
                 // Same pattern as Event.Interface: GetIUnknownForObject adds a reference that the
                 // Release below gives back, and the result is a new wrapper the caller must
                 // dispose.
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
                 object retval = new FileEvent((Internal.ISFileEvent)impl);
                 return (ISFileEvent)retval;
@@ -98,7 +99,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes a second Dispose, or the finalizer after an explicit Dispose, a
             // no-op.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field makes every later member call throw ObjectDisposedException.
                 m_Impl = null;
             }
@@ -165,13 +166,14 @@ namespace AlraLios.Enterprise.Desktop {
     /// UserEvent lets a User Event be triggered.
     /// </summary>
     public partial class UserEvent : System.MarshalByRefObject, System.IDisposable, ISUserEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISUserEvent m_Impl;
         internal ISUserEvent Interface {
             get {
                 // Same pattern as Event.Interface: GetIUnknownForObject adds a reference that the
                 // Release below gives back, and the result is a new wrapper the caller must
                 // dispose.
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
                 object retval = new UserEvent((Internal.ISUserEvent)impl);
                 return (ISUserEvent)retval;
@@ -231,7 +233,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes a second Dispose, or the finalizer after an explicit Dispose, a
             // no-op.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field makes every later call to Trigger throw
                 // ObjectDisposedException.
                 m_Impl = null;
@@ -296,13 +298,14 @@ namespace AlraLios.Enterprise.Desktop {
     /// ScheduleEvent provides Set and Get access to Schedule Event properties.
     /// </summary>
     public partial class ScheduleEvent : System.MarshalByRefObject, System.IDisposable, ISScheduleEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISScheduleEvent m_Impl;
         internal ISScheduleEvent Interface {
             get {
                 // Same pattern as Event.Interface: GetIUnknownForObject adds a reference that the
                 // Release below gives back, and the result is a new wrapper the caller must
                 // dispose.
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
                 object retval = new ScheduleEvent((Internal.ISScheduleEvent)impl);
                 return (ISScheduleEvent)retval;
@@ -362,7 +365,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes a second Dispose, or the finalizer after an explicit Dispose, a
             // no-op.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field makes every later member call throw ObjectDisposedException.
                 m_Impl = null;
             }
@@ -525,6 +528,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// ScheduleEvent
     /// </summary>
     public partial class Event : InfoObject, System.IDisposable, ISEvent {
+        private AlraLios.Enterprise.Desktop.Internal.ISEvent m_Impl;
         /// <summary>
         /// Returns a new Event that wraps the same COM object.
         /// </summary>
@@ -538,7 +542,7 @@ namespace AlraLios.Enterprise.Desktop {
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 // Passing the runtime type of m_Impl yields a typed object of the same interop
                 // class that m_Impl already has.
-                object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType());
+                object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 // Release must come only after GetTypedObjectForIUnknown has taken what it needs.
                 // Releasing earlier could drop the last reference while the pointer is still in
                 // use.
@@ -582,7 +586,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The base class has already been built from existingObject. This step obtains the
             // same COM object again, typed for the event members.
             IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-            object impl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, existingObject.COM_INTERFACE.GetType());
+            object impl = (System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
             // This gives back the reference added by GetIUnknownForObject. Without it, each
             // conversion from a PluginInterface would leak one reference.
             System.Runtime.InteropServices.Marshal.Release(parent);
@@ -629,7 +633,7 @@ namespace AlraLios.Enterprise.Desktop {
             // The null check makes Dispose safe to call more than once, including from the
             // finalizer after an explicit Dispose.
             if (m_Impl != null) {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 // Clearing the field is what makes every member afterwards throw
                 // ObjectDisposedException.
                 m_Impl = null;
@@ -751,7 +755,7 @@ namespace AlraLios.Enterprise.Desktop {
         public Files GetFilesEx(string bstrLocale, CeLocaleOptions locOptions) {
             Enterprise.Internal.ISFiles retval;
             if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
-            retval = m_Impl.get_FilesEx(bstrLocale, locOptions);
+            retval = m_Impl.get_FilesEx(bstrLocale, (AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             GC.KeepAlive(m_Impl);
             // A null from COM becomes null here rather than a Files wrapper around nothing, so
             // callers must check for null.
@@ -765,7 +769,7 @@ namespace AlraLios.Enterprise.Desktop {
         public Files GetSourceFiles(CeLocaleOptions locOptions) {
             Enterprise.Internal.ISFiles retval;
             if (m_Impl == null) throw new ObjectDisposedException(GetType().ToString());
-            retval = m_Impl.get_SourceFiles(locOptions);
+            retval = m_Impl.get_SourceFiles((AlraLios.Enterprise.Internal.CeLocaleOptions)locOptions);
             GC.KeepAlive(m_Impl);
             // A null from COM becomes null here, so callers must check for null.
             if (retval == null) return null;

@@ -62,6 +62,7 @@ namespace AlraLios.Stubs.Enterprise
 	public class PluginRecord
 	{
 		public string Kind, ProgID, Category;
+		public int ObjectType;
 	}
 
 	/// <summary>The server: one per process, shared by every session.</summary>
@@ -73,6 +74,8 @@ namespace AlraLios.Stubs.Enterprise
 
 		public readonly string Name;
 		public readonly string Cluster;
+		public readonly int Version; // as the SDK numbers versions: 1200 for 12.0
+		readonly string m_sharedSecret; // trusted authentication: empty when not enabled
 		public readonly SortedDictionary<int, ObjectRecord> Objects = new SortedDictionary<int, ObjectRecord>();
 		public readonly List<PluginRecord> Plugins = new List<PluginRecord>();
 		// object id -> principal id -> granted right ids (null: all rights)
@@ -93,12 +96,6 @@ namespace AlraLios.Stubs.Enterprise
 			}
 		}
 
-		/// <summary>Starts again from the seed data (tests use it to begin from a known store).</summary>
-		public static void Reset()
-		{
-			lock (s_lock) s_instance = null;
-		}
-
 		static EnterpriseServer Load()
 		{
 			string path = Environment.GetEnvironmentVariable(DataSetting);
@@ -114,8 +111,10 @@ namespace AlraLios.Stubs.Enterprise
 		{
 			Name = root.GetAttribute("name");
 			Cluster = root.GetAttribute("cluster");
+			m_sharedSecret = root.GetAttribute("sharedSecret");
+			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
-				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
+				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture) });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
 			{
 				ObjectRecord r = new ObjectRecord();
@@ -136,7 +135,11 @@ namespace AlraLios.Stubs.Enterprise
 					}
 				}
 				PluginRecord plugin = PluginByKind(r.Kind);
-				if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
+				if (plugin != null)
+				{
+					r["SI_PROGID"] = plugin.ProgID;
+					r["SI_OBJTYPE"] = plugin.ObjectType;
+				}
 				Objects[r.Id] = r;
 			}
 			foreach (XmlElement g in root.SelectNodes("rights/grant"))
@@ -187,6 +190,21 @@ namespace AlraLios.Stubs.Enterprise
 				if (user == null || (string)user["SI_PASSWORD"] != (password ?? ""))
 					throw Error("Enter a valid user name and password.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPassword);
 				return NewSession(user.Id, string.IsNullOrEmpty(authentication) ? "secEnterprise" : authentication);
+			}
+		}
+
+		/// <summary>Trusted authentication: the client proves the shared secret instead of the user's password.</summary>
+		public SessionRecord LogonTrusted(string userName, string cmsName, string sharedSecret)
+		{
+			lock (this)
+			{
+				CheckServer(cmsName);
+				if (string.IsNullOrEmpty(m_sharedSecret) || sharedSecret != m_sharedSecret)
+					throw Error("Trusted authentication is not enabled for this client.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionDenied);
+				ObjectRecord user = FindUser(userName);
+				if (user == null)
+					throw Error("Enter a valid user name.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPassword);
+				return NewSession(user.Id, "secEnterprise");
 			}
 		}
 

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.InfoStore;
 using AlraLios.Enterprise.Internal;
 
 namespace AlraLios.Enterprise.Desktop.Internal
@@ -58,5 +57,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		int GetMax();
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(11)]
 		void SetMax([In] int maxCount);
+		// Members the wrappers call that the type library import left out.
+		AlraLios.Enterprise.Desktop.CeRecentActionType ActionType { get; }
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISRecentDocument this[object p0] { get; }
 	} 
 }
