@@ -2,6 +2,8 @@ using System;
 
 using log4net;
 
+using AlraLios.Shared;
+
 namespace AlraLios.Web
 {
 	/// <summary>
