@@ -559,8 +559,6 @@ namespace AlraLios.Web
         {
             base.OnInit(e);
             EnsureComponents();
-            if (Page != null)
-                Page.RegisterRequiresPostBack(this);
         }
 
         protected override void OnLoad(EventArgs e)
