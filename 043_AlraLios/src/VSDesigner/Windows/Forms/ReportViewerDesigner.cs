@@ -1006,7 +1006,7 @@ namespace AlraLios.VSDesigner.Windows.Forms
         /// Ignores window messages once the designer is being disposed.
         /// </summary>
 
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // Messages are dropped once disposal has begun; exceptions are rethrown only if
             // disposal has not started while handling the message.

@@ -30,23 +30,23 @@ namespace AlraLios.Web.Design.Microsoft
   {
 		#region Private Fields
     #region Private Const String Fields
-    private static string NEW_REPORT_DATA_SOURCE = AlraLios.VSDesigner.VSShellSys.GetString( "IDS_NEW_REPORT_DATA_SOURCE" );
-    private static string NEW_REPORT = AlraLios.VSDesigner.VSShellSys.GetString( "IDS_NEW_REPORT" );
-    private static string BROWSE_REPORT = AlraLios.VSDesigner.VSShellSys.GetString( "IDS_BROWSE_REPORT" );
-    private static string DIALOG_TITLE = AlraLios.VSDesigner.VSShellSys.GetString("IDS_REPORTSOURCEPICKER_TITLE");
+    private static string NEW_REPORT_DATA_SOURCE = VSShellSys.GetString( "IDS_NEW_REPORT_DATA_SOURCE" );
+    private static string NEW_REPORT = VSShellSys.GetString( "IDS_NEW_REPORT" );
+    private static string BROWSE_REPORT = VSShellSys.GetString( "IDS_BROWSE_REPORT" );
+    private static string DIALOG_TITLE = VSShellSys.GetString("IDS_REPORTSOURCEPICKER_TITLE");
     
     // Label text
-    private static string LABEL_DIALOG_DESCRIPTION = AlraLios.VSDesigner.VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_DIALOG_DESCRIPTION");
-    private static string LABEL_HEADER = AlraLios.VSDesigner.VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_HEADER");
-    private static string LABEL_REPORT_DATASOURCENAME = AlraLios.VSDesigner.VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_REPORT_DATASOURCENAME");
-    private static string LABEL_REPORT_FILE_NAME = AlraLios.VSDesigner.VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_REPORT_FILE_NAME");
+    private static string LABEL_DIALOG_DESCRIPTION = VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_DIALOG_DESCRIPTION");
+    private static string LABEL_HEADER = VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_HEADER");
+    private static string LABEL_REPORT_DATASOURCENAME = VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_REPORT_DATASOURCENAME");
+    private static string LABEL_REPORT_FILE_NAME = VSShellSys.GetString("IDS_CREATE_REPORT_SOURCE_LABEL_REPORT_FILE_NAME");
 
     // Button Text
-    private static string FINISH_BUTTON = AlraLios.VSDesigner.VSShellSys.GetString("ID_BUTTON_OK");
-    private static string CANCEL_BUTTON = AlraLios.VSDesigner.VSShellSys.GetString("ID_BUTTON_CANCEL");
+    private static string FINISH_BUTTON = VSShellSys.GetString("ID_BUTTON_OK");
+    private static string CANCEL_BUTTON = VSShellSys.GetString("ID_BUTTON_CANCEL");
 
-    private static string INVALID_REPORT_SOURCE_NAME = AlraLios.VSDesigner.VSShellSys.GetString("IDS_NEW_REPORT_NAME_DIALOG_INVALID_REPORTSOURCE");
-    private static string INVALID_REPORT_SOURCE_DESCRIPTION = AlraLios.VSDesigner.VSShellSys.GetString("IDS_NEW_REPORT_NAME_DIALOG_INVALID_REPORTSOURCE_DESCRIPTION");
+    private static string INVALID_REPORT_SOURCE_NAME = VSShellSys.GetString("IDS_NEW_REPORT_NAME_DIALOG_INVALID_REPORTSOURCE");
+    private static string INVALID_REPORT_SOURCE_DESCRIPTION = VSShellSys.GetString("IDS_NEW_REPORT_NAME_DIALOG_INVALID_REPORTSOURCE_DESCRIPTION");
     #endregion
   	
     #region Private Constant non-String fields

@@ -19,14 +19,14 @@ namespace AlraLios.Web.Design.Microsoft
   {
 		#region Private Data Fields
     #region Private Constant Static String Fields
-    private static readonly string CATEGORY_DATA = AlraLios.VSDesigner.VSShellSys.GetString("ID_CATEGORY_DATA");
+    private static readonly string CATEGORY_DATA = VSShellSys.GetString("ID_CATEGORY_DATA");
 
     private static readonly string CONFIGURE_REPORT_SRC_MEMBER_NAME = "Configure";
-    private static readonly string CONFIGURE_REPORT_SRC_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_REPORT_SOURCE_DISPLAYNAME");
-    private static readonly string CONFIGURE_REPORT_SRC_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_REPORT_SOURCE_DESCR");
+    private static readonly string CONFIGURE_REPORT_SRC_DISPLAY_NAME = VSShellSys.GetString("ID_REPORT_SOURCE_DISPLAYNAME");
+    private static readonly string CONFIGURE_REPORT_SRC_DESC = VSShellSys.GetString("ID_REPORT_SOURCE_DESCR");
     private static readonly string EDIT_REPORT_SRC_MEMBER_NAME = "Edit";
-    private static readonly string EDIT_REPORT_SRC_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_EDIT_REPORT_DISPLAYNAME");
-    private static readonly string EDIT_REPORT_SRC_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_EDIT_REPORT_DESCR");
+    private static readonly string EDIT_REPORT_SRC_DISPLAY_NAME = VSShellSys.GetString("ID_EDIT_REPORT_DISPLAYNAME");
+    private static readonly string EDIT_REPORT_SRC_DESC = VSShellSys.GetString("ID_EDIT_REPORT_DESCR");
     #endregion
     #region Private Non-const non-string Fields
     private ReportSourceDesigner m_designer = null;

@@ -28,9 +28,9 @@ namespace AlraLios.Web.Design.Microsoft
     private static readonly string CONNECT_REPORT_DATA_SRC_DESC = "Connect to an exisiting ReportSource or create a new one";
 
     private static readonly string REPORT_SOURCE_ID_MEMBER_NAME = "ReportSourceID";
-    private static readonly string REPORT_SOURCE_ID_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString( "ID_REPORT_SOURCE_ID_DISPLAYNAME" );
-    private static readonly string REPORT_SOURCE_ID_DESC = AlraLios.VSDesigner.VSShellSys.GetString( "ID_REPORT_SOURCE_ID_DESCR" );
-    private static readonly string REPORT_SOURCE_ID_NONE = AlraLios.VSDesigner.VSShellSys.GetString( "ID_NONE" );
+    private static readonly string REPORT_SOURCE_ID_DISPLAY_NAME = VSShellSys.GetString( "ID_REPORT_SOURCE_ID_DISPLAYNAME" );
+    private static readonly string REPORT_SOURCE_ID_DESC = VSShellSys.GetString( "ID_REPORT_SOURCE_ID_DESCR" );
+    private static readonly string REPORT_SOURCE_ID_NONE = VSShellSys.GetString( "ID_NONE" );
     #endregion
     #region Private Non-const non-string Fields
     private VSReportSourceBoundDesignerHelper m_helper = null;

@@ -16,37 +16,37 @@ namespace AlraLios.Web.Design.Microsoft
         /// The category, display name and description strings are resolved once per type load from
         /// the shell string table, so they follow the IDE language in effect at that time.
         /// </summary>
-        private static readonly string      CATEGORY_APPEARANCE = AlraLios.VSDesigner.VSShellSys.GetString("ID_CATEGORY_APPEARANCE");
-        private static readonly string      CATEGORY_BEHAVIOR = AlraLios.VSDesigner.VSShellSys.GetString("ID_CATEGORY_BEHAVIOR");
-        private static readonly string      CATEGORY_TOOLPANELVIEW = AlraLios.VSDesigner.VSShellSys.GetString("ID_CATEGORY_TOOLPANELVIEW");
+        private static readonly string      CATEGORY_APPEARANCE = VSShellSys.GetString("ID_CATEGORY_APPEARANCE");
+        private static readonly string      CATEGORY_BEHAVIOR = VSShellSys.GetString("ID_CATEGORY_BEHAVIOR");
+        private static readonly string      CATEGORY_TOOLPANELVIEW = VSShellSys.GetString("ID_CATEGORY_TOOLPANELVIEW");
 
         /// <summary>
         /// Each MEMBER_NAME must match a public property on this class exactly; the designer binds
         /// each smart tag item to it by reflection, and a mismatch gives an item with no value.
         /// </summary>
         private static readonly string      ENABLE_TOOLBAR_MEMBER_NAME = "EnableToolbar";
-        private static readonly string      ENABLE_TOOLBAR_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_TOOLBAR_DISPLAYNAME");
-        private static readonly string      ENABLE_TOOLBAR_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_TOOLBAR_DESCR");
+        private static readonly string      ENABLE_TOOLBAR_DISPLAY_NAME = VSShellSys.GetString("ID_ENABLE_TOOLBAR_DISPLAYNAME");
+        private static readonly string      ENABLE_TOOLBAR_DESC = VSShellSys.GetString("ID_ENABLE_TOOLBAR_DESCR");
 
         private static readonly string      TOOLPANELVIEW_MEMBER_NAME = "ToolPanelView";
-        private static readonly string      TOOLPANELVIEW_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_TOOLPANELVIEW_DISPLAYNAME");
-        private static readonly string      TOOLPANELVIEW_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_TOOLPANELVIEW_DESCR");
+        private static readonly string      TOOLPANELVIEW_DISPLAY_NAME = VSShellSys.GetString("ID_TOOLPANELVIEW_DISPLAYNAME");
+        private static readonly string      TOOLPANELVIEW_DESC = VSShellSys.GetString("ID_TOOLPANELVIEW_DESCR");
 
         private static readonly string      ENABLE_REPORTVIEW_MEMBER_NAME = "EnableReportView";
-        private static readonly string      ENABLE_REPORTVIEW_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_REPORTVIEW_DISPLAYNAME");
-        private static readonly string      ENABLE_REPORTVIEW_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_REPORTVIEW_DESCR");
+        private static readonly string      ENABLE_REPORTVIEW_DISPLAY_NAME = VSShellSys.GetString("ID_ENABLE_REPORTVIEW_DISPLAYNAME");
+        private static readonly string      ENABLE_REPORTVIEW_DESC = VSShellSys.GetString("ID_ENABLE_REPORTVIEW_DESCR");
 
         private static readonly string      ENABLE_LOGON_PROMPT_MEMBER_NAME = "EnableDatabaseLogonPrompt";
-        private static readonly string      ENABLE_LOGON_PROMPT_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_LOGON_PROMPT_DISPLAYNAME");
-        private static readonly string      ENABLE_LOGON_PROMPT_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_LOGON_PROMPT_DESCR");
+        private static readonly string      ENABLE_LOGON_PROMPT_DISPLAY_NAME = VSShellSys.GetString("ID_ENABLE_LOGON_PROMPT_DISPLAYNAME");
+        private static readonly string      ENABLE_LOGON_PROMPT_DESC = VSShellSys.GetString("ID_ENABLE_LOGON_PROMPT_DESCR");
 
         private static readonly string      ENABLE_PARAM_PROMPT_MEMBER_NAME = "EnableParameterPrompt";
-        private static readonly string      ENABLE_PARAM_PROMPT_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_PARAM_PROMPT_DISPLAYNAME");
-        private static readonly string      ENABLE_PARAM_PROMPT_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_ENABLE_PARAM_PROMPT_DESCR");
+        private static readonly string      ENABLE_PARAM_PROMPT_DISPLAY_NAME = VSShellSys.GetString("ID_ENABLE_PARAM_PROMPT_DISPLAYNAME");
+        private static readonly string      ENABLE_PARAM_PROMPT_DESC = VSShellSys.GetString("ID_ENABLE_PARAM_PROMPT_DESCR");
 
         private static readonly string      ENABLE_REUSE_PARAM_VALUE_MEMBER_NAME = "ReuseParameterValuesOnRefresh";
-        private static readonly string      ENABLE_REUSE_PARAM_VALUE_DISPLAY_NAME = AlraLios.VSDesigner.VSShellSys.GetString("ID_REUSE_PARAM_VALUE_DISPLAYNAME");
-        private static readonly string      ENABLE_REUSE_PARAM_VALUE_DESC = AlraLios.VSDesigner.VSShellSys.GetString("ID_REUSE_PARAM_VALUE_DESCR");
+        private static readonly string      ENABLE_REUSE_PARAM_VALUE_DISPLAY_NAME = VSShellSys.GetString("ID_REUSE_PARAM_VALUE_DISPLAYNAME");
+        private static readonly string      ENABLE_REUSE_PARAM_VALUE_DESC = VSShellSys.GetString("ID_REUSE_PARAM_VALUE_DESCR");
         #endregion
 
         #region Private members

@@ -917,8 +917,8 @@ namespace AlraLios.Web.Design.Microsoft
 
         private static readonly string REPORT_SOURCE_ID = "ReportSourceID";
         public const Char BACKSLASH_CHAR = '\\';
-        private static readonly String NEW_REPORT_SOURCE_ID = AlraLios.VSDesigner.VSShellSys.GetString("ID_NEW_REPORTSOURCE");
-        private static readonly String NO_REPORT_SOURCE_ID = AlraLios.VSDesigner.VSShellSys.GetString("ID_NONE");
+        private static readonly String NEW_REPORT_SOURCE_ID = VSShellSys.GetString("ID_NEW_REPORTSOURCE");
+        private static readonly String NO_REPORT_SOURCE_ID = VSShellSys.GetString("ID_NONE");
         private bool m_bDisplayPlaceHolder = false;
         private const String REPORT_SOURCE = "ReportSource";
         private static readonly String SERVER_REPORT_DATABIND_PREFIX = "HttpContext.Current.Server.MapPath( ";
