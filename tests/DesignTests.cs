@@ -138,6 +138,44 @@ namespace AlraLios.Tests
     [Collection("WinForms")]
     public class DesignServerExplorerTests
     {
+
+        class Folder : Microsoft.VSDesigner.ServerExplorer.Node
+        {
+            public int Listings;
+            public Microsoft.VSDesigner.ServerExplorer.Node[] Children;
+            public override Microsoft.VSDesigner.ServerExplorer.Node[] CreateChildren() { Listings++; return Children; }
+        }
+
+        static AlraLios.VSDesigner.ServerExplorer.ServerFileReportNode ReportNode(string path)
+        {
+            var report = new AlraLios.Shared.ServerFileReport();
+            report.ReportPath = path;
+            return new AlraLios.VSDesigner.ServerExplorer.ServerFileReportNode(report);
+        }
+
+        [Fact]
+        public void AServerFileReportIsALeafThatDragsItsReportAndRefreshesItsFolder()
+        {
+            var node = ReportNode(System.IO.Path.Combine("Reports", "Sales.rpt"));
+            var folder = new Folder { Children = new Microsoft.VSDesigner.ServerExplorer.Node[] { node } };
+            var site = new Microsoft.VSDesigner.ServerExplorer.NodeSite(folder, "localhost", null);
+            var child = site.GetChildSites()[0];
+            Assert.Equal("Sales.rpt", node.Label);
+            Assert.True(node.IsAlwaysLeaf());
+            Assert.Same(node.ServerFileReport, node.CreateDragComponents(null)[0]);
+
+            Assert.Null(node.CreateChildren());
+            for (int i = 0; i < 100 && folder.Listings < 2; i++)
+                System.Threading.Thread.Sleep(20);
+            Assert.Equal(2, folder.Listings);
+        }
+
+        [Fact]
+        public void ServerFileReportsAreTheSameByFileNameInAnyCase()
+        {
+            Assert.Equal(0, ReportNode("a/SALES.rpt").CompareUnique(ReportNode("b/sales.RPT")));
+            Assert.NotEqual(0, ReportNode("a/Sales.rpt").CompareUnique(ReportNode("a/Stock.rpt")));
+        }
         [Fact]
         public void TheLogonDialogWritesTheCredentialsBackIntoTheServerInfo()
         {

@@ -139,7 +139,6 @@ namespace Microsoft.VSDesigner.ServerExplorer
         private readonly string m_machineName;
         private readonly IServiceProvider m_services;
         private NodeSite[] m_children;
-        private bool m_refreshing;
 
         public NodeSite(Node node, string machineName, IServiceProvider services) : this(node, null, machineName, services) { }
 
@@ -189,18 +188,20 @@ namespace Microsoft.VSDesigner.ServerExplorer
             m_children = null;
         }
 
-        /// <summary>Builds the children anew; the old ones stay readable while CreateChildren runs.</summary>
+        /// <summary>
+        /// Builds the children anew, here and now; the old ones stay readable while CreateChildren
+        /// runs, and children that come back as the same objects keep their sites.
+        /// </summary>
         public void StartRefresh()
         {
-            m_refreshing = true;
+            lock (this)
+                Build();
         }
 
+        /// <summary>A refresh is done when StartRefresh returns.</summary>
         public void WaitForRefreshCompletion()
         {
-            if (!m_refreshing)
-                return;
-            m_refreshing = false;
-            Build();
+            lock (this) { }
         }
 
         private void Build()
