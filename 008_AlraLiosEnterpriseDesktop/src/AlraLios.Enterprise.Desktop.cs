@@ -2,6 +2,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 	public partial class ServiceContainerConfigProperty : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.IServiceContainerConfigProperty
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperty m_Impl;
 		/// <summary>
 		/// Dispose can be called more than once. After the first call m_Impl is null, and every
 		/// member except COM_CLASS and COM_INTERFACE throws ObjectDisposedException.
@@ -12,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop
 			{
 				// ReleaseComObject drops this wrapper's hold on the native object. Setting m_Impl
 				// to null afterwards is what later calls check to detect disposal.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -32,7 +33,7 @@ namespace AlraLios.Enterprise.Desktop
 				System.IntPtr trigger = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				// The result is typed as the runtime type of m_Impl. The new wrapper therefore has
 				// the same COM class as this one and can be disposed on its own.
-				object retObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType());
+				object retObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(trigger);
 				// The returned wrapper owns retObj and has its own Dispose and finalizer, so
 				// callers should dispose it separately from this instance.
@@ -107,7 +108,7 @@ namespace AlraLios.Enterprise.Desktop
 		public System.Boolean get_Is_Final()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			System.Boolean retVal = m_Impl.Is_Final;
+			System.Boolean retVal = m_Impl.get_Is_Final();
 			System.GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -159,7 +160,7 @@ namespace AlraLios.Enterprise.Desktop
 		public AlraLios.Enterprise.Desktop.ValidRanges get_ValidRanges()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			Desktop.Internal.IValidRanges retVal = m_Impl.ValidRanges;
+			Desktop.Internal.IValidRanges retVal = m_Impl.get_ValidRanges();
 			System.GC.KeepAlive(m_Impl);
 			// A missing range set from the server comes back as null and is not wrapped in an
 			// empty ValidRanges.
@@ -371,6 +372,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class ActualServiceContainerConfigProperty : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.IActualServiceContainerConfigProperty
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IActualServiceContainerConfigProperty m_Impl;
 		/// <summary>
 		/// Dispose can be called more than once. After the first call m_Impl is null, and the
 		/// members that check it throw ObjectDisposedException.
@@ -379,7 +381,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -394,7 +396,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference to the native object, which the Release
 				// below balances once the typed object has been obtained.
 				System.IntPtr trigger = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object retObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType());
+				object retObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(trigger);
 				// The new wrapper owns retObj and must be disposed separately from this instance.
 				return new ActualServiceContainerConfigProperty((AlraLios.Enterprise.Desktop.Internal.IActualServiceContainerConfigProperty) retObj);
@@ -461,7 +463,7 @@ namespace AlraLios.Enterprise.Desktop
 		public System.Boolean get_Is_Final()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			System.Boolean retVal = m_Impl.Is_Final;
+			System.Boolean retVal = m_Impl.get_Is_Final();
 			System.GC.KeepAlive(m_Impl);
 			return retVal;
 		}
@@ -509,7 +511,7 @@ namespace AlraLios.Enterprise.Desktop
 		public AlraLios.Enterprise.Desktop.ValidRanges get_ValidRanges()
 		{
 			if (m_Impl == null) throw new System.ObjectDisposedException(this.GetType().ToString());
-			Desktop.Internal.IValidRanges retVal = m_Impl.ValidRanges;
+			Desktop.Internal.IValidRanges retVal = m_Impl.get_ValidRanges();
 			System.GC.KeepAlive(m_Impl);
 			if (retVal == null) return null;
 			return new ValidRanges(retVal);
@@ -650,6 +652,7 @@ namespace AlraLios.Enterprise.Desktop
 
 	public partial class ConfiguredFactory : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.Desktop.IConfiguredFactory
 	{
+		private AlraLios.Enterprise.Desktop.Internal.IConfiguredFactory m_Impl;
 		/// <summary>
 		/// Dispose can be called more than once. After the first call m_Impl is null, and every
 		/// method throws ObjectDisposedException.
@@ -658,7 +661,7 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if (m_Impl != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
 
@@ -673,7 +676,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject adds a reference to the native object, which the Release
 				// two lines down balances after the typed object is created.
 				System.IntPtr trigger = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-				object retObj = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType());
+				object retObj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(trigger, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(trigger);
 				// The new wrapper owns retObj and must be disposed separately from this instance.
 				return new ConfiguredFactory((AlraLios.Enterprise.Desktop.Internal.IConfiguredFactory) retObj);

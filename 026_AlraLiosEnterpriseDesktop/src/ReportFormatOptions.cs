@@ -1,11 +1,11 @@
 using System;
 using AlraLios.Enterprise.Desktop;
-using AlraLios.Enterprise.InfoStore;
 
 
 namespace AlraLios.Enterprise.Desktop {
   public partial class ReportFormatOptions
     : MarshalByRefObject,IDisposable,ISReportFormatOptions {
+    private AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions m_Impl;
     /// <summary>
     /// Re-wraps the same native options object. The returned wrapper has its own finalizer over
     /// that shared object.
@@ -13,7 +13,7 @@ namespace AlraLios.Enterprise.Desktop {
     internal ISReportFormatOptions Interface {
       get {
         IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
-        object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType());
+        object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(ptr);
         return new ReportFormatOptions((AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions)real_impl);
       }
@@ -29,9 +29,9 @@ namespace AlraLios.Enterprise.Desktop {
     /// InvalidCastException if that object lacks the interface. The temporary IUnknown reference is
     /// released right after the typed object is created.
     /// </summary>
-    public ReportFormatOptions(AlraLios.Enterprise.Desktop.FormatInfoFactory existingObject) { 
+    public ReportFormatOptions(AlraLios.Enterprise.FormatInfoFactory existingObject) { 
       IntPtr ptr=System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existingObject.COM_INTERFACE);
-      object real_impl=System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType());
+      object real_impl=(System.Runtime.InteropServices.Marshal.IsComObject(existingObject.COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr,existingObject.COM_INTERFACE.GetType()) : existingObject.COM_INTERFACE);
       System.Runtime.InteropServices.Marshal.Release(ptr);
       m_Impl=(AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions)real_impl;
     }
@@ -39,7 +39,7 @@ namespace AlraLios.Enterprise.Desktop {
     /// An explicit cast, because each conversion makes a new wrapper that shares the factory's
     /// native object. Disposing the result can affect the factory.
     /// </summary>
-    public static explicit operator ReportFormatOptions(AlraLios.Enterprise.Desktop.FormatInfoFactory existingObject) { return new ReportFormatOptions(existingObject);}
+    public static explicit operator ReportFormatOptions(AlraLios.Enterprise.FormatInfoFactory existingObject) { return new ReportFormatOptions(existingObject);}
     internal ReportFormatOptions(AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions impl) { m_Impl=impl;}
     /// <summary>
     /// Works only for a ReportFormatOptions argument, since the cast rejects other
@@ -49,7 +49,7 @@ namespace AlraLios.Enterprise.Desktop {
     ~ReportFormatOptions() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
-        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }
       GC.SuppressFinalize(this);

@@ -44,7 +44,7 @@ namespace AlraLios.Stubs.Enterprise
 		public In.InfoObjects Query(string Query)
 		{
 			InfoObjectsStandIn result = new InfoObjectsStandIn(this);
-			foreach (ObjectRecord r in Server.Query(Query, Session.UserId)) result.Items.Add(new InfoObjectStandIn(result, r, false));
+			foreach (ObjectRecord r in Server.Query(Query, Session.UserId)) result.Items.Add(InfoObjectStandIn.Create(result, r, false));
 			return result;
 		}
 
@@ -54,10 +54,10 @@ namespace AlraLios.Stubs.Enterprise
 		public In.Properties NewPropertyCollection80() { return NewPropertyCollection(""); }
 		public In.Properties NewPropertyCollection(string Reserved) { return new PropertiesStandIn(new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase), null); }
 		public int GetLastFailedObjectID() { throw NotSupported.Here(); }
-		public void Schedule(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
-		public void SendTo(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
+		public virtual void Schedule(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
+		public virtual void SendTo(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
 		public void ImportObjects(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
-		public void DeliverToInbox(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
+		public virtual void DeliverToInbox(In.InfoObjects InfoObjects) { throw NotSupported.Here(); }
 		public void UnlockNow(In.InfoObjects pInfoObjects) { throw NotSupported.Here(); }
 		public In.IDCollection GetDeliverToInboxPrincipals(In.InfoObject pAppObj) { throw NotSupported.Here(); }
 		public In.InfoObjectsCollections BatchQuery(object bstrStringArray) { throw NotSupported.Here(); }
@@ -116,7 +116,7 @@ namespace AlraLios.Stubs.Enterprise
 			r["SI_PARENTID"] = 0;
 			r["SI_OWNERID"] = Store.Session.UserId;
 			if (plugin.Kind == "User" || plugin.Kind == "UserGroup") r.Table = "CI_SYSTEMOBJECTS";
-			InfoObjectStandIn o = new InfoObjectStandIn(this, r, true);
+			InfoObjectStandIn o = InfoObjectStandIn.Create(this, r, true);
 			Items.Add(o);
 			return o;
 		}
@@ -130,7 +130,7 @@ namespace AlraLios.Stubs.Enterprise
 				r["SI_ID"] = Store.Server.NextId();
 				r["SI_CUID"] = NewCuid();
 			}
-			InfoObjectStandIn o = new InfoObjectStandIn(this, r, CopyMode != In.CeCopyObject.ceCopySameObject);
+			InfoObjectStandIn o = InfoObjectStandIn.Create(this, r, CopyMode != In.CeCopyObject.ceCopySameObject);
 			if (CopyMode == In.CeCopyObject.ceCopySameObject) o.MarkDirty();
 			Items.Add(o);
 			return o;
@@ -162,6 +162,19 @@ namespace AlraLios.Stubs.Enterprise
 		internal readonly InfoObjectsStandIn Collection;
 		internal ObjectRecord Record;
 		bool m_new, m_dirty;
+
+		/// <summary>
+		/// Makers of the objects of a kind whose plug-in interface a subclass implements (the plug-in
+		/// parts' Internal interfaces); any other kind is a plain InfoObjectStandIn.
+		/// </summary>
+		public static readonly Dictionary<string, Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn>> Kinds =
+			new Dictionary<string, Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn>>(StringComparer.OrdinalIgnoreCase);
+
+		public static InfoObjectStandIn Create(InfoObjectsStandIn collection, ObjectRecord record, bool isNew)
+		{
+			Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn> make;
+			return Kinds.TryGetValue(record.Kind ?? "", out make) ? make(collection, record, isNew) : new InfoObjectStandIn(collection, record, isNew);
+		}
 
 		public InfoObjectStandIn(InfoObjectsStandIn collection, ObjectRecord record, bool isNew)
 		{
@@ -230,7 +243,8 @@ namespace AlraLios.Stubs.Enterprise
 			Collection.Items.Remove(this);
 		}
 
-		// Members that the SDK's jobs do not reach on this server.
+		// Members that the SDK's jobs do not reach on this server; the scheduling ones are virtual
+		// for the kinds that the plug-in parts add (see Kinds).
 		public string FallBackLocale { get { throw NotSupported.Here(); } }
 		public object FileLocales { get { throw NotSupported.Here(); } }
 		public object PluginIcon { get { throw NotSupported.Here(); } }
@@ -240,11 +254,11 @@ namespace AlraLios.Stubs.Enterprise
 		public string ParentProgID { get { throw NotSupported.Here(); } }
 		public string SpecificProgID { get { return ProgID; } }
 		public In.ISAlertNotification AlertNotification { get { throw NotSupported.Here(); } }
-		public In.ISActions Actions { get { throw NotSupported.Here(); } }
-		public In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
-		public In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
-		public int ObjectType { get { throw NotSupported.Here(); } }
-		public In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }
+		public virtual In.ISActions Actions { get { throw NotSupported.Here(); } }
+		public virtual In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
+		public virtual In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
+		public virtual int ObjectType { get { throw NotSupported.Here(); } }
+		public virtual In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }
 		public bool Locked { get { return false; } }
 		public AE.CeLockStatus LockStatus { get { throw NotSupported.Here(); } }
 		public In.ISIDCollection DeliverToInboxPrincipals { get { throw NotSupported.Here(); } }
@@ -256,7 +270,7 @@ namespace AlraLios.Stubs.Enterprise
 		public object get_Picture(In.CePictureState RequestedPicture) { return null; }
 		public void DoAction(int WindowHandle, int ActionID, object Argument) { throw NotSupported.Here(); }
 		public void QueryProperties(object Properties) { throw NotSupported.Here(); }
-		public object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }
+		public virtual object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }
 		public void DoHTMLAction(AE.Framework.IWASRequest Request, int IID, string SubmitData) { throw NotSupported.Here(); }
 		public void ReleaseLock() { }
 		public void ApplyDelta(string storedDelta) { throw NotSupported.Here(); }
