@@ -128,9 +128,12 @@ namespace AlraLios.Tests
         {
             InfoStore store = Logon();
             InfoObjects objects = store.NewInfoObjectCollection();
-            InfoObject user = objects.Add("WeltaRen.User");
+            User user = (User)objects.Add("WeltaRen.User");
             user.Title = "bob";
             user.ParentID = 1;
+            user.FullName = "Bob Analyst";
+            user.NewPassword = "pw";
+            user.Aliases.Add("secEnterprise:bob", "secEnterprise:#bob", false);
             UserGroup group = (UserGroup)objects.Add("WeltaRen.UserGroup");
             group.Title = "Analysts";
             group.ParentID = 2;
@@ -142,6 +145,9 @@ namespace AlraLios.Tests
             UserGroup found = (UserGroup)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'Analysts'")[1];
             Assert.Equal(user.ID, found.Users[1]);
             Assert.Equal("secEnterprise:Analysts", found.Aliases[1].Name);
+            User bob = (User)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'bob'")[1];
+            Assert.Equal("secEnterprise:bob", bob.Aliases[1].Name);
+            Assert.Equal("bob", new SessionMgr().Logon("bob", "pw", "localhost", "secEnterprise").UserInfo.UserName);
         }
 
         [Fact]

@@ -860,6 +860,52 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		AlraLios.Enterprise.Desktop.Internal.ISReportLogon AlraLios.Enterprise.Desktop.Internal.ISReportLogons.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISReportLogon)Item(@p0); } }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
 	}
+	public partial class UserObject : InfoObjectStandIn, AlraLios.Enterprise.Desktop.Internal.ISUser, AlraLios.Enterprise.Desktop.Internal.ISUserBase
+	{
+		public UserObject(InfoObjectsStandIn collection, ObjectRecord record, bool isNew) : base(collection, record, isNew) { }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.ChangePassword(string @OldPassword, string @NewPassword) { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISUser.GetProfileString(string @PropertyName) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.SetProfileString(string @PropertyName, string @Value) { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISUser.GetSharePointProfileString(string @PropertyName) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.SetSharePointProfileString(string @PropertyName, string @Value) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.set_SecondaryCredentials(string @Name, string @A_2) { B.Put(Record.Props, "SecondaryCredentials:" + @Name, @A_2); MarkDirty(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.RemoveSecondaryCredentials(string @Name) { throw NotSupported.Here(); }
+		bool AlraLios.Enterprise.Desktop.Internal.ISUser.HasSecondaryCredentials(string @Name) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.RemoveProfileString(string @PropertyName) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.RecentDocuments AlraLios.Enterprise.Desktop.Internal.ISUser.GetRecentDocuments(AlraLios.Enterprise.Desktop.Internal.CeRecentActionType @ActionType) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.RecentSearchStrings AlraLios.Enterprise.Desktop.Internal.ISUser.GetRecentSearchStrings() { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISUserBase.FullName { get { return B.Get<string>(Record.Props, "SI_FULLNAME"); } set { B.Put(Record.Props, "SI_FULLNAME", value); MarkDirty(); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISUserBase.PasswordExpires { get { return B.Get<bool>(Record.Props, "SI_PASSWORDEXPIRES"); } set { B.Put(Record.Props, "SI_PASSWORDEXPIRES", value); MarkDirty(); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISUserBase.ChangePasswordAtNextLogon { get { return B.Get<bool>(Record.Props, "SI_CHANGEPASSWORDATNEXTLOGON"); } set { B.Put(Record.Props, "SI_CHANGEPASSWORDATNEXTLOGON", value); MarkDirty(); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISUserBase.AllowChangePassword { get { return B.Get<bool>(Record.Props, "SI_ALLOWCHANGEPASSWORD"); } set { B.Put(Record.Props, "SI_ALLOWCHANGEPASSWORD", value); MarkDirty(); } }
+		AlraLios.Enterprise.Desktop.Internal.CeConnectionType AlraLios.Enterprise.Desktop.Internal.ISUserBase.Connection { get { return B.Get<AlraLios.Enterprise.Desktop.Internal.CeConnectionType>(Record.Props, "SI_CONNECTION"); } set { B.Put(Record.Props, "SI_CONNECTION", value); MarkDirty(); } }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserBase.ChangePassword(string @OldPassword, string @NewPassword) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.Groups AlraLios.Enterprise.Desktop.Internal.ISUserBase.Groups { get { return B.Sub(Record.Props, "SI_GROUPS", () => new DesktopGroupsStandIn()); } }
+		AlraLios.Enterprise.Desktop.Internal.UserAliases AlraLios.Enterprise.Desktop.Internal.ISUserBase.Aliases { get { return B.Sub(Record.Props, "SI_ALIASES", () => new DesktopUserAliasesStandIn()); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISUserBase.GetProfileString(string @PropertyName) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserBase.SetProfileString(string @PropertyName, string @Value) { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISUserBase.GetSharePointProfileString(string @PropertyName) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserBase.SetSharePointProfileString(string @PropertyName, string @Value) { throw NotSupported.Here(); }
+		string AlraLios.Enterprise.Desktop.Internal.ISUserBase.EmailAddress { get { return B.Get<string>(Record.Props, "SI_EMAILADDRESS"); } set { B.Put(Record.Props, "SI_EMAILADDRESS", value); MarkDirty(); } }
+		AlraLios.Enterprise.Desktop.Internal.UserProfileValues AlraLios.Enterprise.Desktop.Internal.ISUserBase.ProfileValues { get { return B.Sub(Record.Props, "SI_PROFILEVALUES", () => new DesktopUserProfileValuesStandIn()); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISUserBase.this[string @Name] { set { B.Put(Record.Props, "this[]:" + @Name, value); MarkDirty(); } }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserBase.RemoveSecondaryCredentials(string @Name) { throw NotSupported.Here(); }
+		bool AlraLios.Enterprise.Desktop.Internal.ISUserBase.HasSecondaryCredentials(string @Name) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserBase.RemoveProfileString(string @PropertyName) { throw NotSupported.Here(); }
+		bool AlraLios.Enterprise.Desktop.Internal.ISUserBase.AttributeBindingEnabled { get { return B.Get<bool>(Record.Props, "SI_ATTRIBUTEBINDINGENABLED"); } set { B.Put(Record.Props, "SI_ATTRIBUTEBINDINGENABLED", value); MarkDirty(); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISUserBase.LicenseRestrictionCUID { get { return B.Get<string>(Record.Props, "SI_LICENSERESTRICTIONCUID"); } set { B.Put(Record.Props, "SI_LICENSERESTRICTIONCUID", value); MarkDirty(); } }
+		AlraLios.Enterprise.Desktop.Internal.RecentDocuments AlraLios.Enterprise.Desktop.Internal.ISUserBase.GetRecentDocuments(AlraLios.Enterprise.Desktop.Internal.CeRecentActionType @ActionType) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.RecentSearchStrings AlraLios.Enterprise.Desktop.Internal.ISUserBase.GetRecentSearchStrings() { throw NotSupported.Here(); }
+	}
+	public partial class DesktopUserAliasStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.UserAlias
+	{
+		string AlraLios.Enterprise.Desktop.Internal.ISAlias.Authentication { get { return B.Get<string>(Values, "SI_AUTHENTICATION"); } }
+		bool AlraLios.Enterprise.Desktop.Internal.ISAlias.Disabled { get { return B.Get<bool>(Values, "SI_DISABLED"); } set { B.Put(Values, "SI_DISABLED", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISAlias.Id { get { return B.Get<string>(Values, "SI_ID"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISAlias.ID { get { return B.Get<string>(Values, "SI_ID"); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISAlias.Name { get { return B.Get<string>(Values, "SI_NAME"); } }
+		AlraLios.Enterprise.Desktop.CeAlias AlraLios.Enterprise.Desktop.Internal.ISAlias.Type { get { return B.Get<AlraLios.Enterprise.Desktop.CeAlias>(Values, "SI_TYPE"); } }
+	}
 	public partial class DesktopReportHyperlinkResolvesStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.ReportHyperlinkResolves
 	{
 		void AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves.Next(int @NumRequested, out AlraLios.Enterprise.Desktop.Internal.ReportHyperlinkResolve @HyperlinkResolve, out int @NumberReturned) { throw NotSupported.Here(); }
@@ -1245,6 +1291,54 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		bool AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.IsSingleValue { get { return B.Get<bool>(Values, "SI_ISSINGLEVALUE"); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.RangeValue { get { return B.Sub(Values, "SI_RANGEVALUE", () => new DesktopReportParameterRangeValueStandIn()); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportParameterSingleValue AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue.SingleValue { get { return B.Sub(Values, "SI_SINGLEVALUE", () => new DesktopReportParameterSingleValueStandIn()); } }
+	}
+	public partial class DesktopGroupsStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.Groups
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Next(int @NumRequested, out int @pId, out int @NumberReturned) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Skip(int @NumProps) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.GroupAssociates AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.GetEnumerator() { return Items.GetEnumerator(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Add(int @newId) { Items.Add(@newId); }
+		void AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Delete(object @Index) { RemoveItem(@Index); }
+		void AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Clear() { Items.Clear(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Count { get { return Items.Count; } }
+		int AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.this[object @p0] { get { return (int)Item(@p0); } }
+		AlraLios.Enterprise.Desktop.CeGroupAssociateType AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates.Type { get { return B.Get<AlraLios.Enterprise.Desktop.CeGroupAssociateType>(Values, "SI_TYPE"); } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class DesktopUserAliasesStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.UserAliases
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISUserAliases.Next(int @NumRequested, out AlraLios.Enterprise.Desktop.Internal.UserAlias @AliasName, out int @NumberReturned) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserAliases.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserAliases.Skip(int @NumProps) { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISUserAliases.GetEnumerator() { return Items.GetEnumerator(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUserAliases.Delete(object @Index) { RemoveItem(@Index); }
+		AlraLios.Enterprise.Desktop.Internal.UserAliases AlraLios.Enterprise.Desktop.Internal.ISUserAliases.Clone() { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.UserAlias AlraLios.Enterprise.Desktop.Internal.ISUserAliases.AddNew(string @AliasName, bool @Disabled) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.UserAlias AlraLios.Enterprise.Desktop.Internal.ISUserAliases.AddExisting(string @AliasName, string @ID, bool @Disabled) { throw NotSupported.Here(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISUserAliases.Count { get { return Items.Count; } }
+		AlraLios.Enterprise.Desktop.Internal.ISAlias AlraLios.Enterprise.Desktop.Internal.ISUserAliases.this[object @index] { get { return (AlraLios.Enterprise.Desktop.Internal.ISAlias)Item(@index); } }
+		void AlraLios.Enterprise.Desktop.Internal.ISAliases.Next(int @NumRequested, out AlraLios.Enterprise.Desktop.Internal.UserGroupAlias @AliasName, out int @NumberReturned) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISAliases.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISAliases.Skip(int @NumProps) { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISAliases.GetEnumerator() { return Items.GetEnumerator(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISAliases.Delete(object @Index) { RemoveItem(@Index); }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class DesktopUserProfileValuesStandIn : PluginList, AlraLios.Enterprise.Desktop.Internal.UserProfileValues
+	{
+		void AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Next(int @NumRequested, out AlraLios.Enterprise.Desktop.Internal.UserProfileValue @pProfile, out int @NumberReturned) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Skip(int @NumProps) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Desktop.Internal.UserProfileValues AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Desktop.Internal.ISProfileValues.GetEnumerator() { return Items.GetEnumerator(); }
+		AlraLios.Enterprise.Desktop.Internal.UserProfileValue AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Add(int @ProfileID) { var item = new DesktopUserProfileValueStandIn(); item.Values["SI_PROFILEID"] = @ProfileID; Items.Add(item); return item; }
+		void AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Delete(object @Index) { RemoveItem(@Index); }
+		void AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Clear() { Items.Clear(); }
+		int AlraLios.Enterprise.Desktop.Internal.ISProfileValues.Count { get { return Items.Count; } }
+		AlraLios.Enterprise.Desktop.Internal.ISProfileValue AlraLios.Enterprise.Desktop.Internal.ISProfileValues.this[object @p0] { get { return (AlraLios.Enterprise.Desktop.Internal.ISProfileValue)Item(@p0); } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
 	}
 	public partial class DesktopReportHyperlinkResolveStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ReportHyperlinkResolve
 	{

@@ -40,6 +40,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			Kind("Folder", (c, r, n) => new FolderObject(c, r, n));
 			Kind("FavoritesFolder", (c, r, n) => new FavoritesFolderObject(c, r, n));
 			Kind("Report", (c, r, n) => new ReportObject(c, r, n));
+			Kind("User", (c, r, n) => new UserObject(c, r, n));
 			Kind("UserGroup", (c, r, n) => new UserGroupObject(c, r, n));
 			Kind("Smtp", (c, r, n) => new SmtpObject(c, r, n));
 			Kind("Ftp", (c, r, n) => new FtpObject(c, r, n));
@@ -486,6 +487,26 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		void D.ISGroupAssociates.Add(int newId) { if (!Items.Contains(newId)) Items.Add(newId); Changed(); }
 		void D.ISGroupAssociates.Delete(object Index) { Items.Remove(Convert.ToInt32(Index, CultureInfo.InvariantCulture)); Changed(); }
 		void D.ISGroupAssociates.Clear() { Items.Clear(); Changed(); }
+	}
+
+	public partial class UserObject
+	{
+		/// <summary>The password the server checks at logon (SI_PASSWORD).</summary>
+		string D.ISUserBase.NewPassword { set { Record["SI_PASSWORD"] = value; MarkDirty(); } }
+	}
+
+	public partial class DesktopUserAliasesStandIn
+	{
+		D.UserAlias D.ISUserAliases.Add(string AliasName, string ID, bool Disabled)
+		{
+			DesktopUserAliasStandIn alias = new DesktopUserAliasStandIn();
+			alias.Values["SI_NAME"] = AliasName;
+			alias.Values["SI_ID"] = ID;
+			alias.Values["SI_DISABLED"] = Disabled;
+			alias.Values["SI_AUTHENTICATION"] = AliasName.Split(':')[0];
+			Items.Add(alias);
+			return alias;
+		}
 	}
 
 	public partial class DesktopGroupAliasesStandIn

@@ -109,5 +109,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
 		#endregion AddExisting
 
 		
+		// Members the wrappers call that the type library import left out.
+		int Count { get; }
+		AlraLios.Enterprise.Desktop.Internal.ISAlias this[object index] { get; }
 	}
 }
