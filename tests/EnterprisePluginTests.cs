@@ -178,7 +178,14 @@ namespace AlraLios.Tests
             InfoStore store = Logon();
             Server cms = (Server)ById(store, 330);
             Assert.Equal("cms", cms.ServerKind);
-            Assert.Equal("12.0", new CmsAdmin(cms.ServerAdmin).ProductVersion);
+            Assert.Equal(Environment.ProcessorCount, cms.ServerGeneralAdmin.CPUCount);
+            CmsAdmin cmsAdmin = new CmsAdmin(cms.ServerAdmin);
+            Assert.Equal("12.0", cmsAdmin.ProductVersion);
+            int pending = cmsAdmin.PendingJobs;
+            InfoObjects later = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 202");
+            ((Report)later[1]).SchedulingInfo.BeginDate = DateTime.Now.AddDays(1);
+            store.Schedule(later);
+            Assert.Equal(pending + 1, cmsAdmin.PendingJobs);
             new CMSAuditAdmin(new AuditAdmin(cms.ServerAdmin).ServerAuditAdmin()).FolderCreation = true;
 
             JobServerAdmin job = new JobServerAdmin(((Server)ById(store, 331)).ServerAdmin);

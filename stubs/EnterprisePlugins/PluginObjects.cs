@@ -1159,13 +1159,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	public partial class DesktopServerGeneralMetricsStandIn : PluginBag, AlraLios.Enterprise.Desktop.Internal.ServerGeneralMetrics
 	{
 		string AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.CPU { get { return B.Get<string>(Values, "SI_CPU"); } }
-		int AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.CPUCount { get { return B.Get<int>(Values, "SI_CPUCOUNT"); } }
-		System.DateTime AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.CurrentTime { get { return B.Get<System.DateTime>(Values, "SI_CURRENTTIME"); } }
-		double AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.DiskSpaceAvailable { get { return B.Get<double>(Values, "SI_DISKSPACEAVAILABLE"); } }
-		double AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.DiskSpaceTotal { get { return B.Get<double>(Values, "SI_DISKSPACETOTAL"); } }
 		int AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.Memory { get { return B.Get<int>(Values, "SI_MEMORY"); } }
-		string AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.OperatingSystem { get { return B.Get<string>(Values, "SI_OPERATINGSYSTEM"); } }
-		System.DateTime AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.StartTime { get { return B.Get<System.DateTime>(Values, "SI_STARTTIME"); } }
 		string AlraLios.Enterprise.Desktop.Internal.ISServerGeneralMetrics.Version { get { return B.Get<string>(Values, "SI_VERSION"); } }
 	}
 	public partial class AdminJobServerDestinationsStandIn : PluginList, AlraLios.Enterprise.Admin.Internal.JobServerDestinations

@@ -564,6 +564,19 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		}
 	}
 
+	/// <summary>The metrics of a server: this machine's, since the stand-in servers all run here.</summary>
+	public partial class DesktopServerGeneralMetricsStandIn
+	{
+		int D.ISServerGeneralMetrics.CPUCount { get { return Environment.ProcessorCount; } }
+		DateTime D.ISServerGeneralMetrics.CurrentTime { get { return DateTime.Now; } }
+		string D.ISServerGeneralMetrics.OperatingSystem { get { return Environment.OSVersion.ToString(); } }
+		DateTime D.ISServerGeneralMetrics.StartTime { get { return System.Diagnostics.Process.GetCurrentProcess().StartTime; } }
+		double D.ISServerGeneralMetrics.DiskSpaceAvailable { get { return Drive.AvailableFreeSpace; } }
+		double D.ISServerGeneralMetrics.DiskSpaceTotal { get { return Drive.TotalSize; } }
+
+		static DriveInfo Drive { get { return new DriveInfo(Path.GetPathRoot(Path.GetFullPath(Path.GetTempPath()))); } }
+	}
+
 	public partial class CmsAdminStandIn
 	{
 		/// <summary>Jobs counted from the instances the job server holds.</summary>
