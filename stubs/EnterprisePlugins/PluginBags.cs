@@ -75,7 +75,6 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			if (index is int || index is short || index is long)
 			{
 				int n = Convert.ToInt32(index, CultureInfo.InvariantCulture);
-				if (Items.Count > 0 && Items[0] is int) return Items.IndexOf(n) >= 0 ? Items.IndexOf(n) : n - 1 < Items.Count && n >= 1 ? n - 1 : -1;
 				return n >= 1 && n <= Items.Count ? n - 1 : -1;
 			}
 			for (int i = 0; i < Items.Count; i++)
