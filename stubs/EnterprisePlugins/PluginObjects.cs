@@ -1,5 +1,7 @@
-// Generated part of the plug-in objects of the stand-in enterprise server (see PluginServer.cs):
-// each member keeps its value in the object's property bag (SI_<NAME>) or answers "not supported".
+// Stand-in for the native plug-in objects of the enterprise server (the classes behind the plug-in
+// parts' Internal interfaces), written out from those interfaces: each member keeps its value in the
+// object's property bag (SI_<NAME>, see PluginBags.cs) or answers "not supported"; the members that
+// do more are in PluginServer.cs.
 using AlraLios.Stubs.Enterprise;
 namespace AlraLios.Stubs.Enterprise.Plugins
 {
