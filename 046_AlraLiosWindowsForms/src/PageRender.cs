@@ -136,17 +136,17 @@ namespace AlraLios.Windows.Forms
 
             // Draw Box objects
             System.Drawing.Rectangle clipRect = new System.Drawing.Rectangle(0, 0, page.Size.Width, page.Size.Height);
-            for (int i = 0; i < page.BoxObjectInstances.Count; i++)
+            for (int i = 0; i < page.boxInstancesN; i++)
             {
-                BoxObjectInstance box = page.BoxObjectInstances[i];
+                BoxObjectInstance box = page.getBoxObjectInstance(i);
                 if (null != box)
                     draw_BoxObjectInstance(box, g, clipRect);
             }
 
             // Draw Line objects
-            for (int i = 0; i < page.LineObjectInstances.Count; i++)
+            for (int i = 0; i < page.lineInstancesN; i++)
             {
-                LineObjectInstance line = page.LineObjectInstances[i];
+                LineObjectInstance line = page.getLineObjectInstance(i);
                 if (null != line)
                     draw_LineObjectInstance(line, g, clipRect);
             }
@@ -517,17 +517,17 @@ namespace AlraLios.Windows.Forms
                                                                                subreportInst.Size.Height);
 
                 // Draw Box objects
-                for (int i = 0; i < subreportPage.BoxObjectInstances.Count; i++)
+                for (int i = 0; i < subreportPage.boxInstancesN; i++)
                 {
-                    BoxObjectInstance box = subreportPage.BoxObjectInstances[i];
+                    BoxObjectInstance box = subreportPage.getBoxObjectInstance(i);
                     if (null != box)
                         draw_BoxObjectInstance(box, g, clipRect);
                 }
 
                 // Draw Line objects
-                for (int i = 0; i < subreportPage.LineObjectInstances.Count; i++)
+                for (int i = 0; i < subreportPage.lineInstancesN; i++)
                 {
-                    LineObjectInstance line = subreportPage.LineObjectInstances[i];
+                    LineObjectInstance line = subreportPage.getLineObjectInstance(i);
                     if (null != line)
                         draw_LineObjectInstance(line, g, clipRect);
                 }
@@ -668,7 +668,7 @@ namespace AlraLios.Windows.Forms
                 if (rca.GrandTotal == false)
                     continue;
 
-                if (rca.IsRow == false)
+                if (rca.IsForRow == false)
                     continue;
 
                 // This is a Grand Total area for a Row
@@ -687,7 +687,7 @@ namespace AlraLios.Windows.Forms
                 {
                     // Reduce the height of the clip rect if the box is not a Grand Total row and 
                     //  a Grand Total row exists
-                    if ((rca.IsRow != true) && (rca.GrandTotal != true))
+                    if ((rca.IsForRow != true) && (rca.GrandTotal != true))
                     {
                         ts.Height = ts.Height - heightOfGrandTotalRow;
                     }

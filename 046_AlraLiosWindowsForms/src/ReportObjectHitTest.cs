@@ -299,8 +299,8 @@ namespace AlraLios.Windows.Forms
         {
             // Lines and boxes are kept per page in page coordinates, so no section offset is
             // applied. The last one in the list wins.
-            for (int i = page.LineObjectInstances.Count-1; i >= 0 ; --i) {
-                LineObjectInstance loi = page.LineObjectInstances[i];
+            for (int i = page.lineInstancesN-1; i >= 0 ; --i) {
+                LineObjectInstance loi = page.getLineObjectInstance(i);
                 TwipRect lr = new TwipRect(loi.TopLeft, loi.BottomRight);
                 if (lr.containsPoint(position)) return loi;
             }
@@ -310,8 +310,8 @@ namespace AlraLios.Windows.Forms
 
         internal static BoxObjectInstance GetBoxObject(TwipPoint position, PageObject page)
         {
-            for (int i = page.BoxObjectInstances.Count-1; i >= 0; --i) {
-                BoxObjectInstance boi = page.BoxObjectInstances[i];
+            for (int i = page.boxInstancesN-1; i >= 0; --i) {
+                BoxObjectInstance boi = page.getBoxObjectInstance(i);
                 TwipRect br = new TwipRect(boi.TopLeft, boi.BottomRight);
                 if (br.containsPoint(position)) return boi;
             }
