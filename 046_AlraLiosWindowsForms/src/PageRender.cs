@@ -282,26 +282,29 @@ namespace AlraLios.Windows.Forms
 
         private void draw_BoxObjectInstance(BoxObjectInstance box, Graphics g, System.Drawing.Rectangle clipRect)
         {
+            // The box's corners: its loader keeps them as the box's offset and size.
+            TwipPoint boxTopLeft = box.Offset;
+            TwipPoint boxBottomRight = new TwipPoint(box.Offset.X + box.Size.Width, box.Offset.Y + box.Size.Height);
             // Skip Box Objects that are wholly off the right
-            if (cumulativeInstancesOffsetInPage.X + box.TopLeft.X >= pageWidth)
+            if (cumulativeInstancesOffsetInPage.X + boxTopLeft.X >= pageWidth)
                 return;
 
             // Calculate if there is horizontal clipping... We do not test on Vertical clipping
             // because the report does not get clipped Vertically (just Horizontally)
-            int horizDrewWidth = box.BottomRight.X - box.TopLeft.X;
-            int endResult = cumulativeInstancesOffsetInPage.X + box.TopLeft.X + horizDrewWidth;
+            int horizDrewWidth = boxBottomRight.X - boxTopLeft.X;
+            int endResult = cumulativeInstancesOffsetInPage.X + boxTopLeft.X + horizDrewWidth;
             if (endResult > pageWidth)
             {
-                horizDrewWidth = box.BottomRight.X - box.TopLeft.X - (endResult - pageWidth);
+                horizDrewWidth = boxBottomRight.X - boxTopLeft.X - (endResult - pageWidth);
                 if (horizDrewWidth <= 0)
                     return;
             }
 
             System.Drawing.Rectangle boxRect = new System.Drawing.Rectangle(
-                                            box.TopLeft.X,
-                                            box.TopLeft.Y,
+                                            boxTopLeft.X,
+                                            boxTopLeft.Y,
                                             horizDrewWidth,
-                                            box.BottomRight.Y - box.TopLeft.Y);
+                                            boxBottomRight.Y - boxTopLeft.Y);
 
             // Find the rect which the Box is in.  This is important for printing, where clipping is necessary.
             System.Drawing.Rectangle intersectRectInPage = System.Drawing.Rectangle.Intersect(clipRect, boxRect);
@@ -333,8 +336,8 @@ namespace AlraLios.Windows.Forms
                 {
                     // Draw a Line in place of this Box
                     drawLine(g, m_twipsPerPixel, boxLineColor, lineStyle,
-                        new System.Drawing.Point(box.TopLeft.X, box.TopLeft.Y),
-                        new System.Drawing.Point(boxRect.X + boxRect.Width, box.BottomRight.Y));
+                        new System.Drawing.Point(boxTopLeft.X, boxTopLeft.Y),
+                        new System.Drawing.Point(boxRect.X + boxRect.Width, boxBottomRight.Y));
                 }
             }
             else // Just a regularly sided Box
@@ -361,23 +364,23 @@ namespace AlraLios.Windows.Forms
                 // Draw the Left line
                 drawLine(g, lineWidth, boxLineColor, lineStyle,
                     new System.Drawing.Point(boxRect.X, boxRect.Y),
-                    new System.Drawing.Point(boxRect.X, box.BottomRight.Y));
+                    new System.Drawing.Point(boxRect.X, boxBottomRight.Y));
 
                 // Draw the Bottom line
                 drawLine(g, lineWidth, boxLineColor, lineStyle,
-                    new System.Drawing.Point(boxRect.X, box.BottomRight.Y),
-                    new System.Drawing.Point(boxRect.X + boxRect.Width, box.BottomRight.Y));
+                    new System.Drawing.Point(boxRect.X, boxBottomRight.Y),
+                    new System.Drawing.Point(boxRect.X + boxRect.Width, boxBottomRight.Y));
 
                 // Draw the Right line
-                if (boxRect.Width >= (box.BottomRight.X - box.TopLeft.X))
+                if (boxRect.Width >= (boxBottomRight.X - boxTopLeft.X))
                     if (lineWidth >= 2 * m_twipsPerPixel)
                         drawLine(g, lineWidth, boxLineColor, lineStyle,
                             new System.Drawing.Point(boxRect.X + boxRect.Width, boxRect.Y),
-                            new System.Drawing.Point(boxRect.X + boxRect.Width, box.BottomRight.Y + lineWidth));
+                            new System.Drawing.Point(boxRect.X + boxRect.Width, boxBottomRight.Y + lineWidth));
                     else
                         drawLine(g, lineWidth, boxLineColor, lineStyle,
                             new System.Drawing.Point(boxRect.X + boxRect.Width, boxRect.Y),
-                            new System.Drawing.Point(boxRect.X + boxRect.Width, box.BottomRight.Y));
+                            new System.Drawing.Point(boxRect.X + boxRect.Width, boxBottomRight.Y));
 
                 // Draw the Box line Dropshadows
                 if (box.DropShadowWidth > 0)
@@ -385,10 +388,10 @@ namespace AlraLios.Windows.Forms
                     Brush dropShadowBrush = new SolidBrush(boxLineColor);
 
                     // Draw the Dropshadow along the Right side
-                    if (boxRect.Width >= (box.BottomRight.X - box.TopLeft.X))
+                    if (boxRect.Width >= (boxBottomRight.X - boxTopLeft.X))
                     {
                         System.Drawing.Rectangle dropShadowRightLineRect = new System.Drawing.Rectangle(
-                                                                box.BottomRight.X,
+                                                                boxBottomRight.X,
                                                                 boxRect.Y + box.DropShadowWidth,
                                                                 box.DropShadowWidth,
                                                                 boxRect.Height);
@@ -399,11 +402,11 @@ namespace AlraLios.Windows.Forms
                     int boxRctW = boxRect.Width;
                     // A clipped box shortens its bottom shadow by the shadow width, so the shadow
                     // stops short of the page edge.
-                    if (boxRect.Width < (box.BottomRight.X - box.TopLeft.X))
+                    if (boxRect.Width < (boxBottomRight.X - boxTopLeft.X))
                         boxRctW = boxRect.Width - box.DropShadowWidth;
                     System.Drawing.Rectangle dropShadowBottomLineRect = new System.Drawing.Rectangle(
                                                                     boxRect.X + box.DropShadowWidth,
-                                                                    box.BottomRight.Y,
+                                                                    boxBottomRight.Y,
                                                                     boxRctW,
                                                                     box.DropShadowWidth);
 

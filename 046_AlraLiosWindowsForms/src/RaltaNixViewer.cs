@@ -52,6 +52,7 @@ namespace AlraLios.Windows.Forms
 		private int allowedExportFormats = (int)AvailableExportFormat.All;
 		private int zoomLevel = 100;
 		private string designTimeWinFormDirectory = String.Empty;
+		private string reportSourceClassFactoryName = null;
 		private readonly int threadId;
 
 		#region Events
@@ -204,6 +205,18 @@ namespace AlraLios.Windows.Forms
 				reportSource = value;
 				InitReport();
 			}
+		}
+
+		/// <summary>
+		/// The class of the factory that turns ReportSource into the report source the views read
+		/// (the product's own factory unless set); set it before ReportSource.
+		/// </summary>
+		[Browsable(false)]
+		[DefaultValue(null)]
+		public string ReportSourceClassFactoryName
+		{
+			get { return reportSourceClassFactoryName; }
+			set { reportSourceClassFactoryName = value; }
 		}
 
 		[Browsable(false)]
@@ -526,6 +539,8 @@ namespace AlraLios.Windows.Forms
 				return;
 
 			MainReportDocument mainDoc = docManager.GetMainReportDocument(null);
+			if (reportSourceClassFactoryName != null)
+				mainDoc.ReportSourceClassFactoryName = reportSourceClassFactoryName;
 			if (selectionFormula != null)
 				mainDoc.SelectionFormula = selectionFormula;
 			if (viewTimeSelectionFormula != null)

@@ -312,7 +312,7 @@ namespace AlraLios.Windows.Forms
         {
             for (int i = page.boxInstancesN-1; i >= 0; --i) {
                 BoxObjectInstance boi = page.getBoxObjectInstance(i);
-                TwipRect br = new TwipRect(boi.TopLeft, boi.BottomRight);
+                TwipRect br = new TwipRect(boi.Offset, boi.Size);
                 if (br.containsPoint(position)) return boi;
             }
 
