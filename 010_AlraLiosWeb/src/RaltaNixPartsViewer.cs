@@ -175,7 +175,9 @@ namespace AlraLios.Web
             }
             PartsAgent.GetParts(CurrentParts, m_Paging, null);
             string prefix = "__doPostBack('" + UniqueID + "','";
-            HtmlContent content = PartsAgent.Render(EnableDrillDown ? prefix : null, null, EnableDrillDown ? prefix : null, null,
+            // A chart's drill-down passes a list of arguments that a post-back does not take, so
+            // the parts' charts are not drillable here.
+            HtmlContent content = PartsAgent.Render(EnableDrillDown ? prefix : null, null, null, null,
                 UniqueID, m_HasPageNavigationLinks);
             writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
             writer.RenderBeginTag(HtmlTextWriterTag.Div);

@@ -28,6 +28,9 @@ namespace AlraLios.Web
         /// <summary>Closes the argument a postback prefix opens in the report HTML.</summary>
         internal const string POSTBACK_SUFFIX = "');";
 
+        /// <summary>Closes the argument list a chart's drill-down prefix opens.</summary>
+        internal const string GRAPH_POSTBACK_SUFFIX = ");";
+
         protected PageRequestContext m_PageRequestContext = null;
 
         private TotallerTree m_TotallerTree = null;
@@ -289,7 +292,7 @@ namespace AlraLios.Web
             render.SubreportDrilldownPrefix = sDrilldownPostBackPrefix;
             render.SubreportDrilldownSuffix = POSTBACK_SUFFIX;
             render.GraphDrilldownPrefix = sDrilldownGraphPostBackPrefix;
-            render.GraphDrilldownSuffix = POSTBACK_SUFFIX;
+            render.GraphDrilldownSuffix = GRAPH_POSTBACK_SUFFIX;
             render.ImagePrefix = ViewerGlobal.IMAGE_HANDLER_PAGE + "?dynamicimage=";
             render.EnableDrilldown = m_EnableDrillDown;
             render.EnableToolTips = m_EnableToolTips;

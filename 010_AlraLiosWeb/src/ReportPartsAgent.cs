@@ -149,7 +149,7 @@ namespace AlraLios.Web
             render.DrilldownPrefix = sDrilldownPostBackPrefix;
             render.DrilldownSuffix = ReportAgent.POSTBACK_SUFFIX;
             render.GraphDrilldownPrefix = sGraphDrilldownPostBackPrefix;
-            render.GraphDrilldownSuffix = ReportAgent.POSTBACK_SUFFIX;
+            render.GraphDrilldownSuffix = ReportAgent.GRAPH_POSTBACK_SUFFIX;
             render.HasNextButton = hasPageNavigationButtons && !m_IsLastPage;
             render.HasPrevButton = hasPageNavigationButtons && m_PageNumber > 1;
             m_HtmlContent = new HtmlContent();

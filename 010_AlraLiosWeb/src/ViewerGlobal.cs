@@ -83,8 +83,8 @@ namespace AlraLios.Web
 
         /// <summary>
         /// Script prefix written before the argument of a drill-down, sort or hyperlink in the
-        /// report HTML; the renderer closes it with "');". Inside an iframe the call goes to the
-        /// page that holds the viewer.
+        /// report HTML; the renderer closes it with "');" (a chart's with ");"). Inside an iframe
+        /// the call goes to the page that holds the viewer.
         /// </summary>
         internal static string GetPostBackPrefix(string eventName, string viewerUIID, bool renderInIframe)
         {
@@ -95,7 +95,9 @@ namespace AlraLios.Web
             sb.Append(viewerUIID);
             sb.Append("','");
             sb.Append(eventName);
-            sb.Append("','");
+            // A chart's drill-down passes its arguments as a list (event, 'name', ...); the
+            // others pass one quoted value.
+            sb.Append(eventName == "drilldownGraph" ? "'," : "','");
             return sb.ToString();
         }
 
