@@ -237,7 +237,7 @@ namespace AlraLios.Web
             set { Toolbar.HasDrillUpButton = value; }
         }
 
-        [ViewerSysCategory("ID_Category_Toolbar"), ViewerSysDescription(ViewerSys.ID_HasRefreshButtonDescr), DefaultValue(false)]
+        [ViewerSysCategory("ID_Category_Toolbar"), ViewerSysDescription(ViewerSys.ID_HasRefreshButtonDescr), DefaultValue(true)]
         public virtual bool HasRefreshButton
         {
             get { return Toolbar.HasRefreshButton; }

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>
+    /// The web viewer page of examples/WebSite (a RaltaNixViewer over a report declared in markup),
+    /// driven over HTTP as the client script drives it: a post-back whose event argument is the
+    /// viewer event as JSON, with the page's view state and the viewer's state field.
+    /// </summary>
+    [Collection("WebSite")]
+    public class WebViewerTests
+    {
+        private const string Pending = "the viewer joins the build when 041/051 hold the members listed in the README";
+        private readonly WebSiteFixture _site;
+        public WebViewerTests(WebSiteFixture site) { _site = site; }
+
+        private static string Text((int Status, string ContentType, byte[] Body) r)
+        {
+            Assert.Equal(200, r.Status);
+            return Encoding.UTF8.GetString(r.Body);
+        }
+
+        private static string Hidden(string html, string name)
+        {
+            Match m = Regex.Match(html, "name=\"" + Regex.Escape(name) + "\"[^>]*value=\"([^\"]*)\"");
+            return m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value) : "";
+        }
+
+        /// <summary>Posts one viewer event back on the page last shown.</summary>
+        private (int Status, string ContentType, byte[] Body) Event(string page, string json)
+        {
+            var form = new Dictionary<string, string>
+            {
+                { "__EVENTTARGET", "viewer" },
+                { "__EVENTARGUMENT", json },
+                { "__VIEWSTATE", Hidden(page, "__VIEWSTATE") },
+                { "__EVENTVALIDATION", Hidden(page, "__EVENTVALIDATION") },
+                { "viewer__state", Hidden(page, "viewer__state") },
+            };
+            return _site.Post("Default.aspx", form);
+        }
+
+        [Fact(Skip = Pending)]
+        public void ShowsPageOneThenMovesZoomsAndSearches()
+        {
+            string page1 = Text(_site.Get("Default.aspx"));
+            Assert.Contains("bobj.crv.writeWidget(", page1);
+            Assert.Contains("Orders by country", page1);
+            Assert.Contains("\"pageNum\":1", page1);
+
+            string last = Text(Event(page1, "{\"getPage\":\"-1\"}"));
+            Assert.DoesNotContain("\"pageNum\":1,", last);
+
+            string zoomed = Text(Event(page1, "{\"tb\":\"zoom\",\"value\":\"150\"}"));
+            Assert.Contains("\"initialZoom\":150", zoomed);
+
+            string found = Text(Event(page1, "{\"tb\":\"search\",\"text\":\"Canada\"}"));
+            Assert.Contains("Canada", found);
+        }
+
+        [Fact(Skip = Pending)]
+        public void DrillsIntoAGroupOfTheGroupTree()
+        {
+            string page1 = Text(_site.Get("Default.aspx"));
+            string drilled = Text(Event(page1, "{\"brch\":\"1\",\"drillname\":\"UK\"}"));
+            Assert.Contains("UK", drilled);
+            Assert.DoesNotContain("Austria", drilled);
+        }
+
+        [Fact(Skip = Pending)]
+        public void ExportReturnsAFile()
+        {
+            string page1 = Text(_site.Get("Default.aspx"));
+            var export = Event(page1, "{\"tb\":\"crexport\",\"text\":\"CharacterSeparatedValues\",\"range\":\"false\",\"from\":\"0\",\"to\":\"0\"}");
+            Assert.Equal(200, export.Status);
+            Assert.StartsWith("text/csv", export.ContentType);
+            Assert.Contains("Alpine Goods", Encoding.UTF8.GetString(export.Body));
+        }
+
+        [Fact(Skip = Pending)]
+        public void ReportWebServiceReturnsPagesAndTheGroupTree()
+        {
+            string page = Text(_site.Get("ReportService.asmx/TestGetPage?sReportPath=Orders.rptx&pageNumber=1"));
+            Assert.Contains("ReturnedString", page);
+            string tree = Text(_site.Get("ReportService.asmx/TestGetTotaller?sReportPath=Orders.rptx"));
+            Assert.Contains("ReturnedString", tree);
+        }
+    }
+}
