@@ -525,8 +525,8 @@ namespace AlraLios.Enterprise.WebControls {
                     }
                     this.FormatColumnsWidth.BasedOnGroupWidth = (
                                 (control.AlwaysConstWidth == false) 
-                                && ((control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.reportGroupHeader) 
-                                        || (control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.reportGroupFooter)));
+                                && ((control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.ceGroupHeader) 
+                                        || (control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.ceGroupFooter)));
                     // Group and Number are set only in group-based mode. Number comes from
                     // GroupNumber, which matters only for a group header or footer.
                     if (this.FormatColumnsWidth.BasedOnGroupWidth) {
@@ -535,8 +535,8 @@ namespace AlraLios.Enterprise.WebControls {
                     }
                     this.FormatColumnsWidth.BasedOnSectionWidth = (
                                 (control.AlwaysConstWidth == false) 
-                                && ((control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.reportGroupHeader) 
-                                        && (control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.reportGroupFooter)));
+                                && ((control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.ceGroupHeader) 
+                                        && (control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.ceGroupFooter)));
                     if (this.FormatColumnsWidth.BasedOnSectionWidth) {
                         this.FormatColumnsWidth.Section = control.SectionType;
                     }
@@ -572,16 +572,16 @@ namespace AlraLios.Enterprise.WebControls {
                     }
                     this.FormatColumnsWidth.BasedOnGroupWidth = (
                                 (control.AlwaysConstWidth == false) 
-                                && ((control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.reportGroupHeader) 
-                                        || (control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.reportGroupFooter)));
+                                && ((control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.ceGroupHeader) 
+                                        || (control.SectionType == AlraLios.Enterprise.Desktop.CeSectionType.ceGroupFooter)));
                     if (this.FormatColumnsWidth.BasedOnGroupWidth) {
                         this.FormatColumnsWidth.Group = control.SectionType;
                         this.FormatColumnsWidth.Number = control.GroupNumber;
                     }
                     this.FormatColumnsWidth.BasedOnSectionWidth = (
                                 (control.AlwaysConstWidth == false) 
-                                && ((control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.reportGroupHeader) 
-                                        && (control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.reportGroupFooter)));
+                                && ((control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.ceGroupHeader) 
+                                        && (control.SectionType != AlraLios.Enterprise.Desktop.CeSectionType.ceGroupFooter)));
                     if (this.FormatColumnsWidth.BasedOnSectionWidth) {
                         this.FormatColumnsWidth.Section = control.SectionType;
                     }
@@ -730,13 +730,13 @@ namespace AlraLios.Enterprise.WebControls {
             // An option value that is not listed here leaves the selection at its default, which
             // is the first item.
             switch (control.ExcelReportHeaderFooterOption) {
-                case AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.none:
+                case AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterNone:
                     this.ExportPageHeaderFooter.SelectedIndex = 0;
                     break;
-                case AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.firstLast:
+                case AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterOnce:
                     this.ExportPageHeaderFooter.SelectedIndex = 1;
                     break;
-                case AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.allPages:
+                case AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterForEachPage:
                     this.ExportPageHeaderFooter.SelectedIndex = 2;
                     break;
             }

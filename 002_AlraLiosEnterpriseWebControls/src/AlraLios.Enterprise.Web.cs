@@ -129,7 +129,7 @@ public class ChangePassword : BaseControl, IIdentityConsumer
 		get
 		{
 			if (_submitButtonProps == null)
-				_submitButtonProps = new SubmitButtonProps(this, "SubmitButton", new EventHandler(this.Notify));
+				_submitButtonProps = new SubmitButtonProps(this, "SubmitButton", new Notify(this.Notify));
 			return _submitButtonProps;
 		}
 	}

@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.WebControls
 		// =========================================================================================
 		// IButton interface.
         #region IButton
-        public ButtonType ButtonType { get { return ButtonType.PUSH_BUTTON; } }
+        public ButtonType ButtonType { get { return ButtonType.Button; } }
         #endregion IButton
 
         // =========================================================================================
@@ -137,7 +137,7 @@ namespace AlraLios.Enterprise.WebControls
 		// =========================================================================================
 		// IButton interface.
         #region IButton
-        public ButtonType ButtonType { get { return ButtonType.LINK_BUTTON; } }
+        public ButtonType ButtonType { get { return ButtonType.LinkButton; } }
         #endregion IButton
 
         // =========================================================================================
@@ -229,7 +229,7 @@ namespace AlraLios.Enterprise.WebControls
 		// =========================================================================================
 		// IButton interface.
         #region IButton
-        public ButtonType ButtonType { get { return ButtonType.IMAGE_BUTTON; } }
+        public ButtonType ButtonType { get { return ButtonType.ImageButton; } }
         #endregion IButton
 
         // =========================================================================================

@@ -9,10 +9,10 @@ using System.Text;
 using AlraLios.Enterprise.WebControls.Utils;
 using AlraLios.Enterprise.Desktop;
 using AlraLios.Enterprise.Utils;
-using Utilities = AlraLios.Enterprise.Utils.Utilities;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	/// <summary>
 	/// Summary description for ColumnWidth.
 	/// </summary>
@@ -262,33 +262,33 @@ namespace AlraLios.Enterprise.WebControls
 						switch (sectionDropDownList)
 						{
 							case "0":
-								Section = CeSectionType.ceSTWholeReport;
+								Section = CeSectionType.ceWholeReport;
 								break;
 							case "1":
-								Section = CeSectionType.ceSTReportHeader;
+								Section = CeSectionType.ceReportHeader;
 								break;
 							case "2":
-								Section = CeSectionType.ceSTPageHeader;
+								Section = CeSectionType.cePageHeader;
 								break;
 							case "3":
-								Section = CeSectionType.ceSTDetails;
+								Section = CeSectionType.ceDetail;
 								break;
 							case "4":
-								Section = CeSectionType.ceSTPageFooter;
+								Section = CeSectionType.cePageFooter;
 								break;
 							case "5":
-								Section = CeSectionType.ceSTReportFooter;
+								Section = CeSectionType.ceReportFooter;
 								break;
 							default:
 								// An unknown value, or no value at all, falls back to the first
 								// section the list can offer.
 								if (HasWholeReport)
 								{
-									Section = CeSectionType.ceSTWholeReport;
+									Section = CeSectionType.ceWholeReport;
 								}
 								else
 								{
-									Section = CeSectionType.ceSTPageHeader;
+									Section = CeSectionType.cePageHeader;
 								}
 								break;
 						}
@@ -297,11 +297,11 @@ namespace AlraLios.Enterprise.WebControls
 					{
 						if (HasWholeReport)
 						{
-							Section = CeSectionType.ceSTWholeReport;
+							Section = CeSectionType.ceWholeReport;
 						}
 						else
 						{
-							Section = CeSectionType.ceSTPageHeader;
+							Section = CeSectionType.cePageHeader;
 						}
 					}
 				}
@@ -314,19 +314,19 @@ namespace AlraLios.Enterprise.WebControls
 						switch (groupDropDownList)
 						{
 							case "0":
-								Group = CeSectionType.ceSTGroupHeader;
+								Group = CeSectionType.ceGroupHeader;
 								break;
 							case "1":
-								Group = CeSectionType.ceSTGroupFooter;
+								Group = CeSectionType.ceGroupFooter;
 								break;
 							default:
-								Group = CeSectionType.ceSTGroupHeader;
+								Group = CeSectionType.ceGroupHeader;
 								break;
 						}
 					}
 					else
 					{
-						Group = CeSectionType.ceSTGroupHeader;
+						Group = CeSectionType.ceGroupHeader;
 					}
 					// Number is kept as raw text; only the client validator checks that it is an
 					// integer greater than zero.
@@ -514,19 +514,19 @@ namespace AlraLios.Enterprise.WebControls
 				// index 3 with it and 2 without; any other section selects the first item.
 				switch (Section)
 				{
-					case CeSectionType.ceSTReportHeader:
+					case CeSectionType.ceReportHeader:
 						_sectionDropDownList.SelectedIndex = HasWholeReport ? 1 : 0;
 						break;
-					case CeSectionType.ceSTPageHeader:
+					case CeSectionType.cePageHeader:
 						_sectionDropDownList.SelectedIndex = HasWholeReport ? 2 : 1;
 						break;
-					case CeSectionType.ceSTDetails:
+					case CeSectionType.ceDetail:
 						_sectionDropDownList.SelectedIndex = HasWholeReport ? 3 : 2;
 						break;
-					case CeSectionType.ceSTPageFooter:
+					case CeSectionType.cePageFooter:
 						_sectionDropDownList.SelectedIndex = HasWholeReport ? 4 : 3;
 						break;
-					case CeSectionType.ceSTReportFooter:
+					case CeSectionType.ceReportFooter:
 						_sectionDropDownList.SelectedIndex = HasWholeReport ? 5 : 4;
 						break;
 					default:
@@ -541,7 +541,7 @@ namespace AlraLios.Enterprise.WebControls
 			{
 				switch (Group)
 				{
-					case CeSectionType.ceSTGroupFooter:
+					case CeSectionType.ceGroupFooter:
 						_groupDropDownList.SelectedIndex = 1;
 						break;
 					default:
@@ -559,8 +559,8 @@ namespace AlraLios.Enterprise.WebControls
 
 		//Local variables
 		private string _constWidthSize;
-		private CeSectionType _section = CeSectionType.ceSTWholeReport;
-		private CeSectionType _group = CeSectionType.ceSTGroupHeader;
+		private CeSectionType _section = CeSectionType.ceWholeReport;
+		private CeSectionType _group = CeSectionType.ceGroupHeader;
 		private string _number = DEFAULT_GROUP_NUMBER_INT.ToString();
 		private bool _constWidth = true;
 		private bool _sectionWidth = false;

@@ -16,10 +16,11 @@ using AlraLios.Enterprise.Utils;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	/// <summary>
 	/// This image handler class provides a convenient mechanism for acquiring
 	/// InfoObject images:  <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureHTMLIcon">HTMLIcon</see>,
-	/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureThumbnail100x100">Thumbnail100x100</see>, and
+	/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureThumbnail">Thumbnail100x100</see>, and
 	/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureCategoryIcon">CategoryIcon</see>.
 	/// Although it is possible for derived classes to add their own set of image-types
 	/// handling capability, there's no actually need to do so.
@@ -74,7 +75,7 @@ namespace AlraLios.Enterprise.WebControls
 		/// </summary>
 		/// <param name="imageType">
 		/// The image-type (<see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureHTMLIcon">HTMLIcon</see> or
-		/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureThumbnail100x100">Thumbnail100x100</see>).
+		/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureThumbnail">Thumbnail100x100</see>).
 		/// </param>
 		/// <param name="imageToken">
 		/// Token of the picture (not identity) we want.  We cache the picture using this token.
@@ -158,7 +159,7 @@ namespace AlraLios.Enterprise.WebControls
 		/// </summary>
 		/// <param name="imageType">
 		/// The image-type (<see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureHTMLIcon">HTMLIcon</see> or
-		/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureThumbnail100x100">Thumbnail100x100</see>).
+		/// <see cref="CePictureState">CePictureState</see>.<see cref="CePictureState.cePictureThumbnail">Thumbnail100x100</see>).
 		/// </param>
 		/// <param name="imageToken">
 		/// Token of the picture (not identity) we want.  We cache the picture using this token.
@@ -387,7 +388,7 @@ namespace AlraLios.Enterprise.WebControls
 			bool isHtmlIcon = Utilities.IsHtmlIcon(pictureType);
 			// Only HTML-icon and 100x100-thumbnail types are served. Category icons and every
 			// other value are rejected here.
-			if (!isHtmlIcon && pictureType != CePictureState.cePictureThumbnail100x100)
+			if (!isHtmlIcon && pictureType != CePictureState.cePictureThumbnail)
 				throw new ArgumentException("", "context");
 
 

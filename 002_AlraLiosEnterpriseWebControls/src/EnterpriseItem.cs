@@ -14,6 +14,7 @@ using AlraLios.Enterprise.WebControls.Design.Serialization;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
     [
     ToolboxItemFilter("System.Web.UI", ToolboxItemFilterType.Require),
     ToolboxBitmap(typeof(EnterpriseItem), "images.EnterpriseItem.bmp"),
@@ -263,7 +264,7 @@ namespace AlraLios.Enterprise.WebControls
 				
                 // Only SubsystemServiceReportServerType opens through the "RASReportFactory"
                 // service; every other server type goes through "PSReportFactory".
-                if (serverType == ReportServerType.SubsystemServiceReportServerType)
+                if (serverType == ReportServerType.ReportApplicationServer)
 				{
 					EnterpriseService viewer = this.Identity.EnterpriseSession.GetService("RASReportFactory");
                     ReportAppFactory reportAppFactory = (AlraLios.ReportAppServer.ClientDoc.ReportAppFactory)viewer.Interface;

@@ -9,10 +9,10 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
 
-using AlraLios.Enterprise.Viewing.ReportSource;
 
 using System.Design;
 using System.ComponentModel.Design;
+using System.ComponentModel.Design.Serialization;
 using AlraLios.Enterprise.WebControls.Design;
 using AlraLios.Enterprise.WebControls.Design.Serialization;
 using System.Web.UI.Design.WebControls;
@@ -20,8 +20,6 @@ using System.Drawing.Design;
 
 using AlraLios.Enterprise.Desktop;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.Web.Util;
-using AlraLios.Enterprise.Web.ReportSource;
 using AlraLios.ReportAppServer.Controllers;
 using AlraLios.ReportAppServer.ClientDoc;
 using AlraLios.Shared;

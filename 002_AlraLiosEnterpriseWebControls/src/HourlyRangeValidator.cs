@@ -29,8 +29,8 @@ namespace AlraLios.Enterprise.WebControls
             string controlValue = base.GetControlValidationValue(this.ControlToValidate);
             string controlValue2 = base.GetControlValidationValue(this.ControlToValidate2);
 
-            int hour = Convert.ToInt32(controlValue);
-            int minute = Convert.ToInt32(controlValue2);
+            int hour = System.Convert.ToInt32(controlValue);
+            int minute = System.Convert.ToInt32(controlValue2);
 
             // 0 hours and 0 minutes is rejected; 0 hours and 15 minutes passes. This check is
             // server-only.

@@ -1,4 +1,5 @@
 namespace AlraLios.Enterprise.WebControls {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	using System;
 	using System.ComponentModel;
 	using System.ComponentModel.Design.Serialization;

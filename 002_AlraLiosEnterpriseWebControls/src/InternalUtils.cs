@@ -6,7 +6,6 @@ using System.Web;
 using EnvDTE;
 using AlraLios.Enterprise;
 using AlraLios.Enterprise.Desktop;
-using AlraLios.Enterprise.WebControls.Properties;
 
 namespace AlraLios.Enterprise.WebControls
 {
@@ -789,7 +788,7 @@ namespace AlraLios.Enterprise.WebControls
 		internal static bool isHtmlIcon(CePictureState imageType)
 		{
 			// Non-short-circuit "|" on two bools gives the same result as "||".
-			return (imageType == CePictureState.HtmlNormal | imageType == CePictureState.HtmlSelected);
+			return (imageType == CePictureState.cePictureHTMLNormal | imageType == CePictureState.cePictureHTMLOpen);
 		}
 		
 		#endregion
@@ -831,7 +830,7 @@ namespace AlraLios.Enterprise.WebControls
 					return null;
 
 				item = objects[1];
-				if (item.SchedulingInfo.Status != CeScheduleStatus.sWaiting)
+				if (item.SchedulingInfo.Status != CeScheduleStatus.ceStatusPending)
 				{
 					// The object is disposed before returning null so the COM object is not left
 					// open.

@@ -1,5 +1,6 @@
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
     using System;
     using System.Collections;
     using System.Collections.Specialized;
@@ -845,7 +846,7 @@ namespace AlraLios.Enterprise.WebControls
         {
             get
             {
-                if (_alertProps == null) _alertProps = new AlertProps(this, "Alerts", new NotifyDelegate(this.Notify));
+                if (_alertProps == null) _alertProps = new AlertProps(this, "Alerts", new Notify(this.Notify));
 
                 return _alertProps;
             }
@@ -1086,7 +1087,7 @@ namespace AlraLios.Enterprise.WebControls
         {
             get
             {
-                if (_pagerStyle == null) _pagerStyle = new PagerProps(this, "PagerStyle", new NotifyDelegate(this.Notify));
+                if (_pagerStyle == null) _pagerStyle = new PagerProps(this, "PagerStyle", new Notify(this.Notify));
 
                 return _pagerStyle;
             }
@@ -2267,7 +2268,7 @@ namespace AlraLios.Enterprise.WebControls
                                     {
                                         string guid = EnterpriseQuery.GetPropStr(item, "SI_GUID");
 
-                                        itemModel[KEY_FIELD_ITEM_IMAGE_URL] = EnterpriseImageHandler.getImageUrl(CePictureState.CePictureState_Thumbnail, 
+                                        itemModel[KEY_FIELD_ITEM_IMAGE_URL] = EnterpriseImageHandler.getImageUrl(CePictureState.cePictureThumbnail, 
                                                                                                                  guid, 
                                                                                                                  IdentityInternal.ID, 
                                                                                                                  null);    
@@ -2276,7 +2277,7 @@ namespace AlraLios.Enterprise.WebControls
 
                             case Image.Icon:
                                 {
-                                    itemModel[KEY_FIELD_ITEM_IMAGE_URL] = EnterpriseImageHandler.getImageUrl(CePictureState.CePictureState_Icon,
+                                    itemModel[KEY_FIELD_ITEM_IMAGE_URL] = EnterpriseImageHandler.getImageUrl(CePictureState.cePictureHTMLNormal,
                                                                                                              item.ProgID,
                                                                                                              IdentityInternal.ID,
                                                                                                              item.ID.ToString());

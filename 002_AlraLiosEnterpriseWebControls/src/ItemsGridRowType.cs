@@ -8,6 +8,8 @@ namespace AlraLios.Enterprise.WebControls
 		Header,
 		Pager,
 		Item,
-		AlternatingItem
+		AlternatingItem,
+		Folder,
+		EmbeddedMessage
 	}
 }

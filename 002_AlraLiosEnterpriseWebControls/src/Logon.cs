@@ -13,13 +13,11 @@ using System.Security.Permissions;
 using AlraLios.Enterprise.WebControls;
 using AlraLios.Enterprise.WebControls.Design;
 using AlraLios.Enterprise.WebControls.Utils;
-using AlraLios.Enterprise.Web;
-using AlraLios.Enterprise.Viewing.Web;
 
-using Utilities=AlraLios.Enterprise.Utils.Utilities;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
     [
 		ToolboxBitmap(typeof(AlraLios.Enterprise.WebControls.Logon), "images.Logon.bmp"),
         Designer(typeof(IdentityConsumerDesigner)),

@@ -36,7 +36,7 @@ namespace AlraLios.Enterprise.WebControls
         /// Week 1 maps to list index 0, the first entry of the week drop-down.
         /// </summary>
         private const int        DEFAULT_WEEK = 1;
-        private const CeDayOfWeek DEFAULT_WEEKDAY = CeDayOfWeek.CeMonday;
+        private const CeDayOfWeek DEFAULT_WEEKDAY = CeDayOfWeek.ceDayMonday;
         /// <summary>
         /// All four radio buttons share this group name, so the browser posts a single value for
         /// the group under UniqueID + ":" + this name.
@@ -306,30 +306,30 @@ namespace AlraLios.Enterprise.WebControls
                 switch (postData[_weekDayDropDownList.UniqueID])
                 {
                     case "1":
-                        WeekDay = CeDayOfWeek.CeMonday;
+                        WeekDay = CeDayOfWeek.ceDayMonday;
                         break;
                     case "2":
-                        WeekDay = CeDayOfWeek.CeTuesday;
+                        WeekDay = CeDayOfWeek.ceDayTuesday;
                         break;
                     case "3":
-                        WeekDay = CeDayOfWeek.CeWednesday;
+                        WeekDay = CeDayOfWeek.ceDayWednesday;
                         break;
                     case "4":
-                        WeekDay = CeDayOfWeek.CeThursday;
+                        WeekDay = CeDayOfWeek.ceDayThursday;
                         break;
                     case "5":
-                        WeekDay = CeDayOfWeek.CeFriday;
+                        WeekDay = CeDayOfWeek.ceDayFriday;
                         break;
                     case "6":
-                        WeekDay = CeDayOfWeek.CeSaturday;
+                        WeekDay = CeDayOfWeek.ceDaySaturday;
                         break;
                     case "7":
-                        WeekDay = CeDayOfWeek.CeSunday;
+                        WeekDay = CeDayOfWeek.ceDaySunday;
                         break;
                     default:
                         // Anything unexpected, including a missing value, falls back to Monday,
                         // the same as DEFAULT_WEEKDAY.
-                        WeekDay = CeDayOfWeek.CeMonday;
+                        WeekDay = CeDayOfWeek.ceDayMonday;
                         break;
                 }
                 
@@ -676,25 +676,25 @@ namespace AlraLios.Enterprise.WebControls
                 // must match the order of the items added above.
                 switch (WeekDay)
                 {
-                    case CeDayOfWeek.CeMonday:
+                    case CeDayOfWeek.ceDayMonday:
                         _weekDayDropDownList.SelectedIndex = 0;
                         break;
-                    case CeDayOfWeek.CeTuesday:
+                    case CeDayOfWeek.ceDayTuesday:
                         _weekDayDropDownList.SelectedIndex = 1;
                         break;
-                    case CeDayOfWeek.CeWednesday:
+                    case CeDayOfWeek.ceDayWednesday:
                         _weekDayDropDownList.SelectedIndex = 2;
                         break;
-                    case CeDayOfWeek.CeThursday:
+                    case CeDayOfWeek.ceDayThursday:
                         _weekDayDropDownList.SelectedIndex = 3;
                         break;
-                    case CeDayOfWeek.CeFriday:
+                    case CeDayOfWeek.ceDayFriday:
                         _weekDayDropDownList.SelectedIndex = 4;
                         break;
-                    case CeDayOfWeek.CeSaturday:
+                    case CeDayOfWeek.ceDaySaturday:
                         _weekDayDropDownList.SelectedIndex = 5;
                         break;
-                    case CeDayOfWeek.CeSunday:
+                    case CeDayOfWeek.ceDaySunday:
                         _weekDayDropDownList.SelectedIndex = 6;
                         break;
                     default:

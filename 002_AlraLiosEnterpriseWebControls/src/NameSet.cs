@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Security.Cryptography;
 using System.Text;
+using AlraLios.Enterprise.Utils;
 
 namespace AlraLios.Enterprise.WebControls
 {

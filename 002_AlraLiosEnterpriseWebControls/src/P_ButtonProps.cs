@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.WebControls
     ///</summary>
     public class ButtonProps: Subproperties
     {
-        private const ButtonType DEFAULT_BUTTON_TYPE = ButtonType.PushButton;
+        private const ButtonType DEFAULT_BUTTON_TYPE = ButtonType.Button;
         private const string DEFAULT_IMAGE_URL = null;
         private const string DEFAULT_TEXT = null;
         private string _imageUrl = DEFAULT_IMAGE_URL;

@@ -1,5 +1,6 @@
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
     using System;
     using System.ComponentModel;
     using System.Collections;
@@ -70,7 +71,7 @@ namespace AlraLios.Enterprise.WebControls
         {
             // A new control starts on Letter with no custom dimensions, the same state that
             // ResetDataModel restores.
-            this._pageSize = CePageSize.CePageSizeLetter;
+            this._pageSize = CePageSize.cePageSizeLetter;
             this._pageWidth = DEFAULT_PAGE_WIDTH.ToString();
             this._pageHeight = DEFAULT_PAGE_HEIGHT.ToString();
         }
@@ -209,15 +210,15 @@ namespace AlraLios.Enterprise.WebControls
                 // the options leaves the selection unchanged.
                 if (value == GetLocalizedString("IDS_DOCUMENT_SETTINGS"))
                 {
-                    SelectedPageLayout = CeReportLayout.CeUseDocumentPageInfo;
+                    SelectedPageLayout = CeReportLayout.ceReportFileSettings;
                 }
                 else if (value == GetLocalizedString("IDS_PRINTER_SETTINGS"))
                 {
-                    SelectedPageLayout = CeReportLayout.CeUsePrinterPageInfo;
+                    SelectedPageLayout = CeReportLayout.ceDefaultPrinterSettings;
                 }
                 else if (value == GetLocalizedString("IDS_CUSTOM_SETTINGS"))
                 {
-                    SelectedPageLayout = CeReportLayout.CeUseCustomPageInfo;
+                    SelectedPageLayout = CeReportLayout.ceCustomSettings;
                 }
             }
         }
@@ -228,7 +229,7 @@ namespace AlraLios.Enterprise.WebControls
             {
                 object o = ViewState[PAGE_LAYOUT_VIEWSTATE_KEY];
                 // With nothing in view state, the document's own page settings are the default.
-                return o != null ? (CeReportLayout) o : CeReportLayout.CeUseDocumentPageInfo;
+                return o != null ? (CeReportLayout) o : CeReportLayout.ceReportFileSettings;
             }
             set
             {
@@ -267,21 +268,21 @@ namespace AlraLios.Enterprise.WebControls
 
                 // A missing or unrecognised posted value falls back to the document's page
                 // settings.
-                if (str == ((short)CeReportLayout.CeUsePrinterPageInfo).ToString())
-                    this.SelectedPageLayout = CeReportLayout.CeUsePrinterPageInfo;
-                else if (str == ((short)CeReportLayout.CeUseCustomPageInfo).ToString())
-                    this.SelectedPageLayout = CeReportLayout.CeUseCustomPageInfo;
+                if (str == ((short)CeReportLayout.ceDefaultPrinterSettings).ToString())
+                    this.SelectedPageLayout = CeReportLayout.ceDefaultPrinterSettings;
+                else if (str == ((short)CeReportLayout.ceCustomSettings).ToString())
+                    this.SelectedPageLayout = CeReportLayout.ceCustomSettings;
                 else
-                    this.SelectedPageLayout = CeReportLayout.CeUseDocumentPageInfo;
+                    this.SelectedPageLayout = CeReportLayout.ceReportFileSettings;
             }
 
             // Only the fields of the current layout are read. The child controls exist only if the
             // hierarchy built them for that layout.
-            if (this.SelectedPageLayout == CeReportLayout.CeUsePrinterPageInfo && _printerTextBox != null)
+            if (this.SelectedPageLayout == CeReportLayout.ceDefaultPrinterSettings && _printerTextBox != null)
             {
                 this.PrinterName = postData[_printerTextBox.UniqueID];
             }
-            else if (this.SelectedPageLayout == CeReportLayout.CeUseCustomPageInfo &&
+            else if (this.SelectedPageLayout == CeReportLayout.ceCustomSettings &&
                     _fixedPageSizeRadioButton != null && _customPageSizeRadioButton != null && 
                     _landscapeRadioButton != null && _portraitRadioButton != null)
             {
@@ -305,23 +306,23 @@ namespace AlraLios.Enterprise.WebControls
                 if (pageSizeString == _fixedPageSizeRadioButton.UniqueID)
                 {
                     string fixedPageSize = postData[_fixedPageSizeDropDownList.UniqueID];
-                    if ( fixedPageSize == ((short)CePageSize.CePageSizeA4).ToString())
-                        PageSize = CePageSize.CePageSizeA4;
-                    else if (fixedPageSize == ((short)CePageSize.CePageSizeA5).ToString())
-                        PageSize = CePageSize.CePageSizeA5;
-                    else if (fixedPageSize == ((short)CePageSize.CePageSizeB5).ToString())
-                        PageSize = CePageSize.CePageSizeB5;
-                    else if (fixedPageSize == ((short)CePageSize.CePageSizeLegal).ToString())
-                        PageSize = CePageSize.CePageSizeLegal;
+                    if ( fixedPageSize == ((short)CePageSize.cePageSizeA4).ToString())
+                        PageSize = CePageSize.cePageSizeA4;
+                    else if (fixedPageSize == ((short)CePageSize.cePageSizeA5).ToString())
+                        PageSize = CePageSize.cePageSizeA5;
+                    else if (fixedPageSize == ((short)CePageSize.cePageSizeB5).ToString())
+                        PageSize = CePageSize.cePageSizeB5;
+                    else if (fixedPageSize == ((short)CePageSize.cePageSizeLegal).ToString())
+                        PageSize = CePageSize.cePageSizeLegal;
                     else
-                        PageSize = CePageSize.CePageSizeLetter;
+                        PageSize = CePageSize.cePageSizeLetter;
                 }
                 else if (pageSizeString == _customPageSizeRadioButton.UniqueID && 
                          _heightTextBox != null && _widthTextBox != null && _unitDropDownList != null)
                 {
                     // Unknown marks a custom width/height size. InitializeChildControls relies on
                     // this to check the custom radio button.
-                    PageSize = CePageSize.CePageSizeUnknown;
+                    PageSize = CePageSize.ceCustomPageSize;
                     // These defaults stand if reading the posted fields fails. A parse or overflow
                     // error below also resets both values to 0.
                     string width = DEFAULT_PAGE_WIDTH.ToString();
@@ -421,13 +422,13 @@ namespace AlraLios.Enterprise.WebControls
 
             _layoutDropDownList = new DropDownList();
             _layoutDropDownList.AutoPostBack = true;
-            _layoutDropDownList.Items.Add(new ListItem( GetLocalizedString("IDS_DOCUMENT_SETTINGS"), ((short)CeReportLayout.CeUseDocumentPageInfo).ToString()));
-            _layoutDropDownList.Items.Add(new ListItem( GetLocalizedString("IDS_PRINTER_SETTINGS"), ((short)CeReportLayout.CeUsePrinterPageInfo).ToString()));
-            _layoutDropDownList.Items.Add(new ListItem( GetLocalizedString("IDS_CUSTOM_SETTINGS"), ((short)CeReportLayout.CeUseCustomPageInfo).ToString()));
+            _layoutDropDownList.Items.Add(new ListItem( GetLocalizedString("IDS_DOCUMENT_SETTINGS"), ((short)CeReportLayout.ceReportFileSettings).ToString()));
+            _layoutDropDownList.Items.Add(new ListItem( GetLocalizedString("IDS_PRINTER_SETTINGS"), ((short)CeReportLayout.ceDefaultPrinterSettings).ToString()));
+            _layoutDropDownList.Items.Add(new ListItem( GetLocalizedString("IDS_CUSTOM_SETTINGS"), ((short)CeReportLayout.ceCustomSettings).ToString()));
 
             mainCell.Controls.Add (_layoutDropDownList);
 
-            if (this.SelectedPageLayout == CeReportLayout.CeUsePrinterPageInfo)
+            if (this.SelectedPageLayout == CeReportLayout.ceDefaultPrinterSettings)
             {
                 TableRow printerRow = new TableRow();
                 controlHierarchy.Add(printerRow);
@@ -464,7 +465,7 @@ namespace AlraLios.Enterprise.WebControls
 
                 printerCell.Controls.Add(requiredFieldValidator);
             }
-            else if (this.SelectedPageLayout == CeReportLayout.CeUseCustomPageInfo)
+            else if (this.SelectedPageLayout == CeReportLayout.ceCustomSettings)
             {
                 // Index 2 matches the custom-settings item.
                 _layoutDropDownList.SelectedIndex = 2;
@@ -591,17 +592,17 @@ namespace AlraLios.Enterprise.WebControls
         {
             switch (this.SelectedPageLayout)
             {
-                case CeReportLayout.CeUsePrinterPageInfo:
+                case CeReportLayout.ceDefaultPrinterSettings:
                     _layoutDropDownList.SelectedIndex = 1;
                     _printerTextBox.Text = this.PrinterName;
                     break;
 
-                case CeReportLayout.CeUseCustomPageInfo:
+                case CeReportLayout.ceCustomSettings:
                     _layoutDropDownList.SelectedIndex = 2;
 
                     // A PageSize of Unknown means a custom width and height. Any other value
                     // selects the fixed-size list.
-                    _customPageSizeRadioButton.Checked = PageSize == CePageSize.CePageSizeUnknown;
+                    _customPageSizeRadioButton.Checked = PageSize == CePageSize.ceCustomPageSize;
                     _fixedPageSizeRadioButton.Checked = !_customPageSizeRadioButton.Checked;
 
                     _fixedPageSizeDropDownList.Enabled = _fixedPageSizeRadioButton.Checked;
@@ -613,23 +614,23 @@ namespace AlraLios.Enterprise.WebControls
                     // CreateCustomPageSizeControls: A4, A5, B5, Legal, Letter.
                     switch (PageSize)
                     {
-                        case CePageSize.CePageSizeA4:
+                        case CePageSize.cePageSizeA4:
                             _fixedPageSizeDropDownList.SelectedIndex = 0;
                             break;
                         
-                        case CePageSize.CePageSizeA5:
+                        case CePageSize.cePageSizeA5:
                             _fixedPageSizeDropDownList.SelectedIndex = 1;
                             break;
                         
-                        case CePageSize.CePageSizeB5:
+                        case CePageSize.cePageSizeB5:
                             _fixedPageSizeDropDownList.SelectedIndex = 2;
                             break;
                         
-                        case CePageSize.CePageSizeLegal:
+                        case CePageSize.cePageSizeLegal:
                             _fixedPageSizeDropDownList.SelectedIndex = 3;
                             break;
 
-                        case CePageSize.CePageSizeLetter:
+                        case CePageSize.cePageSizeLetter:
                             _fixedPageSizeDropDownList.SelectedIndex = 4;
                             break;
                     }
@@ -645,7 +646,7 @@ namespace AlraLios.Enterprise.WebControls
 
                     break;
 
-                case CeReportLayout.CeUseDocumentPageInfo:
+                case CeReportLayout.ceReportFileSettings:
                 default:
                     _layoutDropDownList.SelectedIndex = 0;
                     break;
@@ -681,11 +682,11 @@ namespace AlraLios.Enterprise.WebControls
 
             _fixedPageSizeDropDownList = new DropDownList();
 
-            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_A4"), ((short) CePageSize.CePageSizeA4).ToString()));
-            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_A5"), ((short) CePageSize.CePageSizeA5).ToString()));
-            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_B5"), ((short) CePageSize.CePageSizeB5).ToString()));
-            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_LEGAL"), ((short) CePageSize.CePageSizeLegal).ToString()));
-            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_LETTER"), ((short) CePageSize.CePageSizeLetter).ToString()));
+            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_A4"), ((short) CePageSize.cePageSizeA4).ToString()));
+            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_A5"), ((short) CePageSize.cePageSizeA5).ToString()));
+            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_B5"), ((short) CePageSize.cePageSizeB5).ToString()));
+            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_LEGAL"), ((short) CePageSize.cePageSizeLegal).ToString()));
+            _fixedPageSizeDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_LETTER"), ((short) CePageSize.cePageSizeLetter).ToString()));
 
             mainCell.Controls.Add(_fixedPageSizeDropDownList);
 
@@ -779,7 +780,7 @@ namespace AlraLios.Enterprise.WebControls
         /// </summary>
         private void ResetDataModel()
         {
-            this.PageSize = CePageSize.CePageSizeLetter;
+            this.PageSize = CePageSize.cePageSizeLetter;
             this.PageHeight = DEFAULT_PAGE_HEIGHT.ToString();
             this.PageWidth = DEFAULT_PAGE_WIDTH.ToString();
             this.LandscapeMode = false;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Web.UI.WebControls;
 using AlraLios.Enterprise.Utils;
-using AlraLios.Net;
 using AlraLios.Enterprise.WebControls.Utils;
 using System.Web;
 using Utilities = AlraLios.Enterprise.Utils.Utilities;

@@ -27,8 +27,8 @@ namespace AlraLios.Enterprise.WebControls
             string controlValue = base.GetControlValidationValue(this.ControlToValidate);
             string controlValue2 = base.GetControlValidationValue(this.ControlToValidate2);
 
-            int startPage = Convert.ToInt32(controlValue);
-            int endPage = Convert.ToInt32(controlValue2);
+            int startPage = System.Convert.ToInt32(controlValue);
+            int endPage = System.Convert.ToInt32(controlValue2);
 
             // Equal pages pass, so start 3 to end 3 selects one page. This check is server-only.
             if (startPage > endPage)

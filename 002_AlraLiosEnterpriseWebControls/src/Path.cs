@@ -13,6 +13,7 @@ using Utils=AlraLios.Enterprise.WebControls.Utils;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	/// <summary>
 	/// Breadcrumb control. The path lives in four parallel view-state lists (texts, IDs, types,
 	/// image URLs) indexed alike, with index 0 as the top of the chain and the last entry as the
@@ -172,7 +173,7 @@ namespace AlraLios.Enterprise.WebControls
 			get
 			{
 				if (_imagesProps == null)
-					_imagesProps = new ImagesProps(this, "ShowImages", new EventHandler(Notify));
+					_imagesProps = new ImagesProps(this, "ShowImages", new Notify(Notify));
 				return _imagesProps;
 			}
 		}
@@ -308,7 +309,7 @@ namespace AlraLios.Enterprise.WebControls
 			get
 			{
 				if (_itemStyle == null)
-					_itemStyle = new PathItemStyle(this, "ItemStyle", new EventHandler(Notify));
+					_itemStyle = new PathItemStyle(this, "ItemStyle", new Notify(Notify));
 				return _itemStyle;
 			}
 		}
@@ -326,7 +327,7 @@ namespace AlraLios.Enterprise.WebControls
 			get
 			{
 				if (_selectedItemStyle == null)
-					_selectedItemStyle = new PathItemStyle(this, "SelectedItemStyle", new EventHandler(Notify));
+					_selectedItemStyle = new PathItemStyle(this, "SelectedItemStyle", new Notify(Notify));
 				return _selectedItemStyle;
 			}
 		}
@@ -344,7 +345,7 @@ namespace AlraLios.Enterprise.WebControls
 			get
 			{
 				if (_separatorStyle == null)
-					_separatorStyle = new PathItemStyle(this, "SeparatorStyle", new EventHandler(Notify));
+					_separatorStyle = new PathItemStyle(this, "SeparatorStyle", new Notify(Notify));
 				return _separatorStyle;
 			}
 		}
@@ -828,7 +829,7 @@ namespace AlraLios.Enterprise.WebControls
 							string itemType = item.ProgID;
 							string imageUrl = null;
 							if (ShowImages.Visible)
-								imageUrl = EnterpriseImageHandler.getImageUrl(CePictureState.Normal,
+								imageUrl = EnterpriseImageHandler.getImageUrl(CePictureState.cePictureHTMLNormal,
 																				itemType,
 																				IdentityInternal.ID,
 																				itemID);
@@ -914,7 +915,7 @@ namespace AlraLios.Enterprise.WebControls
 									string imageUrl = null;
 
 									if (ShowImages.Visible)
-										imageUrl = EnterpriseImageHandler.getImageUrl(CePictureState.Normal,
+										imageUrl = EnterpriseImageHandler.getImageUrl(CePictureState.cePictureHTMLNormal,
 																						itemType,
 																						IdentityInternal.ID,
 																						folderID);

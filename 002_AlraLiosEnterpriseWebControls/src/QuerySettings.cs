@@ -924,7 +924,7 @@ namespace AlraLios.Enterprise.WebControls
 			_itemTypes.SetChanged += new EventHandler(NameSet_SetChanged);
 		}
 
-		private QuerySettings(SerializationInfo info, StreamingContext context)
+		protected QuerySettings(SerializationInfo info, StreamingContext context)
 		{
 			// Each value is read on its own because absent keys throw SerializationException;
 			// catching it keeps the field default, which matches the values GetObjectData leaves
@@ -1073,7 +1073,7 @@ namespace AlraLios.Enterprise.WebControls
 			GetObjectData(info, context);
 		}
 
-        private void GetObjectData(SerializationInfo info, StreamingContext context)
+        protected virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             // Values equal to their defaults are omitted to keep the payload small; the
             // constructor restores those defaults when keys are absent.
@@ -1653,7 +1653,7 @@ namespace AlraLios.Enterprise.WebControls
 			}
 		}
 
-		private void FixQuery()
+		protected virtual void FixQuery()
 		{
 			try
 			{

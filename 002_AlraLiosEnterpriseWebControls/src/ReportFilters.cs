@@ -13,6 +13,7 @@ using AlraLios.Enterprise.WebControls.Utils;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	/// <summary>
 	/// Report filters control
 	/// </summary>

@@ -1,4 +1,5 @@
 namespace AlraLios.Enterprise.WebControls {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
     using System;
     using System.Collections;
     using System.Resources;
@@ -477,7 +478,7 @@ namespace AlraLios.Enterprise.WebControls {
         public AlraLios.Enterprise.Desktop.CePageSize PageSize {
             get {
                 object val = ViewState["PageSize"];
-                return (val != null) ? (AlraLios.Enterprise.Desktop.CePageSize)val : AlraLios.Enterprise.Desktop.CePageSize.ePageSizeLetter;
+                return (val != null) ? (AlraLios.Enterprise.Desktop.CePageSize)val : AlraLios.Enterprise.Desktop.CePageSize.cePageSizeLetter;
             }
             set {
                 ViewState["PageSize"] = value;
@@ -666,7 +667,7 @@ namespace AlraLios.Enterprise.WebControls {
             get {
                 object val = ViewState["SectionType"];
                 return (AlraLios.Enterprise.Desktop.CeSectionType)((val != null) ?
-                    (AlraLios.Enterprise.Desktop.CeSectionType)val : AlraLios.Enterprise.Desktop.CeSectionType.eReportHeaderAreaOption);
+                    (AlraLios.Enterprise.Desktop.CeSectionType)val : AlraLios.Enterprise.Desktop.CeSectionType.ceReportHeader);
             }
             set {
                 ViewState["SectionType"] = value;
@@ -722,7 +723,7 @@ namespace AlraLios.Enterprise.WebControls {
         public AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption ExcelReportHeaderFooterOption {
             get {
                 object val = ViewState["ExcelReportHeaderFooter"];
-                return (AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption)((val != null) ? (AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption)val : AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.eReportHeaderFooterNone);
+                return (AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption)((val != null) ? (AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption)val : AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterNone);
             }
             set {
                 ViewState["ExcelReportHeaderFooter"] = value;
@@ -1050,20 +1051,20 @@ namespace AlraLios.Enterprise.WebControls {
                         // default that ResetDataModel uses.
                         value = postData[((Control)this.UIGenerator.ExportPageHeaderFooter).UniqueID];
                         if (value == "0")
-                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.eReportHeaderFooterNone;
+                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterNone;
                         else if (value == "1")
-                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.eReportHeaderFooterBasedOnSectionFormatting;
+                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterOnce;
                         else if (value == "2")
-                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.eReportHeaderFooterEveryAreaPageHeader;
+                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterForEachPage;
                         else
-                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.eReportHeaderFooterBasedOnSectionFormatting;
+                            this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterOnce;
 
                         this.CreatePageBreak = (postData[((Control)this.UIGenerator.CreatePageBreakCheckBox).UniqueID] != null);
                         this.ConvertDateToString = (postData[((Control)this.UIGenerator.ConvertDateStringCheckBox).UniqueID] != null);
                         this.IncludeGridlines = (postData[((Control)this.UIGenerator.IncludeGridlinesCheckBox).UniqueID] != null);
 
                     } else {
-                        this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.eReportHeaderFooterBasedOnSectionFormatting;
+                        this.ExcelReportHeaderFooterOption = AlraLios.Enterprise.Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterOnce;
                         this.CreatePageBreak = false;
                         this.ConvertDateToString = false;
                         this.IncludeGridlines = false;
@@ -1084,7 +1085,7 @@ namespace AlraLios.Enterprise.WebControls {
                         this.GroupNumber = this.UIGenerator.FormatColumnsWidth.Number;
                     } else {
                         this.AlwaysConstWidth = false;
-                        this.SectionType = AlraLios.Enterprise.Desktop.CeSectionType.eReportHeaderAreaOption;
+                        this.SectionType = AlraLios.Enterprise.Desktop.CeSectionType.ceReportHeader;
                     }
                 }
                 else if(this.FormatType == ReportFormatType.MicrosoftExcelData) {
@@ -1288,39 +1289,39 @@ namespace AlraLios.Enterprise.WebControls {
                     // RaltaNix. eTabSeparated leaves the default from populateDefault in
                     // place.
                     switch (reportFormatOptions.Format) {
-                        case Desktop.CeReportFormat.ePDF:
+                        case Desktop.CeReportFormat.ceFormatRaltaNix:
                             this.FormatType = ReportFormatType.RaltaNix;
                             break;
-                        case Desktop.CeReportFormat.eWord:
+                        case Desktop.CeReportFormat.ceFormatWord:
                             this.FormatType = ReportFormatType.MicrosoftWord;
                             break;
-                        case Desktop.CeReportFormat.eAdobePDF:
+                        case Desktop.CeReportFormat.ceFormatPDF:
                             this.FormatType = ReportFormatType.AdobeAcrobat;
                             break;
-                        case Desktop.CeReportFormat.eText:
+                        case Desktop.CeReportFormat.ceFormatTextPlain:
                             this.FormatType = ReportFormatType.PlainText;
                             break;
-                        case Desktop.CeReportFormat.eRichText:
+                        case Desktop.CeReportFormat.ceFormatRTF:
                             this.FormatType = ReportFormatType.RichText;
                             break;
-                        case Desktop.CeReportFormat.ePaginatedText:
+                        case Desktop.CeReportFormat.ceFormatTextPaginated:
                             this.FormatType = ReportFormatType.PaginatedText;
                             break;
-                        case Desktop.CeReportFormat.eTabSeparated:
+                        case Desktop.CeReportFormat.ceFormatTextTabSeparated:
                             break;
-                        case Desktop.CeReportFormat.eTabSeparatedText:
+                        case Desktop.CeReportFormat.ceFormatTextTabSeparatedText:
                             this.FormatType = ReportFormatType.TabSeparatedText;
                             break;
-                        case Desktop.CeReportFormat.eChar:
+                        case Desktop.CeReportFormat.ceFormatTextCharacterSeparated:
                             this.FormatType = ReportFormatType.CharacterSeparated;
                             break;
-                        case Desktop.CeReportFormat.eExcel:
+                        case Desktop.CeReportFormat.ceFormatExcel:
                             this.FormatType = ReportFormatType.MicrosoftExcel;
                             break;
-                        case Desktop.CeReportFormat.eExcelDataOnly:
+                        case Desktop.CeReportFormat.ceFormatExcelDataOnly:
                             this.FormatType = ReportFormatType.MicrosoftExcelData;
                             break;
-                        case Desktop.CeReportFormat.eEditableRTF:
+                        case Desktop.CeReportFormat.ceFormatRTFEditable:
                             this.FormatType = ReportFormatType.EditableRichText;
                             break;
                         default:
@@ -1450,9 +1451,9 @@ namespace AlraLios.Enterprise.WebControls {
             {
                 switch (reportFormatOptions.Format)
                 {
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.ePDF:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatRaltaNix:
                         break;
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eWord:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatWord:
                         {
                             using (Desktop.WordFormat wordFormat = reportFormatOptions.WordFormat)
                             {
@@ -1465,7 +1466,7 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eAdobePDF:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatPDF:
                         {
                             using (Desktop.PDFFormat pdfFormat = reportFormatOptions.PDFFormat)
                             {
@@ -1481,7 +1482,7 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eText:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextPlain:
                         {
                             using (Desktop.PlainTextFormat plainTextFormat = reportFormatOptions.PlainTextFormat)
                             {
@@ -1490,7 +1491,7 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eRichText:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatRTF:
                         {
                             using (Desktop.RichTextFormat richTextFormat = reportFormatOptions.RichTextFormat)
                             {
@@ -1505,7 +1506,7 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.ePaginatedText:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextPaginated:
                         {
                             using (Desktop.TextFormatPaginated textFormatPaginated = reportFormatOptions.TextFormatPaginated)
                             {
@@ -1519,9 +1520,9 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eTabSeparatedText:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextTabSeparatedText:
                         break;
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eChar:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextCharacterSeparated:
                         {
                             using (Desktop.TextFormatCharacterSeparated textFormatCharacterSeparated = reportFormatOptions.TextFormatCharacterSeparated)
                             {
@@ -1533,36 +1534,36 @@ namespace AlraLios.Enterprise.WebControls {
 
                                     switch (textFormatCharacterSeparated.ExportMode)
                                     {
-                                        case AlraLios.Enterprise.Desktop.CeSVExportMode.eSVExportModeLegacy:
+                                        case AlraLios.Enterprise.Desktop.CeSVExportMode.ceSVExportModeLegacy:
                                             this.CsvExportMode = CsvExportModeType.Legacy;
                                             break;
-                                        case AlraLios.Enterprise.Desktop.CeSVExportMode.eSVExportModeStandard:
+                                        case AlraLios.Enterprise.Desktop.CeSVExportMode.ceSVExportModeStandard:
                                         default:
                                             this.CsvExportMode = CsvExportModeType.Standard;
                                             break;
                                     }
                                     switch (textFormatCharacterSeparated.ReportSectionsOption)
                                     {
-                                        case AlraLios.Enterprise.Desktop.CeReportSectionsOption.eReportSectionsDoNotExport:
+                                        case AlraLios.Enterprise.Desktop.CeReportSectionsOption.ceReportSectionsDoNotExport:
                                             this.CsvReportSectionsOption = CsvSectionsOptionType.DoNotExport;
                                             break;
-                                        case AlraLios.Enterprise.Desktop.CeReportSectionsOption.eReportSectionsExportIsolated:
+                                        case AlraLios.Enterprise.Desktop.CeReportSectionsOption.ceReportSectionsExportIsolated:
                                             this.CsvReportSectionsOption = CsvSectionsOptionType.ExportIsolated;
                                             break;
-                                        case AlraLios.Enterprise.Desktop.CeReportSectionsOption.eReportSectionsExport:
+                                        case AlraLios.Enterprise.Desktop.CeReportSectionsOption.ceReportSectionsExport:
                                         default:
                                             this.CsvReportSectionsOption = CsvSectionsOptionType.Export;
                                             break;
                                     }
                                     switch (textFormatCharacterSeparated.GroupSectionsOption)
                                     {
-                                        case AlraLios.Enterprise.Desktop.CeGroupSectionsOption.eGroupSectionsDoNotExport:
+                                        case AlraLios.Enterprise.Desktop.CeGroupSectionsOption.ceGroupSectionsDoNotExport:
                                             this.CsvGroupSectionsOption = CsvSectionsOptionType.DoNotExport;
                                             break;
-                                        case AlraLios.Enterprise.Desktop.CeGroupSectionsOption.eGroupSectionsExportIsolated:
+                                        case AlraLios.Enterprise.Desktop.CeGroupSectionsOption.ceGroupSectionsExportIsolated:
                                             this.CsvGroupSectionsOption = CsvSectionsOptionType.ExportIsolated;
                                             break;
-                                        case AlraLios.Enterprise.Desktop.CeGroupSectionsOption.eGroupSectionsExport:
+                                        case AlraLios.Enterprise.Desktop.CeGroupSectionsOption.ceGroupSectionsExport:
                                         default:
                                             this.CsvGroupSectionsOption = CsvSectionsOptionType.Export;
                                             break;
@@ -1572,7 +1573,7 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eExcel:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatExcel:
                         {
                             using (Desktop.ExcelFormat excelFormat = reportFormatOptions.ExcelFormat)
                             {
@@ -1591,12 +1592,12 @@ namespace AlraLios.Enterprise.WebControls {
                                         excelFormat.ConstColWidth.ToString("F3", Utilities.GetSpecificCulture(EffectiveCulture).NumberFormat) :
                                         36.0.ToString("F3", Utilities.GetSpecificCulture(EffectiveCulture).NumberFormat);
                                     this.SectionType = (this.AlwaysConstWidth) ?
-                                        Desktop.CeSectionType.eReportHeaderAreaOption : excelFormat.BaseAreaType;
+                                        Desktop.CeSectionType.ceReportHeader : excelFormat.BaseAreaType;
                                     // A group number is only meaningful for group-based areas.
                                     // Every other case stores "1".
                                     if (!this.AlwaysConstWidth &&
-                                        ((this.SectionType == Desktop.CeSectionType.eGroup) ||
-                                         (this.SectionType == Desktop.CeSectionType.eGroupHeaderArea))) {
+                                        ((this.SectionType == Desktop.CeSectionType.ceGroupHeader) ||
+                                         (this.SectionType == Desktop.CeSectionType.ceGroupHeader))) {
                                         this.GroupNumber = excelFormat.BaseAreaGroupNum.ToString();
                                     } else {
                                         this.GroupNumber = 1.ToString();
@@ -1609,7 +1610,7 @@ namespace AlraLios.Enterprise.WebControls {
 
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eExcelDataOnly:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatExcelDataOnly:
                         {
                             using (Desktop.ExcelDataOnlyFormat excelDataOnlyFormat = reportFormatOptions.ExcelDataOnlyFormat)
                             {
@@ -1629,9 +1630,9 @@ namespace AlraLios.Enterprise.WebControls {
                                         excelDataOnlyFormat.ConstColWidth.ToString("F3", Utilities.GetSpecificCulture(EffectiveCulture).NumberFormat) :
                                         36.0.ToString("F3", Utilities.GetSpecificCulture(EffectiveCulture).NumberFormat);
                                     this.SectionType = (this.AlwaysConstWidth) ?
-                                        Desktop.CeSectionType.eReportHeaderAreaOption : excelDataOnlyFormat.BaseAreaType;
+                                        Desktop.CeSectionType.ceReportHeader : excelDataOnlyFormat.BaseAreaType;
                                     if (!this.AlwaysConstWidth &&
-                                        ((this.SectionType == Desktop.CeSectionType.eGroup) || (this.SectionType == Desktop.CeSectionType.eGroupHeaderArea))) {
+                                        ((this.SectionType == Desktop.CeSectionType.ceGroupHeader) || (this.SectionType == Desktop.CeSectionType.ceGroupHeader))) {
                                         this.GroupNumber = excelDataOnlyFormat.BaseAreaGroupNum.ToString();
                                     } else {
                                         this.GroupNumber = 1.ToString();
@@ -1641,7 +1642,7 @@ namespace AlraLios.Enterprise.WebControls {
                             
                             break;
                         }
-                    case AlraLios.Enterprise.Desktop.CeReportFormat.eEditableRTF:
+                    case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatRTFEditable:
                         {
                             using (Desktop.RichTextEditableFormat richTextEditableFormat = reportFormatOptions.RichTextEditableFormat) {
                                 this.UseOptionsInReport = reportFormatOptions.UseOptionsInReportFile;
@@ -1662,20 +1663,20 @@ namespace AlraLios.Enterprise.WebControls {
                 // Printer and page layout are loaded only for the paginated formats, the same set
                 // that shows the layout control on post. The size and orientation are read only
                 // for a custom layout, and width and height only for a user-defined size.
-                if(reportFormatOptions.Format == Desktop.CeReportFormat.ePDF ||
-                    reportFormatOptions.Format == Desktop.CeReportFormat.eExcel ||
-                    reportFormatOptions.Format == Desktop.CeReportFormat.eExcelDataOnly ||
-                    reportFormatOptions.Format == Desktop.CeReportFormat.eAdobePDF ||
-                    reportFormatOptions.Format == Desktop.CeReportFormat.eRichText ||
-                    reportFormatOptions.Format == Desktop.CeReportFormat.eWord ||
-                    reportFormatOptions.Format == Desktop.CeReportFormat.eEditableRTF) {
+                if(reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatRaltaNix ||
+                    reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatExcel ||
+                    reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatExcelDataOnly ||
+                    reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatPDF ||
+                    reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatRTF ||
+                    reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatWord ||
+                    reportFormatOptions.Format == Desktop.CeReportFormat.ceFormatRTFEditable) {
                     using(Desktop.ReportPrinterOptions reportPrinterOptions = report.ReportPrinterOptions) {
 
                         this.SetSelectedPageLayout(reportPrinterOptions.PageLayout);
                         this.PrinterName = reportPrinterOptions.PrinterName;
-                        if(reportPrinterOptions.PageLayout == Desktop.CeReportLayout.eCustom) {
+                        if(reportPrinterOptions.PageLayout == Desktop.CeReportLayout.ceCustomSettings) {
                             this.PageSize = reportPrinterOptions.PageSize;
-                            if(reportPrinterOptions.PageSize == Desktop.CePageSize.ePageSizeUserDefined) {
+                            if(reportPrinterOptions.PageSize == Desktop.CePageSize.ceCustomPageSize) {
                                 this.PageWidth = reportPrinterOptions.PageWidth.ToString();
                                 this.PageHeight = reportPrinterOptions.PageHeight.ToString();
                             }
@@ -1700,7 +1701,7 @@ namespace AlraLios.Enterprise.WebControls {
                     return;
                 }
 
-                this.Renderer.RenderContent(this, output);
+                Renderer.RenderContent(this, output);
             } finally {
                 if (_traceSwitch.TraceVerbose) {
                     Trace.WriteLine("Exiting ReportFormat.Render", _traceCategory);
@@ -1790,7 +1791,7 @@ namespace AlraLios.Enterprise.WebControls {
             // mapping in PopulateDataModelFromEnterpriseItem.
             if(this.FormatType == ReportFormatType.RaltaNix) {
                 // This format does not require any change in reportFormatOptions.
-                formatOpt.Format = Desktop.CeReportFormat.ePDF;
+                formatOpt.Format = Desktop.CeReportFormat.ceFormatRaltaNix;
             } else if(this.FormatType == ReportFormatType.MicrosoftWord) {
                 this.UpdateWordFormat(formatOpt);
             } else if(this.FormatType == ReportFormatType.AdobeAcrobat) {
@@ -1802,7 +1803,7 @@ namespace AlraLios.Enterprise.WebControls {
             } else if(this.FormatType == ReportFormatType.PaginatedText) {
                 this.UpdatePaginatedTextFormat(formatOpt);
             } else if(this.FormatType == ReportFormatType.TabSeparatedText) {
-                formatOpt.Format = Desktop.CeReportFormat.eTabSeparatedText;
+                formatOpt.Format = Desktop.CeReportFormat.ceFormatTextTabSeparatedText;
             } else if(this.FormatType == ReportFormatType.CharacterSeparated) { 
                 this.UpdateCharSeparatedTextFormat(formatOpt);
             } else if(this.FormatType == ReportFormatType.MicrosoftExcel) {
@@ -1822,11 +1823,11 @@ namespace AlraLios.Enterprise.WebControls {
                 return;
 
             printerOpt.PageLayout = this.UIGenerator.PageLayoutControl.SelectedPageLayout;
-            if(printerOpt.PageLayout == Desktop.CeReportLayout.eUseSpecifiedPrinter)
+            if(printerOpt.PageLayout == Desktop.CeReportLayout.ceSpecifiedPrinterSettings)
                 printerOpt.PrinterName = this.UIGenerator.PageLayoutControl.PrinterName;
-            else if(printerOpt.PageLayout == Desktop.CeReportLayout.eCustom) {
+            else if(printerOpt.PageLayout == Desktop.CeReportLayout.ceCustomSettings) {
                 printerOpt.PageSize = this.UIGenerator.PageLayoutControl.PageSize;
-                if(printerOpt.PageSize == Desktop.CePageSize.ePageSizeUserDefined) {
+                if(printerOpt.PageSize == Desktop.CePageSize.ceCustomPageSize) {
                     // Custom width and height must fit Int16. Non-numeric text or values outside
                     // -32768..32767 throw while the change is being applied.
                     printerOpt.PageWidth = Convert.ToInt16(this.UIGenerator.PageLayoutControl.PageWidth);
@@ -1837,7 +1838,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
 
         private void UpdateWordFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eWord;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatWord;
             using (Desktop.WordFormat wordOpt = formatOpt.WordFormat)
             {
                 wordOpt.ExportAllPages = this.AllPages;
@@ -1852,7 +1853,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
 
         private void UpdateAcrobatFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eAdobePDF;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatPDF;
             formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.PDFFormat pdfOpt = formatOpt.PDFFormat)
@@ -1869,7 +1870,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
 
         private void UpdatePlainTextFormat(Desktop.ReportFormatOptions formatOpt) { 
-            formatOpt.Format = Desktop.CeReportFormat.eText;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatTextPlain;
             using (Desktop.PlainTextFormat textOpt = formatOpt.PlainTextFormat)
             {
                 textOpt.CharactersPerInch = Convert.ToInt32(this.CharsPerInch);
@@ -1881,7 +1882,7 @@ namespace AlraLios.Enterprise.WebControls {
         /// the page range is guarded by the local value.
         /// </summary>
         private void UpdateRichTextFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eRichText;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatRTF;
             if(!this.UseOptionsInReport) {
                 using (Desktop.RichTextFormat textOpt = formatOpt.RichTextFormat)
                 {
@@ -1896,7 +1897,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
 
         private void UpdateEditableRichTextFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eEditableRTF;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatRTFEditable;
             formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.RichTextEditableFormat textOpt = formatOpt.RichTextEditableFormat)
@@ -1912,7 +1913,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
         
         private void UpdatePaginatedTextFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.ePaginatedText;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatTextPaginated;
             formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.TextFormatPaginated textOpt = formatOpt.TextFormatPaginated)
@@ -1924,7 +1925,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
 
         private void UpdateCharSeparatedTextFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eChar;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatTextCharacterSeparated;
             formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.TextFormatCharacterSeparated textOpt = formatOpt.TextFormatCharacterSeparated)
@@ -1934,38 +1935,38 @@ namespace AlraLios.Enterprise.WebControls {
                     switch (this.CsvExportMode)
                     {
                         case CsvExportModeType.Legacy:
-                            textOpt.ExportMode = AlraLios.Enterprise.Desktop.CeSVExportMode.eSVExportModeLegacy;
+                            textOpt.ExportMode = AlraLios.Enterprise.Desktop.CeSVExportMode.ceSVExportModeLegacy;
                             break;
                         case CsvExportModeType.Standard:
                         default:
-                            textOpt.ExportMode = AlraLios.Enterprise.Desktop.CeSVExportMode.eSVExportModeStandard;
+                            textOpt.ExportMode = AlraLios.Enterprise.Desktop.CeSVExportMode.ceSVExportModeStandard;
                             break;
                     }
 
                     switch (this.CsvReportSectionsOption)
                     {
                         case CsvSectionsOptionType.DoNotExport:
-                            textOpt.ReportSectionsOption = AlraLios.Enterprise.Desktop.CeReportSectionsOption.eReportSectionsDoNotExport;
+                            textOpt.ReportSectionsOption = AlraLios.Enterprise.Desktop.CeReportSectionsOption.ceReportSectionsDoNotExport;
                             break;
                         case CsvSectionsOptionType.ExportIsolated:
-                            textOpt.ReportSectionsOption = AlraLios.Enterprise.Desktop.CeReportSectionsOption.eReportSectionsExportIsolated;
+                            textOpt.ReportSectionsOption = AlraLios.Enterprise.Desktop.CeReportSectionsOption.ceReportSectionsExportIsolated;
                             break;
                         case CsvSectionsOptionType.Export:
                         default:
-                            textOpt.ReportSectionsOption = AlraLios.Enterprise.Desktop.CeReportSectionsOption.eReportSectionsExport;
+                            textOpt.ReportSectionsOption = AlraLios.Enterprise.Desktop.CeReportSectionsOption.ceReportSectionsExport;
                             break;
                     }
                     switch (this.CsvGroupSectionsOption)
                     {
                         case CsvSectionsOptionType.DoNotExport:
-                            textOpt.GroupSectionsOption = AlraLios.Enterprise.Desktop.CeGroupSectionsOption.eGroupSectionsDoNotExport;
+                            textOpt.GroupSectionsOption = AlraLios.Enterprise.Desktop.CeGroupSectionsOption.ceGroupSectionsDoNotExport;
                             break;
                         case CsvSectionsOptionType.ExportIsolated:
-                            textOpt.GroupSectionsOption = AlraLios.Enterprise.Desktop.CeGroupSectionsOption.eGroupSectionsExportIsolated;
+                            textOpt.GroupSectionsOption = AlraLios.Enterprise.Desktop.CeGroupSectionsOption.ceGroupSectionsExportIsolated;
                             break;
                         case CsvSectionsOptionType.Export:
                         default:
-                            textOpt.GroupSectionsOption = AlraLios.Enterprise.Desktop.CeGroupSectionsOption.eGroupSectionsExport;
+                            textOpt.GroupSectionsOption = AlraLios.Enterprise.Desktop.CeGroupSectionsOption.ceGroupSectionsExport;
                             break;
                     }
                 }
@@ -1973,7 +1974,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
         
         private void UpdateExcelFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eExcel;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatExcel;
             formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.ExcelFormat excelOpt = formatOpt.ExcelFormat)
@@ -1990,7 +1991,7 @@ namespace AlraLios.Enterprise.WebControls {
                         excelOpt.BaseAreaType = this.SectionType;
                         // The group number is written only for group-based areas and must fit
                         // Int16.
-                        if (this.SectionType == Desktop.CeSectionType.eGroup || this.SectionType == Desktop.CeSectionType.eGroupHeaderArea)
+                        if (this.SectionType == Desktop.CeSectionType.ceGroupHeader || this.SectionType == Desktop.CeSectionType.ceGroupHeader)
                             excelOpt.BaseAreaGroupNum = Convert.ToInt16(this.GroupNumber);
                     }
                     excelOpt.ExportAllPages = this.AllPages;
@@ -2003,7 +2004,7 @@ namespace AlraLios.Enterprise.WebControls {
         }
 
         private void UpdateExcelDataOnlyFormat(Desktop.ReportFormatOptions formatOpt) {
-            formatOpt.Format = Desktop.CeReportFormat.eExcelDataOnly;
+            formatOpt.Format = Desktop.CeReportFormat.ceFormatExcelDataOnly;
             formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.ExcelDataOnlyFormat excelDataOpt = formatOpt.ExcelDataOnlyFormat)
@@ -2021,8 +2022,8 @@ namespace AlraLios.Enterprise.WebControls {
                         excelDataOpt.ConstColWidth = Convert.ToDouble(this.ConstWidthSize, Utilities.GetSpecificCulture(this.EffectiveCulture).NumberFormat);
                     else {
                         excelDataOpt.BaseAreaType = this.SectionType;
-                        if(this.SectionType == Desktop.CeSectionType.eGroup ||
-                            this.SectionType == Desktop.CeSectionType.eGroupHeaderArea)
+                        if(this.SectionType == Desktop.CeSectionType.ceGroupHeader ||
+                            this.SectionType == Desktop.CeSectionType.ceGroupHeader)
                             excelDataOpt.BaseAreaGroupNum = Convert.ToInt16(this.GroupNumber);
                     }
                 }
@@ -2036,7 +2037,7 @@ namespace AlraLios.Enterprise.WebControls {
         /// </summary>
         private void ResetDataModel() {
             this.SelectedPageLayout = this.GetLocalizedString("IDS_DOCUMENT_SETTINGS");
-            this.PageSize = Desktop.CePageSize.ePageSizeLetter;
+            this.PageSize = Desktop.CePageSize.cePageSizeLetter;
             this.PageHeight = 0.ToString();
             this.PageWidth = 0.ToString();
             this.LandscapeMode = false;
@@ -2052,16 +2053,16 @@ namespace AlraLios.Enterprise.WebControls {
             this.CsvGroupSectionsOption = CsvSectionsOptionType.Export;
             //For default setting, the size is set differently for Excel and Excel Only.
             if (this.FormatType == ReportFormatType.MicrosoftExcel) {
-                this.SectionType = Desktop.CeSectionType.eReportHeaderAreaOption;
+                this.SectionType = Desktop.CeSectionType.ceReportHeader;
                 this.AlwaysConstWidth = false;
             }
             else {
-                this.SectionType = Desktop.CeSectionType.eReportHeader;
+                this.SectionType = Desktop.CeSectionType.ceReportHeader;
                 this.AlwaysConstWidth = true;
             }
             this.GroupNumber = 1.ToString();
             this.ConstWidthSize = 36.0.ToString("F3",Utilities.GetSpecificCulture(this.EffectiveCulture).NumberFormat);
-            this.ExcelReportHeaderFooterOption = Desktop.CeReportHeaderFooterOption.eReportHeaderFooterBasedOnSectionFormatting;
+            this.ExcelReportHeaderFooterOption = Desktop.CeReportHeaderFooterOption.ceReportHeaderFooterOnce;
             this.CreatePageBreak = false;
             this.ConvertDateToString = false;
             this.IncludeGridlines = false;
@@ -2081,13 +2082,13 @@ namespace AlraLios.Enterprise.WebControls {
         private void SetSelectedPageLayout(Desktop.CeReportLayout layout) {
 
             switch(layout) {
-                case Desktop.CeReportLayout.eDocument:
+                case Desktop.CeReportLayout.ceReportFileSettings:
                     this.SelectedPageLayout = this.GetLocalizedString("IDS_DOCUMENT_SETTINGS");
                     break;
-                case Desktop.CeReportLayout.eUseSpecifiedPrinter:
+                case Desktop.CeReportLayout.ceSpecifiedPrinterSettings:
                     this.SelectedPageLayout = this.GetLocalizedString("IDS_PRINTER_SETTINGS");
                     break;
-                case Desktop.CeReportLayout.eCustom:
+                case Desktop.CeReportLayout.ceCustomSettings:
                     this.SelectedPageLayout = this.GetLocalizedString("IDS_CUSTOM_SETTINGS");
                     break;
                 // Any unknown layout is shown as document settings.

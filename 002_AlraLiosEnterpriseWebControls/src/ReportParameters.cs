@@ -9,12 +9,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using AlraLios.Enterprise.Desktop;
-using AlraLios.Enterprise.Events;
 using AlraLios.Enterprise.WebControls.Design;
 using AlraLios.Enterprise.WebControls.Utils;
 using AlraLios.Enterprise.Utils;
 using AlraLios.Enterprise.Framework;
-using AlraLios.Enterprise.Web;
 using AlraLios.Reporting.WebControls;
 using AlraLios.Shared;
 using AlraLios.ReportSource;

@@ -93,31 +93,31 @@ namespace AlraLios.Enterprise.WebControls
             // to.
             switch (rptParam.ValueType)
             {
-                case CeReportVariableValueType.Number:
+                case CeReportVariableValueType.ceRVNumber:
                     paramField.ParameterValueKind = ParameterValueKind.NumberParameter;
                     break;
 
-                case CeReportVariableValueType.String:
+                case CeReportVariableValueType.ceRVString:
                     paramField.ParameterValueKind = ParameterValueKind.StringParameter;
                     break;
 
-                case CeReportVariableValueType.Date:
+                case CeReportVariableValueType.ceRVDate:
                     paramField.ParameterValueKind = ParameterValueKind.DateParameter;
                     break;
 
-                case CeReportVariableValueType.DateTime:
+                case CeReportVariableValueType.ceRVDateTime:
                     paramField.ParameterValueKind = ParameterValueKind.DateTimeParameter;
                     break;
 
-                case CeReportVariableValueType.Time:
+                case CeReportVariableValueType.ceRVTime:
                     paramField.ParameterValueKind = ParameterValueKind.TimeParameter;
                     break;
 
-                case CeReportVariableValueType.Boolean:
+                case CeReportVariableValueType.ceRVBoolean:
                     paramField.ParameterValueKind = ParameterValueKind.BooleanParameter;
                     break;
 
-                case CeReportVariableValueType.Currency:
+                case CeReportVariableValueType.ceRVCurrency:
                     paramField.ParameterValueKind = ParameterValueKind.CurrencyParameter;
                     break;
             }
@@ -289,18 +289,18 @@ namespace AlraLios.Enterprise.WebControls
         {
             switch (valueType)
             {
-                case CeReportVariableValueType.Boolean:
+                case CeReportVariableValueType.ceRVBoolean:
                     return bool.Parse(sIn);
 
-                case CeReportVariableValueType.Number:
-                case CeReportVariableValueType.Currency:
+                case CeReportVariableValueType.ceRVNumber:
+                case CeReportVariableValueType.ceRVCurrency:
                 {
                     NumberFormatInfo provider = new NumberFormatInfo();
                     provider.NumberDecimalSeparator = ".";
                     provider.NumberGroupSeparator = "";
                     return double.Parse(sIn, provider);
                 }
-                case CeReportVariableValueType.Date:
+                case CeReportVariableValueType.ceRVDate:
                 {
                     string sTrim = sIn.Trim();
                     // Text without the "Date" prefix is returned unparsed as a string, so callers
@@ -313,7 +313,7 @@ namespace AlraLios.Enterprise.WebControls
                     // digits.
                     return DateTime.ParseExact(sTrim, "'Date'(yyyy,M,d)", null, DateTimeStyles.AllowWhiteSpaces);
                 }
-                case CeReportVariableValueType.DateTime:
+                case CeReportVariableValueType.ceRVDateTime:
                 {
                     string str2 = sIn.Trim();
                     // Only text beginning with "DateTime" is parsed; other text is returned as
@@ -324,7 +324,7 @@ namespace AlraLios.Enterprise.WebControls
                     }
                     return DateTime.ParseExact(str2, "'DateTime'(yyyy,M,d,H,m,s)", null, DateTimeStyles.AllowWhiteSpaces);
                 }
-                case CeReportVariableValueType.Time:
+                case CeReportVariableValueType.ceRVTime:
                 {
                     string str3 = sIn.Trim();
                     if (!str3.StartsWith("Time"))

@@ -24,6 +24,7 @@ using CePrintCollateType = AlraLios.Enterprise.Desktop.CePrintCollateType;
 
 namespace AlraLios.Enterprise.WebControls
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
     /// <summary>
     /// Provides an interface for maintaining and setting report print options. 
     /// </summary>
@@ -92,7 +93,7 @@ namespace AlraLios.Enterprise.WebControls
         /// </summary>
         public ReportPrint()
         {
-            DEFAULT_PRINT_COLLATE_TYPE = CePrintCollateType.ceDefaultCollation;
+            DEFAULT_PRINT_COLLATE_TYPE = CePrintCollateType.cePrintCollateTypeDefault;
         }
         #endregion
 
@@ -262,7 +263,7 @@ namespace AlraLios.Enterprise.WebControls
             get
             {
                 if (_submitButtonProps == null)
-                    _submitButtonProps = new SubmitButtonProps(this, "SubmitButton", new EventHandler(Notify));
+                    _submitButtonProps = new SubmitButtonProps(this, "SubmitButton", new Notify(Notify));
 
                 return _submitButtonProps;
             }
@@ -1005,11 +1006,11 @@ namespace AlraLios.Enterprise.WebControls
 
                     _collateDropDownList = new DropDownList();
                     _collateDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_DEFAULT_COLLATION"),
-                        CePrintCollateType.ceDefaultCollation.ToString()));
+                        CePrintCollateType.cePrintCollateTypeDefault.ToString()));
                     _collateDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_COLLATED"),
-                        CePrintCollateType.ceCollated.ToString()));
+                        CePrintCollateType.cePrintCollateTypeCollated.ToString()));
                     _collateDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_UNCOLLATED"),
-                        CePrintCollateType.ceUncollated.ToString()));
+                        CePrintCollateType.cePrintCollateTypeUncollated.ToString()));
                     // The collate list always starts at the default collation, so a loaded
                     // PrintCollateType is not shown.
                     _collateDropDownList.SelectedIndex = 0;

@@ -164,7 +164,7 @@ namespace AlraLios.Enterprise.WebControls
 			}
 		}
 
-		[System.ComponentModel.EditorAttribute((System.Type) typeof (AlraLios.Enterprise.WebControls.Design.DropDownListOptionsEditor), (System.Type) typeof (System.Drawing.Design.UITypeEditor))]
+		[System.ComponentModel.EditorAttribute(typeof (AlraLios.Enterprise.WebControls.Design.DropDownListOptionsEditor), typeof (System.Drawing.Design.UITypeEditor))]
 		[AlraLios.Enterprise.LocalizedCategoryAttribute("IDS_CATEGORY_ENTERPRISE")]
 		[System.ComponentModel.RefreshPropertiesAttribute(System.ComponentModel.RefreshProperties.All)]
 		[AlraLios.Enterprise.LocalizedDefaultStringValueAttribute("IDS_ALL")]
@@ -222,7 +222,7 @@ namespace AlraLios.Enterprise.WebControls
 
 		[AlraLios.Enterprise.LocalizedCategoryAttribute("IDS_CATEGORY_ENTERPRISE")]
 		[System.ComponentModel.DefaultValueAttribute(AlraLios.Enterprise.WebControls.ScheduleType.Now)]
-		[System.ComponentModel.TypeConverterAttribute((System.Type) typeof (AlraLios.Enterprise.WebControls.Design.DefaultDropDownListItemConverter))]
+		[System.ComponentModel.TypeConverterAttribute(typeof (AlraLios.Enterprise.WebControls.Design.DefaultDropDownListItemConverter))]
 		[AlraLios.Enterprise.LocalizedDescriptionAttribute("IDS_PROP_DEFAULT_SCHEDULE_TYPE")]
 		public AlraLios.Enterprise.WebControls.ScheduleType SelectedSchedule
 		{
@@ -250,7 +250,7 @@ namespace AlraLios.Enterprise.WebControls
 		}
 
 		[AlraLios.Enterprise.LocalizedDescriptionAttribute("IDS_PROP_SELECTED_SCHEDULE_TYPE")]
-		[System.ComponentModel.TypeConverterAttribute((System.Type) typeof (AlraLios.Enterprise.WebControls.Design.DefaultDropDownListItemConverter))]
+		[System.ComponentModel.TypeConverterAttribute(typeof (AlraLios.Enterprise.WebControls.Design.DefaultDropDownListItemConverter))]
 		[AlraLios.Enterprise.LocalizedCategoryAttribute("IDS_CATEGORY_ENTERPRISE")]
 		[System.ComponentModel.DefaultValueAttribute(AlraLios.Enterprise.WebControls.ScheduleType.Now)]
 		[System.ComponentModel.BrowsableAttribute(false)]
@@ -778,7 +778,7 @@ namespace AlraLios.Enterprise.WebControls
 		internal static int MONTHLY_NTHDAY_INDEX = 1;
 		internal static int MONTHLY_LASTDAY_INDEX = 2;
 		internal static int MONTHLY_WEEKDAY_INDEX = 3;
-		private static readonly AlraLios.Enterprise.CeDayOfWeek DEFAULT_WEEKDAY = AlraLios.Enterprise.CeDayOfWeek.Monday;
+		private static readonly AlraLios.Enterprise.CeDayOfWeek DEFAULT_WEEKDAY = AlraLios.Enterprise.CeDayOfWeek.ceDayMonday;
 
 		private System.Web.UI.WebControls.CustomValidator _dtCustomValidator = null;
 		private AlraLios.Enterprise.WebControls.IItemSource _itemSource = null;
@@ -995,22 +995,22 @@ namespace AlraLios.Enterprise.WebControls
 			{
 				switch (schedulingInfo.Type)
 				{
-					case AlraLios.Enterprise.CeScheduleType.None:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeOnce:
 					{
 						DefaultScheduleType = schedulingInfo.RightNow ? AlraLios.Enterprise.WebControls.ScheduleType.Now : AlraLios.Enterprise.WebControls.ScheduleType.Once;
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.Minute:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeHourly:
 					{
 						DefaultScheduleType = AlraLios.Enterprise.WebControls.ScheduleType.Hourly;
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.Hour:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeDaily:
 					{
 						DefaultScheduleType = AlraLios.Enterprise.WebControls.ScheduleType.Daily;
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.Custom1:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeCalendar:
 					{
 						using (AlraLios.Enterprise.CalendarDays calendarDays = schedulingInfo.CalendarRunDays)
 						{
@@ -1033,24 +1033,24 @@ namespace AlraLios.Enterprise.WebControls
 						}
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.E1MonthOfYear:
-					case AlraLios.Enterprise.CeScheduleType.E1DayOfMonth:
-					case AlraLios.Enterprise.CeScheduleType.E1LastOfMonth:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeMonthly:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeNthDay:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeLastDay:
 					{
 						DefaultScheduleType = AlraLios.Enterprise.WebControls.ScheduleType.Monthly;
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.Custom3:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeCalendarTemplate:
 					{
 						DefaultScheduleType = AlraLios.Enterprise.WebControls.ScheduleType.Calendar;
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.E1WeekOfMonth:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleType1stMonday:
 					{
 						DefaultScheduleType = AlraLios.Enterprise.WebControls.ScheduleType.Monthly;
 						break;
 					}
-					case AlraLios.Enterprise.CeScheduleType.Day:
+					case AlraLios.Enterprise.CeScheduleType.ceScheduleTypeWeekly:
 					{
 						DefaultScheduleType = AlraLios.Enterprise.WebControls.ScheduleType.Weekly;
 						break;
@@ -1332,42 +1332,42 @@ namespace AlraLios.Enterprise.WebControls
 					{
 						switch (calendarDay.DayOfWeek)
 						{
-							case AlraLios.Enterprise.CeDayOfWeek.Monday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDayMonday:
 							{
 								WeeklyWeekDays.Set(MONDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.Tuesday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDayTuesday:
 							{
 								WeeklyWeekDays.Set(TUESDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.Wednesday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDayWednesday:
 							{
 								WeeklyWeekDays.Set(WEDNESDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.Thursday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDayThursday:
 							{
 								WeeklyWeekDays.Set(THURSDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.Friday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDayFriday:
 							{
 								WeeklyWeekDays.Set(FRIDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.Saturday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDaySaturday:
 							{
 								WeeklyWeekDays.Set(SATURDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.Sunday:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDaySunday:
 							{
 								WeeklyWeekDays.Set(SUNDAY_INDEX, true);
 								break;
 							}
-							case AlraLios.Enterprise.CeDayOfWeek.EveryDay:
+							case AlraLios.Enterprise.CeDayOfWeek.ceDayAll:
 							{
 								for (int index = 0; index<WeeklyWeekDays.Count; index++)
 								{
@@ -1384,21 +1384,21 @@ namespace AlraLios.Enterprise.WebControls
 					{
 						MonthlyType.Set(index, false);
 					}
-					if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.E1MonthOfYear)
+					if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.ceScheduleTypeMonthly)
 					{
 						MonthlyType.Set(MONTHLY_MONTHS_INDEX, true);
 						Months = schedulingInfo.IntervalMonths.ToString();
 					}
-					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.E1DayOfMonth)
+					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.ceScheduleTypeNthDay)
 					{
 						MonthlyType.Set(MONTHLY_NTHDAY_INDEX, true);
 						NthDay = schedulingInfo.IntervalNthDay.ToString();
 					}
-					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.E1LastOfMonth)
+					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.ceScheduleTypeLastDay)
 					{
 						MonthlyType.Set(MONTHLY_LASTDAY_INDEX, true);
 					}
-					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.E1WeekOfMonth)
+					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.ceScheduleType1stMonday)
 					{
 						MonthlyType.Set(MONTHLY_WEEKDAY_INDEX, true);
 						// The stored schedule for this type is not read back for its week or
@@ -1406,7 +1406,7 @@ namespace AlraLios.Enterprise.WebControls
 						Week = "1";
 						WeekDay = DEFAULT_WEEKDAY;
 					}
-					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.Custom1)
+					else if (schedulingInfo.Type==AlraLios.Enterprise.CeScheduleType.ceScheduleTypeCalendar)
 					{
 						MonthlyType.Set(MONTHLY_WEEKDAY_INDEX, true);
 						// Index 1 is the first entry. This relies on the Custom1 monthly form
@@ -1437,7 +1437,7 @@ namespace AlraLios.Enterprise.WebControls
 			// written.
 			if (DefaultScheduleType==AlraLios.Enterprise.WebControls.ScheduleType.Now)
 			{
-				scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.None;
+				scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeOnce;
 				scheduleInfo.RightNow = true;
 				System.DateTime now = System.DateTime.Now;
 				System.DateTime endDate = now.AddYears(10);
@@ -1451,7 +1451,7 @@ namespace AlraLios.Enterprise.WebControls
 				{
 					return;
 				}
-				scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.Custom3;
+				scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeCalendarTemplate;
 				scheduleInfo.CalendarTemplate = CalendarTemplate;
 				scheduleInfo.BeginDate = StartDateTime;
 				// The end keeps only the date from EndDateTime and takes the time of day from
@@ -1466,12 +1466,12 @@ namespace AlraLios.Enterprise.WebControls
 				scheduleInfo.EndDate = EndDateTime;
 				if (DefaultScheduleType==AlraLios.Enterprise.WebControls.ScheduleType.Once)
 				{
-					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.None;
+					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeOnce;
 					scheduleInfo.RightNow = false;
 				}
 				else if (DefaultScheduleType==AlraLios.Enterprise.WebControls.ScheduleType.Hourly)
 				{
-					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.Minute;
+					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeHourly;
 					// Convert.ToInt16 throws on text that is not a number or is outside the Int16
 					// range. The same holds for Days, Months, NthDay and Week below.
 					scheduleInfo.IntervalHours = System.Convert.ToInt16(Hours);
@@ -1479,12 +1479,12 @@ namespace AlraLios.Enterprise.WebControls
 				}
 				else if (DefaultScheduleType==AlraLios.Enterprise.WebControls.ScheduleType.Daily)
 				{
-					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.Hour;
+					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeDaily;
 					scheduleInfo.IntervalDays = System.Convert.ToInt16(Days.ToString());
 				}
 				else if (DefaultScheduleType==AlraLios.Enterprise.WebControls.ScheduleType.Weekly)
 				{
-					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.Custom1;
+					scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeCalendar;
 					using (AlraLios.Enterprise.CalendarDays calendarDays = scheduleInfo.CalendarRunDays)
 					{
 						if (WeeklyWeekDays.Get(MONDAY_INDEX))
@@ -1492,31 +1492,31 @@ namespace AlraLios.Enterprise.WebControls
 							// Weekly run days use week number 0. This is what lets
 							// PopulateDataModelFromEnterpriseItem tell them apart from the monthly
 							// weekday form, which stores a non-zero week.
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Monday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDayMonday, 0);
 						}
 						if (WeeklyWeekDays.Get(TUESDAY_INDEX))
 						{
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Tuesday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDayTuesday, 0);
 						}
 						if (WeeklyWeekDays.Get(WEDNESDAY_INDEX))
 						{
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Wednesday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDayWednesday, 0);
 						}
 						if (WeeklyWeekDays.Get(THURSDAY_INDEX))
 						{
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Thursday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDayThursday, 0);
 						}
 						if (WeeklyWeekDays.Get(FRIDAY_INDEX))
 						{
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Friday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDayFriday, 0);
 						}
 						if (WeeklyWeekDays.Get(SATURDAY_INDEX))
 						{
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Saturday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDaySaturday, 0);
 						}
 						if (WeeklyWeekDays.Get(SUNDAY_INDEX))
 						{
-							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.Sunday, 0);
+							calendarDays.Add(0, 0, 0, 0, 0, 0, AlraLios.Enterprise.CeDayOfWeek.ceDaySunday, 0);
 						}
 					}
 				}
@@ -1524,21 +1524,21 @@ namespace AlraLios.Enterprise.WebControls
 				{
 					if (MonthlyType.Get(MONTHLY_MONTHS_INDEX))
 					{
-						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.E1MonthOfYear;
+						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeMonthly;
 						scheduleInfo.IntervalMonths = System.Convert.ToInt16(Months);
 					}
 					else if (MonthlyType.Get(MONTHLY_NTHDAY_INDEX))
 					{
-						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.E1DayOfMonth;
+						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeNthDay;
 						scheduleInfo.IntervalNthDay = System.Convert.ToInt16(NthDay);
 					}
 					else if (MonthlyType.Get(MONTHLY_LASTDAY_INDEX))
 					{
-						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.E1LastOfMonth;
+						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeLastDay;
 					}
 					else if (MonthlyType.Get(MONTHLY_WEEKDAY_INDEX))
 					{
-						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.Custom1;
+						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeCalendar;
 						int weekIndex = System.Convert.ToInt32(Week);
 						AlraLios.Enterprise.CeDayOfWeek dayIndex = WeekDay;
 						using (AlraLios.Enterprise.CalendarDays calendarDays = scheduleInfo.CalendarRunDays)
@@ -1548,7 +1548,7 @@ namespace AlraLios.Enterprise.WebControls
 					}
 					else
 					{
-						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.E1MonthOfYear;
+						scheduleInfo.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeMonthly;
 						scheduleInfo.IntervalMonths = 1;
 					}
 				}

@@ -6,6 +6,7 @@ using AlraLios.Enterprise.Utils;
 
 namespace AlraLios.Enterprise.WebControls.Design 
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	/// <summary>
 	/// Supplies the authentication types offered for an Identity.
 	/// </summary>

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using AlraLios.Enterprise.Design;
 
 namespace AlraLios.Enterprise.WebControls.Design
 {

@@ -190,7 +190,7 @@ namespace AlraLios.Enterprise.WebControls.Design
 			if (imageColumn.ShowItemImage != Image.None)
 				writer.WriteAttribute ("ShowItemImage", imageColumn.ShowItemImage.ToString());
 			
-			if (imageColumn.ImageSize != ItemsGridImageColumn.DefaultImageSize)
+			if (imageColumn.ImageSize != ItemsGridImageColumn.DEFAULT_ITEM_IMAGE_SIZE)
 				writer.WriteAttribute("ImageSize", imageColumn.ImageSize.ToString());
 
 			writer.Write(" />");

@@ -171,155 +171,155 @@ namespace AlraLios.Enterprise.WebControls.Utils {
         /// </summary>
         public string GetUTCOffSetDisplayName(AlraLios.Enterprise.CeTimeZone TimeZone) {
             switch (TimeZone) {
-                case AlraLios.Enterprise.CeTimeZone.AfghanistanStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneAfghanistan :
                     return "Afghanistan Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.AlaskanStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneAlaska :
                     return "Alaskan Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.ArabStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneArab :
                     return "Arab Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.ArabianStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneArabian :
                     return "Arabian Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.ArabicStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneArabic :
                     return "Arabic Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.AtlanticStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneAtlantic :
                     return "Atlantic Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.AUSCentralStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneAusCentral :
                     return "AUS Central Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.AUSEasternStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneAusEastern :
                     return "AUS Eastern Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.AzoresStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneAzores :
                     return "Azores Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CanadaCentralStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCanadaCentral :
                     return "Canada Central Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CapeVerdeStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCapeVerde :
                     return "Cape Verde Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CaucasusStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCaucasus :
                     return "Caucasus Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CentralStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentral :
                     return "Central Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CentralAmericaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentralAmerica :
                     return "Central America Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CentralAsiaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentralAsia :
                     return "Central Asia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CenAustraliaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentralAustralia :
                     return "Cen. Australia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CentralEuropeStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentralEurope :
                     return "Central Europe Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CentralEuropeanStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentralEuropean :
                     return "Central European Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CentralPacificStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneCentralPacific :
                     return "Central Pacific Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.ChinaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneChina :
                     return "China Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.DatelineStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneDateline :
                     return "Dateline Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.EAfricaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEastAfrica :
                     return "E. Africa Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.EasternStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEastern :
                     return "Eastern Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.EAustraliaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEasternAustralia :
                     return "E. Australia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.EEuropeStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEasternEurope :
                     return "E. Europe Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.ESouthAmericaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEastSouthAmerica :
                     return "E. South America Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.EgyptStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEgypt :
                     return "Egypt Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.EkaterinburgStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneEkaterinburg :
                     return "Ekaterinburg Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.FijiStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneFiji :
                     return "Fiji Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.FLEStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneFLE :
                     return "FLE Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.GMTStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneGMTStandard :
                     return "GMT Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.GreenwichStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneGMT :
                     return "Greenwich Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.GreenlandStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneGreenland :
                     return "Greenland Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.GTBStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneGTB :
                     return "GTB Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.HawaiianStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneHawaii :
                     return "Hawaiian Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.IndiaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneIndia :
                     return "India Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.IranStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneIran :
                     return "Iran Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.JerusalemStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneJerusalem :
                     return "Jerusalem Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.KoreaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneKorea :
                     return "Korea Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.MalayPeninsulaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneMalayPeninsula :
                     return "Malay Peninsula Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.MexicoStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneMexico :
                     return "Mexico Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.MidAtlanticStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneMidAtlantic :
                     return "Mid-Atlantic Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.MountainStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneMountain :
                     return "Mountain Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.MyanmarStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneMyanmar :
                     return "Myanmar Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.NepalStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneNepal :
                     return "Nepal Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.NewfoundlandStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneNewfoundland :
                     return "Newfoundland Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.NewZealandStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneNewZealand :
                     return "New Zealand Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.NorthAsiaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneNorthasia :
                     return "North Asia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.NorthAsiaEastStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneNorthAsiaEast :
                     return "North Asia East Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.NorthCentralAsiaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneNorthCentralAsia :
                     return "N. Central Asia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.PacificStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZonePacific :
                     return "Pacific Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.PacificSAStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZonePacificSouthAmerica :
                     return "Pacific SA Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.RomanceStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneRomance :
                     return "Romance Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.RussianStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneRussian :
                     return "Russian Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SamoaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSamoa :
                     return "Samoa Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SouthAfricaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSouthAfrica :
                     return "South Africa Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SAEasternStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSouthAmericaEastern :
                     return "SA Eastern Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SAPacificStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSouthAmericaPacific :
                     return "SA Pacific Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SAWesternStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSouthAmericaWestern :
                     return "SA Western Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SEAsiaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSoutheastAsia :
                     return "SE Asia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.SriLankaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneSriLanka :
                     return "Sri Lanka Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.TaipeiStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneTaipei :
                     return "Taipei Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.TasmaniaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneTasmania :
                     return "Tasmania Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.TokyoStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneTokyo :
                     return "Tokyo Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.TongaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneTonga :
                     return "Tonga Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.USEasternStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneUSEastern :
                     return "US Eastern Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.USMountainStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneUSMountain :
                     return "US Mountain Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.VladivostokStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneVladivostok :
                     return "Vladivostok Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.WAsiaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneWestAsia :
                     return "West Asia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.WCentralAfricaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneWestcentralAfrica :
                     return "W. Central Africa Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.WAustraliaStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneWesternAustralia :
                     return "W. Australia Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.WEuropeStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneWesternEurope :
                     return "W. Europe Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.WestPacificStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneWestPacific :
                     return "West Pacific Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.YakutskStandardTime :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneYakutsk :
                     return "Yakutsk Standard Time";
-                case AlraLios.Enterprise.CeTimeZone.CurrentTimeZone :
+                case AlraLios.Enterprise.CeTimeZone.ceTimeZoneDefault :
                     return "";
                 default:
                     return "";

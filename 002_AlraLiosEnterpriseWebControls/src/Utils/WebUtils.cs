@@ -8,11 +8,13 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using AlraLios.Enterprise.Utils;
+using AlraLios.Enterprise.Design;
 
 using AlraLios.Enterprise;
 
 namespace AlraLios.Enterprise.WebControls.Utils
 {
+	using Utilities = AlraLios.Enterprise.Utils.Utilities;
 	/// <summary>
 	/// Common utilities to aid in the building of UIs for Web applications.
 	/// </summary>
@@ -709,11 +711,11 @@ namespace AlraLios.Enterprise.WebControls.Utils
 		{
 			switch (buttonType)
 			{
-				case ButtonType.LINK_BUTTON:
+				case ButtonType.LinkButton:
 					return new BaseLinkButton();
-				case ButtonType.IMAGE_BUTTON:
+				case ButtonType.ImageButton:
 					return new BaseImageButton();
-				case ButtonType.PUSH_BUTTON:
+				case ButtonType.Button:
 				// Any unrecognised button type falls through to a push button rather than failing.
 				default:
 					return new BaseButton();
@@ -753,7 +755,7 @@ namespace AlraLios.Enterprise.WebControls.Utils
 	        IButton button = CreateButton(buttonType, text);
 	        // The cast is valid only because IMAGE_BUTTON always creates a BaseImageButton in
 	        // CreateButton(ButtonType). An image URL given for any other type is ignored.
-	        if (buttonType == ButtonType.IMAGE_BUTTON && imageUrl != null && imageUrl.Length > 0)
+	        if (buttonType == ButtonType.ImageButton && imageUrl != null && imageUrl.Length > 0)
 	        {
 				ImageButton imageButton = (ImageButton) button;
 				imageButton.ImageUrl = imageUrl;
@@ -772,7 +774,7 @@ namespace AlraLios.Enterprise.WebControls.Utils
 		internal static IButton CreateButton(ButtonType buttonType, string text, string imageUrl, string id)
 		{
 	        IButton button = CreateButton(buttonType, text);
-	        if (buttonType == ButtonType.IMAGE_BUTTON && imageUrl != null && imageUrl.Length > 0)
+	        if (buttonType == ButtonType.ImageButton && imageUrl != null && imageUrl.Length > 0)
 	        {
 				ImageButton imageButton = (ImageButton) button;
 				imageButton.ImageUrl = imageUrl;
@@ -825,7 +827,7 @@ namespace AlraLios.Enterprise.WebControls.Utils
 		internal static void SetButtonImage(IButton button, string imageUrl)
 		{
 			// Non-image buttons are left untouched, which makes the cast below valid.
-			if (button.ButtonType != ButtonType.IMAGE_BUTTON) return;
+			if (button.ButtonType != ButtonType.ImageButton) return;
 
 			ImageButton imageButton = (ImageButton) button;
 			// An image URL that is already set is never replaced. On a button whose image was set
@@ -1342,5 +1344,16 @@ namespace AlraLios.Enterprise.WebControls.Utils
         /// </summary>
         internal static readonly string _traceCategory = string.Format("({0})", _traceSwitch.DisplayName);
 
+        /// <summary>Traces entry into the calling method under the caller's category.</summary>
+        internal static void WriteTraceMethodEnter(string category)
+        {
+            Trace.WriteLine(new StackFrame(1).GetMethod().Name + "() >", category);
+        }
+
+        /// <summary>Traces exit from the calling method under the caller's category.</summary>
+        internal static void WriteTraceMethodExit(string category)
+        {
+            Trace.WriteLine(new StackFrame(1).GetMethod().Name + "() <", category);
+        }
     }
 }

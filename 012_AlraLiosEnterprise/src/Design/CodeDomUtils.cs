@@ -55,5 +55,15 @@ namespace AlraLios.Enterprise.Design
 
             statements.Add(statement);
         }
+
+        /// <summary>
+        /// Puts "this" (the page or control being designed) before the last argument of the
+        /// constructor call the assignment makes, as the context argument.
+        /// </summary>
+        public static void AddThisArgToCtor(CodeAssignStatement statement)
+        {
+            CodeObjectCreateExpression ctor = (CodeObjectCreateExpression) statement.Right;
+            ctor.Parameters.Insert(ctor.Parameters.Count - 1, new CodeThisReferenceExpression());
+        }
     }
 }

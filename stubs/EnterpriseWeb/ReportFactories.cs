@@ -1,0 +1,67 @@
+// Stand-in for the enterprise server's report factory services, "RASReportFactory" (report
+// application server) and "PSReportFactory" (page server), through which 002's EnterpriseItem opens
+// a report object: the object (by id or "cecuid:///<cuid>") is looked up on the stand-in server
+// (stubs/Enterprise) and its report file, taken from the file repository, is opened by the stand-in
+// report engine (stubs/ReportAppServer ReportAppFactoryClass).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.Controllers;
+using AlraLios.Stubs.Enterprise;
+
+namespace AlraLios.Enterprise.Viewing
+{
+	/// <summary>The page server's report factory, as EnterpriseItem and 010's EnterpriseReportService call it.</summary>
+	public interface PSReportFactory
+	{
+		ISCRReportSource OpenReportSource(object DocID);
+	}
+}
+
+namespace AlraLios.Stubs.EnterpriseWeb
+{
+	public class ReportFactoryStandIn : ReportAppFactoryClass, AlraLios.Enterprise.Viewing.PSReportFactory
+	{
+		[ModuleInitializer]
+		internal static void Register()
+		{
+			SessionStandIn.Services["RASReportFactory"] = s => new ReportFactoryStandIn();
+			SessionStandIn.Services["PSReportFactory"] = s => new ReportFactoryStandIn();
+		}
+
+		public override AlraLios.ReportAppServer.Controllers.ReportSource OpenReportSource(object DocID) { return base.OpenReportSource(FileOf(DocID)); }
+
+		ISCRReportSource AlraLios.Enterprise.Viewing.PSReportFactory.OpenReportSource(object DocID) { return OpenReportSource(DocID); }
+
+		/// <summary>The report object's first file, written to a temporary folder under its own name.</summary>
+		static string FileOf(object docId)
+		{
+			EnterpriseServer server = EnterpriseServer.Instance;
+			ObjectRecord report = null;
+			lock (server)
+			{
+				string cuid = docId as string;
+				if (cuid != null && cuid.StartsWith("cecuid:///", StringComparison.Ordinal))
+				{
+					cuid = cuid.Substring("cecuid:///".Length);
+					foreach (ObjectRecord r in server.Objects.Values)
+						if (string.Equals((string)r["SI_CUID"], cuid, StringComparison.Ordinal)) report = r;
+				}
+				else server.Objects.TryGetValue(Convert.ToInt32(docId), out report);
+			}
+			if (report == null) throw new ArgumentException("No report object " + docId + " on the server.", "DocID");
+			foreach (KeyValuePair<string, byte[]> f in report.Files)
+			{
+				string dir = Path.Combine(Path.GetTempPath(), "AlraLiosReportFactory", report.Id.ToString());
+				Directory.CreateDirectory(dir);
+				string[] parts = f.Key.Replace('\\', '/').Split('/');
+				string path = Path.Combine(dir, parts[parts.Length - 1]);
+				File.WriteAllBytes(path, f.Value);
+				return path;
+			}
+			throw new ArgumentException("The report object " + docId + " has no report file.", "DocID");
+		}
+	}
+}
