@@ -1,7 +1,7 @@
 // Stand-in for the report application server's client document coclass (ReportClientDocumentClass):
 // opens, saves and closes report definitions in the stand-in engine's plain XML format
 // (stubs/ReportAppServer/ModelXml.cs, sample: examples/ReportConsole/Orders.rptx) and hands out the
-// controllers (stubs/ReportAppServer/Controllers.cs) that change it. The report's rows live in an
+// controllers (stubs/ReportAppServer/Controllers.cs) that change it, and its report source. The report's rows live in an
 // ADO.NET DataSet: inline in the definition (<Data>), in a DataSet XML file beside it
 // (<Data File="orders.xml"/>), or handed in through DatabaseController.SetDataSource.
 using System;
@@ -17,7 +17,7 @@ using AlraLios.ReportAppServer.XmlSerialize;
 
 namespace AlraLios.ReportAppServer.ClientDoc
 {
-    public class ReportClientDocumentClass : ReportClientDocument, ISPersistXml
+    public class ReportClientDocumentClass : ReportClientDocument, ISPersistXml, IReportClientDocumentInternal
     {
         internal string FilePath;
         internal string DataFile;
@@ -146,6 +146,19 @@ namespace AlraLios.ReportAppServer.ClientDoc
             IsOpen = true;
             StandInServer.Register(this);
         }
+
+        // IReportClientDocumentInternal: the report source over this document, for the in-process report
+        // sources of AlraLios.ReportSource; the subreport bookkeeping is not asked of the stand-in.
+        void IReportClientDocumentInternal.GetInternalReportSource(out AlraLios.ReportAppServer.Controllers.ReportSource pVal) =>
+            pVal = (AlraLios.ReportAppServer.Controllers.ReportSource)StandInProxy.Wrap(new ReportSourceHandler(this));
+        void IReportClientDocumentInternal.HoldDocument(bool holdClientDoc) => throw new NotSupportedException();
+        bool IReportClientDocumentInternal.HasSubreports() => throw new NotSupportedException();
+        void IReportClientDocumentInternal.UpdateSubreportStatus(bool HasSubreports) => throw new NotSupportedException();
+        void IReportClientDocumentInternal.OnSubreportDatabaseChange(string reportName) => throw new NotSupportedException();
+        void IReportClientDocumentInternal.OnSubreportDataDefinitionChange(string reportName) => throw new NotSupportedException();
+        void IReportClientDocumentInternal.OnSubreportReportDefinitionChange(string reportName) => throw new NotSupportedException();
+        void IReportClientDocumentInternal.OnSubreportRowsetCacheStatusChanged(string reportName, int eventType, ISCRGroupPath groupPath) => throw new NotSupportedException();
+        void IReportClientDocumentInternal.UpdateDatabaseObjectModel(Database pDatabase) => throw new NotSupportedException();
 
         void ISPersistXml.GetIIDs(out int pIIDCount, out Guid ppIIDs) { pIIDCount = 0; ppIIDs = Guid.Empty; }
         string ISPersistXml.GetTypeName() => "ReportClientDocument";

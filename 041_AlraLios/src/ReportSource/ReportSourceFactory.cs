@@ -43,7 +43,7 @@ namespace AlraLios.ReportSource
 
     /// <summary>
     /// The default factory: a report source handed in is used as it is, and so is the one a report
-    /// component (a report on a server) carries.
+    /// component (a report on a server) carries; a report file path is opened in this process.
     /// </summary>
     public class ReportSourceFactory : ReportSourceFactoryBase
     {
@@ -52,6 +52,8 @@ namespace AlraLios.ReportSource
         public override IReportSource CreateReportSource(object reportSource, object enterpriseLogon, bool isForDesignMode, bool isWebService)
         {
             IReportSource source = reportSource as IReportSource;
+            if (reportSource is string)
+                source = new NonHTTPCachedReportSource((string)reportSource);
             if (source == null && reportSource is IReportComponent)
                 source = ((IReportComponent)reportSource).ReportSource;
             if (source == null)

@@ -1,0 +1,265 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using AlraLios.FenraBex.ETFTotallerTreeFactory;
+using AlraLios.FenraBex.ViewerObjectModel;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.CommonObjectModel;
+using AlraLios.ReportAppServer.Controllers;
+using AlraLios.Shared;
+using D = AlraLios.ReportAppServer.DataDefModel;
+using R = AlraLios.ReportAppServer.ReportDefModel;
+
+namespace AlraLios.ReportSource
+{
+    /// <summary>
+    /// The in-process report source: the report stays open in this process, in a client document of
+    /// the report application server, and each request goes to the report source over that document
+    /// (ISCRReportSource). A report file is opened on the first request, from ProjectDirectory when
+    /// its path is relative. Pages come back as EPF streams, the group tree as an ETF stream.
+    /// </summary>
+    public class NonHTTPCachedReportSource : ReportSourceBase
+    {
+        // The Shared export format, the engine's format, and the flag the viewers offer it under.
+        private static readonly (ExportFormatType Type, R.CrReportExportFormatEnum Engine, AvailableExportFormat Flag)[] s_Formats =
+        {
+            (ExportFormatType.RaltaNix, R.CrReportExportFormatEnum.crReportExportFormatRaltaNixReport, AvailableExportFormat.RPT),
+            (ExportFormatType.RichText, R.CrReportExportFormatEnum.crReportExportFormatRTF, AvailableExportFormat.RTF),
+            (ExportFormatType.WordForWindows, R.CrReportExportFormatEnum.crReportExportFormatMSWord, AvailableExportFormat.Word),
+            (ExportFormatType.Excel, R.CrReportExportFormatEnum.crReportExportFormatMSExcel, AvailableExportFormat.Excel),
+            (ExportFormatType.PortableDocFormat, R.CrReportExportFormatEnum.crReportExportFormatPDF, AvailableExportFormat.PDF),
+            (ExportFormatType.HTML32, R.CrReportExportFormatEnum.crReportExportFormatHTML, 0),
+            (ExportFormatType.HTML40, R.CrReportExportFormatEnum.crReportExportFormatHTML, 0),
+            (ExportFormatType.ExcelRecord, R.CrReportExportFormatEnum.crReportExportFormatRecordToMSExcel, AvailableExportFormat.ExcelRecord),
+            (ExportFormatType.EditableRTF, R.CrReportExportFormatEnum.crReportExportFormatEditableRTF, AvailableExportFormat.EditableRTF),
+            (ExportFormatType.Text, R.CrReportExportFormatEnum.crReportExportFormatText, 0),
+            (ExportFormatType.CharacterSeparatedValues, R.CrReportExportFormatEnum.crReportExportFormatCharacterSeparatedValues, AvailableExportFormat.CSV),
+            (ExportFormatType.TabSeperatedText, R.CrReportExportFormatEnum.crReportExportFormatTabSeparatedText, 0),
+            (ExportFormatType.Xml, R.CrReportExportFormatEnum.crReportExportFormatXML, AvailableExportFormat.XML),
+            (ExportFormatType.RPTR, R.CrReportExportFormatEnum.crReportExportFormatRPTR, AvailableExportFormat.RPTR),
+            (ExportFormatType.ExcelWorkbook, R.CrReportExportFormatEnum.crReportExportFormatXLSX, AvailableExportFormat.ExcelWorkbook),
+        };
+
+        private readonly string m_FileName;
+        private ReportClientDocument m_Document;
+        private ISCRReportSource m_Source;
+        private string m_ProjectDirectory;
+        private object m_DataSource;
+
+        /// <summary>The report of the file (a path, relative to ProjectDirectory or absolute).</summary>
+        public NonHTTPCachedReportSource(string fileName)
+        {
+            m_FileName = fileName;
+        }
+
+        /// <summary>The client document the report is open in; the file is opened the first time.</summary>
+        protected virtual ReportClientDocument ClientDocument
+        {
+            get
+            {
+                if (m_Document == null)
+                {
+                    string path = m_FileName;
+                    if (!Path.IsPathRooted(path) && !SharedUtils.StringIsEmpty(m_ProjectDirectory))
+                        path = Path.Combine(m_ProjectDirectory, path);
+                    m_Document = new ReportAppFactoryClass().OpenDocument(path);
+                }
+                return m_Document;
+            }
+        }
+
+        /// <summary>The report application server's report source over the client document.</summary>
+        protected ISCRReportSource Source
+        {
+            get
+            {
+                if (m_Source == null)
+                {
+                    ReportAppServer.Controllers.ReportSource source;
+                    ((IReportClientDocumentInternal)ClientDocument).GetInternalReportSource(out source);
+                    m_Source = source;
+                }
+                return m_Source;
+            }
+        }
+
+        /// <summary>The number of group levels of the report: the depth of its group tree.</summary>
+        public int MaxGroupLevel
+        {
+            get
+            {
+                TotallerTree tree;
+                using (Stream stream = GetTotaller(new TotallerRequestContext()))
+                    tree = new TotallerTreeFactory().GetTotallerTree(stream);
+                return Depth(tree.TreeRoot);
+            }
+        }
+
+        private static int Depth(TotallerTreeNode node)
+        {
+            int depth = 0;
+            for (int i = 0; i < node.getNumberOfLoadedSubgroups(); i++)
+                depth = Math.Max(depth, 1 + Depth(node.getNthSubgroup(i)));
+            return depth;
+        }
+
+        public override Stream GetPage(PageRequestContext request)
+        {
+            R.PageRequestContextClass page = new R.PageRequestContextClass();
+            page.PageNumber = request.PageNumber;
+            page.RequestContext = ToEngineRequest(request);
+            return ToStream(Source.GetPage(page));
+        }
+
+        public override Stream GetTotaller(TotallerRequestContext request)
+        {
+            R.TotallerRequestContextClass totaller = new R.TotallerRequestContextClass();
+            totaller.TotallerNodeID = ToEngineNode(request.ViewContext);
+            return ToStream(Source.GetTotaller(totaller));
+        }
+
+        public override int GetLastPageNumber(ReportPageRequestContext request)
+        {
+            return Source.GetLastPageNumber(ToEngineRequest(request));
+        }
+
+        /// <summary>The page, from the request's page on in its direction, that holds the text; 0 if none does.</summary>
+        public override int FindText(FindTextRequestContext request)
+        {
+            R.FindTextRequestContextClass find = new R.FindTextRequestContextClass();
+            find.Text = request.Text;
+            find.PageNumber = request.PageNumber;
+            // Forward is 1, backward 0 (as 051's converter gives them).
+            find.SearchMode = (R.CrSearchModeEnum)(request.Direction == SearchDirection.Backward ? 0 : 1);
+            find.TotallerNodeID = ToEngineNode(request.ViewContext);
+            return Source.FindText(find);
+        }
+
+        /// <summary>The first page of the group the request's group path names.</summary>
+        public override int FindGroup(FindGroupContext request)
+        {
+            R.FindGroupRequestContextClass find = new R.FindGroupRequestContextClass();
+            find.TotallerNodeID = new R.TotallerNodeIDClass();
+            find.TotallerNodeID.GroupPath = ToEngineGroupPath(request.GroupPath);
+            return Source.FindGroup(find);
+        }
+
+        public override Stream ExportToStream(ExportRequestContext request)
+        {
+            ExportOptions options = request.ExportInfo;
+            R.ExportOptionsClass export = new R.ExportOptionsClass();
+            export.ExportFormatType = EngineFormat(options == null ? ExportFormatType.NoFormat : options.ExportFormatType);
+            return ToStream(Source.Export(export, ToEngineRequest(request)));
+        }
+
+        /// <summary>The formats the engine exports this report to, as AvailableExportFormat flags.</summary>
+        public override int GetAvailableExportFormats(ExportRequestContext request)
+        {
+            int flags = 0;
+            foreach (R.ISCRExportOptions options in Source.GetAvailableExportFormats())
+                foreach (var format in s_Formats)
+                    if (format.Engine == options.ExportFormatType)
+                        flags |= (int)format.Flag;
+            return flags;
+        }
+
+        /// <summary>The report's file, title and record selection formula.</summary>
+        public override ReportInfo GetReportInfo(RequestContext request)
+        {
+            ReportClientDocument document = ClientDocument;
+            ReportInfo info = new ReportInfo();
+            info.ReportFileName = m_FileName;
+            info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
+            info.RecordSelectionFormula = document.DataDefController.RecordFilterController.GetFormulaText();
+            return info;
+        }
+
+        public override void Refresh(RequestContext request)
+        {
+            Source.Refresh();
+        }
+
+        public override int GetReportEngineType(RequestContext request)
+        {
+            return (int)ReportEngineType.ReportEngineTypeCRPE;
+        }
+
+        public override TotallerNodeID DrillGraph(DrillDownRequestContext request) { throw new NotSupportedException(); }
+        public override TotallerNodeID DrillPartGraph(DrillReportPartRequestContext request) { throw new NotSupportedException(); }
+        public override DataSet GetGroupLevelData(GroupLevelDataRequest request) { throw new NotSupportedException(); }
+        public override Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
+        public override ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
+        public override ParameterFields GetPromptParameterFields(RequestContext request) { throw new NotSupportedException(); }
+
+        public override CultureInfo PreferredViewingLocale
+        {
+            get { return CultureInfo.CurrentCulture; }
+        }
+
+        public override CultureInfo ProductLocale
+        {
+            get { return CultureInfo.CurrentUICulture; }
+        }
+
+        /// <summary>The folder a relative report path is found from.</summary>
+        public override string ProjectDirectory
+        {
+            get { return m_ProjectDirectory; }
+            set { m_ProjectDirectory = value; }
+        }
+
+        public override object DataSource
+        {
+            get { return m_DataSource; }
+            set { m_DataSource = value; }
+        }
+
+        public override void Dispose()
+        {
+            if (m_Document != null)
+                m_Document.Close();
+            m_Document = null;
+            m_Source = null;
+        }
+
+        private static R.CrReportExportFormatEnum EngineFormat(ExportFormatType type)
+        {
+            foreach (var format in s_Formats)
+                if (format.Type == type)
+                    return format.Engine;
+            throw new ArgumentException(ReportSourceSys.GetString("IDS_ERROR_INVALID_EXPORTFORMAT") + ": " + type);
+        }
+
+        private static R.RequestContext ToEngineRequest(ReportPageRequestContext request)
+        {
+            R.RequestContextClass context = new R.RequestContextClass();
+            context.TotallerNodeID = ToEngineNode(request.ViewContext);
+            return context;
+        }
+
+        private static R.TotallerNodeID ToEngineNode(TotallerNodeID node)
+        {
+            if (node == null)
+                return null;
+            R.TotallerNodeIDClass engineNode = new R.TotallerNodeIDClass();
+            engineNode.GroupName = node.GroupName;
+            engineNode.GroupPath = ToEngineGroupPath(node.GroupPath);
+            return engineNode;
+        }
+
+        private static D.GroupPath ToEngineGroupPath(int[] groupPath)
+        {
+            D.GroupPathClass path = new D.GroupPathClass();
+            if (groupPath != null)
+                foreach (int i in groupPath)
+                    path.Add(i);
+            return path;
+        }
+
+        private static Stream ToStream(object bytes)
+        {
+            return new MemoryStream(((ISCRByteArray)bytes).ByteArray, false);
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using AlraLios.FenraBex.EPFPageObjectFactory;
+using AlraLios.FenraBex.ETFTotallerTreeFactory;
+using AlraLios.FenraBex.ViewerObjectModel;
+using AlraLios.ReportSource;
+using AlraLios.Shared;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>A report file handed to a viewer through the default report source factory: the
+    /// example report of orders by country (examples/ReportConsole/Orders.rptx).</summary>
+    public class ReportSourceTests
+    {
+        static readonly string Folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole"));
+
+        static IReportSource Open(string projectDirectory = null)
+        {
+            IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource("Orders.rptx", null, false, false);
+            source.ProjectDirectory = projectDirectory ?? Folder;
+            return source;
+        }
+
+        [Fact]
+        public void GivesPageOneAsPageObjects()
+        {
+            using (var source = Open())
+            {
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 }));
+
+                Assert.Equal(1, source.GetLastPageNumber(new ReportPageRequestContext()));
+                Assert.Equal(AreaSectionKind.ReportHeader, page.SectionInstances[0].Kind);
+                Assert.Equal("Orders by country", page.SectionInstances[0].ReportObjectInstances[0].getObjectText());
+                Assert.Equal("Orders by country", source.GetReportInfo(new RequestContext()).ReportTitle);
+            }
+        }
+
+        [Fact]
+        public void GivesTheGroupTree()
+        {
+            using (var source = Open())
+            {
+                TotallerTree tree = new TotallerTreeFactory().GetTotallerTree(source.GetTotaller(new TotallerRequestContext()));
+
+                Assert.Equal(new[] { "Austria", "Canada", "UK" },
+                    Enumerable.Range(0, tree.TreeRoot.getNumberOfLoadedSubgroups()).Select(i => tree.TreeRoot.getNthSubgroup(i).GroupName).ToArray());
+                Assert.Equal(1, ((NonHTTPCachedReportSource)source).MaxGroupLevel);
+                Assert.Equal(1, source.FindGroup(new FindGroupContext { GroupPath = new[] { 2 } }));
+            }
+        }
+
+        [Fact]
+        public void FindsText()
+        {
+            using (var source = Open())
+            {
+                Assert.Equal(1, source.FindText(new FindTextRequestContext { Text = "by country", PageNumber = 1 }));
+                Assert.Equal(0, source.FindText(new FindTextRequestContext { Text = "Zanzibar", PageNumber = 1 }));
+            }
+        }
+
+        [Fact]
+        public void ExportsToAStream()
+        {
+            using (var source = Open())
+            {
+                var request = new ExportRequestContext { ExportInfo = new ExportOptions { ExportFormatType = ExportFormatType.CharacterSeparatedValues } };
+                string csv = new StreamReader(source.ExportToStream(request)).ReadToEnd();
+
+                Assert.StartsWith("Country,Customer,Order,Amount\r\n", csv);
+                Assert.Contains("Lakeside Cycles", csv);
+                var formats = (AvailableExportFormat)source.GetAvailableExportFormats(request);
+                Assert.Equal(AvailableExportFormat.RPT | AvailableExportFormat.PDF | AvailableExportFormat.CSV | AvailableExportFormat.RTF
+                    | AvailableExportFormat.EditableRTF | AvailableExportFormat.XML, formats);
+            }
+        }
+
+        [Fact]
+        public void RefusesAPagePastTheLastAnExportWithoutFormatAndAFileOutsideItsFolder()
+        {
+            using (var source = Open())
+            {
+                Assert.ThrowsAny<ArgumentException>(() => source.GetPage(new PageRequestContext { PageNumber = 2 }));
+                Assert.Throws<ArgumentException>(() => source.ExportToStream(new ExportRequestContext { ExportInfo = new ExportOptions() }));
+            }
+            using (var elsewhere = Open(Path.GetTempPath()))
+                Assert.ThrowsAny<IOException>(() => elsewhere.GetPage(new PageRequestContext { PageNumber = 1 }));
+        }
+    }
+}
