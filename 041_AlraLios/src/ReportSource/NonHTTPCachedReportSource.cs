@@ -42,8 +42,7 @@ namespace AlraLios.ReportSource
         };
 
         private readonly string m_FileName;
-        private ReportClientDocument m_Document;
-        private ISCRReportSource m_Source;
+        private ISCDReportClientDocument m_Document;
         private string m_ProjectDirectory;
         private object m_DataSource;
 
@@ -53,8 +52,13 @@ namespace AlraLios.ReportSource
             m_FileName = fileName;
         }
 
+        /// <summary>For a source whose report comes from elsewhere (see ClientDocument).</summary>
+        protected NonHTTPCachedReportSource()
+        {
+        }
+
         /// <summary>The client document the report is open in; the file is opened the first time.</summary>
-        protected virtual ReportClientDocument ClientDocument
+        protected virtual ISCDReportClientDocument ClientDocument
         {
             get
             {
@@ -74,13 +78,9 @@ namespace AlraLios.ReportSource
         {
             get
             {
-                if (m_Source == null)
-                {
-                    ReportAppServer.Controllers.ReportSource source;
-                    ((IReportClientDocumentInternal)ClientDocument).GetInternalReportSource(out source);
-                    m_Source = source;
-                }
-                return m_Source;
+                ReportAppServer.Controllers.ReportSource source;
+                ((IReportClientDocumentInternal)ClientDocument).GetInternalReportSource(out source);
+                return source;
             }
         }
 
@@ -167,7 +167,7 @@ namespace AlraLios.ReportSource
         /// <summary>The report's file, title and record selection formula.</summary>
         public override ReportInfo GetReportInfo(RequestContext request)
         {
-            ReportClientDocument document = ClientDocument;
+            ISCDReportClientDocument document = ClientDocument;
             ReportInfo info = new ReportInfo();
             info.ReportFileName = m_FileName;
             info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
@@ -215,12 +215,12 @@ namespace AlraLios.ReportSource
             set { m_DataSource = value; }
         }
 
+        /// <summary>Closes the report file this source opened.</summary>
         public override void Dispose()
         {
             if (m_Document != null)
                 m_Document.Close();
             m_Document = null;
-            m_Source = null;
         }
 
         private static R.CrReportExportFormatEnum EngineFormat(ExportFormatType type)
