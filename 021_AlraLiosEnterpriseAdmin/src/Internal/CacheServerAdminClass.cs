@@ -4,7 +4,6 @@ namespace AlraLios.Enterprise.Admin.Internal
   using System.Runtime.InteropServices;
   using System.Runtime.CompilerServices;
 
-#if COM_COCLASS // ComImport coclass: nothing creates it; the stand-in server (stubs/) hands out the objects
   /// <summary>
   /// ComImport class bound to a COM class; the runtime supplies the method bodies.
   /// </summary>
@@ -18,6 +17,5 @@ namespace AlraLios.Enterprise.Admin.Internal
     System.Runtime.InteropServices.DispId(0x82)]
     public virtual extern void Commit();
     }
-#endif
 
 }
