@@ -179,7 +179,8 @@ namespace AlraLios.Tests
             Server cms = (Server)ById(store, 330);
             Assert.Equal("cms", cms.ServerKind);
             Assert.Equal(Environment.ProcessorCount, cms.ServerGeneralAdmin.CPUCount);
-            CmsAdmin cmsAdmin = new CmsAdmin(cms.ServerAdmin);
+            Assert.Equal("Central Management Service", cms.AdminServiceNames[1]);
+            CmsAdmin cmsAdmin = new CmsAdmin(cms.GetServiceAdminObject("Central Management Service"));
             Assert.Equal("12.0", cmsAdmin.ProductVersion);
             int pending = cmsAdmin.PendingJobs;
             InfoObjects later = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 202");

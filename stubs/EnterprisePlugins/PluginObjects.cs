@@ -419,10 +419,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	{
 		public ServerObject(InfoObjectsStandIn collection, ObjectRecord record, bool isNew) : base(collection, record, isNew) { }
 		bool AlraLios.Enterprise.Desktop.Internal.ISServer.ManageServer(AlraLios.Enterprise.Desktop.Internal.CeServerManageOp @Operation, int @TimeoutSeconds, string @UserName, string @Password) { throw NotSupported.Here(); }
-		object AlraLios.Enterprise.Desktop.Internal.ISServer.get_ServiceAdminObject(string @serviceName) { return B.Get<object>(Record.Props, "ServiceAdminObject:" + @serviceName); }
 		AlraLios.Enterprise.Desktop.Internal.ConfiguredContainer AlraLios.Enterprise.Desktop.Internal.ISServer.get_Container() { return B.Sub(Record.Props, "SI_CONTAINER", () => new DesktopConfiguredContainerStandIn()); }
 		void AlraLios.Enterprise.Desktop.Internal.ISServer.put_Container(AlraLios.Enterprise.Desktop.Internal.ConfiguredContainer @ppIConfiguredContainer) { throw NotSupported.Here(); }
-		AlraLios.Enterprise.Internal.ISStringEnum AlraLios.Enterprise.Desktop.Internal.ISServer.AdminServiceNames { get { return B.Get<AlraLios.Enterprise.Internal.ISStringEnum>(Record.Props, "SI_ADMINSERVICENAMES"); } }
 		AlraLios.Enterprise.Desktop.CeCommunicationProtocol AlraLios.Enterprise.Desktop.Internal.ISServer.CommunicationProtocol { get { return B.Get<AlraLios.Enterprise.Desktop.CeCommunicationProtocol>(Record.Props, "SI_COMMUNICATIONPROTOCOL"); } }
 		AlraLios.Enterprise.Desktop.Internal.IConfiguredContainers AlraLios.Enterprise.Desktop.Internal.ISServer.ConfiguredContainers { get { return B.Sub(Record.Props, "SI_CONFIGUREDCONTAINERS", () => new DesktopConfiguredContainersStandIn()); } }
 		bool AlraLios.Enterprise.Desktop.Internal.ISServer.CurrentDisabledState { get { return B.Get<bool>(Record.Props, "SI_CURRENTDISABLEDSTATE"); } }

@@ -542,6 +542,28 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		object D.ISServer.ServerAdmin { get { return Admin(); } }
 		object D.ISServer.AuditAdmin { get { return Admin(); } }
 
+		/// <summary>The services the server hosts (SI_SERVICES); each is administered through the server's admin object.</summary>
+		In.ISStringEnum D.ISServer.AdminServiceNames
+		{
+			get
+			{
+				StringsStandIn names = new StringsStandIn();
+				foreach (string name in Services()) names.Add(name);
+				return names;
+			}
+		}
+
+		object D.ISServer.get_ServiceAdminObject(string serviceName)
+		{
+			if (!Services().Contains(serviceName)) throw EnterpriseServer.Error("The server hosts no service " + serviceName + ".", CeErrorSession.ceErrorSessionNotFound);
+			return Admin();
+		}
+
+		List<string> Services()
+		{
+			return new List<string>(((Record["SI_SERVICES"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
+		}
+
 		PluginBag Admin()
 		{
 			string kind = B.Get<string>(Record.Props, "SI_SERVERKIND") ?? "";
