@@ -6,7 +6,6 @@
 // disk as files, inbox as a new object. The folder is the setting AlraLios.EnterpriseServer.Output
 // (environment variable or appSettings); by default <temp>/AlraLiosEnterpriseOutput.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
