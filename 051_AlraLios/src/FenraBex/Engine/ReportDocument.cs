@@ -21,12 +21,11 @@ namespace AlraLios.FenraBex.Engine
 	/// </summary>
 	[CLSCompliant(true)]
 	[Serializable]
-	public class ReportDocument : Component, ISerializable
+	public partial class ReportDocument : Component, ISerializable
 	{
 		private const string TAG_FILENAME = "FileName";
 
 		private ReportClientDocumentWrapper m_ClientDocument;
-		private EngineObjectFactory m_Factory;
 		private string m_FileName = string.Empty;
 		private string m_ReportAppServer = string.Empty;
 		private InternalEnterpriseLogonInfo m_EnterpriseLogonInfo;
@@ -83,8 +82,14 @@ namespace AlraLios.FenraBex.Engine
 			}
 			m_ClientDocument = doc;
 			m_FileName = filename;
-			m_Factory = new EngineObjectFactory(doc, this);
+			OpenObjectModel();
 		}
+
+		/// <summary>Gives the report's definition its object model (ReportDocument.Definition.cs).</summary>
+		partial void OpenObjectModel();
+
+		/// <summary>Drops the object model of the report's definition.</summary>
+		partial void CloseObjectModel();
 
 		public virtual bool IsLoaded
 		{
@@ -93,11 +98,7 @@ namespace AlraLios.FenraBex.Engine
 
 		public virtual void Close()
 		{
-			if (m_Factory != null)
-			{
-				m_Factory.Dispose();
-				m_Factory = null;
-			}
+			CloseObjectModel();
 			if (m_ClientDocument != null)
 			{
 				m_ClientDocument.Close();
@@ -198,124 +199,45 @@ namespace AlraLios.FenraBex.Engine
 			}
 		}
 
-		internal EngineObjectFactory EngineObjectFactory
-		{
-			get
-			{
-				ReportClientDocumentWrapper doc = ClientDocument;
-				return m_Factory;
-			}
-		}
-
-		#endregion
-
-		#region The report's definition
-
-		public virtual Database Database
-		{
-			get { return (Database)EngineObjectFactory.GetEngineObject(typeof(Database), ClientDocument.Database); }
-		}
-
-		public virtual DataDefinition DataDefinition
-		{
-			get { return (DataDefinition)EngineObjectFactory.GetEngineObject(typeof(DataDefinition), ClientDocument.DataDefinition); }
-		}
-
-		public virtual ReportDefinition ReportDefinition
-		{
-			get { return (ReportDefinition)EngineObjectFactory.GetEngineObject(typeof(ReportDefinition), ((ISCRReportDefController)ClientDocument.ReportDefController).ReportDefinition); }
-		}
-
-		public virtual SummaryInfo SummaryInfo
-		{
-			get { return (SummaryInfo)EngineObjectFactory.GetEngineObject(typeof(SummaryInfo), ClientDocument.SummaryInfo); }
-		}
-
-		/// <summary>The parameter fields of the report and its subreports, with their values.</summary>
-		public virtual ParameterFields ParameterFields
-		{
-			get
-			{
-				D.Fields fields = new D.FieldsClass();
-				foreach (ParameterFieldDefinition definition in DataDefinition.ParameterFields)
-					fields.Add((D.ISCRField)definition.RasObject);
-				return Migration.ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(fields);
-			}
-		}
-
-		#endregion
-
-		#region Subreports
-
-		public virtual Subreports Subreports
-		{
-			get { return new Subreports(this); }
-		}
-
-		public virtual D.Strings QuerySubreportNames()
-		{
-			return ClientDocument.SubreportController.QuerySubreportNames();
-		}
-
-		public virtual ReportDocument OpenSubreport(string subreportName)
-		{
-			return GetSubreport(subreportName);
-		}
-
-		/// <summary>
-		/// The subreport of the name. The client document hands a subreport out with its data
-		/// definition only, so a subreport the report holds cannot be opened as a document here.
-		/// </summary>
-		internal ReportDocument GetSubreport(string subreportName)
-		{
-			foreach (string name in (IEnumerable)QuerySubreportNames())
-				if (name == subreportName)
-					throw new NotSupportedException(subreportName);
-			throw new SubreportException(subreportName, EngineExceptionErrorID.SubreportNotFound);
-		}
-
 		#endregion
 
 		#region Parameters, logons and data
 
-		/// <summary>Gives the parameter of the main report the value (a value, a ParameterValue, or a list of them).</summary>
+		/// <summary>Gives the parameter of the main report the value.</summary>
 		public virtual void SetParameterValue(string name, object val)
 		{
 			SetParameterValue(name, val, string.Empty);
 		}
 
-		/// <summary>Gives the parameter of the named subreport the value.</summary>
+		/// <summary>
+		/// Gives the parameter of the named subreport (empty: the main report) the value: a value, or
+		/// a list of values for a parameter that takes several.
+		/// </summary>
 		public virtual void SetParameterValue(string name, object val, string subreport)
 		{
-			foreach (ParameterFieldDefinition field in DataDefinition.ParameterFields)
+			D.ISCRParameterField field = null;
+			foreach (D.ISCRField f in ClientDocument.DataDefinition.ParameterFields)
 			{
-				if (string.Compare(field.Name, name, true) == 0 && string.Compare(field.ReportName, subreport, true) == 0)
-				{
-					SetParameterValue(field, val);
-					return;
-				}
+				D.ISCRParameterField p = f as D.ISCRParameterField;
+				if (p != null && string.Compare(p.Name, name, true) == 0 && string.Compare(p.ReportName == null ? string.Empty : p.ReportName, subreport, true) == 0)
+					field = p;
 			}
-			throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
-		}
-
-		private static void SetParameterValue(ParameterFieldDefinition field, object val)
-		{
-			ParameterValues values = new ParameterValues();
-			if (val is ParameterValues)
-				values = (ParameterValues)val;
-			else if (val is IEnumerable && !(val is string))
+			if (field == null)
+				throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
+			D.Values values = new D.ValuesClass();
+			if (val is IEnumerable && !(val is string))
 			{
 				foreach (object v in (IEnumerable)val)
-					values.Add(v is ParameterValue ? (ParameterValue)v : NewDiscreteValue(v));
+					values.Add(NewDiscreteValue(v));
 			}
 			else
-				values.Add(val is ParameterValue ? (ParameterValue)val : NewDiscreteValue(val));
-			field.ApplyCurrentValues(values);
+				values.Add(NewDiscreteValue(val));
+			((ISCRParameterFieldController)ClientDocument.DataDefController.ParameterFieldController).SetCurrentValues(subreport, field.Name, values);
 		}
 
-		private static ParameterDiscreteValue NewDiscreteValue(object val)
+		private static D.ParameterFieldDiscreteValue NewDiscreteValue(object val)
 		{
-			ParameterDiscreteValue value = new ParameterDiscreteValue();
+			D.ParameterFieldDiscreteValue value = new D.ParameterFieldDiscreteValueClass();
 			value.Value = val;
 			return value;
 		}
@@ -336,19 +258,33 @@ namespace AlraLios.FenraBex.Engine
 		public virtual void SetDataSource(DataSet dataSet)
 		{
 			foreach (DataTable table in dataSet.Tables)
-				Database.Tables[table.TableName].SetDataSource(table);
+				SetTableDataSource(table.TableName, table);
 		}
 
 		/// <summary>Gives the report's first table its rows.</summary>
 		public virtual void SetDataSource(DataTable dataTable)
 		{
-			Database.Tables[0].SetDataSource(dataTable);
+			SetTableDataSource(null, dataTable);
 		}
 
 		/// <summary>Gives the report's first table its rows from a list of objects.</summary>
 		public virtual void SetDataSource(IEnumerable enumerable)
 		{
-			Database.Tables[0].SetDataSource(enumerable);
+			SetTableDataSource(null, enumerable);
+		}
+
+		/// <summary>The rows of the table of the alias (null: the first table).</summary>
+		private void SetTableDataSource(string alias, object data)
+		{
+			foreach (D.ISCRTable table in ClientDocument.Database.Tables)
+			{
+				if (alias == null || string.Compare(table.Alias, alias, true) == 0)
+				{
+					((ISCRDatabaseController)ClientDocument.DatabaseController).SetDataSource(data, table.Alias, table.Alias);
+					return;
+				}
+			}
+			throw new DataSourceException(alias, EngineExceptionErrorID.UnableToSetDataSource);
 		}
 
 		/// <summary>Checks that the report's tables and links can be read.</summary>
@@ -365,93 +301,7 @@ namespace AlraLios.FenraBex.Engine
 
 		#endregion
 
-		#region Export and print
-
-		/// <summary>The report exported in the format, as a stream at its start.</summary>
-		public virtual Stream ExportToStream(ExportFormatType formatType)
-		{
-			ExportOptions options = new ExportOptions();
-			options.ExportFormatType = formatType;
-			return ExportToStream(options);
-		}
-
-		public virtual Stream ExportToStream(ExportOptions options)
-		{
-			R.ExportOptions rasOptions = Migration.ReportSourceConverter.DotNetExportOptionsToEromExportOptions(options);
-			AlraLios.ReportAppServer.CommonObjectModel.ISCRByteArray bytes = (AlraLios.ReportAppServer.CommonObjectModel.ISCRByteArray)((ISCRPrintOutputController)ClientDocument.PrintOutputController).ExportEx(rasOptions);
-			return new MemoryStream(bytes.ByteArray, false);
-		}
-
-		/// <summary>Writes the report, exported in the format, into the file.</summary>
-		public virtual void ExportToDisk(ExportFormatType formatType, string fileName)
-		{
-			using (Stream stream = ExportToStream(formatType))
-			using (FileStream file = new FileStream(fileName, FileMode.Create, FileAccess.Write))
-				stream.CopyTo(file);
-		}
-
-		/// <summary>Exports the report to the options' destination: a file, a mail message or an Exchange folder.</summary>
-		public virtual void Export(ExportOptions options)
-		{
-			switch (options.ExportDestinationType)
-			{
-				case ExportDestinationType.DiskFile:
-					ExportToDisk(options, ((DiskFileDestinationOptions)options.DestinationOptions).DiskFileName);
-					break;
-				case ExportDestinationType.MicrosoftMail:
-				{
-					MicrosoftMailDestinationOptions mail = (MicrosoftMailDestinationOptions)options.DestinationOptions;
-					MAPIMessage message = new MAPIMessage();
-					message.To = mail.MailToList;
-					message.CC = mail.MailCCList;
-					message.Subject = mail.MailSubject;
-					message.Message = mail.MailMessage;
-					message.UserName = mail.UserName;
-					message.Password = mail.Password;
-					Send(message, options);
-					break;
-				}
-				case ExportDestinationType.ExchangeFolder:
-				{
-					ExchangeFolderDestinationOptions folder = (ExchangeFolderDestinationOptions)options.DestinationOptions;
-					ExchangeMessage message = new ExchangeMessage();
-					message.DestinationType = (ushort)folder.DestinationType;
-					message.FolderPath = folder.FolderPath;
-					message.Profile = folder.Profile;
-					message.Password = folder.Password;
-					Send(message, options);
-					break;
-				}
-				default:
-					ExceptionThrower.ThrowEngineException("IDS_ERROR_INVALIDEXPORTOPTIONS", EngineExceptionErrorID.InvalidExportOptions);
-					break;
-			}
-		}
-
-		private void ExportToDisk(ExportOptions options, string fileName)
-		{
-			using (Stream stream = ExportToStream(options))
-			using (FileStream file = new FileStream(fileName, FileMode.Create, FileAccess.Write))
-				stream.CopyTo(file);
-		}
-
-		/// <summary>Exports the report into a file named after it and sends the file as the message.</summary>
-		private void Send(Message message, ExportOptions options)
-		{
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(folder);
-			try
-			{
-				message.FileName = Path.Combine(folder, Name + "." + options.ExportFormatType);
-				message.FormatName = options.ExportFormatType.ToString();
-				ExportToDisk(options, message.FileName);
-				message.Send();
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
-		}
+		#region Print
 
 		/// <summary>Prints nCopies of pages startPageN to endPageN (0 and 0: all) of the report.</summary>
 		public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)

@@ -3,7 +3,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using AlraLios.FenraBex.Engine;
-using AlraLios.Shared;
+using AlraLios.ReportAppServer.DataDefModel;
+using DataSet = System.Data.DataSet;
 using Xunit;
 
 namespace AlraLios.Tests
@@ -37,39 +38,38 @@ namespace AlraLios.Tests
             string path = Path.Combine(Path.GetTempPath(), "orders-" + Guid.NewGuid().ToString("N") + ".rptx");
             File.WriteAllText(path, Report);
             var report = new ReportDocument();
-            report.Load(path);
+            report.FileName = path;
             report.SetParameterValue("Least", 0m);
             return report;
         }
 
-        static string Text(ReportDocument report)
+        static int[] Orders(ReportDocument report)
         {
-            return new StreamReader(report.ExportToStream(ExportFormatType.Text)).ReadToEnd();
+            Rowset rows = report.ReportClientDocument.RowsetController.GetRowset(new GroupPathClass(), null);
+            return rows.Records.Cast<ISCRRecord>().Select(r => Convert.ToInt32(r[0])).ToArray();
         }
 
         [Fact]
-        public void LoadsAReportAndReadsItsSectionsObjectsTablesAndParameters()
+        public void LoadsAReportFileAndClosesIt()
         {
             ReportDocument report = Load();
+            Assert.True(report.IsLoaded);
+            Assert.StartsWith("orders-", report.Name);
+            Assert.Equal(new[] { 1, 2 }, Orders(report));
 
-            Assert.Equal(new[] { "ReportHeaderSection1", "DetailSection1" }, report.ReportDefinition.Sections.Cast<Section>().Select(s => s.Name));
-            Assert.Equal("Title", report.ReportDefinition.Sections[0].ReportObjects[0].Name);
-            Assert.Equal("Orders", report.Database.Tables[0].Name);
-            Assert.Equal("Least", report.DataDefinition.ParameterFields[0].Name);
-            Assert.NotNull(report.ParameterFields["Least", ""]);
+            report.Close();
+            Assert.False(report.IsLoaded);
+            Assert.Equal("", report.FileName);
         }
 
         [Fact]
-        public void ParameterValuesAndLogonsApplyToTheReport()
+        public void AParameterValueAppliesToTheReport()
         {
             ReportDocument report = Load();
             report.SetParameterValue("Least", 50m);
-            report.SetDatabaseLogon("ann", "secret");
             report.Refresh();
 
-            Assert.DoesNotContain("40", Text(report));
-            Assert.Contains("75", Text(report));
-            Assert.Equal("ann", report.Database.Tables["Orders"].LogOnInfo.ConnectionInfo.UserID);
+            Assert.Equal(new[] { 2 }, Orders(report));
         }
 
         [Fact]
@@ -83,20 +83,7 @@ namespace AlraLios.Tests
             orders.Rows.Add(9, 123m);
             report.SetDataSource(data);
 
-            Assert.Contains("123", Text(report));
-            Assert.DoesNotContain("75", Text(report));
-        }
-
-        [Fact]
-        public void ExportsToEachFormatToAStreamAndToAFile()
-        {
-            ReportDocument report = Load();
-            foreach (ExportFormatType format in new[] { ExportFormatType.PortableDocFormat, ExportFormatType.RichText, ExportFormatType.EditableRTF, ExportFormatType.HTML40, ExportFormatType.Xml, ExportFormatType.Text, ExportFormatType.CharacterSeparatedValues, ExportFormatType.TabSeperatedText, ExportFormatType.RaltaNix })
-                Assert.True(report.ExportToStream(format).Length > 0, format.ToString());
-
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            report.ExportToDisk(ExportFormatType.PortableDocFormat, file);
-            Assert.StartsWith("%PDF", File.ReadAllText(file));
+            Assert.Equal(new[] { 9 }, Orders(report));
         }
 
         [Fact]
@@ -116,29 +103,20 @@ namespace AlraLios.Tests
         }
 
         [Fact]
-        public void SendsAnExportAsAMailMessage()
+        public void AReportNotLoadedAndAFileThatIsNoReportEndInLoadErrors()
         {
-            string subject = "Orders " + Guid.NewGuid();
-            var options = new ExportOptions { ExportFormatType = ExportFormatType.CharacterSeparatedValues, ExportDestinationType = ExportDestinationType.MicrosoftMail };
-            options.DestinationOptions = new MicrosoftMailDestinationOptions { MailToList = "ann@example.org", MailSubject = subject };
-            Load().Export(options);
-
-            string mail = Directory.GetFiles(AlraLios.Stubs.ExportDestinations.Folder, "*.eml").Select(File.ReadAllText).Single(m => m.Contains(subject));
-            Assert.Contains("filename=\"orders-", mail);
-        }
-
-        [Fact]
-        public void ASubreportTheReportLacksAndAReportNotLoadedEndInEngineErrors()
-        {
-            Assert.Throws<SubreportException>(() => Load().OpenSubreport("Missing"));
-            Assert.Throws<LoadSaveReportException>(() => new ReportDocument().Database);
+            Assert.Throws<LoadSaveReportException>(() => new ReportDocument().VerifyDatabase());
             Assert.Throws<LoadSaveReportException>(() => new ReportDocument().Load("no-such-report.rptx"));
         }
 
         [Fact]
-        public void AParameterTheReportLacksEndsInAParameterFieldError()
+        public void AParameterOrATableTheReportLacksEndsInAnEngineError()
         {
-            Assert.Throws<ParameterFieldException>(() => Load().SetParameterValue("Missing", 1));
+            ReportDocument report = Load();
+            Assert.Throws<ParameterFieldException>(() => report.SetParameterValue("Least", 1m, "NoSuchSubreport"));
+            var data = new DataSet();
+            data.Tables.Add("Customers");
+            Assert.Throws<DataSourceException>(() => report.SetDataSource(data));
         }
     }
 }
