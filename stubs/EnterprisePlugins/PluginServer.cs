@@ -40,6 +40,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			Kind("Folder", (c, r, n) => new FolderObject(c, r, n));
 			Kind("FavoritesFolder", (c, r, n) => new FavoritesFolderObject(c, r, n));
 			Kind("Report", (c, r, n) => new ReportObject(c, r, n));
+			Kind("User", (c, r, n) => new UserObject(c, r, n));
 			Kind("UserGroup", (c, r, n) => new UserGroupObject(c, r, n));
 			Kind("Smtp", (c, r, n) => new SmtpObject(c, r, n));
 			Kind("Ftp", (c, r, n) => new FtpObject(c, r, n));
@@ -488,6 +489,26 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		void D.ISGroupAssociates.Clear() { Items.Clear(); Changed(); }
 	}
 
+	public partial class UserObject
+	{
+		/// <summary>The password the server checks at logon (SI_PASSWORD).</summary>
+		string D.ISUserBase.NewPassword { set { Record["SI_PASSWORD"] = value; MarkDirty(); } }
+	}
+
+	public partial class DesktopUserAliasesStandIn
+	{
+		D.UserAlias D.ISUserAliases.Add(string AliasName, string ID, bool Disabled)
+		{
+			DesktopUserAliasStandIn alias = new DesktopUserAliasStandIn();
+			alias.Values["SI_NAME"] = AliasName;
+			alias.Values["SI_ID"] = ID;
+			alias.Values["SI_DISABLED"] = Disabled;
+			alias.Values["SI_AUTHENTICATION"] = AliasName.Split(':')[0];
+			Items.Add(alias);
+			return alias;
+		}
+	}
+
 	public partial class DesktopGroupAliasesStandIn
 	{
 		D.UserGroupAlias D.ISGroupAliases.Add(string AliasName, bool Disabled)
@@ -541,6 +562,19 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			admin.Owner = this;
 			return admin;
 		}
+	}
+
+	/// <summary>The metrics of a server: this machine's, since the stand-in servers all run here.</summary>
+	public partial class DesktopServerGeneralMetricsStandIn
+	{
+		int D.ISServerGeneralMetrics.CPUCount { get { return Environment.ProcessorCount; } }
+		DateTime D.ISServerGeneralMetrics.CurrentTime { get { return DateTime.Now; } }
+		string D.ISServerGeneralMetrics.OperatingSystem { get { return Environment.OSVersion.ToString(); } }
+		DateTime D.ISServerGeneralMetrics.StartTime { get { return System.Diagnostics.Process.GetCurrentProcess().StartTime; } }
+		double D.ISServerGeneralMetrics.DiskSpaceAvailable { get { return Drive.AvailableFreeSpace; } }
+		double D.ISServerGeneralMetrics.DiskSpaceTotal { get { return Drive.TotalSize; } }
+
+		static DriveInfo Drive { get { return new DriveInfo(Path.GetPathRoot(Path.GetFullPath(Path.GetTempPath()))); } }
 	}
 
 	public partial class CmsAdminStandIn
