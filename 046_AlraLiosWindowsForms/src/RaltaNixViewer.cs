@@ -52,6 +52,7 @@ namespace AlraLios.Windows.Forms
 		private int allowedExportFormats = (int)AvailableExportFormat.All;
 		private int zoomLevel = 100;
 		private string designTimeWinFormDirectory = String.Empty;
+		private string reportSourceClassFactoryName = null;
 		private readonly int threadId;
 
 		#region Events
@@ -94,6 +95,7 @@ namespace AlraLios.Windows.Forms
 
 			toolStrip = new ToolStrip();
 			toolStrip.GripStyle = ToolStripGripStyle.Hidden;
+			toolStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
 			toolStrip.Dock = DockStyle.Top;
 			btnExport = NewButton(new EventHandler(OnExportClick));
 			btnPrint = NewButton(new EventHandler(OnPrintClick));
@@ -154,8 +156,10 @@ namespace AlraLios.Windows.Forms
 			progressButton = new ProgressButton(null, String.Empty);
 
 			splitContainer = new SplitContainer();
-			splitContainer.Dock = DockStyle.Fill;
+			splitContainer.Size = new Size(800, 550);
+			splitContainer.FixedPanel = FixedPanel.Panel1;
 			splitContainer.SplitterDistance = 200;
+			splitContainer.Dock = DockStyle.Fill;
 			splitContainer.Panel1.Controls.Add(groupTree);
 			splitContainer.Panel1.Controls.Add(parameterPanel);
 			splitContainer.Panel2.Controls.Add(progressButton);
@@ -201,6 +205,18 @@ namespace AlraLios.Windows.Forms
 				reportSource = value;
 				InitReport();
 			}
+		}
+
+		/// <summary>
+		/// The class of the factory that turns ReportSource into the report source the views read
+		/// (the product's own factory unless set); set it before ReportSource.
+		/// </summary>
+		[Browsable(false)]
+		[DefaultValue(null)]
+		public string ReportSourceClassFactoryName
+		{
+			get { return reportSourceClassFactoryName; }
+			set { reportSourceClassFactoryName = value; }
 		}
 
 		[Browsable(false)]
@@ -523,6 +539,8 @@ namespace AlraLios.Windows.Forms
 				return;
 
 			MainReportDocument mainDoc = docManager.GetMainReportDocument(null);
+			if (reportSourceClassFactoryName != null)
+				mainDoc.ReportSourceClassFactoryName = reportSourceClassFactoryName;
 			if (selectionFormula != null)
 				mainDoc.SelectionFormula = selectionFormula;
 			if (viewTimeSelectionFormula != null)

@@ -1,0 +1,122 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using AlraLios.FenraBex.Engine;
+using AlraLios.ReportAppServer.DataDefModel;
+using DataSet = System.Data.DataSet;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    public class EngineReportDocumentTests
+    {
+        const string Report = @"<ReportClientDocument>
+  <SummaryInfo Title=""Orders"" />
+  <Database><Tables><Table Name=""Orders"" Alias=""Orders"" /></Tables></Database>
+  <DataDefinition>
+    <ResultFields>
+      <DBField Name=""OrderId"" TableAlias=""Orders"" HeadingText=""Order"" FormulaForm=""{Orders.OrderId}"" Type=""crFieldValueTypeInt32sField"" />
+      <DBField Name=""Amount"" TableAlias=""Orders"" HeadingText=""Amount"" FormulaForm=""{Orders.Amount}"" Type=""crFieldValueTypeNumberField"" />
+    </ResultFields>
+    <ParameterFields><ParameterField Name=""Least"" FormulaForm=""{?Least}"" Type=""crFieldValueTypeNumberField"" Usage=""1"" /></ParameterFields>
+    <RecordFilter><Filter FreeEditingText=""{Orders.Amount} >= {?Least}"" /></RecordFilter>
+  </DataDefinition>
+  <ReportDefinition><Areas>
+    <Area Name=""ReportHeaderArea1"" Kind=""crAreaSectionKindReportHeader""><Sections>
+      <Section Name=""ReportHeaderSection1"" Kind=""crAreaSectionKindReportHeader""><ReportObjects>
+        <TextObject Name=""Title"" Kind=""crReportObjectKindText"" Text=""Orders"" />
+      </ReportObjects></Section>
+    </Sections></Area>
+    <Area Name=""DetailArea1"" Kind=""crAreaSectionKindDetail""><Sections><Section Name=""DetailSection1"" Kind=""crAreaSectionKindDetail"" /></Sections></Area>
+  </Areas></ReportDefinition>
+  <Data><Data><Orders><OrderId>1</OrderId><Amount>40</Amount></Orders><Orders><OrderId>2</OrderId><Amount>75</Amount></Orders></Data></Data>
+</ReportClientDocument>";
+
+        static ReportDocument Load()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "orders-" + Guid.NewGuid().ToString("N") + ".rptx");
+            File.WriteAllText(path, Report);
+            var report = new ReportDocument();
+            report.FileName = path;
+            report.SetParameterValue("Least", 0m);
+            return report;
+        }
+
+        static int[] Orders(ReportDocument report)
+        {
+            Rowset rows = report.ReportClientDocument.RowsetController.GetRowset(new GroupPathClass(), null);
+            return rows.Records.Cast<ISCRRecord>().Select(r => Convert.ToInt32(r[0])).ToArray();
+        }
+
+        [Fact]
+        public void LoadsAReportFileAndClosesIt()
+        {
+            ReportDocument report = Load();
+            Assert.True(report.IsLoaded);
+            Assert.StartsWith("orders-", report.Name);
+            Assert.Equal(new[] { 1, 2 }, Orders(report));
+
+            report.Close();
+            Assert.False(report.IsLoaded);
+            Assert.Equal("", report.FileName);
+        }
+
+        [Fact]
+        public void AParameterValueAppliesToTheReport()
+        {
+            ReportDocument report = Load();
+            report.SetParameterValue("Least", 50m);
+            report.Refresh();
+
+            Assert.Equal(new[] { 2 }, Orders(report));
+        }
+
+        [Fact]
+        public void ADataSetGivesTheTablesTheirRows()
+        {
+            ReportDocument report = Load();
+            var data = new DataSet();
+            DataTable orders = data.Tables.Add("Orders");
+            orders.Columns.Add("OrderId", typeof(int));
+            orders.Columns.Add("Amount", typeof(decimal));
+            orders.Rows.Add(9, 123m);
+            report.SetDataSource(data);
+
+            Assert.Equal(new[] { 9 }, Orders(report));
+        }
+
+        [Fact]
+        public void PrintsToTheStandInPrinter()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", folder);
+            try
+            {
+                Load().PrintToPrinter(2, true, 0, 0);
+                Assert.Equal(2, Directory.GetFiles(folder).Length);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", null);
+            }
+        }
+
+        [Fact]
+        public void AReportNotLoadedAndAFileThatIsNoReportEndInLoadErrors()
+        {
+            Assert.Throws<LoadSaveReportException>(() => new ReportDocument().VerifyDatabase());
+            Assert.Throws<LoadSaveReportException>(() => new ReportDocument().Load("no-such-report.rptx"));
+        }
+
+        [Fact]
+        public void AParameterOrATableTheReportLacksEndsInAnEngineError()
+        {
+            ReportDocument report = Load();
+            Assert.Throws<ParameterFieldException>(() => report.SetParameterValue("Least", 1m, "NoSuchSubreport"));
+            var data = new DataSet();
+            data.Tables.Add("Customers");
+            Assert.Throws<DataSourceException>(() => report.SetDataSource(data));
+        }
+    }
+}
