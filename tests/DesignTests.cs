@@ -31,6 +31,25 @@ namespace AlraLios.Tests
             Assert.Contains("System.ComponentModel.BrowsableAttribute(false)", text);
         }
 
+        [Fact]
+        public void AReportGetsItsClassFileInTheProjectLanguage()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "design-codegen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string report = Path.Combine(dir, "Sales Report.rpt");
+            File.WriteAllText(report, "");
+            GenerateReportCodeHandler.GenerateReportCode(report, "WebApp", dir, GenerateReportCodeHandler.LANGUAGE_CSHARP);
+            string code = File.ReadAllText(Path.ChangeExtension(report, GenerateReportCodeHandler.GetFileExtension(GenerateReportCodeHandler.LANGUAGE_CSHARP)));
+            Assert.Contains("namespace WebApp", code);
+            Assert.Contains("public class Sales_Report : AlraLios.FenraBex.Engine.ReportClass", code);
+            Assert.Contains("public class CachedSales_Report : Component, ICachedReport", code);
+            Assert.Contains("Sales_Report rpt = new Sales_Report();", code);
+
+            GenerateReportCodeHandler.GenerateReportCode("Sales Report.rpt", "WebApp", dir, GenerateReportCodeHandler.LANGUAGE_VB.ToLowerInvariant());
+            Assert.Contains("Inherits AlraLios.FenraBex.Engine.ReportClass", File.ReadAllText(Path.Combine(dir, "Sales Report.vb")));
+            Directory.Delete(dir, true);
+        }
+
         [Theory]
         [InlineData("C:\\Reports\\Sales.rpt", "Sales")]
         [InlineData("2008 sales-by.region.rpt", "_2008_sales_by_region")]

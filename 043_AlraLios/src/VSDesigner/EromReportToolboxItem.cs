@@ -10,16 +10,13 @@ using Microsoft.VisualStudio.Designer.Interfaces;
 using System.Windows.Forms;
 using AlraLios.FenraBex.Design;
 using AlraLios.ReportAppServer.XmlSerialize;
-using AlraLios.ReportAppServer.XmlSerialize.SimpleServerObjectFactory;
 using AlraLios.ReportAppServer.CommonObjectModel;
 using AlraLios.ReportAppServer.CommLayer;
 using AlraLios.ReportAppServer.Controllers;// for RASController
 using AlraLios.ReportAppServer.ClientDoc;
 using AlraLios.ReportAppServer.ReportDefModel;
 using AlraLios.ReportAppServer.DataDefModel; // for ISCR*
-using AlraLios.ReportAppServer.ErrorManager; // for RASExceptions
 using AlraLios.ReportAppServer.DataSetConversion;	// for DotNetDataSetConvertor
-using AlraLios.ReportAppServer.Report;	// for ReportLink
 using EnvDTE;	// for ProjectItem
 using System.Collections.Generic;
 using AlraLios.VSDesigner.TrackProjDocEvents;

@@ -10,9 +10,7 @@ using AlraLios.Shared;						// for EnterpriseReport
 using AlraLios.Web.Services;
 using AlraLios.Windows.Forms;
 using AlraLios.ReportAppServer;
-using AlraLios.ReportAppServer.ConvertDotNetToReportStructure;
 using AlraLios.ReportAppServer.CommLayer;
-using AlraLios.ReportAppServer.ErrorManager;
 using AlraLios.ReportAppServer.XmlSerialize;
 
 namespace AlraLios.VSDesigner.ServerExplorer

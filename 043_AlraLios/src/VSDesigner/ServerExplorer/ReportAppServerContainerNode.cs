@@ -21,7 +21,6 @@ using AlraLios.FenraBex.Design;
 
 using AlraLios.ReportAppServer;
 using AlraLios.ReportAppServer.Controllers;
-using AlraLios.ReportAppServer.Services;
 using AlraLios.ReportAppServer.ClientDoc;	
 using AlraLios.ReportAppServer.DataDefModel;	
 using AlraLios.ReportAppServer.ReportDefModel;
