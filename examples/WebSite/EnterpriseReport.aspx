@@ -1,0 +1,37 @@
+<%@ Page Language="C#" %>
+<%@ Register TagPrefix="ent" Namespace="AlraLios.Enterprise.WebControls" Assembly="AlraLios" %>
+<script runat="server">
+    // As the designer's InitializeComponent does it: the Identity of EnterpriseLogon.aspx and one
+    // report object (?id=), whose options the controls show and, on their Submit buttons, write back
+    // and commit; the Schedule control's Submit schedules the report.
+    AlraLios.Enterprise.WebControls.Identity identity;
+    AlraLios.Enterprise.WebControls.EnterpriseItem report;
+
+    protected override void OnInit(EventArgs e)
+    {
+        identity = new AlraLios.Enterprise.WebControls.Identity(null, this, "identity");
+        report = new AlraLios.Enterprise.WebControls.EnterpriseItem(null, this, "report", AlraLios.Enterprise.WebControls.StatePersistence.ViewState);
+        ((System.ComponentModel.ISupportInitialize)report).BeginInit();
+        report.Identity = identity;
+        if (!IsPostBack) report.ItemID = Request.QueryString["id"];
+        ((System.ComponentModel.ISupportInitialize)report).EndInit();
+        format.ItemSource = report;
+        filters.ItemSource = report;
+        schedule.ItemSource = report;
+        format.SubmitClicked += delegate { format.Submit(report); report.Commit(); };
+        filters.SubmitClicked += delegate { filters.Submit(report); report.Commit(); };
+        schedule.SubmitClicked += delegate { schedule.Submit(report); report.Schedule(); };
+        base.OnInit(e);
+    }
+</script>
+<!DOCTYPE html>
+<html>
+<head><title>AlraLios enterprise: report options and schedule</title></head>
+<body>
+<form id="form1" runat="server">
+<h3>Format</h3><ent:ReportFormat ID="format" runat="server" />
+<h3>Filters</h3><ent:ReportFilters ID="filters" runat="server" />
+<h3>Schedule</h3><ent:Schedule ID="schedule" runat="server" />
+</form>
+</body>
+</html>
