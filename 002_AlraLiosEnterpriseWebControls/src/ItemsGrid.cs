@@ -1113,7 +1113,7 @@ namespace AlraLios.Enterprise.WebControls
                 // In the embedded message case, an image column with no header text adds no header
                 // cell. One column is dropped from the count so that message and pager cells span
                 // only the cells that are rendered.
-                if (IsEmbeddedMessageUI && _columnCount > 0 && Columns[0] is ItemsGridImageColumn && ((ItemsGridImageColumn)Columns[0]).HeaderText.Length <= 0) _columnCount--;
+                if (IsEmbeddedMessageUI && _columnCount > 0 && Columns[0] is ItemsGridImageColumn && String.IsNullOrEmpty(((ItemsGridImageColumn)Columns[0]).HeaderText)) _columnCount--;
 
                 Table containerTable = BuildTableContainerUI(controlHierarchy);
 
@@ -1887,7 +1887,7 @@ namespace AlraLios.Enterprise.WebControls
                         //
                         // add headertext only for icons (if not empty)
                         //
-                        if  (!IsEmbeddedMessageUI || baseColumn.HeaderText.Length > 0)
+                        if  (!IsEmbeddedMessageUI || !String.IsNullOrEmpty(baseColumn.HeaderText))
                         {
                             //
                             // no sorting in embedded message UI

@@ -1,8 +1,9 @@
 // Stand-in for the enterprise server's InfoObject.PluginInterface on report objects, which 012's
 // Utilities.GetReportFromItem asks for (interface "ISReport") to reach a report's options from the web
 // controls of 002: the stand-in report object (stubs/EnterprisePlugins ReportObject) is its own report
-// plug-in interface. Other names get the server's "no such interface" error, which the callers read as
-// "not a report".
+// plug-in interface. Other names, and any name on a folder, get the server's "no such interface"
+// error, which the callers read as "not a report"; a folder has no scheduling information (null),
+// which 012's Utilities.IsSchedulable reads as "cannot be scheduled".
 using System.Runtime.InteropServices;
 
 namespace AlraLios.Stubs.Enterprise.Plugins
@@ -12,8 +13,16 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		public override object get_PluginInterface(string InterfaceName)
 		{
 			if (InterfaceName == "ISReport") return this;
-			throw new COMException("No such interface supported: " + InterfaceName, unchecked((int)0x80029C4A));
+			throw PictureStandIn.NoInterface(InterfaceName);
 		}
+	}
+
+	public partial class FolderObject
+	{
+		public override object get_PluginInterface(string InterfaceName) { throw PictureStandIn.NoInterface(InterfaceName); }
+
+		/// <summary>A folder cannot be scheduled: it has no scheduling information.</summary>
+		public override AlraLios.Enterprise.Internal.ISSchedulingInfo SchedulingInfo { get { return null; } }
 	}
 }
 
@@ -34,6 +43,11 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 	static class PictureStandIn
 	{
+		internal static COMException NoInterface(string name)
+		{
+			return new COMException("No such interface supported: " + name, unchecked((int)0x80029C4A));
+		}
+
 		internal static COMException None(AlraLios.Stubs.Enterprise.ObjectRecord record)
 		{
 			return AlraLios.Stubs.Enterprise.EnterpriseServer.Error("Object " + record.Id + " has no picture.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionNotFound);

@@ -1,0 +1,46 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>Rules of 002's controls and image handler that the jobs rest on.</summary>
+    [Collection("WebSite")]
+    public class WebControlsRulesTests
+    {
+        private readonly WebSiteFixture _site;
+        public WebControlsRulesTests(WebSiteFixture site) { _site = site; }
+
+        [Fact]
+        public void GridOfALoggedOffUserShowsTheLoggedOffTextInsteadOfItems()
+        {
+            var browser = new WebControlsBrowser(_site);
+            string page = browser.Get("EnterpriseItems.aspx?folder=23");
+            Assert.Equal(200, browser.Status);
+            Assert.Contains("<td align=\"center\" colspan=\"2\">IDS_PROP_USER_LOGGED_OFF_TEXT_DEFAULT</td>", page);
+            Assert.DoesNotContain("Sales", page);
+        }
+
+        [Fact]
+        public void OptionControlsRefuseAFolder()
+        {
+            var browser = new WebControlsBrowser(_site);
+            browser.LogOn("Administrator", "");
+            string page = browser.Get("EnterpriseReport.aspx?id=200");
+            Assert.Equal(2, Regex.Matches(page, "IDS_PROP_NOT_REPORT_TEXT_DEFAULT").Count);
+            Assert.Contains("IDS_PROP_NOT_SCHEDULABLE_TEXT_DEFAULT", page);
+            Assert.DoesNotContain("SubmitButton", page);
+        }
+
+        [Fact]
+        public void ImageHandlerServesOnlyIconsAndThumbnailsAndNeedsAToken()
+        {
+            var browser = new WebControlsBrowser(_site);
+            string contentType;
+            browser.Bytes("EnterpriseImageHandler.aspx?state=0&token=WeltaRen.Report&identity=identity&item=201", out contentType);
+            Assert.Equal(500, browser.Status);
+            string noToken = System.Text.Encoding.UTF8.GetString(browser.Bytes("EnterpriseImageHandler.aspx?state=2&identity=identity&item=201", out contentType));
+            Assert.Equal(500, browser.Status);
+            Assert.Contains("token\nParameter name: context", noToken);
+        }
+    }
+}
