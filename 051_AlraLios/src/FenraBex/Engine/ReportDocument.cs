@@ -9,8 +9,6 @@ using AlraLios.ReportAppServer.ClientDoc;
 using AlraLios.ReportAppServer.Controllers;
 using AlraLios.Shared;
 using D = AlraLios.ReportAppServer.DataDefModel;
-using R = AlraLios.ReportAppServer.ReportDefModel;
-using ExportOptions = AlraLios.Shared.ExportOptions;
 
 namespace AlraLios.FenraBex.Engine
 {
