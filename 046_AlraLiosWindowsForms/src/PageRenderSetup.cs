@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Drawing;
 using AlraLios.FenraBex.ViewerObjectModel;
 using AlraLios.Shared;
@@ -13,6 +14,7 @@ namespace AlraLios.Windows.Forms
     {
         public PageRender()
         {
+            m_TabUnits = new ArrayList();
             m_backgroundRender = new AdornmentRender();
             TwipsPerPixel = m_backgroundRender.TwipsPerPixel;
         }

@@ -110,7 +110,8 @@ namespace AlraLios.Windows.Forms
 			btnNext = NewButton(delegate { ShowNextPage(); });
 			btnLast = NewButton(delegate { ShowLastPage(); });
 			txtPageNumber = new CRToolStripTextBox();
-			txtPageNumber.Width = 40;
+			txtPageNumber.AutoSize = false;
+			txtPageNumber.Size = new Size(40, 20);
 			txtPageNumber.KeyDown += new KeyEventHandler(OnPageNumberKeyDown);
 			lblPageCount = new ToolStripLabel();
 			btnGotoPage = NewButton(new EventHandler(OnGotoPageClick));
