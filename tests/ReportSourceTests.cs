@@ -78,6 +78,14 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ServesTheReportApplicationServersReportSource()
+        {
+            var engineSource = new AlraLios.ReportAppServer.ClientDoc.ReportAppFactoryClass().OpenReportSource(Path.Combine(Folder, "Orders.rptx"));
+            using (var source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource(engineSource, null, false, false))
+                Assert.Equal(1, source.FindText(new FindTextRequestContext { Text = "Orders", PageNumber = 1 }));
+        }
+
+        [Fact]
         public void RefusesAPagePastTheLastAnExportWithoutFormatAndAFileOutsideItsFolder()
         {
             using (var source = Open())

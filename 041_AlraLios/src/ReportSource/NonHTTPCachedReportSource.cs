@@ -16,8 +16,9 @@ namespace AlraLios.ReportSource
     /// <summary>
     /// The in-process report source: the report stays open in this process, in a client document of
     /// the report application server, and each request goes to the report source over that document
-    /// (ISCRReportSource). A report file is opened on the first request, from ProjectDirectory when
-    /// its path is relative. Pages come back as EPF streams, the group tree as an ETF stream.
+    /// (ISCRReportSource), or to the report application server's report source handed in. A report
+    /// file is opened on the first request, from ProjectDirectory when its path is relative. Pages
+    /// come back as EPF streams, the group tree as an ETF stream.
     /// </summary>
     public class NonHTTPCachedReportSource : ReportSourceBase
     {
@@ -43,6 +44,7 @@ namespace AlraLios.ReportSource
 
         private readonly string m_FileName;
         private ISCDReportClientDocument m_Document;
+        private readonly ISCRReportSource m_Source;
         private string m_ProjectDirectory;
         private object m_DataSource;
 
@@ -50,6 +52,12 @@ namespace AlraLios.ReportSource
         public NonHTTPCachedReportSource(string fileName)
         {
             m_FileName = fileName;
+        }
+
+        /// <summary>The report that the report application server's report source serves.</summary>
+        public NonHTTPCachedReportSource(ISCRReportSource source)
+        {
+            m_Source = source;
         }
 
         /// <summary>For a source whose report comes from elsewhere (see ClientDocument).</summary>
@@ -73,11 +81,13 @@ namespace AlraLios.ReportSource
             }
         }
 
-        /// <summary>The report application server's report source over the client document.</summary>
+        /// <summary>The report application server's report source handed in, or the one over the client document.</summary>
         protected ISCRReportSource Source
         {
             get
             {
+                if (m_Source != null)
+                    return m_Source;
                 ReportAppServer.Controllers.ReportSource source;
                 ((IReportClientDocumentInternal)ClientDocument).GetInternalReportSource(out source);
                 return source;
@@ -164,14 +174,17 @@ namespace AlraLios.ReportSource
             return flags;
         }
 
-        /// <summary>The report's file, title and record selection formula.</summary>
+        /// <summary>The report's file, and the title and record selection formula of its client document.</summary>
         public override ReportInfo GetReportInfo(RequestContext request)
         {
-            ISCDReportClientDocument document = ClientDocument;
             ReportInfo info = new ReportInfo();
             info.ReportFileName = m_FileName;
-            info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
-            info.RecordSelectionFormula = document.DataDefController.RecordFilterController.GetFormulaText();
+            if (m_Source == null)
+            {
+                ISCDReportClientDocument document = ClientDocument;
+                info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
+                info.RecordSelectionFormula = document.DataDefController.RecordFilterController.GetFormulaText();
+            }
             return info;
         }
 

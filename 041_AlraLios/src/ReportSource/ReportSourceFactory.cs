@@ -43,7 +43,8 @@ namespace AlraLios.ReportSource
 
     /// <summary>
     /// The default factory: a report source handed in is used as it is, and so is the one a report
-    /// component (a report on a server) carries; a report file path is opened in this process.
+    /// component (a report on a server) carries; a report file path, or the report application
+    /// server's report source, is served in this process.
     /// </summary>
     public class ReportSourceFactory : ReportSourceFactoryBase
     {
@@ -54,6 +55,8 @@ namespace AlraLios.ReportSource
             IReportSource source = reportSource as IReportSource;
             if (reportSource is string)
                 source = new NonHTTPCachedReportSource((string)reportSource);
+            if (reportSource is AlraLios.ReportAppServer.Controllers.ISCRReportSource)
+                source = new NonHTTPCachedReportSource((AlraLios.ReportAppServer.Controllers.ISCRReportSource)reportSource);
             if (source == null && reportSource is IReportComponent)
                 source = ((IReportComponent)reportSource).ReportSource;
             if (source == null)
