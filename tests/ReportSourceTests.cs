@@ -86,6 +86,36 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ServesAReportDocument()
+        {
+            var report = new AlraLios.FenraBex.Engine.ReportDocument();
+            report.Load(Path.Combine(Folder, "Orders.rptx"));
+            using (var source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource(report, null, false, false))
+            {
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 }));
+                Assert.Equal("Orders by country", page.SectionInstances[0].ReportObjectInstances[0].getObjectText());
+            }
+            Assert.True(report.IsLoaded);
+        }
+
+        [Fact]
+        public void SharesACacheableReportUnderItsKeyOutsideDesignMode()
+        {
+            string key = "ReportSourceTests-" + Guid.NewGuid().ToString("N");
+            var first = new CachedReport { IsCacheable = true, UniqueID = key };
+            first.ReportDocument.FileName = Path.Combine(Folder, "Orders.rptx");
+            var source = new CachedObjectReportSource(first, false, false);
+            var report = source.InternalGetReport(null, false);
+            source.InternalStoreReportInCache(null, report);
+            report.DecUseCount();
+
+            var second = new CachedReport { IsCacheable = true, UniqueID = key };
+            Assert.Same(report, new CachedObjectReportSource(second, false, false).InternalGetReport(null, false));
+            Assert.NotSame(report, new CachedObjectReportSource(second, true, false).InternalGetReport(null, false));
+            Assert.NotSame(report, new CachedObjectReportSource(new CachedReport { UniqueID = key }, false, false).InternalGetReport(null, false));
+        }
+
+        [Fact]
         public void RefusesAPagePastTheLastAnExportWithoutFormatAndAFileOutsideItsFolder()
         {
             using (var source = Open())

@@ -43,8 +43,8 @@ namespace AlraLios.ReportSource
 
     /// <summary>
     /// The default factory: a report source handed in is used as it is, and so is the one a report
-    /// component (a report on a server) carries; a report file path, or the report application
-    /// server's report source, is served in this process.
+    /// component (a report on a server) carries; a report file path, a report document, a cached
+    /// report, or the report application server's report source, is served in this process.
     /// </summary>
     public class ReportSourceFactory : ReportSourceFactoryBase
     {
@@ -53,6 +53,10 @@ namespace AlraLios.ReportSource
         public override IReportSource CreateReportSource(object reportSource, object enterpriseLogon, bool isForDesignMode, bool isWebService)
         {
             IReportSource source = reportSource as IReportSource;
+            if (reportSource is AlraLios.FenraBex.Engine.ReportDocument)
+                reportSource = new CachedReport { ReportDocument = (AlraLios.FenraBex.Engine.ReportDocument)reportSource };
+            if (reportSource is ICachedReport)
+                source = new CachedObjectReportSource((ICachedReport)reportSource, isForDesignMode, isWebService);
             if (reportSource is string)
                 source = new NonHTTPCachedReportSource((string)reportSource);
             if (reportSource is AlraLios.ReportAppServer.Controllers.ISCRReportSource)
