@@ -52,6 +52,18 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ADrillDownViewShowsItsGroupAlone()
+        {
+            using (var source = Open())
+            {
+                var uk = new TotallerNodeID { GroupPath = new[] { 2 } };
+                int all = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 })).SectionInstances.Count;
+                int inUk = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1, ViewContext = uk })).SectionInstances.Count;
+                Assert.Equal((7, 4), (all, inUk)); // the report header and six orders; the header and the three UK orders
+            }
+        }
+
+        [Fact]
         public void FindsText()
         {
             using (var source = Open())
