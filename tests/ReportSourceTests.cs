@@ -136,7 +136,7 @@ namespace AlraLios.Tests
                 Assert.Throws<ArgumentException>(() => source.ExportToStream(new ExportRequestContext { ExportInfo = new ExportOptions() }));
             }
             using (var elsewhere = Open(Path.GetTempPath()))
-                Assert.ThrowsAny<IOException>(() => elsewhere.GetPage(new PageRequestContext { PageNumber = 1 }));
+                Assert.Throws<AlraLios.FenraBex.Engine.LoadSaveReportException>(() => elsewhere.GetPage(new PageRequestContext { PageNumber = 1 }));
         }
     }
 }
