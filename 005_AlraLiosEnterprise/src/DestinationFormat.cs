@@ -27,7 +27,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// The null check makes a second call, such as from the finalizer, do nothing.
 		/// </summary>
-		public virtual void Dispose() { if ( m_Impl != null ) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
+		public virtual void Dispose() { if ( m_Impl != null ) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
 		#endregion
 		#region ReportDefinition
 		/// <summary>

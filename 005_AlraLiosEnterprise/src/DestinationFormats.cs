@@ -33,7 +33,7 @@ namespace AlraLios.Enterprise
 		/// of throwing ObjectDisposedException.
 		/// </summary>
 		public System.Collections.IEnumerator GetEnumerator() { System.Collections.IEnumerator __retval__ = new DestinationFormatsEnum(m_Impl.GetEnumerator());GC.KeepAlive(m_Impl);return __retval__; }
-		public virtual void Dispose() { if ( m_Impl != null ) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
+		public virtual void Dispose() { if ( m_Impl != null ) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
 		#endregion
 		#region Defines enumerator types
 		/// <summary>

@@ -19,7 +19,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// Can be called more than once; only the first call releases.
 		/// </summary>
-		public virtual void Dispose() { if ( m_Impl != null ) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
+		public virtual void Dispose() { if ( m_Impl != null ) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
 		#endregion
 	}
 }

@@ -39,7 +39,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// Safe to call more than once, since m_Impl is cleared after the first release.
 		/// </summary>
-		public virtual void Dispose() { if ( m_Impl != null ) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
+		public virtual void Dispose() { if ( m_Impl != null ) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
 		#endregion
 		#region Defines enumerator types
 		/// <summary>

@@ -36,7 +36,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// Clearing m_Impl makes the member guards throw ObjectDisposedException from then on.
 		/// </summary>
-		public virtual void Dispose() { if ( m_Impl != null ) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
+		public virtual void Dispose() { if ( m_Impl != null ) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
 		#endregion
 		#region Defines enumerator types
 		/// <summary>

@@ -47,7 +47,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// The null guard stops the finalizer from releasing again after an explicit Dispose.
 		/// </summary>
-		public virtual void Dispose() { if ( m_Impl != null ) { System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
+		public virtual void Dispose() { if ( m_Impl != null ) { if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl); m_Impl = null;} GC.SuppressFinalize( this ); }
 		#endregion
 		#region ReportDefinition
 		/// <summary>

@@ -82,7 +82,7 @@ namespace AlraLios.ReportSource
 				{
 					// The token manager is a COM object, so it is released at once instead of
 					// waiting for the garbage collector.
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(tokenMan);
+					if (System.Runtime.InteropServices.Marshal.IsComObject(tokenMan)) System.Runtime.InteropServices.Marshal.ReleaseComObject(tokenMan);
 					tokenMan = null;
 				}
 			}
@@ -154,7 +154,7 @@ namespace AlraLios.ReportSource
 				{
 					if (sessMan != null)
 					{
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(sessMan);
+						if (System.Runtime.InteropServices.Marshal.IsComObject(sessMan)) System.Runtime.InteropServices.Marshal.ReleaseComObject(sessMan);
 						sessMan = null;
 					}
 				}

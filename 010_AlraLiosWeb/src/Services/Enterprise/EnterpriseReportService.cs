@@ -50,7 +50,7 @@ namespace AlraLios.Web.Services.Enterprise
             // of the ComReportSource after every request.
             if (m_ComReportSource != null)
             {
-               Marshal.ReleaseComObject(m_ComReportSource);
+               if (Marshal.IsComObject(m_ComReportSource)) Marshal.ReleaseComObject(m_ComReportSource);
                m_ComReportSource = null;
             }
 
@@ -70,7 +70,7 @@ namespace AlraLios.Web.Services.Enterprise
                 }
                 //The session is disposed off because we have acquired the reportsource.
                 aSession.Dispose();
-                Marshal.ReleaseComObject(aInterface);
+                if (Marshal.IsComObject(aInterface)) Marshal.ReleaseComObject(aInterface);
             }
             catch(Exception)
             {
@@ -100,7 +100,7 @@ namespace AlraLios.Web.Services.Enterprise
             }
             if (m_ComReportSource != null)
             {
-                Marshal.ReleaseComObject(m_ComReportSource);
+                if (Marshal.IsComObject(m_ComReportSource)) Marshal.ReleaseComObject(m_ComReportSource);
                 m_ComReportSource = null;
             }
         }
@@ -117,7 +117,7 @@ namespace AlraLios.Web.Services.Enterprise
             {
                 if (m_ComReportSource != null)
                 {
-                    Marshal.ReleaseComObject(m_ComReportSource);
+                    if (Marshal.IsComObject(m_ComReportSource)) Marshal.ReleaseComObject(m_ComReportSource);
                     m_ComReportSource = null;
                 }
             }

@@ -139,12 +139,12 @@ namespace AlraLios.VSDesigner.ServerExplorer
 				{
 					// Released and nulled so the next access builds a fresh connection against the
 					// new port.
-					Marshal.ReleaseComObject(m_ConnDirManager);
+					if (Marshal.IsComObject(m_ConnDirManager)) Marshal.ReleaseComObject(m_ConnDirManager);
 					m_ConnDirManager = null;
 				}
 				if(m_ReportAppSession != null)
 				{
-					Marshal.ReleaseComObject(m_ReportAppSession);
+					if (Marshal.IsComObject(m_ReportAppSession)) Marshal.ReleaseComObject(m_ReportAppSession);
 					m_ReportAppSession = null;
 				}
 

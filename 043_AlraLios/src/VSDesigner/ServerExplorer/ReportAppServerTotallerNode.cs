@@ -94,7 +94,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 				finally
 				{
 					if (gp != null)
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(gp);
+						if (System.Runtime.InteropServices.Marshal.IsComObject(gp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(gp);
 				}
 			}
 		}
@@ -201,7 +201,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			{
 				if (xmlSerializer != null)
 				{
-					Marshal.ReleaseComObject(xmlSerializer);
+					if (Marshal.IsComObject(xmlSerializer)) Marshal.ReleaseComObject(xmlSerializer);
 					xmlSerializer = null;
 				}
 			}
@@ -233,7 +233,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			{
 				if (xmlSerializer != null)
 				{
-					Marshal.ReleaseComObject(xmlSerializer);
+					if (Marshal.IsComObject(xmlSerializer)) Marshal.ReleaseComObject(xmlSerializer);
 					xmlSerializer = null;
 				}
 			}
