@@ -5,7 +5,6 @@ using Xunit;
 
 namespace AlraLios.Tests
 {
-    [Collection("EnterpriseServer")]
     public class EngineDocumentTests
     {
         static string WriteDocument()
