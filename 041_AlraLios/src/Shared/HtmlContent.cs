@@ -14,31 +14,15 @@ namespace AlraLios.Shared
 
         public HtmlContent(HtmlContent content)
         {
+            if (content == null)
+                return;
             Style = content.Style;
             Script = content.Script;
             Body = content.Body;
         }
 
-        public string Style { get; set; }
-        public string Script { get; set; }
-        public string Body { get; set; }
-    }
-
-    /// <summary>
-    /// How report pages are laid on printer paper.
-    /// </summary>
-    public class PrintLayoutSettings
-    {
-        public enum PrintScaling
-        {
-            DoNotScale = 0,
-            Scale = 1,
-            ScaleToFit = 2,
-            PageFramework = 3,
-        }
-
-        public PrintScaling Scaling { get; set; } = PrintScaling.DoNotScale;
-        public bool Centered { get; set; }
-        public bool FitHorizontalPages { get; set; }
+        public string Style { get; set; } = string.Empty;
+        public string Script { get; set; } = string.Empty;
+        public string Body { get; set; } = string.Empty;
     }
 }
