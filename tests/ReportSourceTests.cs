@@ -78,6 +78,23 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void PrintsThroughTheEngine()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", folder);
+            try
+            {
+                using (var source = Open())
+                    source.PrintReportWithDialog(new PageRequestContext { PageNumber = 1 });
+                Assert.StartsWith("Orders by country", File.ReadAllText(Directory.GetFiles(folder).Single()));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", null);
+            }
+        }
+
+        [Fact]
         public void ServesTheReportApplicationServersReportSource()
         {
             var engineSource = new AlraLios.ReportAppServer.ClientDoc.ReportAppFactoryClass().OpenReportSource(Path.Combine(Folder, "Orders.rptx"));
@@ -124,7 +141,7 @@ namespace AlraLios.Tests
                 Assert.Throws<ArgumentException>(() => source.ExportToStream(new ExportRequestContext { ExportInfo = new ExportOptions() }));
             }
             using (var elsewhere = Open(Path.GetTempPath()))
-                Assert.ThrowsAny<IOException>(() => elsewhere.GetPage(new PageRequestContext { PageNumber = 1 }));
+                Assert.Throws<AlraLios.FenraBex.Engine.LoadSaveReportException>(() => elsewhere.GetPage(new PageRequestContext { PageNumber = 1 }));
         }
     }
 }

@@ -642,6 +642,9 @@ namespace AlraLios.ReportAppServer.StandIn
             new ReportInfoClass { PageCount = GetLastPageNumber(pRequestContext), RecordCount = ReportEngine.Run(Doc).Length };
 
         public void Refresh() => Doc.RefreshReportDocument();
+
+        /// <summary>Prints the report on the stand-in printer; the stand-in has no print dialog to show.</summary>
+        public void PrintReportWithDialog(PageRequestContext pPageRequestContext) => new PrintOutputHandler(Doc).PrintReport(null);
     }
 
     public class ConnectionDirHandler

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Caching;
 using AlraLios.FenraBex.Engine;
-using AlraLios.ReportAppServer.ClientDoc;
 using AlraLios.Shared;
 
 namespace AlraLios.ReportSource
@@ -66,7 +65,7 @@ namespace AlraLios.ReportSource
         }
 
         /// <summary>The report this source uses, fetched on the first request.</summary>
-        protected ReportDocument Report
+        protected override ReportDocument Report
         {
             get
             {
@@ -77,18 +76,6 @@ namespace AlraLios.ReportSource
                 }
                 return m_Report;
             }
-        }
-
-        protected override ISCDReportClientDocument ClientDocument
-        {
-            get { return Report.ReportClientDocument; }
-        }
-
-        public override ReportInfo GetReportInfo(RequestContext request)
-        {
-            ReportInfo info = base.GetReportInfo(request);
-            info.ReportFileName = Report.FileName;
-            return info;
         }
 
         /// <summary>Ends this source's use of its report.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using AlraLios.FenraBex.Engine;
 using AlraLios.FenraBex.ETFTotallerTreeFactory;
 using AlraLios.FenraBex.ViewerObjectModel;
 using AlraLios.ReportAppServer.ClientDoc;
@@ -14,11 +15,11 @@ using R = AlraLios.ReportAppServer.ReportDefModel;
 namespace AlraLios.ReportSource
 {
     /// <summary>
-    /// The in-process report source: the report stays open in this process, in a client document of
-    /// the report application server, and each request goes to the report source over that document
-    /// (ISCRReportSource), or to the report application server's report source handed in. A report
-    /// file is opened on the first request, from ProjectDirectory when its path is relative. Pages
-    /// come back as EPF streams, the group tree as an ETF stream.
+    /// The in-process report source: the report stays open in this process, in a report document,
+    /// and each request goes to the report application server's report source over its client
+    /// document (ISCRReportSource), or to such a report source handed in. A report file is loaded on
+    /// the first request, from ProjectDirectory when its path is relative. Pages come back as EPF
+    /// streams, the group tree as an ETF stream.
     /// </summary>
     public class NonHTTPCachedReportSource : ReportSourceBase
     {
@@ -43,7 +44,7 @@ namespace AlraLios.ReportSource
         };
 
         private readonly string m_FileName;
-        private ISCDReportClientDocument m_Document;
+        private ReportDocument m_FileReport;
         private readonly ISCRReportSource m_Source;
         private string m_ProjectDirectory;
         private object m_DataSource;
@@ -60,28 +61,30 @@ namespace AlraLios.ReportSource
             m_Source = source;
         }
 
-        /// <summary>For a source whose report comes from elsewhere (see ClientDocument).</summary>
+        /// <summary>For a source whose report comes from elsewhere (see Report).</summary>
         protected NonHTTPCachedReportSource()
         {
         }
 
-        /// <summary>The client document the report is open in; the file is opened the first time.</summary>
-        protected virtual ISCDReportClientDocument ClientDocument
+        /// <summary>The report served; the report file is loaded the first time.</summary>
+        protected virtual ReportDocument Report
         {
             get
             {
-                if (m_Document == null)
+                if (m_FileReport == null)
                 {
                     string path = m_FileName;
                     if (!Path.IsPathRooted(path) && !SharedUtils.StringIsEmpty(m_ProjectDirectory))
                         path = Path.Combine(m_ProjectDirectory, path);
-                    m_Document = new ReportAppFactoryClass().OpenDocument(path);
+                    ReportDocument report = new ReportDocument();
+                    report.Load(path);
+                    m_FileReport = report;
                 }
-                return m_Document;
+                return m_FileReport;
             }
         }
 
-        /// <summary>The report application server's report source handed in, or the one over the client document.</summary>
+        /// <summary>The report application server's report source handed in, or the one over the report's client document.</summary>
         protected ISCRReportSource Source
         {
             get
@@ -89,7 +92,7 @@ namespace AlraLios.ReportSource
                 if (m_Source != null)
                     return m_Source;
                 ReportAppServer.Controllers.ReportSource source;
-                ((IReportClientDocumentInternal)ClientDocument).GetInternalReportSource(out source);
+                ((IReportClientDocumentInternal)Report.ReportClientDocument).GetInternalReportSource(out source);
                 return source;
             }
         }
@@ -116,10 +119,13 @@ namespace AlraLios.ReportSource
 
         public override Stream GetPage(PageRequestContext request)
         {
-            R.PageRequestContextClass page = new R.PageRequestContextClass();
-            page.PageNumber = request.PageNumber;
-            page.RequestContext = ToEngineRequest(request);
-            return ToStream(Source.GetPage(page));
+            return ToStream(Source.GetPage(ToEnginePageRequest(request)));
+        }
+
+        /// <summary>Prints the report through the engine, which asks the user how in its print dialog.</summary>
+        public override void PrintReportWithDialog(PageRequestContext request)
+        {
+            Source.PrintReportWithDialog(ToEnginePageRequest(request));
         }
 
         public override Stream GetTotaller(TotallerRequestContext request)
@@ -174,14 +180,14 @@ namespace AlraLios.ReportSource
             return flags;
         }
 
-        /// <summary>The report's file, and the title and record selection formula of its client document.</summary>
+        /// <summary>The report's file, title and record selection formula.</summary>
         public override ReportInfo GetReportInfo(RequestContext request)
         {
             ReportInfo info = new ReportInfo();
-            info.ReportFileName = m_FileName;
             if (m_Source == null)
             {
-                ISCDReportClientDocument document = ClientDocument;
+                info.ReportFileName = Report.FileName;
+                ISCDReportClientDocument document = Report.ReportClientDocument;
                 info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
                 info.RecordSelectionFormula = document.DataDefController.RecordFilterController.GetFormulaText();
             }
@@ -228,12 +234,12 @@ namespace AlraLios.ReportSource
             set { m_DataSource = value; }
         }
 
-        /// <summary>Closes the report file this source opened.</summary>
+        /// <summary>Closes the report file this source loaded.</summary>
         public override void Dispose()
         {
-            if (m_Document != null)
-                m_Document.Close();
-            m_Document = null;
+            if (m_FileReport != null)
+                m_FileReport.Close();
+            m_FileReport = null;
         }
 
         private static R.CrReportExportFormatEnum EngineFormat(ExportFormatType type)
@@ -242,6 +248,14 @@ namespace AlraLios.ReportSource
                 if (format.Type == type)
                     return format.Engine;
             throw new ArgumentException(ReportSourceSys.GetString("IDS_ERROR_INVALID_EXPORTFORMAT") + ": " + type);
+        }
+
+        private static R.PageRequestContext ToEnginePageRequest(PageRequestContext request)
+        {
+            R.PageRequestContextClass page = new R.PageRequestContextClass();
+            page.PageNumber = request.PageNumber;
+            page.RequestContext = ToEngineRequest(request);
+            return page;
         }
 
         private static R.RequestContext ToEngineRequest(ReportPageRequestContext request)

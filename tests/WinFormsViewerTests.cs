@@ -1,0 +1,461 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using AlraLios.ReportAppServer.ClientDoc;
+using GroupClass = AlraLios.ReportAppServer.DataDefModel.GroupClass;
+using AlraLios.FenraBex.Engine;
+using AlraLios.FenraBex.EPFPageObjectFactory;
+using AlraLios.FenraBex.ViewerObjectModel;
+using AlraLios.ReportSource;
+using AlraLios.Shared;
+using AlraLios.Windows.Forms;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>
+    /// Serves the viewer a three-page report in the page and group tree streams 041's factories
+    /// read (page n carries the value "Amount n"), finds text and groups in those pages, and asks
+    /// for a database logon and a parameter value the way the engine does, by throwing.
+    /// </summary>
+    public class ViewerTestReportSource : IReportSource
+    {
+        internal static bool NeedsLogon, NeedsParameter;
+        internal static List<RequestContext> Requests = new List<RequestContext>();
+
+        internal static void Reset()
+        {
+            NeedsLogon = NeedsParameter = false;
+            Requests.Clear();
+        }
+
+        private static PageObject Parse(int n)
+        {
+            return new PageObjectFactory().GetPage(PageStreamTests.Page("Amount " + n, n).Stream());
+        }
+
+        public Stream GetPage(PageRequestContext request)
+        {
+            Requests.Add(request);
+            TableLogOnInfos logOn = request.ReportState.LogOnInfo;
+            if (NeedsLogon && (logOn == null || logOn.Count == 0 || ((TableLogOnInfo)logOn[0]).ConnectionInfo.UserID.Length == 0))
+                throw new LogOnException("logon", EngineExceptionErrorID.FailedToLogOnToDataSource);
+            ParameterFields fields = request.ReportState.ParameterFieldInfo;
+            if (NeedsParameter && (fields == null || fields.Count == 0 || fields[0].CurrentValues.Count == 0))
+                throw new ParameterFieldException("parameter", EngineExceptionErrorID.InvalidParameterField);
+            return PageStreamTests.Page("Amount " + request.PageNumber, request.PageNumber).Stream();
+        }
+
+        public Stream GetTotaller(TotallerRequestContext request)
+        {
+            TslvWriter w = new TslvWriter();
+            w.E8(1).U32(0x1).E16(2).R(400).E8(1).R(402);
+            w.E8(1).S("Canada").E16(0).E16(0).R(401).E8(1).S("USA").E16(1).E16(0).R(401);
+            return w.R(403).R(0).Stream();
+        }
+
+        public int GetLastPageNumber(ReportPageRequestContext request) { return 3; }
+
+        public int FindText(FindTextRequestContext request)
+        {
+            for (int n = Math.Max(1, request.PageNumber); n <= 3; n++)
+            {
+                int skip = 0;
+                if (Parse(n).findString(request.Text, ref skip))
+                    return n;
+            }
+            return 0;
+        }
+
+        public int FindGroup(FindGroupContext request) { return request.GroupPath[0] + 1; }
+
+        public Stream ExportToStream(ExportRequestContext request)
+        {
+            return new MemoryStream(Encoding.ASCII.GetBytes(request.ExportInfo.ExportFormatType.ToString()));
+        }
+
+        public int GetAvailableExportFormats(ExportRequestContext request) { return (int)AvailableExportFormat.All; }
+
+        public ReportInfo GetReportInfo(RequestContext request)
+        {
+            ReportInfo info = new ReportInfo();
+            info.ReportTitle = "Orders";
+            TableLogOnInfo table = new TableLogOnInfo();
+            table.TableName = "Orders";
+            table.ConnectionInfo.ServerName = "db";
+            info.LogOnInfo.Add(table);
+            ParameterField field = new ParameterField();
+            field.Name = field.ParameterFieldName = field.PromptText = "Year";
+            field.ParameterValueKind = ParameterValueKind.NumberParameter;
+            field.EnableNullValue = false;
+            info.ParameterFieldInfo.Add(field);
+            return info;
+        }
+
+        public void PrintReportWithDialog(PageRequestContext request) { Requests.Add(request); }
+        public void Refresh(RequestContext request) { }
+        public void Dispose() { }
+        public TotallerNodeID DrillGraph(DrillDownRequestContext request) { return null; }
+        public TotallerNodeID DrillPartGraph(DrillReportPartRequestContext request) { return null; }
+        public DataSet GetGroupLevelData(GroupLevelDataRequest request) { throw new NotSupportedException(); }
+        public Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
+        public ReportPartIDs GetInitialReportParts(RequestContext request) { throw new NotSupportedException(); }
+        public ReportPartNavigationResult NavigateToReportPart(ReportPartNavigationRequest request) { throw new NotSupportedException(); }
+        public ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
+        public ParameterFields GetPromptParameterFields(RequestContext request) { throw new NotSupportedException(); }
+        public Hashtable GetParamPromptingInfo(PromptingRequestContext request) { throw new NotSupportedException(); }
+        public void ResolveParamPromptingResult(PromptingRequestContext request, object resolveUnits) { throw new NotSupportedException(); }
+        public int GetReportEngineType(RequestContext request) { return 0; }
+        public CultureInfo PreferredViewingLocale { get { return CultureInfo.InvariantCulture; } }
+        public CultureInfo ProductLocale { get { return CultureInfo.InvariantCulture; } }
+        public string ProjectDirectory { get; set; }
+        public object DataSource { get; set; }
+        public ReportServiceVersionHeader ClientVersionHeader { get; set; }
+        public bool IsRPTR { get { return false; } }
+    }
+
+    public class ViewerTestReportSourceFactory : IReportSourceFactory
+    {
+        public IReportSource CreateReportSource(object reportSource, object enterpriseLogon, bool isForDesignMode, bool isWebService)
+        {
+            return new ViewerTestReportSource();
+        }
+
+        public IReportSource CreateReportSourceForNavigateTarget(object reportSource, object enterpriseLogon, bool isForDesignMode, bool isWebService, string navigateTargetReportUri)
+        {
+            return new ViewerTestReportSource();
+        }
+
+        public object StringToObject(string logonToken) { return null; }
+    }
+
+    /// <summary>
+    /// The Windows Forms viewer on a form, showing the test report: pages, zoom, drill-downs,
+    /// search, export, print and the logon and parameter prompts.
+    /// </summary>
+    public class WinFormsViewerTests : IDisposable
+    {
+        private readonly Form form = new Form();
+        private readonly RaltaNixViewer viewer = new RaltaNixViewer();
+        private readonly List<Exception> errors = new List<Exception>();
+        private string reportDirectory;
+
+        public WinFormsViewerTests()
+        {
+            ViewerTestReportSource.Reset();
+            form.Size = new System.Drawing.Size(1000, 700);
+            viewer.Dock = DockStyle.Fill;
+            viewer.HandleException += delegate(object s, AlraLios.Windows.Forms.ExceptionEventArgs e) { errors.Add(e.Exception); e.Handled = true; };
+            form.Controls.Add(viewer);
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            if (reportDirectory != null)
+                Directory.Delete(reportDirectory, true);
+        }
+
+        private const string Layout = @"<ReportDefinition><Areas>
+  <Area Name='PH' Kind='crAreaSectionKindPageHeader'><Sections><Section Name='PH1' Kind='crAreaSectionKindPageHeader' Height='400'><ReportObjects>
+    <TextObject Name='Title' Text='Orders by country' Width='4000' Height='300' />
+  </ReportObjects></Section></Sections></Area>
+  <Area Name='GH' Kind='crAreaSectionKindGroupHeader'><Sections><Section Name='GH1' Kind='crAreaSectionKindGroupHeader' Height='300'><Format EnableNewPageBefore='true' /><ReportObjects>
+    <FieldObject Name='Country' DataSource='GroupName ({Customers.Country})' FieldValueType='crFieldValueTypeStringField' Width='2000' Height='250' />
+  </ReportObjects></Section></Sections></Area>
+  <Area Name='D' Kind='crAreaSectionKindDetail'><Sections><Section Name='D1' Kind='crAreaSectionKindDetail' Height='250'><ReportObjects>
+    <FieldObject Name='Amount' DataSource='{Orders.Amount}' FieldValueType='crFieldValueTypeCurrencyField' Left='2000' Width='1500' Height='250' />
+  </ReportObjects></Section></Sections></Area>
+</Areas></ReportDefinition>";
+
+        /// <summary>
+        /// Shows the shop report of the report application server tests, grouped by country with a
+        /// page per country (UK, US), from its file through the stand-in engine.
+        /// </summary>
+        private void Open()
+        {
+            ReportClientDocument doc = RasClientDocumentTests.NewReport();
+            doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = RasClientDocumentTests.Field(doc, "{Customers.Country}") });
+            string dir = reportDirectory = Path.Combine(Path.GetTempPath(), "WinFormsViewerTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            object folder = dir;
+            doc.SaveAs("Shop.rptx", ref folder, 0);
+            string file = Path.Combine(dir, "Shop.rptx");
+            XmlDocument x = new XmlDocument();
+            x.Load(file);
+            XmlDocumentFragment layout = x.CreateDocumentFragment();
+            layout.InnerXml = Layout;
+            x.DocumentElement.ReplaceChild(layout, x.DocumentElement["ReportDefinition"]);
+            x.Save(file);
+            viewer.ReportSource = file;
+        }
+
+        /// <summary>
+        /// Shows the report of ViewerTestReportSource, for the jobs the stand-in engine does not do
+        /// (printing, on-demand subreports, logon and parameter prompts).
+        /// </summary>
+        private void OpenTestSource()
+        {
+            viewer.ReportSourceClassFactoryName = typeof(ViewerTestReportSourceFactory).AssemblyQualifiedName;
+            viewer.ReportSource = "Orders";
+        }
+
+        private string TextOf(int section)
+        {
+            return ActivePage.PageObject.SectionInstances[section].ReportObjectInstances[0].getObjectText();
+        }
+
+        private PageControl ActivePage
+        {
+            get { return ((DocumentControl)ActiveTab).GetPageControl(); }
+        }
+
+        private TabPage ActiveTab
+        {
+            get { return ((TabControl)Find(viewer, typeof(TabControl))).SelectedTab; }
+        }
+
+        private static Control Find(Control parent, Type type)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.GetType() == type)
+                    return c;
+                Control inner = Find(c, type);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Runs answer on the first visible form of the given type once the modal loop shows it.
+        /// </summary>
+        private static void WhenShown(string typeName, Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && f.GetType().FullName.EndsWith(typeName))
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ShowsThePagesOfAReport()
+        {
+            Open();
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.Equal("UK", TextOf(1));
+            viewer.ShowNextPage();
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
+            Assert.Equal("US", TextOf(1));
+            viewer.ShowFirstPage();
+            viewer.ShowLastPage();
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
+            viewer.ShowNthPage(1);
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void ZoomScalesThePage()
+        {
+            Open();
+            viewer.Zoom(200);
+            Assert.Equal(2f, ActivePage.ZoomingScale);
+            Assert.Equal(ActivePage.OriginalSize.Width * 2, ActivePage.Width);
+        }
+
+        [Fact]
+        public void DrillsIntoAGroupOfTheGroupTreeInANewView()
+        {
+            Open();
+            TotallerTree tree = ((DocumentControl)ActiveTab).Document.GetGroupTree();
+            viewer.DrillDownOnGroup(tree.TreeRoot.getNthSubgroup(1).GetGroupInfo());
+
+            Assert.Equal(2, viewer.ViewCount);
+            Assert.Equal(1, viewer.ActiveViewIndex);
+            Assert.Equal("US", ActiveTab.Text);
+            // the US orders only: one, of 5
+            Assert.Equal("5", TextOf(ActivePage.PageObject.SectionInstances.Count - 1));
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void DrillsIntoASubreportInANewView()
+        {
+            OpenTestSource();
+            SubreportContext context = new SubreportContext();
+            context.SubreportName = "Lines";
+            viewer.DrillDownOnSubreport(context);
+
+            Assert.Equal(2, viewer.ViewCount);
+            Assert.Equal("Lines", ActiveTab.Text);
+            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
+            Assert.Equal("Lines", last.SubreportContext.SubreportName);
+        }
+
+        [Fact]
+        public void FindsTextAndLandsOnItsPage()
+        {
+            Open();
+            Assert.True(viewer.SearchForText("US"));
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
+            Assert.False(ActivePage.GetHighLightTextRect().IsEmpty);
+        }
+
+        [Fact]
+        public void ExportsThroughTheExportDialogToAFile()
+        {
+            Open();
+            string file = Path.Combine(Path.GetTempPath(), "viewer-export-" + Guid.NewGuid().ToString("N") + ".pdf");
+            WhenShown("DialogForm", delegate(Form dialog)
+            {
+                List<ComboBox> boxes = new List<ComboBox>();
+                foreach (Control c in dialog.Controls)
+                    if (c.GetType() == typeof(ComboBox))
+                        boxes.Add((ComboBox)c);
+                boxes[0].SelectedIndex = 2;     // RPT, RPTR, PDF, ...
+                boxes[1].Text = file;
+                WhenShown("MessageBoxForm", delegate(Form box) { box.Close(); });
+                foreach (Control c in dialog.Controls)
+                    if (c is Button && c.Text == "Save")
+                        ((Button)c).PerformClick();
+            });
+            viewer.ExportReport();
+
+            Assert.StartsWith("%PDF", File.ReadAllText(file));
+            File.Delete(file);
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void PrintsThroughTheReportSourcesPrinter()
+        {
+            OpenTestSource();
+            viewer.ShowNthPage(2);
+            viewer.PrintMode = PrintMode.PrintOutputController;
+            viewer.PrintReport();
+
+            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
+            Assert.Equal(2, last.PageNumber);
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void AsksForTheDatabaseLogonAndRefusesAnEmptyUserID()
+        {
+            ViewerTestReportSource.NeedsLogon = true;
+            string refusal = null;
+            WhenShown("DBLoginDlg", delegate(Form dialog)
+            {
+                Button ok = (Button)dialog.Controls.Find("okButton", true)[0];
+                ok.PerformClick();
+                refusal = dialog.Controls.Find("messageLabel", true)[0].Text;
+                dialog.Controls.Find("userID0", true)[0].Text = "sa";
+                ok.PerformClick();
+            });
+            OpenTestSource();
+
+            Assert.Equal("IDS_USER_ID_PROMPT", refusal);
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
+            Assert.Equal("sa", ((TableLogOnInfo)last.ReportState.LogOnInfo[0]).ConnectionInfo.UserID);
+        }
+
+        [Fact]
+        public void AsksForAParameterValueAndRefusesAnEmptyOne()
+        {
+            ViewerTestReportSource.NeedsParameter = true;
+            string refusal = null;
+            WhenShown("PromptingDialog", delegate(Form dialog)
+            {
+                Button submit = (Button)dialog.Controls.Find("submitButton", true)[0];
+                submit.PerformClick();
+                refusal = dialog.Controls.Find("messageLabel", true)[0].Text;
+                TextBox box = (TextBox)Find(dialog, typeof(TextBox));
+                box.Focus();
+                box.Text = "2024";
+                submit.PerformClick();
+            });
+            OpenTestSource();
+
+            Assert.StartsWith("Year: ", refusal);
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
+            Assert.Equal(2024.0, ((ParameterDiscreteValue)last.ReportState.ParameterFieldInfo[0].CurrentValues[0]).Value);
+        }
+
+        [Fact]
+        public void StaysOnTheLastPageAndOnAPageWhoseMoveAHandlerTakes()
+        {
+            Open();
+            viewer.ShowLastPage();
+            viewer.ShowNextPage();
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
+
+            viewer.Navigate += delegate(object s, AlraLios.Windows.Forms.NavigateEventArgs e) { e.Handled = true; };
+            viewer.ShowFirstPage();
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
+        }
+
+        [Fact]
+        public void KeepsTheMainViewOpenAndDropsDrillDownViewsOnRefresh()
+        {
+            Open();
+            viewer.CloseView(null);
+            Assert.Equal(1, viewer.ViewCount);
+
+            TotallerTree tree = ((DocumentControl)ActiveTab).Document.GetGroupTree();
+            viewer.DrillDownOnGroup(tree.TreeRoot.getNthSubgroup(0).GetGroupInfo());
+            Assert.Equal(2, viewer.ViewCount);
+            viewer.RefreshReport();
+            Assert.Equal(1, viewer.ViewCount);
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void DrawsTheTextOfATextObject()
+        {
+            PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(400, 60))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    g.ScaleTransform(1 / 15f, 1 / 15f);
+                    new PageRender().Render(page, g);
+                }
+                // the title "Sales report" stands in the page header in its red font
+                int red = 0;
+                for (int x = 24; x < 250; x++)
+                    for (int y = 24; y < 50; y++)
+                    {
+                        System.Drawing.Color c = bitmap.GetPixel(x, y);
+                        if (c.R > 150 && c.G < 100 && c.B < 100)
+                            red++;
+                    }
+                Assert.True(red > 20);
+            }
+        }
+    }
+}
