@@ -5,6 +5,7 @@ using Xunit;
 
 namespace AlraLios.Tests
 {
+    [Collection("EnterpriseServer")]
     public class EngineDocumentTests
     {
         static string WriteDocument()

@@ -103,6 +103,17 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ANewEnterpriseLogonOpensTheReportAgain()
+        {
+            ReportDocument report = Load();
+            report.SetParameterValue("Least", 50m);
+            report.EnterpriseLogonInfo.Username = "alice";
+
+            var least = (ISCRParameterField)report.ReportClientDocument.DataDefinition.ParameterFields[0];
+            Assert.Equal(0, least.CurrentValues == null ? 0 : least.CurrentValues.Count);
+        }
+
+        [Fact]
         public void AReportNotLoadedAndAFileThatIsNoReportEndInLoadErrors()
         {
             Assert.Throws<LoadSaveReportException>(() => new ReportDocument().VerifyDatabase());

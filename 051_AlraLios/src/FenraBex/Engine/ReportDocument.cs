@@ -155,7 +155,7 @@ namespace AlraLios.FenraBex.Engine
 			get
 			{
 				if (m_EnterpriseLogonInfo == null)
-					m_EnterpriseLogonInfo = new InternalEnterpriseLogonInfo();
+					EnterpriseLogonInfo = new InternalEnterpriseLogonInfo();
 				return m_EnterpriseLogonInfo;
 			}
 			set
@@ -193,6 +193,12 @@ namespace AlraLios.FenraBex.Engine
 			{
 				if (m_ClientDocument == null)
 					throw new LoadSaveReportException(CREngineRes.GetString("IDS_ERROR_REPORTNOTLOADED"), EngineExceptionErrorID.LoadingReportFailed);
+				// A change of the enterprise logon closes the report; it opens again with the new one.
+				if (!m_ClientDocument.IsOpen)
+				{
+					object path = m_FileName;
+					m_ClientDocument.Open(ref path, 0);
+				}
 				return m_ClientDocument;
 			}
 		}
