@@ -17,8 +17,6 @@ namespace AlraLios.Tests
 
         static ReportEngine Engine()
         {
-            // The stand-in enterprise server hands the stand-in document engine out as its "ReportEngine" service.
-            AlraLios.Stubs.Enterprise.SessionStandIn.Services["ReportEngine"] = s => new BusinessObjects.Enterprise.RE.Internal.StandInReportEngine();
             var session = new AlraLios.Enterprise.SessionMgr().Logon("Administrator", "", "localhost", "secEnterprise");
             var engine = new ReportEngine(session.GetService("ReportEngine"));
             engine.Init(session.SessionCUID, "en");

@@ -76,6 +76,7 @@ namespace AlraLios.Stubs.Enterprise
 		public static readonly Dictionary<string, Func<SessionStandIn, object>> Services = new Dictionary<string, Func<SessionStandIn, object>>(StringComparer.OrdinalIgnoreCase)
 		{
 			{ "InfoStore", s => new InfoStoreStandIn(s) },
+			{ "ReportEngine", s => new BusinessObjects.Enterprise.RE.Internal.StandInReportEngine() },
 		};
 
 		public SessionStandIn(SessionRecord record) { Record = record; }
