@@ -48,26 +48,28 @@ namespace AlraLios.Tests
         {
             string page1 = Text(_site.Get("Default.aspx"));
             Assert.Contains("bobj.crv.writeWidget(", page1);
-            Assert.Contains("Orders by country", page1);
-            Assert.Contains("\"pageNum\":1", page1);
+            Assert.Contains("Alpine", page1);
+            Assert.Contains("\"numPages\":\"3\"", page1);
 
             string last = Text(Event(page1, "{\"getPage\":\"-1\"}"));
-            Assert.DoesNotContain("\"pageNum\":1,", last);
+            Assert.Contains("\"pageNum\":3", last);
+            Assert.Contains("Harbour", last);
 
             string zoomed = Text(Event(page1, "{\"tb\":\"zoom\",\"value\":\"150\"}"));
             Assert.Contains("\"initialZoom\":150", zoomed);
 
             string found = Text(Event(page1, "{\"tb\":\"search\",\"text\":\"Canada\"}"));
-            Assert.Contains("Canada", found);
+            Assert.Contains("\"pageNum\":2", found);
         }
 
         [Fact(Skip = Pending)]
         public void DrillsIntoAGroupOfTheGroupTree()
         {
             string page1 = Text(_site.Get("Default.aspx"));
-            string drilled = Text(Event(page1, "{\"brch\":\"1\",\"drillname\":\"UK\"}"));
-            Assert.Contains("UK", drilled);
-            Assert.DoesNotContain("Austria", drilled);
+            string drilled = Text(Event(page1, "{\"brch\":\"1\",\"drillname\":\"Canada\"}"));
+            Assert.Contains("\"drillname\":\"Canada\"", drilled);
+            Assert.Contains("Lakeside", drilled);
+            Assert.DoesNotContain("Alpine", drilled);
         }
 
         [Fact(Skip = Pending)]
@@ -77,7 +79,7 @@ namespace AlraLios.Tests
             var export = Event(page1, "{\"tb\":\"crexport\",\"text\":\"CharacterSeparatedValues\",\"range\":\"false\",\"from\":\"0\",\"to\":\"0\"}");
             Assert.Equal(200, export.Status);
             Assert.StartsWith("text/csv", export.ContentType);
-            Assert.Contains("Alpine Goods", Encoding.UTF8.GetString(export.Body));
+            Assert.Contains("Austria,Alpine Goods,101,250.00", Encoding.UTF8.GetString(export.Body));
         }
 
         [Fact(Skip = Pending)]

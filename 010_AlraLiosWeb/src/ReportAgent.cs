@@ -233,11 +233,20 @@ namespace AlraLios.Web
 
         internal int MaxLastPageNumberKnown
         {
-            get { return m_MaxLastPageNumberKnown; }
+            get
+            {
+                IsLastPageNumberKnown();
+                return m_MaxLastPageNumberKnown;
+            }
         }
 
+        /// <summary>Whether the report source knows its last page; asks it when not known yet.</summary>
         internal bool IsLastPageNumberKnown()
         {
+            if (!m_IsLastPageNumberKnown)
+            {
+                int last = LastPageNumber;
+            }
             return m_IsLastPageNumberKnown;
         }
 
@@ -296,7 +305,7 @@ namespace AlraLios.Web
             render.ImagePrefix = ViewerGlobal.IMAGE_HANDLER_PAGE + "?dynamicimage=";
             render.EnableDrilldown = m_EnableDrillDown;
             render.EnableToolTips = m_EnableToolTips;
-            render.ZoomFactor = iZoomFactor;
+            render.ZoomFactor = iZoomFactor / 100.0;
             render.RenderingDPI = m_RenderingDPI;
 
             m_HtmlContent = new HtmlContent();
