@@ -5,7 +5,6 @@ using System;
 using AlraLios.ReportAppServer.CommLayer;
 using AlraLios.ReportAppServer.DataDefModel;
 using AlraLios.ReportAppServer.ReportDefModel;
-using AlraLios.Enterprise;
 namespace AlraLios.ReportAppServer.Controllers
 {
     /// <summary>

@@ -152,6 +152,18 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public void AddDataSource(object DataSource) => SetDataSource(DataSource, "", "");
 
+        /// <summary>The user and password every table of the report logs on to its database with.</summary>
+        public void logon(string UserName, string Password)
+        {
+            Doc.CheckOpen();
+            foreach (ISCRTable t in Doc.Db.Tables)
+            {
+                if (t.ConnectionInfo == null) t.ConnectionInfo = new ConnectionInfoClass();
+                t.ConnectionInfo.UserName = UserName;
+                t.ConnectionInfo.Password = Password;
+            }
+        }
+
         internal static Fields FieldsOf(DataTable t, string alias)
         {
             var fields = new FieldsClass();

@@ -432,6 +432,7 @@ namespace AlraLios.Shared
     {
         DelayTotalPageCountCalc = 1,
         AllowPlaceHolders = 2,
+        Graphics = 4,
     }
 
     [System.CLSCompliant(true)]
@@ -641,6 +642,9 @@ namespace AlraLios.Shared
         FileAuthor = 15,
         FileCreationDate = 16,
         PageNofM = 17,
+        GroupName = 18,
+        DataTimeStamp = 19,
+        PrintTimeStamp = 20,
     }
 
     [System.CLSCompliant(true)]
@@ -687,6 +691,7 @@ namespace AlraLios.Shared
         /// Adding another option needs the next power of two, 8, to keep combinations distinct.
         /// </summary>
         AllowComplexFieldFormatting = 4,
+        Zoomed = 8,
     }
 
     [System.CLSCompliant(true)]

@@ -29,6 +29,11 @@ namespace AlraLios.Shared
         ChartField = 24,
         SameAsInputField = 250,
         UnknownField = 255,
+        Recordset = 25,
+        EmbeddedRecordSetField = 26,
+        Int64sField = 27,
+        Int64uField = 28,
+        None = 29,
     }
 
     /// <summary>

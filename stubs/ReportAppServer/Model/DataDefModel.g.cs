@@ -14,6 +14,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
     public enum CrDateConditionEnum { crDateConditionDaily = 0, crDateConditionWeekly = 1, crDateConditionBiweekly = 2, crDateConditionSemimonthly = 3, crDateConditionMonthly = 4, crDateConditionQuarterly = 5, crDateConditionSemiannually = 6, crDateConditionAnnually = 7, crDateConditionBySecond = 8, crDateConditionByMinute = 9, crDateConditionByHour = 10, crDateConditionByAMPM = 11 }
     public enum CrDirectoryItemTypeEnum { CrDirectoryItemTypeReport = 0, CrDirectoryItemTypeFolder = 1, CrDirectoryItemTypeDatabaseServer = 2, CrDirectoryItemTypeDatabase = 3 }
     public enum CrFieldDisplayNameTypeEnum { crFieldDisplayNameName = 0 }
+    public enum CeLocale { ceLocaleLangNeutral = 0, ceLocaleUserDefault = 1024, eImplicitLocale = -1 }
     public enum CrFieldKindEnum { crFieldKindDatabase = 1, crFieldKindFormula = 2, crFieldKindParameter = 3, crFieldKindSpecial = 4, crFieldKindSummary = 5, crFieldKindGroupName = 6, crFieldKindRunningTotal = 7, crFieldKindSQLExpression = 8 }
     public enum CrParameterDefaultValueDisplayTypeEnum { crParameterDefaultValueDisplayTypeDescription = 0, crParameterDefaultValueDisplayTypeValue = 1 }
     public enum CrParameterFieldTypeEnum { crParameterFieldTypeString = 0, crParameterFieldTypeNumber = 1, crParameterFieldTypeCurrency = 2, crParameterFieldTypeBoolean = 3, crParameterFieldTypeDateTime = 4 }
@@ -208,12 +209,13 @@ namespace AlraLios.ReportAppServer.DataDefModel
         GroupOptions ISCRGroupOptions.Clone(bool DeepClone) => (GroupOptions)CloneModel(DeepClone);
         void ISCRGroupOptions.CopyTo(GroupOptions Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRDateGroupOptions : ISCRGroupOptions { new DateGroupOptions Clone(bool DeepClone); void CopyTo(DateGroupOptions Target, bool DeepCopy); }
+    public partial interface ISCRDateGroupOptions : ISCRGroupOptions { new DateGroupOptions Clone(bool DeepClone); void CopyTo(DateGroupOptions Target, bool DeepCopy); CrDateConditionEnum DateCondition { get; set; } }
     public partial interface DateGroupOptions : ISCRDateGroupOptions { }
     public partial class DateGroupOptionsClass : GroupOptionsClass, DateGroupOptions
     {
         DateGroupOptions ISCRDateGroupOptions.Clone(bool DeepClone) => (DateGroupOptions)CloneModel(DeepClone);
         void ISCRDateGroupOptions.CopyTo(DateGroupOptions Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public CrDateConditionEnum DateCondition { get; set; }
     }
     public partial interface ISCRGroup { Group Clone(bool DeepClone); void CopyTo(Group Target, bool DeepCopy); string ClassName { get; } ISCRField ConditionField { get; set; } GroupOptions Options { get; set; } }
     public partial interface Group : ISCRGroup { }
@@ -246,6 +248,13 @@ namespace AlraLios.ReportAppServer.DataDefModel
     {
         Sorts ISCRSorts.Clone(bool DeepClone) => (Sorts)CloneModel(DeepClone);
         void ISCRSorts.CopyTo(Sorts Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRTopNSort : ISCRSort { new TopNSort Clone(bool DeepClone); void CopyTo(TopNSort Target, bool DeepCopy); }
+    public partial interface TopNSort : ISCRTopNSort { }
+    public partial class TopNSortClass : SortClass, TopNSort
+    {
+        TopNSort ISCRTopNSort.Clone(bool DeepClone) => (TopNSort)CloneModel(DeepClone);
+        void ISCRTopNSort.CopyTo(TopNSort Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
     public partial interface ISCRFilterItem { FilterItem Clone(bool DeepClone); void CopyTo(FilterItem Target, bool DeepCopy); string ClassName { get; } }
     public partial interface FilterItem : ISCRFilterItem { }
@@ -326,17 +335,17 @@ namespace AlraLios.ReportAppServer.DataDefModel
         void ISCRParameterFieldValue.CopyTo(ParameterFieldValue Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public string Description { get; set; }
     }
-    public partial interface ISCRParameterFieldDiscreteValue : ISCRParameterFieldValue { new ParameterFieldDiscreteValue Clone(bool DeepClone); void CopyTo(ParameterFieldDiscreteValue Target, bool DeepCopy); object Value { get; set; } string DisplayValue { get; set; } Strings Ancestors { get; set; } }
+    public partial interface ISCRParameterFieldDiscreteValue : ISCRParameterFieldValue { new ParameterFieldDiscreteValue Clone(bool DeepClone); void CopyTo(ParameterFieldDiscreteValue Target, bool DeepCopy); object Value { get; set; } object DisplayValue { get; set; } Strings Ancestors { get; set; } }
     public partial interface ParameterFieldDiscreteValue : ISCRParameterFieldDiscreteValue { }
     public partial class ParameterFieldDiscreteValueClass : ParameterFieldValueClass, ParameterFieldDiscreteValue
     {
         ParameterFieldDiscreteValue ISCRParameterFieldDiscreteValue.Clone(bool DeepClone) => (ParameterFieldDiscreteValue)CloneModel(DeepClone);
         void ISCRParameterFieldDiscreteValue.CopyTo(ParameterFieldDiscreteValue Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public object Value { get; set; }
-        public string DisplayValue { get; set; }
+        public object DisplayValue { get; set; }
         public Strings Ancestors { get; set; } = new StringsClass();
     }
-    public partial interface ISCRParameterFieldRangeValue : ISCRParameterFieldValue { new ParameterFieldRangeValue Clone(bool DeepClone); void CopyTo(ParameterFieldRangeValue Target, bool DeepCopy); object BeginValue { get; set; } object EndValue { get; set; } string DisplayBeginValue { get; set; } string DisplayEndValue { get; set; } CrRangeValueBoundTypeEnum LowerBoundType { get; set; } CrRangeValueBoundTypeEnum UpperBoundType { get; set; } }
+    public partial interface ISCRParameterFieldRangeValue : ISCRParameterFieldValue { new ParameterFieldRangeValue Clone(bool DeepClone); void CopyTo(ParameterFieldRangeValue Target, bool DeepCopy); object BeginValue { get; set; } object EndValue { get; set; } object DisplayBeginValue { get; set; } object DisplayEndValue { get; set; } CrRangeValueBoundTypeEnum LowerBoundType { get; set; } CrRangeValueBoundTypeEnum UpperBoundType { get; set; } }
     public partial interface ParameterFieldRangeValue : ISCRParameterFieldRangeValue { }
     public partial class ParameterFieldRangeValueClass : ParameterFieldValueClass, ParameterFieldRangeValue
     {
@@ -344,8 +353,8 @@ namespace AlraLios.ReportAppServer.DataDefModel
         void ISCRParameterFieldRangeValue.CopyTo(ParameterFieldRangeValue Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public object BeginValue { get; set; }
         public object EndValue { get; set; }
-        public string DisplayBeginValue { get; set; }
-        public string DisplayEndValue { get; set; }
+        public object DisplayBeginValue { get; set; }
+        public object DisplayEndValue { get; set; }
         public CrRangeValueBoundTypeEnum LowerBoundType { get; set; }
         public CrRangeValueBoundTypeEnum UpperBoundType { get; set; }
     }
@@ -541,14 +550,14 @@ namespace AlraLios.ReportAppServer.DataDefModel
         Alerts ISCRAlerts.Clone(bool DeepClone) => (Alerts)CloneModel(DeepClone);
         void ISCRAlerts.CopyTo(Alerts Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRHistoryInfo { HistoryInfo Clone(bool DeepClone); void CopyTo(HistoryInfo Target, bool DeepCopy); string ClassName { get; } string BuildVersion { get; set; } DateTime SavedDate { get; set; } }
+    public partial interface ISCRHistoryInfo { HistoryInfo Clone(bool DeepClone); void CopyTo(HistoryInfo Target, bool DeepCopy); string ClassName { get; } string BuildVersion { get; set; } string SavedDate { get; set; } }
     public partial interface HistoryInfo : ISCRHistoryInfo { }
     public partial class HistoryInfoClass : ModelObject, HistoryInfo
     {
         HistoryInfo ISCRHistoryInfo.Clone(bool DeepClone) => (HistoryInfo)CloneModel(DeepClone);
         void ISCRHistoryInfo.CopyTo(HistoryInfo Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public string BuildVersion { get; set; }
-        public DateTime SavedDate { get; set; }
+        public string SavedDate { get; set; }
     }
     public partial interface ISCRHistoryInfos : IEnumerable { HistoryInfos Clone(bool DeepClone); void CopyTo(HistoryInfos Target, bool DeepCopy); string ClassName { get; } HistoryInfo this[int Index] { get; set; } int Count { get; } void Add(HistoryInfo Item); void Remove(int Index); void Insert(int Index, HistoryInfo Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(HistoryInfo Item); }
     public partial interface HistoryInfos : ISCRHistoryInfos { }
@@ -557,26 +566,40 @@ namespace AlraLios.ReportAppServer.DataDefModel
         HistoryInfos ISCRHistoryInfos.Clone(bool DeepClone) => (HistoryInfos)CloneModel(DeepClone);
         void ISCRHistoryInfos.CopyTo(HistoryInfos Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRFieldMappingInfo { FieldMappingInfo Clone(bool DeepClone); void CopyTo(FieldMappingInfo Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRFieldMappingInfo { FieldMappingInfo Clone(bool DeepClone); void CopyTo(FieldMappingInfo Target, bool DeepCopy); string ClassName { get; } string DatabaseFieldName { get; set; } int MappingTo { get; set; } string TableAliasName { get; set; } CrFieldValueTypeEnum ValueType { get; set; } }
     public partial interface FieldMappingInfo : ISCRFieldMappingInfo { }
     public partial class FieldMappingInfoClass : ModelObject, FieldMappingInfo
     {
         FieldMappingInfo ISCRFieldMappingInfo.Clone(bool DeepClone) => (FieldMappingInfo)CloneModel(DeepClone);
         void ISCRFieldMappingInfo.CopyTo(FieldMappingInfo Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string DatabaseFieldName { get; set; }
+        public int MappingTo { get; set; }
+        public string TableAliasName { get; set; }
+        public CrFieldValueTypeEnum ValueType { get; set; }
     }
-    public partial interface ISCRFieldMappingEventData { FieldMappingEventData Clone(bool DeepClone); void CopyTo(FieldMappingEventData Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRFieldMappingInfos : IEnumerable { FieldMappingInfos Clone(bool DeepClone); void CopyTo(FieldMappingInfos Target, bool DeepCopy); string ClassName { get; } FieldMappingInfo this[int Index] { get; set; } int Count { get; } void Add(FieldMappingInfo Item); void Remove(int Index); void Insert(int Index, FieldMappingInfo Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(FieldMappingInfo Item); }
+    public partial interface FieldMappingInfos : ISCRFieldMappingInfos { }
+    public partial class FieldMappingInfosClass : ModelCollection<FieldMappingInfo>, FieldMappingInfos
+    {
+        FieldMappingInfos ISCRFieldMappingInfos.Clone(bool DeepClone) => (FieldMappingInfos)CloneModel(DeepClone);
+        void ISCRFieldMappingInfos.CopyTo(FieldMappingInfos Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRFieldMappingEventData { FieldMappingEventData Clone(bool DeepClone); void CopyTo(FieldMappingEventData Target, bool DeepCopy); string ClassName { get; } FieldMappingInfos DatabaseFieldsMappingInfoList { get; set; } FieldMappingInfos ReportFieldsMappingInfoList { get; set; } }
     public partial interface FieldMappingEventData : ISCRFieldMappingEventData { }
     public partial class FieldMappingEventDataClass : ModelObject, FieldMappingEventData
     {
         FieldMappingEventData ISCRFieldMappingEventData.Clone(bool DeepClone) => (FieldMappingEventData)CloneModel(DeepClone);
         void ISCRFieldMappingEventData.CopyTo(FieldMappingEventData Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public FieldMappingInfos DatabaseFieldsMappingInfoList { get; set; } = new FieldMappingInfosClass();
+        public FieldMappingInfos ReportFieldsMappingInfoList { get; set; } = new FieldMappingInfosClass();
     }
-    public partial interface ISCRFormatPageEventData { FormatPageEventData Clone(bool DeepClone); void CopyTo(FormatPageEventData Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ISCRFormatPageEventData { FormatPageEventData Clone(bool DeepClone); void CopyTo(FormatPageEventData Target, bool DeepCopy); string ClassName { get; } int PageNumber { get; set; } }
     public partial interface FormatPageEventData : ISCRFormatPageEventData { }
     public partial class FormatPageEventDataClass : ModelObject, FormatPageEventData
     {
         FormatPageEventData ISCRFormatPageEventData.Clone(bool DeepClone) => (FormatPageEventData)CloneModel(DeepClone);
         void ISCRFormatPageEventData.CopyTo(FormatPageEventData Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public int PageNumber { get; set; }
     }
     public partial interface ISCRFormatSectionEventData { FormatSectionEventData Clone(bool DeepClone); void CopyTo(FormatSectionEventData Target, bool DeepCopy); string ClassName { get; } bool IsEndOfGroup { get; set; } bool IsRepeatGroupHeader { get; set; } bool IsStartOfGroup { get; set; } int SectionCode { get; set; } string SubreportName { get; set; } }
     public partial interface FormatSectionEventData : ISCRFormatSectionEventData { }

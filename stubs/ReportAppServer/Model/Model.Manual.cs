@@ -85,3 +85,62 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public void Insert(int Index, ref object Item) => Insert(Index, Item);
     }
 }
+
+namespace AlraLios.ReportAppServer.DataDefModel
+{
+    public partial interface ISCRField
+    {
+        string get_LongName(CeLocale Locale);
+    }
+
+    public partial class FieldClass
+    {
+        public virtual string get_LongName(CeLocale Locale) => get_LongName((int)Locale);
+    }
+
+    public partial interface ISCRFields
+    {
+        int Find(string Name, CrFieldDisplayNameTypeEnum DisplayNameType, CeLocale Locale);
+    }
+
+    public partial class FieldsClass
+    {
+        // The index of the first field of that name, -1 when there is none.
+        public int Find(string Name, CrFieldDisplayNameTypeEnum DisplayNameType, CeLocale Locale)
+            => items.FindIndex(f => string.Equals(f.get_ShortName((int)Locale), Name, StringComparison.OrdinalIgnoreCase));
+    }
+
+    public partial interface ISCRFilter
+    {
+        string ComputeText();
+    }
+
+    public partial class FilterClass
+    {
+        // The formula text of the filter; null when none is set.
+        public string ComputeText() => string.IsNullOrEmpty(FreeEditingText) ? null : FreeEditingText;
+    }
+}
+
+namespace AlraLios.ReportAppServer.ReportDefModel
+{
+    public partial interface ISCRAreas { Area this[string Name] { get; } }
+
+    public partial class AreasClass
+    {
+        public Area this[string Name] => items.Find(a => a.Name == Name);
+    }
+
+    public partial interface ISCRSections { Section this[string Name] { get; } }
+
+    public partial class SectionsClass
+    {
+        public Section this[string Name] => items.Find(s => s.Name == Name);
+    }
+
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("6C3E5A10-2B7D-4E55-9D1A-0F4B3C2A1E01"), System.Runtime.InteropServices.CoClass(typeof(ParagraphClass))]
+    public partial interface Paragraph { }
+
+    [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("6C3E5A10-2B7D-4E55-9D1A-0F4B3C2A1E02"), System.Runtime.InteropServices.CoClass(typeof(ParagraphTextElementClass))]
+    public partial interface ParagraphTextElement { }
+}

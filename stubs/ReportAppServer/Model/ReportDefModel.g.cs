@@ -8,7 +8,7 @@ using AlraLios.ReportAppServer.CubeDefModel;
 using AlraLios.ReportAppServer.CommonObjectModel;
 namespace AlraLios.ReportAppServer.ReportDefModel
 {
-    public enum CrReportExportFormatEnum { crReportExportFormatRaltaNixReport = 0, crReportExportFormatMSWord = 1, crReportExportFormatMSExcel = 2, crReportExportFormatRTF = 3, crReportExportFormatHTML = 4, crReportExportFormatPDF = 5, crReportExportFormatRecordToMSExcel = 6, crReportExportFormatEditableRTF = 7, crReportExportFormatText = 8, crReportExportFormatCharacterSeparatedValues = 9, crReportExportFormatTabSeparatedText = 10, crReportExportFormatXLSX = 11, crReportExportFormatRPTR = 16, crReportExportFormatXML = 17 }
+    public enum CrReportExportFormatEnum { crReportExportFormatRaltaNixReport = 0, crReportExportFormatMSWord = 1, crReportExportFormatMSExcel = 2, crReportExportFormatRTF = 3, crReportExportFormatHTML = 4, crReportExportFormatPDF = 5, crReportExportFormatRecordToMSExcel = 6, crReportExportFormatEditableRTF = 7, crReportExportFormatText = 8, crReportExportFormatCharacterSeparatedValues = 9, crReportExportFormatTabSeparatedText = 10, crReportExportFormatXML = 11, crReportExportFormatXLSX = 16, crReportExportFormatRPTR = 17 }
     public enum CrCSVExportSectionsOptionEnum { crCSVExportSectionsOptionExport = 0, crCSVExportSectionsOptionDoNotExport = 1, crCSVExportSectionsOptionExportIsolated = 2 }
     public enum CrExportPageAreaKindEnum { crExportPageAreaKindOncePerReport = 0, crExportPageAreaKindForEachPage = 1, crExportPageAreaKindDoNotExport = 2 }
     public enum CrSearchModeEnum { crSearchModeMatchCase = 1, crSearchModeWholeWord = 2, crSearchModeRegularExpression = 4 }
@@ -264,6 +264,20 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         CrossTabObject ISCRCrossTabObject.Clone(bool DeepClone) => (CrossTabObject)CloneModel(DeepClone);
         void ISCRCrossTabObject.CopyTo(CrossTabObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
+    public partial interface ISCRMapObject : ISCRReportObject { new MapObject Clone(bool DeepClone); void CopyTo(MapObject Target, bool DeepCopy); }
+    public partial interface MapObject : ISCRMapObject { }
+    public partial class MapObjectClass : ReportObjectClass, MapObject
+    {
+        MapObject ISCRMapObject.Clone(bool DeepClone) => (MapObject)CloneModel(DeepClone);
+        void ISCRMapObject.CopyTo(MapObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRFlashObject : ISCRReportObject { new FlashObject Clone(bool DeepClone); void CopyTo(FlashObject Target, bool DeepCopy); }
+    public partial interface FlashObject : ISCRFlashObject { }
+    public partial class FlashObjectClass : ReportObjectClass, FlashObject
+    {
+        FlashObject ISCRFlashObject.Clone(bool DeepClone) => (FlashObject)CloneModel(DeepClone);
+        void ISCRFlashObject.CopyTo(FlashObject Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
     public partial interface ISCRReportObjects : IEnumerable { ReportObjects Clone(bool DeepClone); void CopyTo(ReportObjects Target, bool DeepCopy); string ClassName { get; } ISCRReportObject this[int Index] { get; set; } int Count { get; } void Add(ISCRReportObject Item); void Remove(int Index); void Insert(int Index, ISCRReportObject Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(ISCRReportObject Item); }
     public partial interface ReportObjects : ISCRReportObjects { }
     public partial class ReportObjectsClass : ModelCollection<ISCRReportObject>, ReportObjects
@@ -271,13 +285,36 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         ReportObjects ISCRReportObjects.Clone(bool DeepClone) => (ReportObjects)CloneModel(DeepClone);
         void ISCRReportObjects.CopyTo(ReportObjects Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRParagraph { Paragraph Clone(bool DeepClone); void CopyTo(Paragraph Target, bool DeepCopy); string ClassName { get; } CrAlignmentEnum Alignment { get; set; } }
+    public partial interface ISCRParagraphElement { ParagraphElement Clone(bool DeepClone); void CopyTo(ParagraphElement Target, bool DeepCopy); string ClassName { get; } }
+    public partial interface ParagraphElement : ISCRParagraphElement { }
+    public partial class ParagraphElementClass : ModelObject, ParagraphElement
+    {
+        ParagraphElement ISCRParagraphElement.Clone(bool DeepClone) => (ParagraphElement)CloneModel(DeepClone);
+        void ISCRParagraphElement.CopyTo(ParagraphElement Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRParagraphTextElement : ISCRParagraphElement { new ParagraphTextElement Clone(bool DeepClone); void CopyTo(ParagraphTextElement Target, bool DeepCopy); string Text { get; set; } }
+    public partial interface ParagraphTextElement : ISCRParagraphTextElement { }
+    public partial class ParagraphTextElementClass : ParagraphElementClass, ParagraphTextElement
+    {
+        ParagraphTextElement ISCRParagraphTextElement.Clone(bool DeepClone) => (ParagraphTextElement)CloneModel(DeepClone);
+        void ISCRParagraphTextElement.CopyTo(ParagraphTextElement Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+        public string Text { get; set; }
+    }
+    public partial interface ISCRParagraphElements : IEnumerable { ParagraphElements Clone(bool DeepClone); void CopyTo(ParagraphElements Target, bool DeepCopy); string ClassName { get; } ISCRParagraphElement this[int Index] { get; set; } int Count { get; } void Add(ISCRParagraphElement Item); void Remove(int Index); void Insert(int Index, ISCRParagraphElement Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(ISCRParagraphElement Item); }
+    public partial interface ParagraphElements : ISCRParagraphElements { }
+    public partial class ParagraphElementsClass : ModelCollection<ISCRParagraphElement>, ParagraphElements
+    {
+        ParagraphElements ISCRParagraphElements.Clone(bool DeepClone) => (ParagraphElements)CloneModel(DeepClone);
+        void ISCRParagraphElements.CopyTo(ParagraphElements Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
+    }
+    public partial interface ISCRParagraph { Paragraph Clone(bool DeepClone); void CopyTo(Paragraph Target, bool DeepCopy); string ClassName { get; } CrAlignmentEnum Alignment { get; set; } ParagraphElements ParagraphElements { get; set; } }
     public partial interface Paragraph : ISCRParagraph { }
     public partial class ParagraphClass : ModelObject, Paragraph
     {
         Paragraph ISCRParagraph.Clone(bool DeepClone) => (Paragraph)CloneModel(DeepClone);
         void ISCRParagraph.CopyTo(Paragraph Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public CrAlignmentEnum Alignment { get; set; }
+        public ParagraphElements ParagraphElements { get; set; } = new ParagraphElementsClass();
     }
     public partial interface ISCRParagraphs : IEnumerable { Paragraphs Clone(bool DeepClone); void CopyTo(Paragraphs Target, bool DeepCopy); string ClassName { get; } Paragraph this[int Index] { get; set; } int Count { get; } void Add(Paragraph Item); void Remove(int Index); void Insert(int Index, Paragraph Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(Paragraph Item); }
     public partial interface Paragraphs : ISCRParagraphs { }
@@ -517,13 +554,13 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public bool PageNavigator { get; set; }
         public bool SeparatePages { get; set; }
     }
-    public partial interface ISCRXMLExportFormatOptions : ISCRExportFormatOptions { new XMLExportFormatOptions Clone(bool DeepClone); void CopyTo(XMLExportFormatOptions Target, bool DeepCopy); string ExportSelection { get; set; } }
+    public partial interface ISCRXMLExportFormatOptions : ISCRExportFormatOptions { new XMLExportFormatOptions Clone(bool DeepClone); void CopyTo(XMLExportFormatOptions Target, bool DeepCopy); int ExportSelection { get; set; } }
     public partial interface XMLExportFormatOptions : ISCRXMLExportFormatOptions { }
     public partial class XMLExportFormatOptionsClass : ExportFormatOptionsClass, XMLExportFormatOptions
     {
         XMLExportFormatOptions ISCRXMLExportFormatOptions.Clone(bool DeepClone) => (XMLExportFormatOptions)CloneModel(DeepClone);
         void ISCRXMLExportFormatOptions.CopyTo(XMLExportFormatOptions Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
-        public string ExportSelection { get; set; }
+        public int ExportSelection { get; set; }
     }
     public partial interface ISCRXMLExportFormat { XMLExportFormat Clone(bool DeepClone); void CopyTo(XMLExportFormat Target, bool DeepCopy); string ClassName { get; } string Description { get; set; } bool ExportBlobField { get; set; } string FileExtension { get; set; } string Name { get; set; } }
     public partial interface XMLExportFormat : ISCRXMLExportFormat { }
@@ -536,13 +573,13 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public string FileExtension { get; set; }
         public string Name { get; set; }
     }
-    public partial interface ISCRXMLExportFormats : IEnumerable { XMLExportFormats Clone(bool DeepClone); void CopyTo(XMLExportFormats Target, bool DeepCopy); string ClassName { get; } XMLExportFormat this[int Index] { get; set; } int Count { get; } void Add(XMLExportFormat Item); void Remove(int Index); void Insert(int Index, XMLExportFormat Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(XMLExportFormat Item); string DefaultExportSelection { get; set; } }
+    public partial interface ISCRXMLExportFormats : IEnumerable { XMLExportFormats Clone(bool DeepClone); void CopyTo(XMLExportFormats Target, bool DeepCopy); string ClassName { get; } XMLExportFormat this[int Index] { get; set; } int Count { get; } void Add(XMLExportFormat Item); void Remove(int Index); void Insert(int Index, XMLExportFormat Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(XMLExportFormat Item); int DefaultExportSelection { get; set; } }
     public partial interface XMLExportFormats : ISCRXMLExportFormats { }
     public partial class XMLExportFormatsClass : ModelCollection<XMLExportFormat>, XMLExportFormats
     {
         XMLExportFormats ISCRXMLExportFormats.Clone(bool DeepClone) => (XMLExportFormats)CloneModel(DeepClone);
         void ISCRXMLExportFormats.CopyTo(XMLExportFormats Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
-        public string DefaultExportSelection { get; set; }
+        public int DefaultExportSelection { get; set; }
     }
     public partial interface ISCRExportOptionsList : IEnumerable { ExportOptionsList Clone(bool DeepClone); void CopyTo(ExportOptionsList Target, bool DeepCopy); string ClassName { get; } ExportOptions this[int Index] { get; set; } int Count { get; } void Add(ExportOptions Item); void Remove(int Index); void Insert(int Index, ExportOptions Item); void RemoveAll(); void EnsureCapacity(int MaxCapacity); int FindIndexOf(ExportOptions Item); }
     public partial interface ExportOptionsList : ISCRExportOptionsList { }
@@ -551,13 +588,13 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         ExportOptionsList ISCRExportOptionsList.Clone(bool DeepClone) => (ExportOptionsList)CloneModel(DeepClone);
         void ISCRExportOptionsList.CopyTo(ExportOptionsList Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRRequestContext { RequestContext Clone(bool DeepClone); void CopyTo(RequestContext Target, bool DeepCopy); string ClassName { get; } string ClientCapability { get; set; } bool FetchFromServer { get; set; } ReportStateInfo ReportStateInfo { get; set; } SubreportRequestContext SubreportRequestContext { get; set; } TotallerNodeID TotallerNodeID { get; set; } }
+    public partial interface ISCRRequestContext { RequestContext Clone(bool DeepClone); void CopyTo(RequestContext Target, bool DeepCopy); string ClassName { get; } int ClientCapability { get; set; } bool FetchFromServer { get; set; } ReportStateInfo ReportStateInfo { get; set; } SubreportRequestContext SubreportRequestContext { get; set; } TotallerNodeID TotallerNodeID { get; set; } }
     public partial interface RequestContext : ISCRRequestContext { }
     public partial class RequestContextClass : ModelObject, RequestContext
     {
         RequestContext ISCRRequestContext.Clone(bool DeepClone) => (RequestContext)CloneModel(DeepClone);
         void ISCRRequestContext.CopyTo(RequestContext Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
-        public string ClientCapability { get; set; }
+        public int ClientCapability { get; set; }
         public bool FetchFromServer { get; set; }
         public ReportStateInfo ReportStateInfo { get; set; }
         public SubreportRequestContext SubreportRequestContext { get; set; }
@@ -728,14 +765,14 @@ namespace AlraLios.ReportAppServer.ReportDefModel
         public int PageNumber { get; set; }
         public int SectionNumber { get; set; }
     }
-    public partial interface ISCRTotallerNodeID { TotallerNodeID Clone(bool DeepClone); void CopyTo(TotallerNodeID Target, bool DeepCopy); string ClassName { get; } string GroupName { get; set; } Strings GroupNamePath { get; set; } GroupPath GroupPath { get; set; } }
+    public partial interface ISCRTotallerNodeID { TotallerNodeID Clone(bool DeepClone); void CopyTo(TotallerNodeID Target, bool DeepCopy); string ClassName { get; } string GroupName { get; set; } string GroupNamePath { get; set; } GroupPath GroupPath { get; set; } }
     public partial interface TotallerNodeID : ISCRTotallerNodeID { }
     public partial class TotallerNodeIDClass : ModelObject, TotallerNodeID
     {
         TotallerNodeID ISCRTotallerNodeID.Clone(bool DeepClone) => (TotallerNodeID)CloneModel(DeepClone);
         void ISCRTotallerNodeID.CopyTo(TotallerNodeID Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
         public string GroupName { get; set; }
-        public Strings GroupNamePath { get; set; } = new StringsClass();
+        public string GroupNamePath { get; set; }
         public GroupPath GroupPath { get; set; } = new GroupPathClass();
     }
     public partial interface ISCRReportDocument { ReportDocument Clone(bool DeepClone); void CopyTo(ReportDocument Target, bool DeepCopy); string ClassName { get; } }
