@@ -91,6 +91,25 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheNewReportWizardAddsTheReportTemplateToTheProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "design-wizard-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "templates", "CSharp"));
+            File.WriteAllText(Path.Combine(dir, "templates", "CSharp", "RaltaNix.rpt"), "blank report");
+            var project = new AlraLios.DesignHost.StandInProject(Path.Combine(dir, "App.csproj"), GenerateReportCodeHandler.LANGUAGE_CSHARP, "App");
+            project.DTE = AlraLios.DesignHost.StandInDte.Create(Path.Combine(dir, "templates"));
+
+            Microsoft.VisualStudio.TemplateWizard.IWizard wizard = new ReportProjectItemWizard();
+            wizard.RunStarted(project.DTE, new System.Collections.Generic.Dictionary<string, string>(), Microsoft.VisualStudio.TemplateWizard.WizardRunKind.AsNewItem, new object[0]);
+            wizard.ProjectFinishedGenerating(project);
+            wizard.RunFinished();
+
+            Assert.Equal("RaltaNix1.rpt", project.ProjectItems.Item(1).Name);
+            Assert.Equal("blank report", File.ReadAllText(Path.Combine(dir, "RaltaNix1.rpt")));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void ProjectMigrationExpandsKnownVariablesAndBacksUpFiles()
         {
             var helper = new ProjectMigrationHelper();

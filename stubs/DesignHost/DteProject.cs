@@ -208,7 +208,8 @@ namespace AlraLios.DesignHost
         public bool Saved { get; set; }
         public Projects Collection { get { throw new NotSupportedException(); } }
         public void SaveAs(string NewFileName) { throw new NotSupportedException(); }
-        public DTE DTE { get { throw new NotSupportedException(); } }
+        /// <summary>The environment the project is open in (StandInDte.Create).</summary>
+        public DTE DTE { get; set; }
         public object get_Extender(string ExtenderName) { throw new NotSupportedException(); }
         public object ExtenderNames { get { return new string[0]; } }
         public string ExtenderCATID { get { return string.Empty; } }
