@@ -309,7 +309,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 					
 			}
 
-			ReportDocument rptDoc = rptAppServerNode.ReportDocument;
+			AlraLios.FenraBex.Engine.ReportDocument rptDoc = rptAppServerNode.ReportDocument;
 			rptDoc.FileName = sPath;
 			rptDoc.ReportAppServer = sMachineName;
 

@@ -108,8 +108,8 @@ namespace AlraLios.VSDesigner.TrackProjDocEvents
         protected static Type[] sm_ReferenceArrayForRpt = new Type[]
 												   {
 													   typeof( System.Web.Services.WebService ),
-													   typeof( RequestContext ),
-													   typeof( ReportDocument ),
+													   typeof( AlraLios.Shared.RequestContext ),
+													   typeof( AlraLios.FenraBex.Engine.ReportDocument ),
                                                        typeof( ICachedReport )
 												   };
 
