@@ -6,6 +6,9 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml;
+using AlraLios.ReportAppServer.ClientDoc;
+using GroupClass = AlraLios.ReportAppServer.DataDefModel.GroupClass;
 using AlraLios.FenraBex.Engine;
 using AlraLios.FenraBex.EPFPageObjectFactory;
 using AlraLios.FenraBex.ViewerObjectModel;
@@ -141,6 +144,7 @@ namespace AlraLios.Tests
         private readonly Form form = new Form();
         private readonly RaltaNixViewer viewer = new RaltaNixViewer();
         private readonly List<Exception> errors = new List<Exception>();
+        private string reportDirectory;
 
         public WinFormsViewerTests()
         {
@@ -148,7 +152,6 @@ namespace AlraLios.Tests
             form.Size = new System.Drawing.Size(1000, 700);
             viewer.Dock = DockStyle.Fill;
             viewer.HandleException += delegate(object s, AlraLios.Windows.Forms.ExceptionEventArgs e) { errors.Add(e.Exception); e.Handled = true; };
-            viewer.ReportSourceClassFactoryName = typeof(ViewerTestReportSourceFactory).AssemblyQualifiedName;
             form.Controls.Add(viewer);
             form.Show();
         }
@@ -156,11 +159,57 @@ namespace AlraLios.Tests
         public void Dispose()
         {
             form.Dispose();
+            if (reportDirectory != null)
+                Directory.Delete(reportDirectory, true);
         }
 
+        private const string Layout = @"<ReportDefinition><Areas>
+  <Area Name='PH' Kind='crAreaSectionKindPageHeader'><Sections><Section Name='PH1' Kind='crAreaSectionKindPageHeader' Height='400'><ReportObjects>
+    <TextObject Name='Title' Text='Orders by country' Width='4000' Height='300' />
+  </ReportObjects></Section></Sections></Area>
+  <Area Name='GH' Kind='crAreaSectionKindGroupHeader'><Sections><Section Name='GH1' Kind='crAreaSectionKindGroupHeader' Height='300'><Format EnableNewPageBefore='true' /><ReportObjects>
+    <FieldObject Name='Country' DataSource='GroupName ({Customers.Country})' FieldValueType='crFieldValueTypeStringField' Width='2000' Height='250' />
+  </ReportObjects></Section></Sections></Area>
+  <Area Name='D' Kind='crAreaSectionKindDetail'><Sections><Section Name='D1' Kind='crAreaSectionKindDetail' Height='250'><ReportObjects>
+    <FieldObject Name='Amount' DataSource='{Orders.Amount}' FieldValueType='crFieldValueTypeCurrencyField' Left='2000' Width='1500' Height='250' />
+  </ReportObjects></Section></Sections></Area>
+</Areas></ReportDefinition>";
+
+        /// <summary>
+        /// Shows the shop report of the report application server tests, grouped by country with a
+        /// page per country (UK, US), from its file through the stand-in engine.
+        /// </summary>
         private void Open()
         {
-            viewer.ReportSource = "Orders.rptx";
+            ReportClientDocument doc = RasClientDocumentTests.NewReport();
+            doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = RasClientDocumentTests.Field(doc, "{Customers.Country}") });
+            string dir = reportDirectory = Path.Combine(Path.GetTempPath(), "WinFormsViewerTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            object folder = dir;
+            doc.SaveAs("Shop.rptx", ref folder, 0);
+            string file = Path.Combine(dir, "Shop.rptx");
+            XmlDocument x = new XmlDocument();
+            x.Load(file);
+            XmlDocumentFragment layout = x.CreateDocumentFragment();
+            layout.InnerXml = Layout;
+            x.DocumentElement.ReplaceChild(layout, x.DocumentElement["ReportDefinition"]);
+            x.Save(file);
+            viewer.ReportSource = file;
+        }
+
+        /// <summary>
+        /// Shows the report of ViewerTestReportSource, for the jobs the stand-in engine does not do
+        /// (printing, on-demand subreports, logon and parameter prompts).
+        /// </summary>
+        private void OpenTestSource()
+        {
+            viewer.ReportSourceClassFactoryName = typeof(ViewerTestReportSourceFactory).AssemblyQualifiedName;
+            viewer.ReportSource = "Orders";
+        }
+
+        private string TextOf(int section)
+        {
+            return ActivePage.PageObject.SectionInstances[section].ReportObjectInstances[0].getObjectText();
         }
 
         private PageControl ActivePage
@@ -214,13 +263,15 @@ namespace AlraLios.Tests
         {
             Open();
             Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.Equal("UK", TextOf(1));
             viewer.ShowNextPage();
             Assert.Equal(2, viewer.GetCurrentPageNumber());
+            Assert.Equal("US", TextOf(1));
+            viewer.ShowFirstPage();
             viewer.ShowLastPage();
-            Assert.Equal(3, viewer.GetCurrentPageNumber());
-            viewer.ShowNthPage(2);
             Assert.Equal(2, viewer.GetCurrentPageNumber());
-            Assert.Equal("Amount 2", ActivePage.PageObject.SectionInstances[1].ReportObjectInstances[0].getObjectText());
+            viewer.ShowNthPage(1);
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
             Assert.Empty(errors);
         }
 
@@ -242,14 +293,16 @@ namespace AlraLios.Tests
 
             Assert.Equal(2, viewer.ViewCount);
             Assert.Equal(1, viewer.ActiveViewIndex);
-            Assert.Equal("USA", ActiveTab.Text);
-            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.Equal("US", ActiveTab.Text);
+            // the US orders only: one, of 5
+            Assert.Equal("5", TextOf(ActivePage.PageObject.SectionInstances.Count - 1));
+            Assert.Empty(errors);
         }
 
         [Fact]
         public void DrillsIntoASubreportInANewView()
         {
-            Open();
+            OpenTestSource();
             SubreportContext context = new SubreportContext();
             context.SubreportName = "Lines";
             viewer.DrillDownOnSubreport(context);
@@ -264,8 +317,8 @@ namespace AlraLios.Tests
         public void FindsTextAndLandsOnItsPage()
         {
             Open();
-            Assert.True(viewer.SearchForText("Amount 3"));
-            Assert.Equal(3, viewer.GetCurrentPageNumber());
+            Assert.True(viewer.SearchForText("US"));
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
             Assert.False(ActivePage.GetHighLightTextRect().IsEmpty);
         }
 
@@ -289,14 +342,15 @@ namespace AlraLios.Tests
             });
             viewer.ExportReport();
 
-            Assert.Equal("PortableDocFormat", File.ReadAllText(file));
+            Assert.StartsWith("%PDF", File.ReadAllText(file));
             File.Delete(file);
+            Assert.Empty(errors);
         }
 
         [Fact]
         public void PrintsThroughTheReportSourcesPrinter()
         {
-            Open();
+            OpenTestSource();
             viewer.ShowNthPage(2);
             viewer.PrintMode = PrintMode.PrintOutputController;
             viewer.PrintReport();
@@ -319,7 +373,7 @@ namespace AlraLios.Tests
                 dialog.Controls.Find("userID0", true)[0].Text = "sa";
                 ok.PerformClick();
             });
-            Open();
+            OpenTestSource();
 
             Assert.Equal("IDS_USER_ID_PROMPT", refusal);
             Assert.Equal(1, viewer.GetCurrentPageNumber());
@@ -342,24 +396,25 @@ namespace AlraLios.Tests
                 box.Text = "2024";
                 submit.PerformClick();
             });
-            Open();
+            OpenTestSource();
 
             Assert.StartsWith("Year: ", refusal);
             Assert.Equal(1, viewer.GetCurrentPageNumber());
             PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
             Assert.Equal(2024.0, ((ParameterDiscreteValue)last.ReportState.ParameterFieldInfo[0].CurrentValues[0]).Value);
         }
+
         [Fact]
         public void StaysOnTheLastPageAndOnAPageWhoseMoveAHandlerTakes()
         {
             Open();
             viewer.ShowLastPage();
             viewer.ShowNextPage();
-            Assert.Equal(3, viewer.GetCurrentPageNumber());
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
 
             viewer.Navigate += delegate(object s, AlraLios.Windows.Forms.NavigateEventArgs e) { e.Handled = true; };
             viewer.ShowFirstPage();
-            Assert.Equal(3, viewer.GetCurrentPageNumber());
+            Assert.Equal(2, viewer.GetCurrentPageNumber());
         }
 
         [Fact]
@@ -375,6 +430,7 @@ namespace AlraLios.Tests
             viewer.RefreshReport();
             Assert.Equal(1, viewer.ViewCount);
             Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.Empty(errors);
         }
 
         [Fact]
