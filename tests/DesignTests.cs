@@ -9,6 +9,10 @@ using AlraLios.VSDesigner.Util;
 using AlraLios.VSDesigner.Wizard;
 using Xunit;
 
+// Forms measure text through libgdiplus, which crashes the process when two threads do it at once;
+// the test classes that build forms (these, the viewers') must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AlraLios.Tests
 {
     // Forms measure text through libgdiplus, which crashes when two threads do it at once.
