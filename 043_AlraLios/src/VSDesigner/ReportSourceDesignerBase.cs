@@ -38,7 +38,7 @@ namespace AlraLios.VSDesigner
                 attrs.CopyTo(newAttrs, 0);
                 // Appended last so the editor sits alongside every existing attribute on the
                 // property.
-                newAttrs[attrs.Count] = new EditorAttribute(typeof(ReportSourceEditor), typeof(System.Drawing.Design.UITypeEditor));            
+                newAttrs[attrs.Count] = new EditorAttribute(typeof(AlraLios.Windows.Forms.ReportSourceEditor), typeof(System.Drawing.Design.UITypeEditor));            
                 // The new descriptor is typed as string and created on the designer type, so the
                 // designer's ReportSource property is the one the grid reads and writes.
                 propReportSource = TypeDescriptor.CreateProperty(this.GetType(), REPORT_SOURCE, typeof(string), newAttrs);

@@ -118,7 +118,7 @@ namespace AlraLios.VSDesigner.TrackProjDocEvents
 														   typeof( TCPIPCommunicationAdapter ),
 														   typeof( XmlSerializer ),
 														   typeof( ReportClientDocument ),
-														   typeof( ResultInfo ),
+														   typeof( ISAResultInfo ),
 														   typeof( AlraLios.ReportAppServer.Controllers.ReportSource ),
 														   typeof( Dimension ),
 														   typeof( AlraLios.ReportAppServer.DataDefModel.ConnectionInfo ),

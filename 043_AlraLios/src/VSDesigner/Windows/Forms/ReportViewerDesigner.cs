@@ -548,7 +548,7 @@ namespace AlraLios.VSDesigner.Windows.Forms
                 string language = project.Kind;
                 // Projects whose kind matches the VB language id always get the root namespace
                 // prefix; other projects get it only when no custom tool namespace is set.
-                if (string.Compare(language, GenerateReportCodeHandler.LANGUAGE_VB, true) == 0)
+                if (string.Compare(language, AlraLios.VSDesigner.CodeGen.GenerateReportCodeHandler.LANGUAGE_VB, true) == 0)
                 {
                     //old style
                     oldStyle = true;
@@ -963,7 +963,7 @@ namespace AlraLios.VSDesigner.Windows.Forms
                 AttributeCollection existingAttrs = propertyDescriptor.Attributes;
                 Attribute[] newAttrs = new Attribute[existingAttrs.Count + 1];
                 existingAttrs.CopyTo(newAttrs, 0);
-                newAttrs[existingAttrs.Count] = new EditorAttribute(typeof(AlraLios.ReportSource.ReportSourceEditor), typeof(System.Drawing.Design.UITypeEditor));
+                newAttrs[existingAttrs.Count] = new EditorAttribute(typeof(AlraLios.Windows.Forms.ReportSourceEditor), typeof(System.Drawing.Design.UITypeEditor));
 				// The property is redeclared on the designer as an Object with an added editor, so
 				// the property grid reads and writes ReportSource through this designer's setter.
 				propertyDescriptor = TypeDescriptor.CreateProperty(this.GetType(), ReportViewerDesigner.REPORT_SOURCE, typeof(Object), newAttrs);
