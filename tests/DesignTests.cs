@@ -95,6 +95,25 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AnRptAddedToTheProjectGetsItsClassFileAndReferences()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "design-rpt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Sales.rpt"), "");
+            var project = new AlraLios.DesignHost.StandInProject(Path.Combine(dir, "App.csproj"), GenerateReportCodeHandler.LANGUAGE_CSHARP, "App");
+            EnvDTE.ProjectItem report = project.ProjectItems.AddFromFile(Path.Combine(dir, "Sales.rpt"));
+
+            EnvDTE.ProjectItem classFile = AlraLios.VSDesigner.TrackProjDocEvents.RptFileManager.WriteClassFile(report, report);
+            Assert.Equal("Sales.cs", classFile.Name);
+            Assert.Contains("namespace App", File.ReadAllText(Path.Combine(dir, "Sales.cs")));
+
+            // The product's types all live in one assembly: its reference is added once, the repeats are let pass.
+            AlraLios.VSDesigner.TrackProjDocEvents.RptFileManager.AddProjectReferencesForRpt(report);
+            Assert.Equal(new[] { Type.GetType("System.Web.Services.WebService, System.Web.Services, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").Module.FullyQualifiedName, typeof(GenerateReportCodeHandler).Module.FullyQualifiedName }, project.ReferencedFiles);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void TheNewReportWizardAddsTheReportTemplateToTheProject()
         {
             string dir = Path.Combine(Path.GetTempPath(), "design-wizard-" + Guid.NewGuid().ToString("N"));
