@@ -9,6 +9,10 @@ using AlraLios.VSDesigner.Util;
 using AlraLios.VSDesigner.Wizard;
 using Xunit;
 
+// Forms measure text through libgdiplus, which crashes the process when two threads do it at once;
+// the test classes that build forms (these, the viewers') must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AlraLios.Tests
 {
     // Forms measure text through libgdiplus, which crashes when two threads do it at once.
@@ -88,6 +92,44 @@ namespace AlraLios.Tests
                 Call(dialog, "btnOK_Click", dialog, EventArgs.Empty);
                 Assert.Equal("Sales.rpt", dialog.ReportName);
             }
+        }
+
+        [Fact]
+        public void AnRptAddedToTheProjectGetsItsClassFileAndReferences()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "design-rpt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "Sales.rpt"), "");
+            var project = new AlraLios.DesignHost.StandInProject(Path.Combine(dir, "App.csproj"), GenerateReportCodeHandler.LANGUAGE_CSHARP, "App");
+            EnvDTE.ProjectItem report = project.ProjectItems.AddFromFile(Path.Combine(dir, "Sales.rpt"));
+
+            EnvDTE.ProjectItem classFile = AlraLios.VSDesigner.TrackProjDocEvents.RptFileManager.WriteClassFile(report, report);
+            Assert.Equal("Sales.cs", classFile.Name);
+            Assert.Contains("namespace App", File.ReadAllText(Path.Combine(dir, "Sales.cs")));
+
+            // The product's types all live in one assembly: its reference is added once, the repeats are let pass.
+            AlraLios.VSDesigner.TrackProjDocEvents.RptFileManager.AddProjectReferencesForRpt(report);
+            Assert.Equal(new[] { Type.GetType("System.Web.Services.WebService, System.Web.Services, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").Module.FullyQualifiedName, typeof(GenerateReportCodeHandler).Module.FullyQualifiedName }, project.ReferencedFiles);
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void TheNewReportWizardAddsTheReportTemplateToTheProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "design-wizard-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "templates", "CSharp"));
+            File.WriteAllText(Path.Combine(dir, "templates", "CSharp", "RaltaNix.rpt"), "blank report");
+            var project = new AlraLios.DesignHost.StandInProject(Path.Combine(dir, "App.csproj"), GenerateReportCodeHandler.LANGUAGE_CSHARP, "App");
+            project.DTE = AlraLios.DesignHost.StandInDte.Create(Path.Combine(dir, "templates"));
+
+            Microsoft.VisualStudio.TemplateWizard.IWizard wizard = new ReportProjectItemWizard();
+            wizard.RunStarted(project.DTE, new System.Collections.Generic.Dictionary<string, string>(), Microsoft.VisualStudio.TemplateWizard.WizardRunKind.AsNewItem, new object[0]);
+            wizard.ProjectFinishedGenerating(project);
+            wizard.RunFinished();
+
+            Assert.Equal("RaltaNix1.rpt", project.ProjectItems.Item(1).Name);
+            Assert.Equal("blank report", File.ReadAllText(Path.Combine(dir, "RaltaNix1.rpt")));
+            Directory.Delete(dir, true);
         }
 
         [Fact]

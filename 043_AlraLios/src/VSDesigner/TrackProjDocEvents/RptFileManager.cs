@@ -108,8 +108,8 @@ namespace AlraLios.VSDesigner.TrackProjDocEvents
         protected static Type[] sm_ReferenceArrayForRpt = new Type[]
 												   {
 													   typeof( System.Web.Services.WebService ),
-													   typeof( RequestContext ),
-													   typeof( ReportDocument ),
+													   typeof( AlraLios.Shared.RequestContext ),
+													   typeof( AlraLios.FenraBex.Engine.ReportDocument ),
                                                        typeof( ICachedReport )
 												   };
 
@@ -118,7 +118,7 @@ namespace AlraLios.VSDesigner.TrackProjDocEvents
 														   typeof( TCPIPCommunicationAdapter ),
 														   typeof( XmlSerializer ),
 														   typeof( ReportClientDocument ),
-														   typeof( ResultInfo ),
+														   typeof( ISAResultInfo ),
 														   typeof( AlraLios.ReportAppServer.Controllers.ReportSource ),
 														   typeof( Dimension ),
 														   typeof( AlraLios.ReportAppServer.DataDefModel.ConnectionInfo ),
