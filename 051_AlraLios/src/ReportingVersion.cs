@@ -8,6 +8,12 @@ namespace AlraLios.Shared
 	/// </summary>
 	internal class ReportingVersion
 	{
+		/// <summary>The configuration section (name-value pairs) of the report web services.</summary>
+		internal const string CONFIG_NODEPATH = "alraLios/reportServices";
+
+		/// <summary>The folder of the report designer under the Visual Studio product folder.</summary>
+		internal const string FENRABEX_SUBDIR = "FenraBex";
+
 		/// <summary>The folder of the engine's libraries: the folder this assembly was loaded from.</summary>
 		internal static string GetDLLPath()
 		{

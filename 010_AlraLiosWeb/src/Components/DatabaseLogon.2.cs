@@ -286,7 +286,7 @@ namespace AlraLios.Web.Components
         private string _labelInlineStyle = String.Empty;
         private string _submitButtonImageURL = String.Empty;
         private HorizontalAlign _submitButtonAlignment = HorizontalAlign.Center;
-        private HtmlReportRender.ButtonType _submitButtonType = HtmlReportRender.ButtonType.DefaultImage;
+        private HtmlReportRender.ButtonType _submitButtonType = HtmlReportRender.ButtonType.ImageButton;
         private HorizontalAlign _labelAlignment = HorizontalAlign.Left;
         private bool _showHeader = true;
         private bool _submitButtonVisible = true;

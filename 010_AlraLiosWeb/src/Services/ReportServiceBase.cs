@@ -768,7 +768,7 @@ namespace AlraLios.Web.Services
             inputStream.Read(buf,0,len);
 
             //add the data to the response
-            response.ReturnedObjectType = ResponseContext.EnumReturnType.Base64String;
+            response.ReturnedObjectType = ResponseContext.EnumReturnType.BYTEARRAYINSTRING;
             response.ReturnedObject = Convert.ToBase64String(buf);
         }
 

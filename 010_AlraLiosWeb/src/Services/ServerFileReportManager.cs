@@ -121,7 +121,7 @@ namespace AlraLios.Web.Services
                 for (int index = 0; index < subDirs.Length; index++)
                 {
                     file.ReportPath = Utils.MakeRelativeToRootDir(rootDir, subDirs[index]);
-                    file.ObjectType = EnumServerFileType.Folder;
+                    file.ObjectType = EnumServerFileType.FOLDER;
 
                     sChildUri = file.ToUri();
                     childUris.Add(sChildUri);
@@ -130,7 +130,7 @@ namespace AlraLios.Web.Services
                 for (int index = 0; index < reportFiles.Length; index++)
                 {
                     file.ReportPath = Utils.MakeRelativeToRootDir(rootDir, reportFiles[index]);
-                    file.ObjectType = EnumServerFileType.ReportFile;
+                    file.ObjectType = EnumServerFileType.REPORT;
 
                     sChildUri = file.ToUri();
                     childUris.Add(sChildUri);

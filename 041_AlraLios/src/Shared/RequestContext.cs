@@ -234,6 +234,8 @@ namespace AlraLios.Shared
         [XmlAttribute] public bool FetchFromServer;
         [XmlElement(IsNullable = true)] public ReportStateInfo ReportStateInfo;
         [XmlIgnore] public Hashtable RequestOptions;
+        [XmlAttribute] public bool WithoutCurrentValueOnly;
+        [XmlAttribute] public bool ShowOnPanelOnly;
     }
 
     /// <summary>
@@ -250,6 +252,9 @@ namespace AlraLios.Shared
         public PromptingRequestContext(RequestContext context) : base(context)
         {
         }
+
+        [XmlIgnore] public PromptingFeedback Feedback;
+        [XmlIgnore] public PromptingOption PromptingOption;
 
         public override object Clone()
         {

@@ -212,6 +212,23 @@ namespace AlraLios.Shared
             return text == null ? null : Uri.UnescapeDataString(text);
         }
 
+        /// <summary>
+        /// Text sent through a web service with its &amp;, &lt; and &gt; escaped, so the service does
+        /// not read them as markup; null stays null.
+        /// </summary>
+        public static string EncodeWebServiceText(string text)
+        {
+            return text == null ? null : text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
+        }
+
+        /// <summary>
+        /// Reverses EncodeWebServiceText.
+        /// </summary>
+        public static string DecodeWebServiceText(string text)
+        {
+            return text == null ? null : text.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&amp;", "&");
+        }
+
         public static string StripOffQueryString(string uri)
         {
             int query = uri.IndexOf('?');

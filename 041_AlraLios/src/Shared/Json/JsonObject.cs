@@ -16,12 +16,7 @@ namespace AlraLios.Shared.Json
         /// <summary>
         /// The explicit JSON null, told apart from a missing key.
         /// </summary>
-        public static readonly object Null = new JsonNull();
-
-        private sealed class JsonNull
-        {
-            public override string ToString() { return "null"; }
-        }
+        public static readonly object Null = new AlraLios.Shared.Json.Null();
 
         private readonly OrderedDictionary map = new OrderedDictionary();
 
@@ -38,6 +33,16 @@ namespace AlraLios.Shared.Json
 
         public JsonObject(JsonObject source) : this(source == null ? null : source.map)
         {
+        }
+
+        /// <summary>
+        /// A copy of the named keys of source that it holds.
+        /// </summary>
+        public JsonObject(JsonObject source, string[] names)
+        {
+            foreach (string name in names)
+                if (source.map.Contains(name))
+                    map[name] = source.map[name];
         }
 
         public JsonObject(string text)
@@ -78,7 +83,7 @@ namespace AlraLios.Shared.Json
         public bool IsNull(string key)
         {
             object value = map[key];
-            return value == null || value == Null;
+            return value == null || value is AlraLios.Shared.Json.Null;
         }
 
         public object GetOptional(string key) { return map[key]; }
@@ -107,6 +112,14 @@ namespace AlraLios.Shared.Json
             return IsNull(key) ? defaultValue : Convert.ToInt32(map[key], CultureInfo.InvariantCulture);
         }
 
+        public int GetIntOptional(string key) { return GetIntOptional(key, 0); }
+        public bool GetBooleanOptional(string key) { return GetBooleanOptional(key, false); }
+
+        public double GetDoubleOptional(string key)
+        {
+            return IsNull(key) ? double.NaN : Convert.ToDouble(map[key], CultureInfo.InvariantCulture);
+        }
+
         public bool GetBooleanOptional(string key, bool defaultValue)
         {
             return IsNull(key) ? defaultValue : Convert.ToBoolean(map[key], CultureInfo.InvariantCulture);
@@ -133,9 +146,49 @@ namespace AlraLios.Shared.Json
             return sb.Append('}').ToString();
         }
 
+        /// <summary>
+        /// The JSON text with each member on its own line, nested levels indented by indentFactor spaces.
+        /// </summary>
+        public string ToString(int indentFactor)
+        {
+            StringBuilder sb = new StringBuilder();
+            WriteIndented(sb, this, indentFactor, 0);
+            return sb.ToString();
+        }
+
+        internal static void WriteIndented(StringBuilder sb, object value, int indentFactor, int indent)
+        {
+            JsonObject obj = value as JsonObject;
+            JsonArray arr = value as JsonArray;
+            if ((obj == null || obj.Length == 0) && (arr == null || arr.Count == 0))
+            {
+                WriteValue(sb, value);
+                return;
+            }
+            int inner = indent + indentFactor;
+            sb.Append(obj != null ? "{\n" : "[\n");
+            int i = 0;
+            IEnumerable items = obj != null ? (IEnumerable)obj.map : arr;
+            foreach (object item in items)
+            {
+                if (i++ > 0)
+                    sb.Append(",\n");
+                sb.Append(' ', inner);
+                object v = item;
+                if (obj != null)
+                {
+                    WriteValue(sb, ((DictionaryEntry)item).Key);
+                    sb.Append(": ");
+                    v = ((DictionaryEntry)item).Value;
+                }
+                WriteIndented(sb, v, indentFactor, inner);
+            }
+            sb.Append('\n').Append(' ', indent).Append(obj != null ? '}' : ']');
+        }
+
         internal static void WriteValue(StringBuilder sb, object value)
         {
-            if (value == null || value == Null)
+            if (value == null || value is AlraLios.Shared.Json.Null)
                 sb.Append("null");
             else if (value is IJsonString)
                 sb.Append(((IJsonString)value).ToJsonString());
@@ -179,6 +232,14 @@ namespace AlraLios.Shared.Json
     }
 
     /// <summary>
+    /// The JSON null value.
+    /// </summary>
+    public sealed class Null
+    {
+        public override string ToString() { return "null"; }
+    }
+
+    /// <summary>
     /// A JSON array.
     /// </summary>
     public class JsonArray : ArrayList, IJsonString
@@ -207,6 +268,13 @@ namespace AlraLios.Shared.Json
         public string GetString(int index) { return Convert.ToString(this[index], CultureInfo.InvariantCulture); }
         public int GetInt(int index) { return Convert.ToInt32(this[index], CultureInfo.InvariantCulture); }
         public JsonObject GetJsonObject(int index) { return (JsonObject)this[index]; }
+        public JsonArray GetJsonArray(int index) { return (JsonArray)this[index]; }
+
+        /// <summary>
+        /// The element at index, or null past the end.
+        /// </summary>
+        public object GetOptional(int index) { return index >= 0 && index < Count ? this[index] : null; }
+        public JsonObject GetJsonObjectOptional(int index) { return GetOptional(index) as JsonObject; }
 
         public string ToJsonString() { return ToString(); }
 
