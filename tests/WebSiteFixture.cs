@@ -29,7 +29,7 @@ namespace AlraLios.Tests
             var start = new ProcessStartInfo("mono",
                 "\"" + Path.Combine(Root, "examples/XspHost/bin/Debug/net48/XspHost.exe") + "\" --address 127.0.0.1 --port " + port +
                 " --root \"" + Path.Combine(Root, "examples/WebSite") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = Root };
             _host = Process.Start(start);
             _host.BeginErrorReadLine();
             for (int i = 0; i < 60; i++)

@@ -13,7 +13,6 @@ namespace AlraLios.Tests
     [Collection("WebSite")]
     public class WebViewerTests
     {
-        private const string Pending = "the viewer joins the build when 041/051 hold the members listed in the README";
         private readonly WebSiteFixture _site;
         public WebViewerTests(WebSiteFixture site) { _site = site; }
 
@@ -43,7 +42,7 @@ namespace AlraLios.Tests
             return _site.Post("Default.aspx", form);
         }
 
-        [Fact(Skip = Pending)]
+        [Fact]
         public void ShowsPageOneThenMovesZoomsAndSearches()
         {
             string page1 = Text(_site.Get("Default.aspx"));
@@ -62,7 +61,7 @@ namespace AlraLios.Tests
             Assert.Contains("\"pageNum\":2", found);
         }
 
-        [Fact(Skip = Pending)]
+        [Fact]
         public void DrillsIntoAGroupOfTheGroupTree()
         {
             string page1 = Text(_site.Get("Default.aspx"));
@@ -72,7 +71,7 @@ namespace AlraLios.Tests
             Assert.DoesNotContain("Alpine", drilled);
         }
 
-        [Fact(Skip = Pending)]
+        [Fact]
         public void ExportReturnsAFile()
         {
             string page1 = Text(_site.Get("Default.aspx"));
@@ -82,7 +81,7 @@ namespace AlraLios.Tests
             Assert.Contains("Austria,Alpine Goods,101,250.00", Encoding.UTF8.GetString(export.Body));
         }
 
-        [Fact(Skip = Pending)]
+        [Fact]
         public void ReportWebServiceReturnsPagesAndTheGroupTree()
         {
             string page = Text(_site.Get("ReportService.asmx/TestGetPage?sReportPath=Orders.rptx&pageNumber=1"));

@@ -209,7 +209,14 @@ namespace AlraLios.ReportSource
         public override DataSet GetGroupLevelData(GroupLevelDataRequest request) { throw new NotSupportedException(); }
         public override Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
         public override ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
-        public override ParameterFields GetPromptParameterFields(RequestContext request) { throw new NotSupportedException(); }
+
+        /// <summary>The parameter fields of the report file, with their values.</summary>
+        public override ParameterFields GetPromptParameterFields(RequestContext request)
+        {
+            if (m_Source != null)
+                throw new NotSupportedException();
+            return Report.ParameterFields;
+        }
 
         public override CultureInfo PreferredViewingLocale
         {
