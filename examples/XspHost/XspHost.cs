@@ -83,7 +83,7 @@ namespace XspHost
                 if (name.Equals("Content-Type", StringComparison.OrdinalIgnoreCase))
                     res.ContentType = r.Headers[i + 1];
                 else
-                    res.AddHeader(name, r.Headers[i + 1]);
+                    res.AppendHeader(name, r.Headers[i + 1]);
             }
             res.ContentLength64 = r.Body.Length;
             res.OutputStream.Write(r.Body, 0, r.Body.Length);
@@ -137,6 +137,18 @@ namespace XspHost
 
         public override string GetHttpVerbName() { return verb; }
         public override string GetUriPath() { return path; }
+        // SimpleWorkerRequest takes what follows the first folder of the page for path info; here the
+        // file ends at the first segment with an extension (Default.aspx, js/crv.js, Service.asmx), so
+        // files in subfolders are found and a web service still gets its method as path info.
+        private int FileEnd()
+        {
+            int dot = path.IndexOf('.');
+            int slash = dot < 0 ? -1 : path.IndexOf('/', dot);
+            return slash < 0 ? path.Length : slash;
+        }
+        public override string GetFilePath() { return path.Substring(0, FileEnd()); }
+        public override string GetPathInfo() { return path.Substring(FileEnd()); }
+        public override string GetFilePathTranslated() { return MapPath(GetFilePath()); }
         public override string GetRawUrl() { return query.Length > 0 ? path + "?" + query : path; }
         public override string GetQueryString() { return query; }
         public override string GetRemoteAddress() { return remote; }
