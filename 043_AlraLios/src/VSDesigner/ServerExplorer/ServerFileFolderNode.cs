@@ -174,7 +174,7 @@ namespace AlraLios.VSDesigner.ServerExplorer {
                         case (EnumServerFileType.FOLDER):
                                         item = new ServerFileFolderNode(viFolder);
                                         break;
-                        case (EnumServerFileType.REPORT_FILE):
+                        case (EnumServerFileType.REPORT):
                                         item = new ServerFileReportNode(viFolder);
                                         break;
                     }
