@@ -32,13 +32,9 @@ namespace AlraLios.Tests
             return found[1];
         }
 
-        // 005's DestinationOptions.Dispose releases its object without asking whether it is a COM
-        // object (core issue 3); its finalizer would end the test process, so it is not run.
         static DestinationOptions Options(DestinationPlugin plugin)
         {
-            DestinationOptions options = plugin.ScheduleOptions;
-            GC.SuppressFinalize(options);
-            return options;
+            return plugin.ScheduleOptions;
         }
 
         [Fact]
