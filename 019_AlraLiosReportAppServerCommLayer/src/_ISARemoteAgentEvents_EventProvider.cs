@@ -90,7 +90,7 @@ namespace AlraLios.ReportAppServer.CommLayer
 								break;
 							// The last sink is gone: release the connection point and clear both
 							// fields, so the next add runs Init again.
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -151,7 +151,7 @@ namespace AlraLios.ReportAppServer.CommLayer
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count > 1)
 								break;
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -206,7 +206,7 @@ namespace AlraLios.ReportAppServer.CommLayer
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count > 1)
 								break;
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -261,7 +261,7 @@ namespace AlraLios.ReportAppServer.CommLayer
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count > 1)
 								break;
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -316,7 +316,7 @@ namespace AlraLios.ReportAppServer.CommLayer
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count > 1)
 								break;
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -371,7 +371,7 @@ namespace AlraLios.ReportAppServer.CommLayer
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count > 1)
 								break;
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;

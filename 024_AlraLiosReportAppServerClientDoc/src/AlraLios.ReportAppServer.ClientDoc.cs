@@ -232,7 +232,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 							// reset, and the next add starts over with Init.
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -304,7 +304,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -374,7 +374,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -444,7 +444,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -514,7 +514,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -584,7 +584,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -654,7 +654,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -724,7 +724,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 							if( nCount <= 1 )
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
+								if (System.Runtime.InteropServices.Marshal.IsComObject(m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_ConnectionPoint );
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}

@@ -99,7 +99,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							// This was the last sink. Release the connection point and null both
 							// fields, so the next add runs Init again and any remove before then
 							// does nothing.
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -156,7 +156,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -212,7 +212,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -269,7 +269,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -325,7 +325,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -381,7 +381,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -437,7 +437,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -493,7 +493,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -639,7 +639,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;
@@ -696,7 +696,7 @@ namespace AlraLios.ReportAppServer.Controllers
 							if (nConnections > 1)
 								break;
 
-							Marshal.ReleaseComObject(m_ConnectionPoint);
+							if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
 							m_ConnectionPoint = null;
 							m_aEventSinkHelpers = null;
 							break;

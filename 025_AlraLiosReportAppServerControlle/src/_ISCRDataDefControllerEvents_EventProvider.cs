@@ -90,7 +90,7 @@ namespace AlraLios.ReportAppServer.Controllers
               break;
             // This was the only sink (count 1), so the shared COM connection point is released.
             // Both fields are nulled so that the next add runs Init again.
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -137,7 +137,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -184,7 +184,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -231,7 +231,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -278,7 +278,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -325,7 +325,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -372,7 +372,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -419,7 +419,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -466,7 +466,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -513,7 +513,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;

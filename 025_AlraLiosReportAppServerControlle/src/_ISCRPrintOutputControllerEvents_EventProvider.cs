@@ -67,7 +67,7 @@ namespace AlraLios.ReportAppServer.Controllers
               break;
             // The last sink is gone, so the connection point is released. Both fields are nulled
             // so that a later add starts over through Init.
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;
@@ -114,7 +114,7 @@ namespace AlraLios.ReportAppServer.Controllers
             this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
             if (count > 1)
               break;
-            Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
+            if (Marshal.IsComObject((object) this.m_ConnectionPoint)) Marshal.ReleaseComObject((object) this.m_ConnectionPoint);
             this.m_ConnectionPoint = (IConnectionPoint) null;
             this.m_aEventSinkHelpers = (ArrayList) null;
             break;

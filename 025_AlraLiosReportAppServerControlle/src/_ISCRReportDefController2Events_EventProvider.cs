@@ -90,7 +90,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         // add calls Init again.
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -137,7 +137,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -182,7 +182,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -227,7 +227,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -272,7 +272,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -317,7 +317,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -362,7 +362,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -407,7 +407,7 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }

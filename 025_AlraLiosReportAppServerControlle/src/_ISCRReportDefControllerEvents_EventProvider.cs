@@ -89,7 +89,7 @@ internal sealed class _ISCRReportDefControllerEvents_EventProvider : _ISCRReport
                         // again on the next add.
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -136,7 +136,7 @@ internal sealed class _ISCRReportDefControllerEvents_EventProvider : _ISCRReport
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -181,7 +181,7 @@ internal sealed class _ISCRReportDefControllerEvents_EventProvider : _ISCRReport
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }
@@ -226,7 +226,7 @@ internal sealed class _ISCRReportDefControllerEvents_EventProvider : _ISCRReport
                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count <= 1)
                         {
-                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                         }

@@ -152,7 +152,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             // Both fields go back to null so the next add_ call runs Init and
                             // looks up a new connection point instead of using the released one.
                             this.m_ConnectionPoint = null;
@@ -239,7 +239,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             // Resetting both fields makes the next add_ call look up the
                             // connection point again.
                             this.m_ConnectionPoint = null;
@@ -321,7 +321,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                             break;
@@ -402,7 +402,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                             break;
@@ -481,7 +481,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                             break;
@@ -560,7 +560,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                             break;
@@ -639,7 +639,7 @@ namespace AlraLios.ReportAppServer.Controllers
                             // cleanup the connection point and listener objects
 
                             // decrement the refcount
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_ConnectionPoint)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                             this.m_ConnectionPoint = null;
                             this.m_aEventSinkHelpers = null;
                             break;

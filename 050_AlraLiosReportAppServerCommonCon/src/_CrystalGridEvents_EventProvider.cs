@@ -98,7 +98,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 								// Releases the connection point's wrapper now instead of waiting
 								// for garbage collection. Nulling both fields makes the next add
 								// call Init and connect again.
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -143,7 +143,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -184,7 +184,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -225,7 +225,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -266,7 +266,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -307,7 +307,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -348,7 +348,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -389,7 +389,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -430,7 +430,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -471,7 +471,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -512,7 +512,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -553,7 +553,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -594,7 +594,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -635,7 +635,7 @@ namespace AlraLios.ReportAppServer.CommonControls
 							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								if (Marshal.IsComObject((object)m_ConnectionPoint)) Marshal.ReleaseComObject((object)m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}

@@ -112,7 +112,7 @@ namespace AlraLios.ReportAppServer.CommonControls
                             // remains, because all events share one connection point and one list.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -184,7 +184,7 @@ namespace AlraLios.ReportAppServer.CommonControls
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -252,7 +252,7 @@ namespace AlraLios.ReportAppServer.CommonControls
                             m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }

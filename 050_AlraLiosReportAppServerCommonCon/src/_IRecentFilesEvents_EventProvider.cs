@@ -99,7 +99,7 @@ namespace AlraLios.ReportAppServer.CommonControls
                             // the next add runs Init again.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
