@@ -2,7 +2,8 @@
 // Interop.AlraLios.ReportAppServer.ClientDoc.cs, which stays out of the build: the session hands out
 // the stand-in server's services (the connection directory, report client documents) in this
 // process, and the factory opens and makes client documents and report sources. ISReportAppSession, the file's one
-// interface, comes along unchanged.
+// interface, comes along unchanged. The session's requests, and the factory's opening of a document, go to the
+// stand-in server through the in-process adapter, remote agent and channel of CommAdapter.cs.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -52,15 +53,22 @@ namespace AlraLios.ReportAppServer.ClientDoc
 
 	public class ReportAppFactoryClass : ISReportAppFactory, ReportAppFactory
 	{
+		readonly ReportAppSessionClass session = new ReportAppSessionClass();
+
+		public ReportAppFactoryClass() { session.Initialize(); }
+
 		/// <summary>A report source over the report file that DocID names: its group tree, exports and report info.</summary>
 		public virtual AlraLios.ReportAppServer.Controllers.ReportSource OpenReportSource(object DocID) =>
 			(AlraLios.ReportAppServer.Controllers.ReportSource)StandInProxy.Wrap(new ReportSourceHandler((ReportClientDocumentClass)OpenDocument(DocID)));
 
+		/// <summary>Opens the document on the server: the request goes through a remote agent's channel and the document comes back through the result sink.</summary>
 		public virtual ReportClientDocument OpenDocument(object DocID, int Options = 0)
 		{
-			var doc = new ReportClientDocumentClass();
-			doc.Open(ref DocID, Options);
-			return doc;
+			var agent = session.CreateRemoteAgent();
+			var sink = new SyncResultSinkStandIn();
+			agent.SendRequest((int)DISPID_ISCDClientDocumentEnum.DISPID_Open, Options, DocID, CaRequestPriorityEnum.caRequestPriorityNormal, sink);
+			sink.Wait();
+			return (ReportClientDocument)ResultInfoClass.Unwrap(sink.ResultInfo);
 		}
 
 		public virtual ReportClientDocument NewDocument()
@@ -74,11 +82,23 @@ namespace AlraLios.ReportAppServer.ClientDoc
 	public class ReportAppSessionClass : ISReportAppSession, ReportAppSession
 	{
 		bool initialized;
+		ISACommunicationAdapter adapter;
 
 		public virtual string ReportAppServer { get; set; } = "inproc:stand-in";
 
-		public virtual void Initialize() => initialized = true;
-		public virtual void InitializeEx(ISACommunicationAdapter pCommAdapter) => initialized = true;
+		/// <summary>Connects the session to ReportAppServer through the in-process adapter (stubs/ReportAppServer/CommAdapter.cs).</summary>
+		public virtual void Initialize()
+		{
+			adapter = new InProcCommunicationAdapter();
+			adapter.Connect(ReportAppServer);
+			initialized = true;
+		}
+
+		public virtual void InitializeEx(ISACommunicationAdapter pCommAdapter)
+		{
+			adapter = pCommAdapter;
+			initialized = true;
+		}
 
 		/// <summary>The connection directory over the data sources the stand-in server knows.</summary>
 		public virtual ConnectionDirManager CreateConnectionDirManager(int DirectoryItemTypes) => (ConnectionDirManager)CreateService("ConnectionDirManager");
@@ -93,11 +113,18 @@ namespace AlraLios.ReportAppServer.ClientDoc
 			throw new NotSupportedException("The stand-in report application server has no service " + ClassName + ".");
 		}
 
-		public virtual RemoteAgent CreateRemoteAgent() => throw new NotSupportedException("The stand-in report application server runs in this process and has no remote agents.");
+		/// <summary>An agent on the server, sending over a channel of its own on the session's adapter.</summary>
+		public virtual RemoteAgent CreateRemoteAgent()
+		{
+			if (!initialized) throw new InvalidOperationException("The session is not initialized.");
+			var agent = new RemoteAgentStandIn();
+			agent.CreateChannel(adapter);
+			return agent;
+		}
 		public virtual void ReadRegistry(SRegistryKey pRegistryKey) => throw new NotSupportedException("The stand-in report application server keeps no registry.");
 		public virtual void PlayBackRequests(string bsFilePath, string bsLogFilePath) => throw new NotSupportedException("The stand-in report application server records no requests.");
 		public virtual void VerifyClientVersion() { }
 		public virtual PlayBack OpenPlayBack(string bsFilePath, string bsLogFilePath) => throw new NotSupportedException("The stand-in report application server records no requests.");
-		public virtual ISAResultInfo Request(string sAgentId, int nRequestID, int nOptions, object pDetail) => throw new NotSupportedException("The stand-in report application server takes no raw requests.");
+		public virtual ISAResultInfo Request(string sAgentId, int nRequestID, int nOptions, object pDetail) => adapter.Request(nRequestID, nOptions, sAgentId, null, pDetail);
 	}
 }

@@ -7,7 +7,7 @@ using AlraLios.ReportAppServer.ClientDoc;
 
 namespace AlraLios.ReportAppServer.StandIn
 {
-    public static class StandInServer
+    public static partial class StandInServer
     {
         static readonly Dictionary<string, System.Data.DataSet> sources = new Dictionary<string, System.Data.DataSet>(StringComparer.OrdinalIgnoreCase);
 
