@@ -134,6 +134,7 @@ namespace AlraLios.Stubs.Enterprise
 						default: r["SI_" + a.Name.ToUpperInvariant()] = a.Value; break;
 					}
 				}
+				foreach (XmlElement f in o.SelectNodes("file")) r.Files[f.GetAttribute("name")] = System.Text.Encoding.UTF8.GetBytes(f.InnerXml);
 				PluginRecord plugin = PluginByKind(r.Kind);
 				if (plugin != null)
 				{

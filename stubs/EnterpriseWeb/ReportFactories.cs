@@ -31,7 +31,7 @@ namespace AlraLios.Stubs.EnterpriseWeb
 			SessionStandIn.Services["PSReportFactory"] = s => new ReportFactoryStandIn();
 		}
 
-		public override AlraLios.ReportAppServer.Controllers.ReportSource OpenReportSource(object DocID) { return base.OpenReportSource(FileOf(DocID)); }
+		public override ReportClientDocument OpenDocument(object DocID, int Options = 0) { return base.OpenDocument(FileOf(DocID), Options); }
 
 		ISCRReportSource AlraLios.Enterprise.Viewing.PSReportFactory.OpenReportSource(object DocID) { return OpenReportSource(DocID); }
 

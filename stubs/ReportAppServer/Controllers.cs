@@ -655,6 +655,9 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public void Refresh() => Doc.RefreshReportDocument();
 
+        /// <summary>The report's parameter fields with their current values.</summary>
+        public Fields GetPromptParameterFields(PromptingRequestInfo promptingRequestInfo) => Def.ParameterFields.Clone(true);
+
         /// <summary>Prints the report on the stand-in printer; the stand-in has no print dialog to show.</summary>
         public void PrintReportWithDialog(PageRequestContext pPageRequestContext) => new PrintOutputHandler(Doc).PrintReport(null);
     }

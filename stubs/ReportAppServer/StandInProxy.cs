@@ -15,12 +15,13 @@ namespace AlraLios.ReportAppServer.StandIn
 
         StandInProxy(object handler) : base(typeof(MarshalByRefObject)) { this.handler = handler; }
 
-        /// <summary>The handler as a transparent proxy that casts to any interface.</summary>
+        /// <summary>The handler as a transparent proxy that casts to any interface of the report application server.</summary>
         public static object Wrap(object handler) => new StandInProxy(handler).GetTransparentProxy();
 
         public string TypeName { get; set; }
 
-        public bool CanCastTo(Type fromType, object o) => fromType.IsInterface || fromType.IsInstanceOfType(handler);
+        public bool CanCastTo(Type fromType, object o) =>
+            fromType.IsInterface && (fromType.Namespace ?? "").StartsWith("AlraLios.ReportAppServer", StringComparison.Ordinal) || fromType.IsInstanceOfType(handler);
 
         public override IMessage Invoke(IMessage msg)
         {

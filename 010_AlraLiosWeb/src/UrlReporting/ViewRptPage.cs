@@ -65,7 +65,7 @@ namespace AlraLios.Web.UrlReporting
 
         static void SessionToCacheAdapter_CacheRemoved(SessionToCacheAdapter.CacheRemovedEventArgs e)
         {
-            WeltaRenLib.ISEnterpriseSession session = e.Hashtable["rsbridge_es"] as WeltaRenLib.ISEnterpriseSession;
+            AlraLios.Enterprise.Internal.ISEnterpriseSession session = e.Hashtable["rsbridge_es"] as AlraLios.Enterprise.Internal.ISEnterpriseSession;
             //Logoff this session if the cache is removed
             if (session != null)
                 session.Logoff();
@@ -548,7 +548,7 @@ namespace AlraLios.Web.UrlReporting
                         //while bReset,we must create a new logon session. 
                         object object1 = null;
                         if (bReset == 0) object1 = Session["rsbridge_es"];
-                        WeltaRenLib.ISEnterpriseSession es;
+                        AlraLios.Enterprise.Internal.ISEnterpriseSession es;
                         try
                         {
                             string query = CombineQueryForm();
@@ -559,7 +559,7 @@ namespace AlraLios.Web.UrlReporting
                                     query += "&";
                                 query += "browser_language=" + Request.UserLanguages[0];
                             }
-                            es = reportSourceBridge.ParseQueryString(query, object1) as WeltaRenLib.ISEnterpriseSession;
+                            es = reportSourceBridge.ParseQueryString(query, object1) as AlraLios.Enterprise.Internal.ISEnterpriseSession;
                         }
                         catch (System.Runtime.InteropServices.COMException comEx)
                         {

@@ -210,11 +210,12 @@ namespace AlraLios.ReportSource
         public override Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
         public override ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
 
-        /// <summary>The parameter fields of the report file, with their values.</summary>
+        /// <summary>The parameter fields of the report file, or of the report source handed in, with their values.</summary>
         public override ParameterFields GetPromptParameterFields(RequestContext request)
         {
             if (m_Source != null)
-                throw new NotSupportedException();
+                return AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(m_Source.GetPromptParameterFields(
+                    AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.DotNetPromptingRequestInfoToEromPromptingRequestInfo(request.PromptingRequestInfo)));
             return Report.ParameterFields;
         }
 

@@ -240,4 +240,10 @@ namespace AlraLios.Web.UrlReporting.Internal.CRREPORTSOURCEBRIDGELib
         [DispId(6)]
         void ProcessHttpRequest2([MarshalAs(UnmanagedType.IDispatch)] object request, [MarshalAs(UnmanagedType.IDispatch)] object response, object session, [MarshalAs(UnmanagedType.IDispatch)] object server);
     }
+
+    /// <summary>The bridge's coclass interface, which CRReportSourceBridgeClass implements.</summary>
+    [ComImport, Guid("4AECAC45-4B0A-46E9-891B-EDDAF39BFCDC")]
+    internal interface CRReportSourceBridge : ICRReportSourceBridge
+    {
+    }
 }
