@@ -118,6 +118,8 @@ namespace AlraLios.Tests
         public object DataSource { get; set; }
         public ReportServiceVersionHeader ClientVersionHeader { get; set; }
         public bool IsRPTR { get { return false; } }
+        public bool CreatedFromReportUri { get { return false; } }
+        public string GetReportUri() { return null; }
     }
 
     public class ViewerTestReportSourceFactory : IReportSourceFactory

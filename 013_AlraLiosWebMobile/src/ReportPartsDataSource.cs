@@ -115,11 +115,10 @@ namespace AlraLios.Web.Mobile
                     else
                     {
                         // acutal data, need for data grid data source
-                        if (reportObject.Kind == ReportObjectInstanceKind.SectionFieldHolder 
-                            || reportObject.Kind == ReportObjectInstanceKind.Summary
-                            || reportObject.Kind == ReportObjectInstanceKind.GroupSummary
-                            || reportObject.Kind == ReportObjectInstanceKind.Text
-                            || reportObject.Kind == ReportObjectInstanceKind.DrilldownTab)
+                        if (reportObject.Kind == ReportObjectInstanceKind.FieldObjectInstance 
+                            || reportObject.Kind == ReportObjectInstanceKind.NumericFieldObjectInstance
+                            || reportObject.Kind == ReportObjectInstanceKind.TextFieldObjectInstance
+                            || reportObject.Kind == ReportObjectInstanceKind.TextObjectInstance)
                         {
                             if (iCurrentOriginalPreviousIndex < 0)
                                 iCurrentOriginalPreviousIndex = this.AddNewObject(reportObject);

@@ -61,6 +61,12 @@ namespace AlraLios.ReportSource
             m_Source = source;
         }
 
+        /// <summary>The report file's path, when the source was made from it.</summary>
+        public override string GetReportUri()
+        {
+            return m_FileName;
+        }
+
         /// <summary>For a source whose report comes from elsewhere (see Report).</summary>
         protected NonHTTPCachedReportSource()
         {

@@ -123,5 +123,8 @@ namespace AlraLios.ReportSource
 
         public virtual ReportServiceVersionHeader ClientVersionHeader { get; set; }
         public virtual bool IsRPTR { get { return false; } }
+
+        public virtual bool CreatedFromReportUri { get { return GetReportUri() != null; } }
+        public virtual string GetReportUri() { return null; }
     }
 }

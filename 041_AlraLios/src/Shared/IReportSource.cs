@@ -40,5 +40,9 @@ namespace AlraLios.Shared
         object DataSource { get; set; }
         ReportServiceVersionHeader ClientVersionHeader { get; set; }
         bool IsRPTR { get; }
+
+        /// <summary>The source was made from a report's URI (a path or address), which GetReportUri gives back.</summary>
+        bool CreatedFromReportUri { get; }
+        string GetReportUri();
     }
 }

@@ -31,6 +31,44 @@ namespace AlraLios.Shared
             get { return (ReportPartID)base[index]; }
             set { base[index] = value; }
         }
+
+        /// <summary>Gives the parts that name no data context of their own the one given.</summary>
+        public void CompleteDataContext(string dataContext)
+        {
+            foreach (ReportPartID id in this)
+                if (id.DataContext == null || id.DataContext.Length == 0)
+                    id.DataContext = dataContext;
+        }
+
+        /// <summary>The parts as a table of strings (for view state): Count, and ObjectName, DataContext and ReportUri with each index.</summary>
+        public Hashtable SaveToHashtable()
+        {
+            Hashtable table = new Hashtable();
+            table["Count"] = Count;
+            for (int i = 0; i < Count; i++)
+            {
+                table["ObjectName" + i] = this[i].ObjectName;
+                table["DataContext" + i] = this[i].DataContext;
+                table["ReportUri" + i] = this[i].ReportUri;
+            }
+            return table;
+        }
+
+        /// <summary>Reverses SaveToHashtable.</summary>
+        public static ReportPartIDs LoadFromHashtable(Hashtable table)
+        {
+            ReportPartIDs ids = new ReportPartIDs();
+            int count = (int)table["Count"];
+            for (int i = 0; i < count; i++)
+            {
+                ReportPartID id = new ReportPartID();
+                id.ObjectName = (string)table["ObjectName" + i];
+                id.DataContext = (string)table["DataContext" + i];
+                id.ReportUri = (string)table["ReportUri" + i];
+                ids.Add(id);
+            }
+            return ids;
+        }
     }
 
     /// <summary>

@@ -177,6 +177,47 @@ namespace AlraLios.Shared
             RequestLcid = 0;
         }
 
+        /// <summary>The one part named, in the data context and report given.</summary>
+        public static ReportPartIDs SetCurrentPartsFromPartName(string dataContext, string partName, string reportUri)
+        {
+            ReportPartIDs ids = new ReportPartIDs();
+            ReportPartID id = new ReportPartID();
+            id.ObjectName = partName;
+            id.DataContext = dataContext;
+            id.ReportUri = reportUri;
+            ids.Add(id);
+            return ids;
+        }
+
+        /// <summary>The data context, name and report of the first of the parts; left as they are when there is none.</summary>
+        public static void GetPartNameFromCurrentParts(ReportPartIDs parts, ref string dataContext, ref string partName, ref string reportUri)
+        {
+            if (parts == null || parts.Count == 0)
+                return;
+            dataContext = parts[0].DataContext;
+            partName = parts[0].ObjectName;
+            reportUri = parts[0].ReportUri;
+        }
+
+        /// <summary>
+        /// When a drilled part has no drill-down parts of its own, its default drill-down (the next
+        /// part its bookmark names), if any, is shown in its data context.
+        /// </summary>
+        public static void SetToDefaultDrilldownIfNeeded(ref ReportPartIDs parts, string partName, string dataContext, string nextPartName)
+        {
+            if ((parts == null || parts.Count == 0) && !StringIsEmpty(nextPartName))
+                parts = SetCurrentPartsFromPartName(dataContext, nextPartName, null);
+        }
+
+        /// <summary>
+        /// The data context of the parts one level below a part: a data context is a group path
+        /// ("1-3"), and the next level is every subgroup of that group ("1-3-*"; "*" below the top).
+        /// </summary>
+        public static string MakeDataContextForChildParts(string dataContext)
+        {
+            return StringIsEmpty(dataContext) ? "*" : dataContext + "-*";
+        }
+
         /// <summary>
         /// A report named on an enterprise server (by address, CUID or RUID).
         /// </summary>

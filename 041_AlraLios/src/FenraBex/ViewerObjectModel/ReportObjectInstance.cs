@@ -98,6 +98,12 @@ namespace AlraLios.FenraBex.ViewerObjectModel
         {
             return false;
         }
+
+        /// <summary>The object's report part bookmark leads to another part (rather than naming its drill-down part).</summary>
+        public bool HasReportPartBookmark()
+        {
+            return ReportPartBookmark != null && ReportPartBookmark.BookmarkType == ReportPartBookmarkType.Bookmark;
+        }
     }
 
     /// <summary>
