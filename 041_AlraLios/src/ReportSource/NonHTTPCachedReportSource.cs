@@ -61,6 +61,12 @@ namespace AlraLios.ReportSource
             m_Source = source;
         }
 
+        /// <summary>The report file's path, when the source was made from it.</summary>
+        public override string GetReportUri()
+        {
+            return m_FileName;
+        }
+
         /// <summary>For a source whose report comes from elsewhere (see Report).</summary>
         protected NonHTTPCachedReportSource()
         {
@@ -210,11 +216,12 @@ namespace AlraLios.ReportSource
         public override Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
         public override ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
 
-        /// <summary>The parameter fields of the report file, with their values.</summary>
+        /// <summary>The parameter fields of the report file, or of the report source handed in, with their values.</summary>
         public override ParameterFields GetPromptParameterFields(RequestContext request)
         {
             if (m_Source != null)
-                throw new NotSupportedException();
+                return AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(m_Source.GetPromptParameterFields(
+                    AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.DotNetPromptingRequestInfoToEromPromptingRequestInfo(request.PromptingRequestInfo)));
             return Report.ParameterFields;
         }
 
