@@ -63,6 +63,7 @@ namespace AlraLios.Stubs.Enterprise
 	{
 		public string Kind, ProgID, Category;
 		public int ObjectType;
+		public bool Container; // objects of the kind hold others (SI_OBJECT_IS_CONTAINER)
 	}
 
 	/// <summary>The server: one per process, shared by every session.</summary>
@@ -114,7 +115,7 @@ namespace AlraLios.Stubs.Enterprise
 			m_sharedSecret = root.GetAttribute("sharedSecret");
 			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
-				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture) });
+				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture), Container = p.GetAttribute("container") == "true" });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
 			{
 				ObjectRecord r = new ObjectRecord();
@@ -296,7 +297,11 @@ namespace AlraLios.Stubs.Enterprise
 				List<ObjectRecord> list = new List<ObjectRecord>();
 				foreach (ObjectRecord r in QueryEngine.Run(statement, Objects.Values, this))
 				{
-					if (HasRight(userId, r.Id, RightView)) list.Add(r.Clone());
+					if (!HasRight(userId, r.Id, RightView)) continue;
+					ObjectRecord copy = r.Clone();
+					PluginRecord plugin = PluginByKind(r.Kind);
+					copy["SI_OBJECT_IS_CONTAINER"] = plugin != null && plugin.Container; // as the server works it out from the kind
+					list.Add(copy);
 				}
 				return list;
 			}

@@ -152,7 +152,7 @@ namespace AlraLios.Stubs.Enterprise
 		public string Serialize() { throw NotSupported.Here(); }
 		public void Deserialize(string SerialString) { throw NotSupported.Here(); }
 
-		static string NewCuid()
+		internal static string NewCuid()
 		{
 			return "A" + Convert.ToBase64String(Guid.NewGuid().ToByteArray()).Substring(0, 22).Replace('+', '_').Replace('/', '.');
 		}

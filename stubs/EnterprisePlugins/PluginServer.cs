@@ -92,7 +92,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				{
 					foreach (XmlElement p in doc.SelectNodes("/server/plugins/plugin"))
 						if (server.PluginByKind(p.GetAttribute("kind")) == null)
-							server.Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category") });
+							server.Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), Container = p.GetAttribute("container") == "true" });
 					foreach (XmlElement o in doc.SelectNodes("/server/objects/object"))
 					{
 						ObjectRecord r = new ObjectRecord();
@@ -114,6 +114,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 						}
 						PluginRecord plugin = server.PluginByKind(r.Kind);
 						if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
+						if (r["SI_CUID"] == null) r["SI_CUID"] = InfoObjectsStandIn.NewCuid(); // every object of a server has one
 						server.Objects[r.Id] = r;
 						while (server.NextId() < r.Id) { } // new ids come after the seeded ones
 					}

@@ -229,43 +229,43 @@ namespace AlraLios.Web.Services.Enterprise
                 oParamField.ParameterType = ParameterType.ReportParameter;
                 switch (parameter.ValueType)
                 {
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.BOOL:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVBoolean:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.BooleanParameter;
                         break;
                     }
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.CURRENCY:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVCurrency:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.CurrencyParameter;
                         break;
                     }
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.DATETIME:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVDateTime:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.DateTimeParameter;
                         break;
                     }
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.NUMBER:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVNumber:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.NumberParameter;
                         break;
                     }
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.STRING:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVString:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.StringParameter;
                         break;
                     }
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.DATE:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVDate:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.DateParameter;
                         break;
                     }
-                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.TIME:
+                    case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVTime:
                     {
                         oParamField.ParameterValueKind =
                                 ParameterValueKind.TimeParameter;
@@ -274,7 +274,7 @@ namespace AlraLios.Web.Services.Enterprise
                 }
                 if (parameter.SupportsDiscreteValues && parameter.SupportsRangeValues)
                     oParamField.DiscreteOrRangeKind =
-                            DiscreteOrRangeKind.DiscreteAndRangeValues;
+                            DiscreteOrRangeKind.DiscreteAndRangeValue;
                 else if (parameter.SupportsDiscreteValues)
                     oParamField.DiscreteOrRangeKind =
                             DiscreteOrRangeKind.DiscreteValue;

@@ -100,14 +100,14 @@ namespace AlraLios.Web.Services.Enterprise
                     AlraLios.Enterprise.Properties props = obj.Properties;
                     AlraLios.Enterprise.Property prop = props["SI_OBJECT_IS_CONTAINER"];
                     bool bObjContainer = (bool)prop.Value;
-                    objLocChild.ObjectType = EnumEnterpriseObjectType.Unknown;
+                    objLocChild.ObjectType = EnumEnterpriseObjectType.INVALID;
                     if (bObjContainer)
                     {
-                        objLocChild.ObjectType = EnumEnterpriseObjectType.Folder;
+                        objLocChild.ObjectType = EnumEnterpriseObjectType.FOLDER;
                     }
                     else
                     {
-                        objLocChild.ObjectType = EnumEnterpriseObjectType.Report;
+                        objLocChild.ObjectType = EnumEnterpriseObjectType.REPORT;
                     }
 
                     //generate the uri for the given report component

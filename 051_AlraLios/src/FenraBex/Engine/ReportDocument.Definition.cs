@@ -37,6 +37,8 @@ namespace AlraLios.FenraBex.Engine
 			get
 			{
 				AlraLios.ReportAppServer.ReportClientDocumentWrapper doc = ClientDocument;
+				if (m_Factory == null)
+					OpenObjectModel(); // a report of the enterprise server, opened on first use
 				return m_Factory;
 			}
 		}

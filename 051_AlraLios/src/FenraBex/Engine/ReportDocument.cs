@@ -70,9 +70,13 @@ namespace AlraLios.FenraBex.Engine
 			doc.ReportAppServer = m_ReportAppServer;
 			doc.EnterpriseLogonInfo = m_EnterpriseLogonInfo;
 			object path = filename;
+			// A report named on the enterprise server opens there when it is first used (ClientDocument),
+			// so that naming a server object (a folder too) asks nothing of the server.
+			bool onServer = SharedUtils.IsEnterpriseUri(filename);
 			try
 			{
-				doc.Open(ref path, 0);
+				if (!onServer)
+					doc.Open(ref path, 0);
 			}
 			catch (Exception e)
 			{
@@ -80,7 +84,8 @@ namespace AlraLios.FenraBex.Engine
 			}
 			m_ClientDocument = doc;
 			m_FileName = filename;
-			OpenObjectModel();
+			if (!onServer)
+				OpenObjectModel();
 		}
 
 		/// <summary>Gives the report's definition its object model (ReportDocument.Definition.cs).</summary>

@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AlraLios.ReportSource;
+using AlraLios.Shared;
+using AlraLios.VSDesigner.ServerExplorer;
+using Microsoft.VSDesigner.ServerExplorer;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>The enterprise server in Server Explorer, on the stand-in server and design host.</summary>
+    [Collection("WinForms")]
+    public class DesignEnterpriseExplorerTests
+    {
+        /// <summary>The user's part in the next dialog: type into its text box, press Enter.</summary>
+        static void Answer(string text)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                (form.ActiveControl as TextBox ?? form.Controls.OfType<TextBox>().First()).Text = text;
+                ((IButtonControl)form.AcceptButton).PerformClick();
+            };
+            timer.Start();
+        }
+
+        static NodeSite Child(NodeSite site, string label)
+        {
+            return site.GetChildSites().First(s => s.Node.Label == label);
+        }
+
+        static string[] Labels(NodeSite site)
+        {
+            return site.GetChildSites().Select(s => s.Node.Label).ToArray();
+        }
+
+        [Fact]
+        public void LogsOnListsTheFoldersAndFindsAnObject()
+        {
+            var site = new NodeSite(new CrystalServicesNode(), "localhost", null);
+            NodeSite enterprise = site.GetChildSites()[0];
+            Answer("");
+            NodeSite sales = Child(Child(enterprise, "Root Folder"), "Sales");
+            Assert.Equal(new[] { "Customer List", "World Sales Report" }, Labels(sales));
+            Assert.IsType<EnterpriseReportNode>(Child(sales, "World Sales Report").Node);
+
+            Answer("W");
+            sales.Node.GetContextMenuItems()[4].Click(sales.Node); // Find
+            Assert.Equal(new[] { "World Sales Report" }, Labels(sales));
+        }
+
+        [Fact]
+        public void AFailedLogonAsksAgainOnTheNextExpansion()
+        {
+            var site = new NodeSite(new WeltaRenNode(), "localhost", null);
+            Answer("wrong");
+            Assert.Throws<EnterpriseLogonException>(() => site.Expand());
+            Answer("");
+            Assert.Contains("Root Folder", Labels(site));
+        }
+    }
+
+    /// <summary>010's enterprise report manager web service on examples/WebSite.</summary>
+    [Collection("WebSite")]
+    public class DesignEnterpriseWebServiceTests
+    {
+        const string Ns = "http://reports.example/reportwebservicemanager/9.1/";
+        private readonly WebSiteFixture _site;
+        public DesignEnterpriseWebServiceTests(WebSiteFixture site) { _site = site; }
+
+        [Fact]
+        public void TheReportManagerListsAFoldersObjects()
+        {
+            var folder = new EnterpriseReport { CmsServer = "localhost", WebConnector = "localhost", Username = "alice", Password = "secret", AuthenticationType = "secEnterprise", ObjectID = "200" };
+            var request = new ReportManagerRequest { ParentUri = folder.ToUri(), ExtraData = folder.GetExtraData() };
+            var body = new System.Text.StringBuilder();
+            using (var w = System.Xml.XmlWriter.Create(body, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
+                new System.Xml.Serialization.XmlSerializer(typeof(ReportManagerRequest), new System.Xml.Serialization.XmlRootAttribute("request") { Namespace = Ns }).Serialize(w, request);
+            string soap = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><ListChildObjects xmlns=\"" + Ns + "\">" + body + "</ListChildObjects></soap:Body></soap:Envelope>";
+
+            var http = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(_site.BaseUrl + "EnterpriseReportManager.asmx");
+            http.Method = "POST";
+            http.ContentType = "text/xml; charset=utf-8";
+            http.Headers.Add("SOAPAction", "\"" + Ns + "ListChildObjects\"");
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(soap);
+            using (var s = http.GetRequestStream())
+                s.Write(bytes, 0, bytes.Length);
+            var doc = new System.Xml.XmlDocument();
+            using (var response = http.GetResponse())
+                doc.Load(response.GetResponseStream());
+            var result = doc.GetElementsByTagName("ListChildObjectsResult", Ns)[0];
+            var answer = (ReportManagerResponse)new System.Xml.Serialization.XmlSerializer(typeof(ReportManagerResponse), new System.Xml.Serialization.XmlRootAttribute("ListChildObjectsResult") { Namespace = Ns }).Deserialize(new System.Xml.XmlNodeReader(result));
+
+            var children = answer.ReportUris.Cast<string>().Select(EnterpriseReport.FromUri).ToArray();
+            Assert.Equal(new[] { "201", "202" }, children.Select(c => c.ObjectID).OrderBy(id => id).ToArray());
+            Assert.All(children, c => Assert.Equal(EnumEnterpriseObjectType.REPORT, c.ObjectType));
+            Assert.NotNull(answer.ExtraData.Lookup(EnterpriseReport.TAG_LOGONTOKEN).Value);
+        }
+    }
+}
