@@ -19,5 +19,33 @@ namespace AlraLios.Tests
             Assert.Contains("font-weight:700", html.Replace(" ", ""));
             Assert.Contains("class=\"crystalstyle\"", html);
         }
+
+        [Fact]
+        public void RendersAPageAsXhtmlAndItsPartsAsCompactHtml()
+        {
+            PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());
+
+            string xhtml = new ReportPageRender { OutputSchema = HtmlOutputSchema.Xhtml }.Render(page);
+            Assert.Contains("Sales report", xhtml);
+            Assert.Contains("class=\"crystalstyle\"", xhtml);
+            Assert.DoesNotContain("crgroup=", xhtml);
+
+            string chtml = new ReportMobileRender { OutputSchema = HtmlOutputSchema.Chtml, HasNextButton = true }.Render(page);
+            Assert.Contains("Sales&nbsp;report", chtml);
+            Assert.Contains("1,234.50", chtml);
+            Assert.DoesNotContain("position:", chtml);
+            Assert.Contains("<br><a href=\"navnext\">", chtml);
+        }
+
+        [Fact]
+        public void Html32LeavesOutTheTextAlignStyle()
+        {
+            PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());
+
+            string html = new ReportPageRender { OutputSchema = HtmlOutputSchema.Html32 }.Render(page);
+
+            Assert.Contains("Sales report", html);
+            Assert.DoesNotContain("text-align", html);
+        }
     }
 }

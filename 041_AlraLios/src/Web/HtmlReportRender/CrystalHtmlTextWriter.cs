@@ -1,6 +1,7 @@
 namespace AlraLios.Web.HtmlReportRender
 {
 	using System;
+	using System.Collections;
 	using System.IO;
 	using System.Security.Permissions;
 	using System.Web;
@@ -103,6 +104,20 @@ namespace AlraLios.Web.HtmlReportRender
 
 		}
 
+		/// <summary>
+		/// An attribute is written unless compact HTML suppresses it (GlobalSuppressedAttributes, or
+		/// SuppressedAttributes of the tag) and the tag does not recognize it (RecognizedAttributes).
+		/// Decided here from the writer's own tables: Mono's ChtmlTextWriter.OnAttributeRender looks
+		/// up a null key and throws ArgumentNullException on every attribute.
+		/// </summary>
+		protected override bool OnAttributeRender(string name, string value, HtmlTextWriterAttribute key)
+		{
+			Hashtable recognized = (Hashtable)RecognizedAttributes[TagName];
+			Hashtable suppressed = (Hashtable)SuppressedAttributes[TagName];
+			return (recognized != null && recognized[name] != null)
+				|| (GlobalSuppressedAttributes[name] == null && (suppressed == null || suppressed[name] == null));
+		}
+
 		#endregion //Methods
 
 	}//End of Class CrystalChtmlTextWriter
@@ -167,6 +182,19 @@ namespace AlraLios.Web.HtmlReportRender
 				name = GetAttributeName(HtmlTextWriterAttribute.Width);
 			
 			base.AddAttribute(name, value);
+		}
+
+		/// <summary>
+		/// An attribute is written when the tag names it (ElementSpecificAttributes), or when it is
+		/// common to XHTML elements (CommonAttributes) and the tag keeps those
+		/// (SuppressCommonAttributes). Decided here from the writer's own tables: Mono's
+		/// XhtmlTextWriter.OnAttributeRender throws ArgumentNullException on every attribute.
+		/// </summary>
+		protected override bool OnAttributeRender(string name, string value, HtmlTextWriterAttribute key)
+		{
+			Hashtable specific = (Hashtable)ElementSpecificAttributes[TagName];
+			return (specific != null && specific[name] != null)
+				|| (CommonAttributes[name] != null && SuppressCommonAttributes[TagName] == null);
 		}
 
 

@@ -16,9 +16,9 @@ namespace AlraLios.Web.HtmlReportRender
 	{
 		Width = 20,
 		Height = 21,
-		LetterSpacing = 22,
-		BorderWidth = 23,
-		TextAlign = 24,
+		LetterSpacing = 2,
+		BorderWidth = 3,
+		TextAlign = 16,
 	}
 
 	/// <summary>

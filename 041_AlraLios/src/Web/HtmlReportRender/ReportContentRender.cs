@@ -266,14 +266,7 @@ namespace AlraLios.Web.HtmlReportRender
 				base.RenderContent(reportContent, writer);
 				return;
 			}
-			PartsRender render;
-			if (OutputSchema == HtmlOutputSchema.Chtml)
-				render = new ChtmlPartsRender();
-			else if (OutputSchema == HtmlOutputSchema.Wml)
-				render = new WmlPartsRender();
-			else
-				render = new PartsRender();
-			render.Render((PageObject)reportContent, this, writer);
+			new PartsRender().Render((PageObject)reportContent, this, writer);
 		}
 	}
 
