@@ -51,7 +51,7 @@ internal class BinaryView : System.MarshalByRefObject, BusinessObjects.Enterpris
   {
     if (m_Impl != null) 
     {
-      Marshal.ReleaseComObject(m_Impl);
+      if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }
     GC.SuppressFinalize(this);

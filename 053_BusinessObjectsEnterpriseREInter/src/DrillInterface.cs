@@ -1631,7 +1631,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
 		{
 			if(m_Impl != null)
 			{
-				Marshal.ReleaseComObject(m_Impl);	// delegation pattern, delegate disposing
+				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);	// delegation pattern, delegate disposing
 				m_Impl = null;
 			}
 			GC.SuppressFinalize(this);
