@@ -47,5 +47,15 @@ namespace AlraLios.Tests
             Assert.Contains("Sales report", html);
             Assert.DoesNotContain("text-align", html);
         }
+
+        [Fact]
+        public void WmlPartsWriteTheReservedDollarSignTwice()
+        {
+            PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page("$1,234.50").Stream());
+
+            string wml = new ReportMobileRender { OutputSchema = HtmlOutputSchema.Wml }.Render(page);
+
+            Assert.Contains("$$1,234.50", wml);
+        }
     }
 }

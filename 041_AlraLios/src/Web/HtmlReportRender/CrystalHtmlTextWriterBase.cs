@@ -133,9 +133,16 @@ namespace AlraLios.Web
 		public void WriteStyleAttribute(string name, string value) { m_Writer.WriteStyleAttribute(name, value); }
 
 		/// <summary>
-		/// Writes text that is already fit for the output as it is.
+		/// Writes text that is already fit for the output as it is; WML's writer escapes the '$'
+		/// that WML reserves.
 		/// </summary>
-		public void WriteText(string s) { m_Writer.Write(s); }
+		public void WriteText(string s)
+		{
+			if (m_Writer is CrystalWmlTextWriter)
+				((CrystalWmlTextWriter)m_Writer).WriteText(s);
+			else
+				m_Writer.Write(s);
+		}
 
 		public void writeAttributeInPixels(HtmlTextWriterAttribute key, int twips)
 		{

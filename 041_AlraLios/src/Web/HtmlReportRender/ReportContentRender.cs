@@ -153,8 +153,9 @@ namespace AlraLios.Web.HtmlReportRender
 		}
 
 		/// <summary>
-		/// The renderer of a report object: by its kind, and for compact and WML output the plain
-		/// renderers that need no positioning.
+		/// The renderer of a report object: by its kind (a chart gets the graph renderer of the page,
+		/// the parts or the content, other pictures the image renderer), and for compact and WML
+		/// output the plain renderers that need no positioning.
 		/// </summary>
 		internal static ReportObjectRender CreateObjectRender(ReportObjectInstance reportObject, ReportContentRender topRender)
 		{
@@ -179,7 +180,11 @@ namespace AlraLios.Web.HtmlReportRender
 			{
 				if (simple)
 					return new SimpleImageObjectRender();
-				return topRender is ReportPageRender ? new PageGraphObjectRender() : new GraphObjectRender();
+				if (!(reportObject is ChartObjectInstance))
+					return new ImageObjectRender();
+				if (topRender is ReportPageRender)
+					return new PageGraphObjectRender();
+				return topRender is ReportPartsRender ? new PartGraphObjectRender() : new GraphObjectRender();
 			}
 			if (reportObject is OlapGridObjectInstance)
 				return topRender.OutputSchema == HtmlOutputSchema.Html32 ? (ReportObjectRender)new OlapGridObjectRender32() : new OlapGridObjectRender();
