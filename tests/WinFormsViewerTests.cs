@@ -21,17 +21,14 @@ namespace AlraLios.Tests
 {
     /// <summary>
     /// Serves the viewer a three-page report in the page and group tree streams 041's factories
-    /// read (page n carries the value "Amount n"), finds text and groups in those pages, and asks
-    /// for a database logon and a parameter value the way the engine does, by throwing.
+    /// read (page n carries the value "Amount n"), and finds text and groups in those pages.
     /// </summary>
     public class ViewerTestReportSource : IReportSource
     {
-        internal static bool NeedsLogon, NeedsParameter;
         internal static List<RequestContext> Requests = new List<RequestContext>();
 
         internal static void Reset()
         {
-            NeedsLogon = NeedsParameter = false;
             Requests.Clear();
         }
 
@@ -43,12 +40,6 @@ namespace AlraLios.Tests
         public Stream GetPage(PageRequestContext request)
         {
             Requests.Add(request);
-            TableLogOnInfos logOn = request.ReportState.LogOnInfo;
-            if (NeedsLogon && (logOn == null || logOn.Count == 0 || ((TableLogOnInfo)logOn[0]).ConnectionInfo.UserID.Length == 0))
-                throw new LogOnException("logon", EngineExceptionErrorID.FailedToLogOnToDataSource);
-            ParameterFields fields = request.ReportState.ParameterFieldInfo;
-            if (NeedsParameter && (fields == null || fields.Count == 0 || fields[0].CurrentValues.Count == 0))
-                throw new ParameterFieldException("parameter", EngineExceptionErrorID.InvalidParameterField);
             return PageStreamTests.Page("Amount " + request.PageNumber, request.PageNumber).Stream();
         }
 
@@ -86,15 +77,6 @@ namespace AlraLios.Tests
         {
             ReportInfo info = new ReportInfo();
             info.ReportTitle = "Orders";
-            TableLogOnInfo table = new TableLogOnInfo();
-            table.TableName = "Orders";
-            table.ConnectionInfo.ServerName = "db";
-            info.LogOnInfo.Add(table);
-            ParameterField field = new ParameterField();
-            field.Name = field.ParameterFieldName = field.PromptText = "Year";
-            field.ParameterValueKind = ParameterValueKind.NumberParameter;
-            field.EnableNullValue = false;
-            info.ParameterFieldInfo.Add(field);
             return info;
         }
 
@@ -199,7 +181,7 @@ namespace AlraLios.Tests
 
         /// <summary>
         /// Shows the report of ViewerTestReportSource, for the jobs the stand-in engine does not do
-        /// (printing, on-demand subreports, logon and parameter prompts).
+        /// (printing, on-demand subreports).
         /// </summary>
         private void OpenTestSource()
         {
@@ -360,48 +342,43 @@ namespace AlraLios.Tests
             Assert.Empty(errors);
         }
 
+        /// <summary>
+        /// The report of examples/WebSite/Reports/OrdersOver.rptx: its database asks for a logon and
+        /// its record filter for the parameter Least. The viewer asks for both, refusing an empty
+        /// user ID and an empty value, and shows the orders of at least the amount given.
+        /// </summary>
         [Fact]
-        public void AsksForTheDatabaseLogonAndRefusesAnEmptyUserID()
+        public void AsksForTheDatabaseLogonAndAParameterValueRefusingEmptyOnes()
         {
-            ViewerTestReportSource.NeedsLogon = true;
-            string refusal = null;
+            string logonRefusal = null, valueRefusal = null;
             WhenShown("DBLoginDlg", delegate(Form dialog)
             {
                 Button ok = (Button)dialog.Controls.Find("okButton", true)[0];
                 ok.PerformClick();
-                refusal = dialog.Controls.Find("messageLabel", true)[0].Text;
-                dialog.Controls.Find("userID0", true)[0].Text = "sa";
+                logonRefusal = dialog.Controls.Find("messageLabel", true)[0].Text;
+                dialog.Controls.Find("userID0", true)[0].Text = "sales";
+                dialog.Controls.Find("password0", true)[0].Text = "secret";
+                WhenShown("PromptingDialog", delegate(Form prompt)
+                {
+                    Button submit = (Button)prompt.Controls.Find("submitButton", true)[0];
+                    submit.PerformClick();
+                    valueRefusal = prompt.Controls.Find("messageLabel", true)[0].Text;
+                    TextBox box = (TextBox)Find(prompt, typeof(TextBox));
+                    box.Focus();
+                    box.Text = "200";
+                    submit.PerformClick();
+                });
                 ok.PerformClick();
             });
-            OpenTestSource();
+            viewer.ReportSource = Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/OrdersOver.rptx");
 
-            Assert.Equal("IDS_USER_ID_PROMPT", refusal);
+            Assert.Equal("IDS_USER_ID_PROMPT", logonRefusal);
+            Assert.StartsWith("Least: ", valueRefusal);
             Assert.Equal(1, viewer.GetCurrentPageNumber());
-            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
-            Assert.Equal("sa", ((TableLogOnInfo)last.ReportState.LogOnInfo[0]).ConnectionInfo.UserID);
-        }
-
-        [Fact]
-        public void AsksForAParameterValueAndRefusesAnEmptyOne()
-        {
-            ViewerTestReportSource.NeedsParameter = true;
-            string refusal = null;
-            WhenShown("PromptingDialog", delegate(Form dialog)
-            {
-                Button submit = (Button)dialog.Controls.Find("submitButton", true)[0];
-                submit.PerformClick();
-                refusal = dialog.Controls.Find("messageLabel", true)[0].Text;
-                TextBox box = (TextBox)Find(dialog, typeof(TextBox));
-                box.Focus();
-                box.Text = "2024";
-                submit.PerformClick();
-            });
-            OpenTestSource();
-
-            Assert.StartsWith("Year: ", refusal);
-            Assert.Equal(1, viewer.GetCurrentPageNumber());
-            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
-            Assert.Equal(2024.0, ((ParameterDiscreteValue)last.ReportState.ParameterFieldInfo[0].CurrentValues[0]).Value);
+            // the orders 101 and 105, of 250.00 and 610.00
+            Assert.Equal(3, ActivePage.PageObject.SectionInstances.Count);
+            Assert.Equal("610.00", ActivePage.PageObject.SectionInstances[2].ReportObjectInstances[1].getObjectText());
+            Assert.Empty(errors);
         }
 
         [Fact]

@@ -548,7 +548,10 @@ namespace AlraLios.Windows.Forms
 				mainDoc.ViewTimeSelectionFormula = viewTimeSelectionFormula;
 			groupTree.ReportDocumentManager = docManager;
 
+			// The tool panel follows the first page, which prompts for what the report lacks.
+			tabControl.SelectedIndexChanged -= new EventHandler(OnSelectedViewChanged);
 			DocumentControl dc = AddView(mainDoc);
+			tabControl.SelectedIndexChanged += new EventHandler(OnSelectedViewChanged);
 			dc.RefreshStrings();
 			ShowFirstPage();
 			ShowToolPanelContent();

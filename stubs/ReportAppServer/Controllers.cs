@@ -609,6 +609,7 @@ namespace AlraLios.ReportAppServer.StandIn
         ReportPages Pages(ISCRRequestContext context)
         {
             Doc.CheckOpen();
+            Apply(context);
             var view = (context as ISCRPageRequestContext)?.RequestContext?.TotallerNodeID ?? context?.TotallerNodeID;
             return new ReportPages(Doc, view?.GroupPath);
         }
@@ -654,6 +655,44 @@ namespace AlraLios.ReportAppServer.StandIn
             new ReportInfoClass { PageCount = GetLastPageNumber(pRequestContext), RecordCount = ReportEngine.Run(Doc).Length };
 
         public void Refresh() => Doc.RefreshReportDocument();
+
+        /// <summary>Takes the database logons and parameter values that the request's report state carries.</summary>
+        void Apply(ISCRRequestContext context)
+        {
+            var state = ((context as ISCRPageRequestContext)?.RequestContext ?? context)?.ReportStateInfo;
+            if (state == null) return;
+            LogOnDatabases(state.DatabaseLogOnInfos);
+            SetParameterFieldCurrentValues(state.ParameterFields);
+        }
+
+        /// <summary>Logs the report's tables on as the first logon that names a user (the tables share the report's database).</summary>
+        public void LogOnDatabases(ConnectionInfos pDatabaseLogOnInfos)
+        {
+            var logon = pDatabaseLogOnInfos?.Cast<ConnectionInfo>().FirstOrDefault(c => !string.IsNullOrEmpty(c?.UserName));
+            if (logon != null) new DatabaseHandler(Doc).logon(logon.UserName, logon.Password);
+        }
+
+        /// <summary>Gives the report's parameters the current values of those fields that carry some.</summary>
+        public void SetParameterFieldCurrentValues(Fields pParameterFields)
+        {
+            foreach (var f in (pParameterFields ?? new FieldsClass()).Cast<ISCRField>().OfType<ISCRParameterField>())
+                if (f.CurrentValues != null && f.CurrentValues.Count > 0)
+                    new ParameterFieldHandler(Doc).SetCurrentValues(f.ReportName, f.Name, f.CurrentValues);
+        }
+
+        /// <summary>The report's parameter fields with their current values.</summary>
+        public Fields GetPromptParameterFields(PromptingRequestInfo promptingRequestInfo) => Def.ParameterFields.Clone(true);
+
+        /// <summary>The connection of the report's database when it asks for a logon, with the user the tables log on as now.</summary>
+        public ConnectionInfos GetPromptDatabaseLogOnInfos(PromptingRequestInfo promptingRequestInfo)
+        {
+            var infos = new ConnectionInfosClass();
+            if (!ReportEngine.Secured(Doc)) return infos;
+            var logon = new ConnectionInfoClass { Kind = CrConnectionInfoKindEnum.crConnectionInfoKindCRQE, UserName = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault()?.ConnectionInfo?.UserName };
+            logon.Attributes["QE_DatabaseName"] = Doc.DataFile ?? Doc.Data.DataSetName;
+            infos.Add(logon);
+            return infos;
+        }
 
         /// <summary>Prints the report on the stand-in printer; the stand-in has no print dialog to show.</summary>
         public void PrintReportWithDialog(PageRequestContext pPageRequestContext) => new PrintOutputHandler(Doc).PrintReport(null);

@@ -3,14 +3,19 @@
 // computed columns, the record selection formula (with parameter values) filters the rows, groups and
 // sorts order them, and summaries are worked out per group. Formulas use the report formula forms
 // {Table.Field}, {@Formula} and {?Parameter} with the operators of ADO.NET expressions
-// (=, <>, <, >, and, or, not, +, -, *, /, "text").
+// (=, <>, <, >, and, or, not, +, -, *, /, "text"). A database whose data names a user and password
+// (the DataSet's extended properties UserID and Password) gives its rows only to a report whose tables
+// log on as that user; like the native engine, a failed logon and a parameter in use without a current
+// value come back as the errors crErrDBLogonFailed and crErrMissingParameterValueError.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.Controllers;
 using AlraLios.ReportAppServer.DataDefModel;
 
 namespace AlraLios.ReportAppServer.StandIn
@@ -32,6 +37,7 @@ namespace AlraLios.ReportAppServer.StandIn
         /// <summary>The report's tables joined along their links, with a column per table field.</summary>
         public static DataTable Join(ReportClientDocumentClass doc)
         {
+            CheckLogOn(doc);
             DataTable result = null;
             var joined = new List<string>();
             var tables = doc.Db.Tables.Cast<ISCRTable>().ToList();
@@ -121,8 +127,19 @@ namespace AlraLios.ReportAppServer.StandIn
             var p = doc.Definition.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == name)
                 ?? throw new InvalidOperationException("The report has no parameter " + name + ".");
             var v = p.CurrentValues == null || p.CurrentValues.Count == 0 ? null : p.CurrentValues[0] as ISCRParameterFieldDiscreteValue;
-            if (v == null) throw new InvalidOperationException("The parameter " + name + " has no current value.");
+            if (v == null) throw new COMException("The parameter " + name + " has no current value.", (int)CrErrorCodeEnum.crErrMissingParameterValueError);
             return v.Value;
+        }
+
+        /// <summary>Whether the report's database asks for a user and password.</summary>
+        public static bool Secured(ReportClientDocumentClass doc) => doc.Data.ExtendedProperties.Contains("Password");
+
+        static void CheckLogOn(ReportClientDocumentClass doc)
+        {
+            if (!Secured(doc)) return;
+            foreach (ISCRTable t in doc.Db.Tables)
+                if (t.ConnectionInfo?.UserName != Convert.ToString(doc.Data.ExtendedProperties["UserID"]) || t.ConnectionInfo.Password != Convert.ToString(doc.Data.ExtendedProperties["Password"]))
+                    throw new COMException("Logon failed for the database of table " + t.Name + ".", (int)CrErrorCodeEnum.crErrDBLogonFailed);
         }
 
         static string Literal(object v)

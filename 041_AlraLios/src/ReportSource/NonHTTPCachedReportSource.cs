@@ -2,7 +2,9 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Runtime.InteropServices;
 using AlraLios.FenraBex.Engine;
+using AlraLios.FenraBex.Engine.Migration;
 using AlraLios.FenraBex.ETFTotallerTreeFactory;
 using AlraLios.FenraBex.ViewerObjectModel;
 using AlraLios.ReportAppServer.ClientDoc;
@@ -19,7 +21,9 @@ namespace AlraLios.ReportSource
     /// and each request goes to the report application server's report source over its client
     /// document (ISCRReportSource), or to such a report source handed in. A report file is loaded on
     /// the first request, from ProjectDirectory when its path is relative. Pages come back as EPF
-    /// streams, the group tree as an ETF stream.
+    /// streams, the group tree as an ETF stream. The database logons and parameter values of a
+    /// request's report state go with it; an engine that lacks them answers with a LogOnException or
+    /// a ParameterFieldException, and GetReportInfo tells what to prompt for.
     /// </summary>
     public class NonHTTPCachedReportSource : ReportSourceBase
     {
@@ -119,7 +123,7 @@ namespace AlraLios.ReportSource
 
         public override Stream GetPage(PageRequestContext request)
         {
-            return ToStream(Source.GetPage(ToEnginePageRequest(request)));
+            return ToStream(Engine(() => Source.GetPage(ToEnginePageRequest(request))));
         }
 
         /// <summary>Prints the report through the engine, which asks the user how in its print dialog.</summary>
@@ -132,12 +136,12 @@ namespace AlraLios.ReportSource
         {
             R.TotallerRequestContextClass totaller = new R.TotallerRequestContextClass();
             totaller.TotallerNodeID = ToEngineNode(request.ViewContext);
-            return ToStream(Source.GetTotaller(totaller));
+            return ToStream(Engine(() => Source.GetTotaller(totaller)));
         }
 
         public override int GetLastPageNumber(ReportPageRequestContext request)
         {
-            return Source.GetLastPageNumber(ToEngineRequest(request));
+            return Engine(() => Source.GetLastPageNumber(ToEngineRequest(request)));
         }
 
         /// <summary>The page, from the request's page on in its direction, that holds the text; 0 if none does.</summary>
@@ -149,7 +153,7 @@ namespace AlraLios.ReportSource
             // Forward is 1, backward 0 (as 051's converter gives them).
             find.SearchMode = (R.CrSearchModeEnum)(request.Direction == SearchDirection.Backward ? 0 : 1);
             find.TotallerNodeID = ToEngineNode(request.ViewContext);
-            return Source.FindText(find);
+            return Engine(() => Source.FindText(find));
         }
 
         /// <summary>The first page of the group the request's group path names.</summary>
@@ -166,7 +170,7 @@ namespace AlraLios.ReportSource
             ExportOptions options = request.ExportInfo;
             R.ExportOptionsClass export = new R.ExportOptionsClass();
             export.ExportFormatType = EngineFormat(options == null ? ExportFormatType.NoFormat : options.ExportFormatType);
-            return ToStream(Source.Export(export, ToEngineRequest(request)));
+            return ToStream(Engine(() => Source.Export(export, ToEngineRequest(request))));
         }
 
         /// <summary>The formats the engine exports this report to, as AvailableExportFormat flags.</summary>
@@ -180,7 +184,10 @@ namespace AlraLios.ReportSource
             return flags;
         }
 
-        /// <summary>The report's file, title and record selection formula.</summary>
+        /// <summary>
+        /// The report's file, title and record selection formula, and the parameter fields and
+        /// database logons to prompt for.
+        /// </summary>
         public override ReportInfo GetReportInfo(RequestContext request)
         {
             ReportInfo info = new ReportInfo();
@@ -191,6 +198,9 @@ namespace AlraLios.ReportSource
                 info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
                 info.RecordSelectionFormula = document.DataDefController.RecordFilterController.GetFormulaText();
             }
+            R.PromptingRequestInfo prompting = ReportSourceConverter.DotNetPromptingRequestInfoToEromPromptingRequestInfo(request.PromptingRequestInfo);
+            info.ParameterFieldInfo = ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(Source.GetPromptParameterFields(prompting));
+            info.LogOnInfo = ReportSourceConverter.EromLogOnsToDotNetDatabaseLogOns(Source.GetPromptDatabaseLogOnInfos(prompting));
             return info;
         }
 
@@ -269,6 +279,7 @@ namespace AlraLios.ReportSource
         {
             R.RequestContextClass context = new R.RequestContextClass();
             context.TotallerNodeID = ToEngineNode(request.ViewContext);
+            context.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
             return context;
         }
 
@@ -289,6 +300,23 @@ namespace AlraLios.ReportSource
                 foreach (int i in groupPath)
                     path.Add(i);
             return path;
+        }
+
+        /// <summary>The engine's answer; its failed database logon and missing parameter value become the viewers' exceptions.</summary>
+        private static T Engine<T>(Func<T> call)
+        {
+            try
+            {
+                return call();
+            }
+            catch (COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed)
+            {
+                throw new LogOnException(e.Message, EngineExceptionErrorID.FailedToLogOnToDataSource, e);
+            }
+            catch (COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError)
+            {
+                throw new ParameterFieldException(e.Message, EngineExceptionErrorID.InvalidParameterField, e);
+            }
         }
 
         private static Stream ToStream(object bytes)
