@@ -42,6 +42,7 @@ namespace AlraLios.Web
         private RaltaNixPageViewer m_PageViewer = null;
         private PromptComponentManager m_PromptComponentManager = new PromptComponentManager();
         private IPromptComponent m_ActivePrompt = null;
+        private const string VS_LOGON_PROMPT = "LogonPrompt";
 
         private bool m_DisplayPage = true;
         private bool m_SeparatePages = true;
@@ -628,8 +629,14 @@ namespace AlraLios.Web
                 {
                     LeftPanel.HandleEvents(evt);
                     ReportAlbum.HandleEvents(evt);
-                    if (m_ActivePrompt != null)
-                        ((ComponentBase)m_ActivePrompt).HandleEvents(evt);
+                    if (!evt.IsNull("crprompt"))
+                    {
+                        // The logon prompt answered is the one the last response showed.
+                        DatabaseLogonBase logon = m_PromptComponentManager.GetLogonComponent(m_Container);
+                        logon.LoadViewState(ViewState[VS_LOGON_PROMPT]);
+                        logon.HandleEvents(evt);
+                        ((ComponentBase)m_PromptComponentManager.GetParamComponent(m_Container)).HandleEvents(evt);
+                    }
                 }
             }
             catch (ThreadAbortException)
@@ -665,6 +672,7 @@ namespace AlraLios.Web
                 if (logon != null && logon.HandleException(ex))
                 {
                     m_ActivePrompt = logon;
+                    ViewState[VS_LOGON_PROMPT] = logon.SaveViewState();
                     return true;
                 }
             }
@@ -745,6 +753,8 @@ namespace AlraLios.Web
             writer.AddAttribute(HtmlTextWriterAttribute.Class, "crv");
             writer.RenderBeginTag(HtmlTextWriterTag.Div);
             writer.RenderEndTag();
+            if (m_ActivePrompt != null)
+                writer.Write(m_ActivePrompt.GetHTML());
 
             writer.Write(StaticStrings.CLIENT_SCRIPT_StART);
             writer.Write(StaticStrings.CRV_CONFIG.Replace("{0}", ProductLocale.Name).Replace("{1}", "false"));

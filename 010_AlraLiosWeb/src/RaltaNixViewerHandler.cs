@@ -13,7 +13,7 @@ namespace AlraLios.Web
     using AlraLios.Web.Json;
     using AlraLios.Shared.Json;
 
-    public class RaltaNixViewerHandler : IHttpHandler
+    public class RaltaNixViewerHandler : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         [System.Web.AspNetHostingPermission(System.Security.Permissions.SecurityAction.LinkDemand, Level = System.Web.AspNetHostingPermissionLevel.Minimal)]
         [System.Web.AspNetHostingPermission(System.Security.Permissions.SecurityAction.InheritanceDemand, Level = System.Web.AspNetHostingPermissionLevel.Minimal)]

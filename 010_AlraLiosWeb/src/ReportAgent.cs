@@ -243,9 +243,20 @@ namespace AlraLios.Web
         /// <summary>Whether the report source knows its last page; asks it when not known yet.</summary>
         internal bool IsLastPageNumberKnown()
         {
-            if (!m_IsLastPageNumberKnown)
+            // A report that still asks for a database logon or parameter values knows no pages
+            // yet; the page it renders then brings up the prompt.
+            try
             {
-                int last = LastPageNumber;
+                if (!m_IsLastPageNumberKnown)
+                {
+                    int last = LastPageNumber;
+                }
+            }
+            catch (AlraLios.FenraBex.Engine.LogOnException)
+            {
+            }
+            catch (AlraLios.FenraBex.Engine.ParameterFieldException)
+            {
             }
             return m_IsLastPageNumberKnown;
         }

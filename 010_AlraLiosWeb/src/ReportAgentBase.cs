@@ -333,7 +333,7 @@ namespace AlraLios.Web
 
         internal bool GetIsJRCReport()
         {
-            return m_ReportSource != null && m_ReportSource.GetReportEngineType(RequestContext) == 1;
+            return m_ReportSource != null && m_ReportSource.GetReportEngineType(RequestContext) == (int)ReportEngineType.ReportEngineTypeJRC;
         }
         #endregion
 

@@ -683,13 +683,13 @@ namespace AlraLios.ReportAppServer.StandIn
         /// <summary>The report's parameter fields with their current values.</summary>
         public Fields GetPromptParameterFields(PromptingRequestInfo promptingRequestInfo) => Def.ParameterFields.Clone(true);
 
-        /// <summary>The connection of the report's database when it asks for a logon, with the user the tables log on as now.</summary>
+        /// <summary>The connection of the report's database while it still asks for a logon, with the user the tables log on as now.</summary>
         public ConnectionInfos GetPromptDatabaseLogOnInfos(PromptingRequestInfo promptingRequestInfo)
         {
             var infos = new ConnectionInfosClass();
-            if (!ReportEngine.Secured(Doc)) return infos;
-            var logon = new ConnectionInfoClass { Kind = CrConnectionInfoKindEnum.crConnectionInfoKindCRQE, UserName = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault()?.ConnectionInfo?.UserName };
-            logon.Attributes["QE_DatabaseName"] = Doc.DataFile ?? Doc.Data.DataSetName;
+            if (ReportEngine.LoggedOn(Doc)) return infos;
+            var logon = new ConnectionInfoClass { UserName = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault()?.ConnectionInfo?.UserName };
+            logon.Attributes["Database Name"] = Doc.DataFile ?? Doc.Data.DataSetName;
             infos.Add(logon);
             return infos;
         }

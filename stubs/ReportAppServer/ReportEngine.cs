@@ -134,12 +134,15 @@ namespace AlraLios.ReportAppServer.StandIn
         /// <summary>Whether the report's database asks for a user and password.</summary>
         public static bool Secured(ReportClientDocumentClass doc) => doc.Data.ExtendedProperties.Contains("Password");
 
+        /// <summary>Whether every table of the report logs on as the user its database names.</summary>
+        public static bool LoggedOn(ReportClientDocumentClass doc) =>
+            !Secured(doc) || doc.Db.Tables.Cast<ISCRTable>().All(t => t.ConnectionInfo?.UserName == Convert.ToString(doc.Data.ExtendedProperties["UserID"])
+                && t.ConnectionInfo.Password == Convert.ToString(doc.Data.ExtendedProperties["Password"]));
+
         static void CheckLogOn(ReportClientDocumentClass doc)
         {
-            if (!Secured(doc)) return;
-            foreach (ISCRTable t in doc.Db.Tables)
-                if (t.ConnectionInfo?.UserName != Convert.ToString(doc.Data.ExtendedProperties["UserID"]) || t.ConnectionInfo.Password != Convert.ToString(doc.Data.ExtendedProperties["Password"]))
-                    throw new COMException("Logon failed for the database of table " + t.Name + ".", (int)CrErrorCodeEnum.crErrDBLogonFailed);
+            if (!LoggedOn(doc))
+                throw new COMException("Logon failed for the database of the report's tables.", (int)CrErrorCodeEnum.crErrDBLogonFailed);
         }
 
         static string Literal(object v)

@@ -198,6 +198,7 @@ namespace AlraLios.ReportSource
                 info.ReportTitle = document.SummaryInfo.Title ?? string.Empty;
                 info.RecordSelectionFormula = document.DataDefController.RecordFilterController.GetFormulaText();
             }
+            Source.LogOnDatabases(ReportSourceConverter.DotNetLogOnsToEromDatabaseLogOns(request.ReportState.LogOnInfo));
             R.PromptingRequestInfo prompting = ReportSourceConverter.DotNetPromptingRequestInfoToEromPromptingRequestInfo(request.PromptingRequestInfo);
             info.ParameterFieldInfo = ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(Source.GetPromptParameterFields(prompting));
             info.LogOnInfo = ReportSourceConverter.EromLogOnsToDotNetDatabaseLogOns(Source.GetPromptDatabaseLogOnInfos(prompting));

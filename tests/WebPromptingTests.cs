@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>
+    /// The page examples/WebSite/Prompting.aspx: the web viewer over Reports/OrdersOver.rptx, whose
+    /// database asks for a logon and whose record filter takes the parameter Least (100 from the
+    /// page's markup), and the viewer handler answering prompting requests for the same report.
+    /// </summary>
+    [Collection("WebSite")]
+    public class WebPromptingTests
+    {
+        private readonly WebSiteFixture _site;
+        public WebPromptingTests(WebSiteFixture site) { _site = site; }
+
+        private static string Text((int Status, string ContentType, byte[] Body) r)
+        {
+            Assert.Equal(200, r.Status);
+            return Encoding.UTF8.GetString(r.Body);
+        }
+
+        private static string Hidden(string html, string name)
+        {
+            Match m = Regex.Match(html, "name=\"" + Regex.Escape(name) + "\"[^>]*value=\"([^\"]*)\"");
+            return m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value) : "";
+        }
+
+        private string Event(string page, string json)
+        {
+            return Text(_site.Post("Prompting.aspx", new Dictionary<string, string>
+            {
+                { "__EVENTTARGET", "viewer" },
+                { "__EVENTARGUMENT", json },
+                { "__VIEWSTATE", Hidden(page, "__VIEWSTATE") },
+                { "__EVENTVALIDATION", Hidden(page, "__EVENTVALIDATION") },
+                { "viewer__state", Hidden(page, "viewer__state") },
+            }));
+        }
+
+        private string Handler(string json)
+        {
+            return Text(_site.Post("RaltaNixViewerHandler.aspx", new Dictionary<string, string>
+            {
+                { "ServletTask", "PromptingEvent" },
+                { "ReportSourceKey", "OrdersOver" },
+                { "EventArgument", Uri.EscapeDataString(json) },
+            }));
+        }
+
+        [Fact]
+        public void TheParameterPanelTakesAValueAndRefusesAnEmptyOne()
+        {
+            string logon = Text(_site.Get("Prompting.aspx"));
+            string user = Regex.Match(logon, "name=\"(User-[^\"]*)\"").Groups[1].Value;
+            string password = Regex.Match(logon, "name=\"(Password-[^\"]*)\"").Groups[1].Value;
+            string page = Event(logon, "{\"crprompt\":\"logon\",\"" + user + "\":\"sales\",\"" + password + "\":\"secret\"}");
+            Assert.Contains("bobj.crv.params.newParameterPanel", page);
+            Assert.Contains("180.00", page);
+
+            // orders of at least 200: 250.00 and 610.00
+            string taken = Event(page, "{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Least\",\"value\":[200]}]}");
+            Assert.Contains("610.00", taken);
+            Assert.DoesNotContain("180.00", taken);
+
+            string refused = Event(taken, "{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Least\",\"value\":[]}]}");
+            Assert.Contains("610.00", refused);
+            Assert.DoesNotContain("180.00", refused);
+        }
+
+        [Fact]
+        public void TheViewerHandlerAnswersALogonPromptingRequest()
+        {
+            Text(_site.Get("Prompting.aspx"));
+            string needed = Handler("{\"eventType\":\"flexPromptingFetchLogon\"}");
+            Assert.Contains("\"db\":\"Sales.data.xml\"", needed);
+            string id = Regex.Match(needed, "\"serverID\":\"([^\"]*)\"").Groups[1].Value;
+            string set = "{\"eventType\":\"flexPromptingSetLogon\",\"setLogonData\":[{\"id\":\"" + id + "\",\"username\":\"sales\",\"password\":\"{0}\"}]}";
+
+            Assert.Contains("\"logons\"", Handler(set.Replace("{0}", Convert.ToBase64String(Encoding.UTF8.GetBytes("wrong")))));
+            Assert.Contains("\"reportStateInfo\"", Handler(set.Replace("{0}", Convert.ToBase64String(Encoding.UTF8.GetBytes("secret")))));
+        }
+    }
+}
