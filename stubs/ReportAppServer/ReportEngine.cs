@@ -132,7 +132,7 @@ namespace AlraLios.ReportAppServer.StandIn
         }
 
         /// <summary>Whether the report's database asks for a user and password.</summary>
-        public static bool Secured(ReportClientDocumentClass doc) => doc.Data.ExtendedProperties.Contains("Password");
+        static bool Secured(ReportClientDocumentClass doc) => doc.Data.ExtendedProperties.Contains("Password");
 
         /// <summary>Whether every table of the report logs on as the user its database names.</summary>
         public static bool LoggedOn(ReportClientDocumentClass doc) =>
