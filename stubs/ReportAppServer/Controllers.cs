@@ -540,12 +540,24 @@ namespace AlraLios.ReportAppServer.StandIn
         }
     }
 
-    /// <summary>The stand-in's report format has no subreports, so a report's list of them is empty.</summary>
+    /// <summary>The subreports that the report's subreport objects hold.</summary>
     public class SubreportHandler : Handler
     {
         public SubreportHandler(ReportClientDocumentClass doc) : base(doc) { }
-        public Strings QuerySubreportNames() { Doc.CheckOpen(); return new StringsClass(); }
-        public ISCRSubreportClientDocument GetSubreport(string Name) => throw new ArgumentException("The report has no subreport " + Name + ".");
+
+        public Strings QuerySubreportNames()
+        {
+            Doc.CheckOpen();
+            var names = new StringsClass();
+            foreach (var sub in Doc.Subreports) names.Add(sub.Name);
+            return names;
+        }
+
+        public ISCRSubreportClientDocument GetSubreport(string Name)
+        {
+            Doc.CheckOpen();
+            return Doc.Subreports.FirstOrDefault(s => s.Name == Name) ?? throw new ArgumentException("The report has no subreport " + Name + ".");
+        }
     }
 
     public class CubeDefHandler : Handler
@@ -601,7 +613,8 @@ namespace AlraLios.ReportAppServer.StandIn
 
     /// <summary>A report source over a client document: pages as EPF and the group tree as ETF, finding text
     /// and groups, exports and report info. A request whose TotallerNodeID names a group (a drill-down
-    /// view) gets the pages of that group alone.</summary>
+    /// view) gets the pages of that group alone; one whose SubreportRequestContext names a subreport, the
+    /// subreport's pages.</summary>
     public class ReportSourceHandler : Handler
     {
         public ReportSourceHandler(ReportClientDocumentClass doc) : base(doc) { }
@@ -609,7 +622,16 @@ namespace AlraLios.ReportAppServer.StandIn
         ReportPages Pages(ISCRRequestContext context)
         {
             Doc.CheckOpen();
-            var view = (context as ISCRPageRequestContext)?.RequestContext?.TotallerNodeID ?? context?.TotallerNodeID;
+            var request = (context as ISCRPageRequestContext)?.RequestContext ?? context;
+            var view = request?.TotallerNodeID;
+            // A subreport's pages: those of its rows that belong to the row of the main report whose
+            // subreport object lies at the request's point of the main report's page.
+            var sub = request?.SubreportRequestContext;
+            if (sub != null && !string.IsNullOrEmpty(sub.SubreportName))
+            {
+                var band = new ReportPages(Doc, sub.TotallerNodeID?.GroupPath).SubreportBand(sub.PageNumber, sub.SubreportName, sub.XPosition, sub.YPosition);
+                return new ReportPages(Doc.Subreports.First(d => d.Name == sub.SubreportName), view?.GroupPath, band.Row);
+            }
             return new ReportPages(Doc, view?.GroupPath);
         }
 

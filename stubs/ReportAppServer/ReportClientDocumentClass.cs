@@ -4,7 +4,15 @@
 // controllers (stubs/ReportAppServer/Controllers.cs) that change it, and its report source. The report's rows live in an
 // ADO.NET DataSet: inline in the definition (<Data>), in a DataSet XML file beside it
 // (<Data File="orders.xml"/>), or handed in through DatabaseController.SetDataSource.
+// A subreport object of the layout holds its subreport's definition (SubreportClientDocumentClass):
+//   <SubreportObject Name="..." SubreportName="Items" EnableOnDemand="false" ...>
+//     <Subreport><Link Field="{Orders.Id}" SubreportField="{Items.OrderId}"/> <Database/> <DataDefinition/> <ReportDefinition/></Subreport>
+//   </SubreportObject>
+// the subreport reads the rows of the main report's data; each link keeps, for a row of the main
+// report, the subreport's rows whose SubreportField equals the row's Field.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.IO;
 using System.Xml;
@@ -28,7 +36,10 @@ namespace AlraLios.ReportAppServer.ClientDoc
         internal SummaryInfoClass Summary = new SummaryInfoClass();
         internal ReportOptionsClass Options = new ReportOptionsClass();
         internal PrintOptionsClass Print = new PrintOptionsClass();
-        internal System.Data.DataSet Data = new System.Data.DataSet("Data");
+        System.Data.DataSet data = new System.Data.DataSet("Data");
+        internal System.Data.DataSet Data { get => Parent != null ? Parent.Data : data; set { if (Parent != null) Parent.Data = value; else data = value; } }
+        internal ReportClientDocumentClass Parent;
+        internal readonly List<SubreportClientDocumentClass> Subreports = new List<SubreportClientDocumentClass>();
         object dataDef, database, reportDef, rowset, printOutput, cubeDef;
 
         public bool AutoClose { get; set; } = true;
@@ -87,6 +98,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
             Options = new ReportOptionsClass();
             Print = new PrintOptionsClass();
             Data = new System.Data.DataSet("Data");
+            Subreports.Clear();
         }
 
         // ISPersistXml: the document's part of the report format.
@@ -96,6 +108,22 @@ namespace AlraLios.ReportAppServer.ClientDoc
             var doc = e.OwnerDocument;
             foreach (var part in new object[] { Summary, Options, Print, Db, Definition, Layout })
                 e.AppendChild(ModelXml.Save(doc, part));
+            foreach (XmlElement o in e.GetElementsByTagName("SubreportObject"))
+            {
+                var sub = Subreports.FirstOrDefault(r => r.Name == o.GetAttribute("SubreportName"));
+                if (sub == null) continue;
+                var se = doc.CreateElement("Subreport");
+                foreach (var link in sub.Links)
+                {
+                    var le = doc.CreateElement("Link");
+                    le.SetAttribute("Field", link.Key);
+                    le.SetAttribute("SubreportField", link.Value);
+                    se.AppendChild(le);
+                }
+                sub.Save(se, bResetDirtyFlag, pContext);
+                o.AppendChild(se);
+            }
+            if (Parent != null) return;
             var data = doc.CreateElement("Data");
             if (DataFile != null)
             {
@@ -117,7 +145,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
         {
             foreach (XmlNode n in ((XmlElement)pXmlElement).ChildNodes)
             {
-                if (!(n is XmlElement c)) continue;
+                if (!(n is XmlElement c) || c.Name == "Link") continue;
                 if (c.Name == "Data")
                 {
                     Data = new System.Data.DataSet("Data");
@@ -140,11 +168,24 @@ namespace AlraLios.ReportAppServer.ClientDoc
                     case PrintOptionsClass p: Print = p; break;
                     case DatabaseClass d: Db = d; break;
                     case DataDefinitionClass d: Definition = d; break;
-                    case ReportDefinitionClass l: Layout = l; break;
+                    case ReportDefinitionClass l: Layout = l; LoadSubreports(c); break;
                 }
             }
             IsOpen = true;
-            StandInServer.Register(this);
+            if (Parent == null) StandInServer.Register(this);
+        }
+
+        void LoadSubreports(XmlElement layout)
+        {
+            foreach (XmlElement o in layout.GetElementsByTagName("SubreportObject"))
+                if (o["Subreport"] is XmlElement se)
+                {
+                    var sub = new SubreportClientDocumentClass { Parent = this, FilePath = FilePath, SubreportName = o.GetAttribute("SubreportName") };
+                    foreach (XmlElement link in se.GetElementsByTagName("Link"))
+                        sub.Links.Add(new KeyValuePair<string, string>(link.GetAttribute("Field"), link.GetAttribute("SubreportField")));
+                    sub.Load(se, null);
+                    Subreports.Add(sub);
+                }
         }
 
         // IReportClientDocumentInternal: the report source over this document, for the in-process report
@@ -228,5 +269,28 @@ namespace AlraLios.ReportAppServer.ClientDoc
         public void reserved5() { }
         public void reserved10() { }
         public void reserved11() { }
+    }
+
+    /// <summary>
+    /// A subreport of a report: a client document of its own (its database, data definition and
+    /// layout) over the main report's rows, handed out by the main document's subreport controller.
+    /// </summary>
+    public class SubreportClientDocumentClass : ReportClientDocumentClass, ISCRSubreportClientDocument
+    {
+        internal string SubreportName;
+        internal readonly List<KeyValuePair<string, string>> Links = new List<KeyValuePair<string, string>>();
+        public string Name => SubreportName;
+
+        /// <summary>The subreport's rows that belong to a row of the main report.</summary>
+        internal DataRow[] Linked(DataRow[] rows, DataRow main)
+        {
+            // A field's formula form without its braces names its column ({Orders.Id}: Orders.Id, {@Total}: @Total).
+            foreach (var link in Links)
+            {
+                var value = main[link.Key.Trim('{', '}')];
+                rows = rows.Where(r => Equals(r[link.Value.Trim('{', '}')], value)).ToArray();
+            }
+            return rows;
+        }
     }
 }

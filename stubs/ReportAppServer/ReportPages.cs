@@ -2,10 +2,14 @@
 // over the rows the engine works out (report header, group headers, details, group footers, report
 // footer; page header and footer on every page), and writes each page as the EPF record stream that
 // 041's PageObjectFactory reads (each record's fields in the order of its loader):
-//   3 report; 76 the group of each group section; per report object (field, text, line and box
-//   objects; other kinds are not drawn) 13 its font, 14 its format, 15 its border, then 26/27/43/44
-//   the object, all indexed by the object's place in the report; 9 page; per section 46, its 48 field
-//   and 49 (30 32 35 per line) 50 text instances, 47; 67/68 line and box instances; 0.
+//   3 report; 76 the group of each group section; per report object (field, text, line, box and
+//   subreport objects; other kinds are not drawn) 13 its font, 14 its format, 15 its border, then
+//   26/27/43/44/42 the object, all indexed by the object's place in the report (fonts, formats and
+//   borders after those of the reports before it in the stream); 9 page; per section 46, its 48 field,
+//   49 (30 32 35 per line) 50 text, 66 in-place and 80 on-demand subreport instances, 47; 67/68 line
+//   and box instances; then per in-place subreport instance, in the order of their 66 records, the
+//   same block for the subreport's rows that the link keeps (5 instead of 3, its page the size of the
+//   subreport object); 0.
 // The n-th group header area belongs to the n-th group, the footer areas to the groups in reverse order.
 // A field object's DataSource is a field's formula form ({Table.Field}, {@Formula}, a summary's) or
 // GroupName ({Table.Field}); a summary covers the rows of the section's group (all rows elsewhere).
@@ -40,13 +44,16 @@ namespace AlraLios.ReportAppServer.StandIn
         public readonly int Width, Height;
         readonly PageMargins margins;
 
-        /// <summary>The pages of the report, or of the group that view names (a drill-down), in its current state.</summary>
-        public ReportPages(ReportClientDocumentClass doc, ISCRGroupPath view)
+        /// <summary>
+        /// The pages of the report, or of the group that view names (a drill-down), in its current state;
+        /// for a subreport with a row of the main report, of the subreport's rows that its links keep.
+        /// </summary>
+        public ReportPages(ReportClientDocumentClass doc, ISCRGroupPath view, DataRow main = null)
         {
             this.doc = doc;
             var areas = doc.Layout.Areas.Cast<ISCRArea>().ToList();
             objects = areas.SelectMany(a => a.Sections.Cast<ISCRSection>()).SelectMany(s => s.ReportObjects.Cast<ISCRReportObject>())
-                .Where(o => o is ISCRFieldObject || o is ISCRTextObject || o is ISCRLineObject || o is ISCRBoxObject).ToList();
+                .Where(o => o is ISCRFieldObject || o is ISCRTextObject || o is ISCRLineObject || o is ISCRBoxObject || o is ISCRSubreportObject).ToList();
             bool a4 = doc.Print.PaperSize == CrPaperSizeEnum.crPaperSizeA4;
             Width = a4 ? 11906 : 12240;
             Height = a4 ? 16838 : 15840;
@@ -63,7 +70,7 @@ namespace AlraLios.ReportAppServer.StandIn
             var headers = Areas(CrAreaSectionKindEnum.crAreaSectionKindGroupHeader);
             var footers = Enumerable.Reverse(Areas(CrAreaSectionKindEnum.crAreaSectionKindGroupFooter)).ToList();
 
-            var rows = ReportEngine.RowsOf(doc, ReportEngine.Run(doc), view);
+            var rows = ReportEngine.RowsOf(doc, main != null ? ((SubreportClientDocumentClass)doc).Linked(ReportEngine.Run(doc), main) : ReportEngine.Run(doc), view);
             var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
             int top = view?.Count ?? 0, n = groups.Count;
             var path = new int[n];
@@ -169,12 +176,33 @@ namespace AlraLios.ReportAppServer.StandIn
 
         static uint Back(uint colour) => colour == 0 ? 0xFFFFFFFF : colour;
 
+        /// <summary>The band of page n (from 1) whose subreport object of the name lies at the point (twips in the page).</summary>
+        public Band SubreportBand(int n, string name, int x, int y)
+        {
+            var found = Pages[n - 1].Where(b => b.Section.ReportObjects.Cast<ISCRReportObject>().OfType<ISCRSubreportObject>().Any(o => o.SubreportName == name
+                && x >= o.Left && x <= o.Left + o.Width && y >= b.Y + o.Top && y <= b.Y + o.Top + o.Height)).FirstOrDefault();
+            return found ?? throw new System.ArgumentException("Page " + n + " has no subreport " + name + " there.");
+        }
+
         /// <summary>Page n (from 1) as an EPF stream.</summary>
         public byte[] Page(int n)
         {
-            var bands = Pages[n - 1];
             var w = new TslvWriter();
-            w.StartRecord(3); w.Write8_16(0); w.Write8_16(0); w.EndRecord();
+            var subreports = new List<(ReportPages, ISCRReportObject)>();
+            int fonts = 0;
+            Write(w, 3, n, null, subreports, ref fonts);
+            for (int k = 0; k < subreports.Count; k++)
+                subreports[k].Item1.Write(w, 5, 1, subreports[k].Item2, subreports, ref fonts);
+            return w.Finish();
+        }
+
+        /// <summary>The records of page n of this report; frame is the subreport object that shows it in place.</summary>
+        void Write(TslvWriter w, short report, int n, ISCRReportObject frame, List<(ReportPages, ISCRReportObject)> subreports, ref int fonts)
+        {
+            var bands = Pages[n - 1];
+            int at = fonts;
+            fonts += objects.Count;
+            w.StartRecord(report); w.Write8_16(0); w.Write8_16(0); w.EndRecord();
             var groupBands = bands.Where(b => b.IsGroup).ToList();
             foreach (var b in groupBands)
             {
@@ -218,7 +246,7 @@ namespace AlraLios.ReportAppServer.StandIn
             }
             foreach (var o in objects)
             {
-                w.StartRecord((short)(o is ISCRFieldObject ? 26 : o is ISCRTextObject ? 27 : o is ISCRLineObject ? 43 : 44));
+                w.StartRecord((short)(o is ISCRFieldObject ? 26 : o is ISCRTextObject ? 27 : o is ISCRLineObject ? 43 : o is ISCRBoxObject ? 44 : 42));
                 w.WriteTwipPoint(o.Left, o.Top); w.WriteTwipPoint(o.Width, o.Height);
                 for (int i = 0; i < 4; i++) w.WriteInt32(0);
                 if (o is ISCRFieldObject fo)
@@ -230,13 +258,18 @@ namespace AlraLios.ReportAppServer.StandIn
                 }
                 if (o is ISCRLineObject) w.WriteByte((byte)(o.Height == 0 ? 1 : 0));
                 if (o is ISCRBoxObject) w.WriteByte(1);
-                if (o is ISCRFieldObject || o is ISCRTextObject) w.WriteString("");
+                if (o is ISCRSubreportObject so) w.WriteString(so.SubreportName);
+                if (o is ISCRFieldObject || o is ISCRTextObject || o is ISCRSubreportObject) w.WriteString("");
                 w.WriteString(o.Name);
                 w.EndRecord();
             }
             w.StartRecord(9);
-            w.WriteTwipPoint(Width, Height);
-            w.WriteInt32(margins.Left); w.WriteInt32(margins.Top); w.WriteInt32(margins.Right); w.WriteInt32(margins.Bottom);
+            if (frame != null) { w.WriteTwipPoint(frame.Width, frame.Height); for (int i = 0; i < 4; i++) w.WriteInt32(0); }
+            else
+            {
+                w.WriteTwipPoint(Width, Height);
+                w.WriteInt32(margins.Left); w.WriteInt32(margins.Top); w.WriteInt32(margins.Right); w.WriteInt32(margins.Bottom);
+            }
             w.Write16_32(n); w.Write16_32(Pages.Count); w.WriteByte((byte)(n == Pages.Count ? 0x03 : 0x02)); w.Write8_16(0);
             w.EndRecord();
             var drawings = new List<(Band, ISCRReportObject)>();
@@ -253,12 +286,26 @@ namespace AlraLios.ReportAppServer.StandIn
                     int i = objects.IndexOf(o);
                     if (i < 0) continue;
                     if (o is ISCRLineObject || o is ISCRBoxObject) { drawings.Add((b, o)); continue; }
-                    w.StartRecord((short)(o is ISCRFieldObject ? 48 : 49));
+                    w.StartRecord((short)(o is ISCRFieldObject ? 48 : o is ISCRTextObject ? 49 : ((ISCRSubreportObject)o).EnableOnDemand ? 80 : 66));
                     w.WriteByte((byte)(o.Format.EnableSuppress ? 0 : 0x08));
-                    w.Write8_16(i); w.Write8_16(i); w.Write8_16(i);
+                    w.Write8_16(at + i); w.Write8_16(at + i); w.Write8_16(i);
+                    if (o is ISCRSubreportObject sub)
+                    {
+                        // An on-demand subreport shows a link with its name; one in place, its rows on a page of its own further on.
+                        w.Write8_16(at + i);
+                        if (sub.EnableOnDemand) { w.WriteString(sub.SubreportName); w.WriteString(sub.SubreportName); }
+                        else
+                        {
+                            w.Write8_16(subreports.Count);
+                            var subDoc = doc.Subreports.FirstOrDefault(d => d.Name == sub.SubreportName) ?? throw new System.InvalidOperationException("The report has no subreport " + sub.SubreportName + ".");
+                            subreports.Add((new ReportPages(subDoc, null, b.Row), o));
+                        }
+                        w.EndRecord();
+                        continue;
+                    }
                     if (o is ISCRFieldObject field)
                     {
-                        w.Write8_16(i); w.Write8_16(0x7fff); w.Write8_16(1); w.WriteString(Value(field, b));
+                        w.Write8_16(at + i); w.Write8_16(0x7fff); w.Write8_16(1); w.WriteString(Value(field, b));
                         w.EndRecord();
                         continue;
                     }
@@ -269,7 +316,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     {
                         w.StartRecord(30); w.WriteByte((byte)o.Format.HorizontalAlignment); w.WriteInt32(0); w.WriteInt32(0); w.WriteInt32(0); w.EndRecord();
                         w.StartRecord(32); w.EndRecord();
-                        w.StartRecord(35); w.Write8_16(i); w.WriteString(line.TrimEnd('\r')); w.EndRecord();
+                        w.StartRecord(35); w.Write8_16(at + i); w.WriteString(line.TrimEnd('\r')); w.EndRecord();
                     }
                     w.StartRecord(50); w.EndRecord();
                 }
@@ -280,11 +327,10 @@ namespace AlraLios.ReportAppServer.StandIn
                 int i = objects.IndexOf(o);
                 w.StartRecord((short)(o is ISCRLineObject ? 67 : 68));
                 w.WriteTwipPoint(o.Left, b.Y + o.Top); w.WriteTwipPoint(o.Left + o.Width, b.Y + o.Top + o.Height);
-                w.Write8_16(i); w.Write8_16(i); w.Write8_16(i);
+                w.Write8_16(i); w.Write8_16(at + i); w.Write8_16(at + i);
                 if (o is ISCRBoxObject) w.WriteByte(0x03);
                 w.EndRecord();
             }
-            return w.Finish();
         }
     }
 }

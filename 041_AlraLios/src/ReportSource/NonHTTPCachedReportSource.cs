@@ -269,6 +269,7 @@ namespace AlraLios.ReportSource
         {
             R.RequestContextClass context = new R.RequestContextClass();
             context.TotallerNodeID = ToEngineNode(request.ViewContext);
+            context.SubreportRequestContext = AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.DotNetSubreportInfoToEromSubreportInfo(request.SubreportContext);
             return context;
         }
 

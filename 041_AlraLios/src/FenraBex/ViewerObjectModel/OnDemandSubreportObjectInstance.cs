@@ -3,19 +3,19 @@ namespace AlraLios.FenraBex.ViewerObjectModel
     using AlraLios.Shared;
     using AlraLios.Shared.Search;
 
-    public class OnDemandSubreportObjectInstance : SubreportObjectInstanceBase, ISearchableTextElement
+    /// <summary>
+    /// A subreport instance that the viewers show as a link (IsOnDemandSubreport, DisplayString) and
+    /// open on a drill.
+    /// </summary>
+    public class OnDemandSubreportObjectInstance : SubreportObjectInstance, ISearchableTextElement
     {
         /// <summary>
         /// Kind is left as SubreportObjectInstance by the base constructor.
         /// </summary>
         public OnDemandSubreportObjectInstance()
-        {}
-
-		public string DisplayString
-		{
-			get {return(m_DisplayString);}
-            set {m_DisplayString = value;}
-		}
+        {
+            IsOnDemandSubreport = true;
+        }
 
         public int OnDemandSubreportIndex 
         {
@@ -32,13 +32,12 @@ namespace AlraLios.FenraBex.ViewerObjectModel
                 return SubreportName;
         }
 
-        public ISearchStrategy GetSearchStrategy()
+        public new ISearchStrategy GetSearchStrategy()
         {
             // Matching runs against getObjectText, as there is no child page to search.
             return new SearchTextStrategy(this);            
         }
 
         int m_OnDemandSubreportIndex;
-        string m_DisplayString = null;
     }
 }

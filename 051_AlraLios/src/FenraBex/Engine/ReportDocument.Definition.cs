@@ -36,7 +36,7 @@ namespace AlraLios.FenraBex.Engine
 		{
 			get
 			{
-				AlraLios.ReportAppServer.ReportClientDocumentWrapper doc = ClientDocument;
+				AlraLios.ReportAppServer.ClientDoc.ISCDReportClientDocument doc = ClientDocument;
 				return m_Factory;
 			}
 		}
@@ -95,14 +95,21 @@ namespace AlraLios.FenraBex.Engine
 		}
 
 		/// <summary>
-		/// The subreport of the name. The client document hands a subreport out with its data
-		/// definition only, so a subreport the report holds cannot be opened as a document here.
+		/// The subreport of the name, as a document over the subreport's own client document (its
+		/// database, data definition and layout) that the subreport controller hands out.
 		/// </summary>
 		internal ReportDocument GetSubreport(string subreportName)
 		{
 			foreach (string name in (IEnumerable)QuerySubreportNames())
 				if (name == subreportName)
-					throw new NotSupportedException(subreportName);
+				{
+					ReportDocument subreport = new ReportDocument();
+					subreport.m_SubreportDocument = (AlraLios.ReportAppServer.ClientDoc.ISCDReportClientDocument)ClientDocument.SubreportController.GetSubreport(subreportName);
+					subreport.m_SubreportName = subreportName;
+					subreport.m_FileName = m_FileName;
+					subreport.OpenObjectModel();
+					return subreport;
+				}
 			throw new SubreportException(subreportName, EngineExceptionErrorID.SubreportNotFound);
 		}
 

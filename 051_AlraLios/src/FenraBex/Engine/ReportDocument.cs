@@ -24,6 +24,8 @@ namespace AlraLios.FenraBex.Engine
 		private const string TAG_FILENAME = "FileName";
 
 		private ReportClientDocumentWrapper m_ClientDocument;
+		private ISCDReportClientDocument m_SubreportDocument;
+		private string m_SubreportName;
 		private string m_FileName = string.Empty;
 		private string m_ReportAppServer = string.Empty;
 		private InternalEnterpriseLogonInfo m_EnterpriseLogonInfo;
@@ -91,7 +93,7 @@ namespace AlraLios.FenraBex.Engine
 
 		public virtual bool IsLoaded
 		{
-			get { return m_ClientDocument != null; }
+			get { return m_ClientDocument != null || m_SubreportDocument != null; }
 		}
 
 		public virtual void Close()
@@ -102,6 +104,7 @@ namespace AlraLios.FenraBex.Engine
 				m_ClientDocument.Close();
 				m_ClientDocument = null;
 			}
+			m_SubreportDocument = null;
 			m_FileName = string.Empty;
 		}
 
@@ -123,10 +126,10 @@ namespace AlraLios.FenraBex.Engine
 			base.Dispose(disposing);
 		}
 
-		/// <summary>The report's name: its file name without folder and extension.</summary>
+		/// <summary>The report's name: its file name without folder and extension, or the subreport's name.</summary>
 		public virtual string Name
 		{
-			get { return Path.GetFileNameWithoutExtension(m_FileName); }
+			get { return m_SubreportName != null ? m_SubreportName : Path.GetFileNameWithoutExtension(m_FileName); }
 		}
 
 		#endregion
@@ -187,10 +190,12 @@ namespace AlraLios.FenraBex.Engine
 				Close();
 		}
 
-		private ReportClientDocumentWrapper ClientDocument
+		private ISCDReportClientDocument ClientDocument
 		{
 			get
 			{
+				if (m_SubreportDocument != null)
+					return m_SubreportDocument;
 				if (m_ClientDocument == null)
 					throw new LoadSaveReportException(CREngineRes.GetString("IDS_ERROR_REPORTNOTLOADED"), EngineExceptionErrorID.LoadingReportFailed);
 				// A change of the enterprise logon closes the report; it opens again with the new one.

@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Linq;
+using AlraLios.FenraBex.Engine;
+using AlraLios.FenraBex.EPFPageObjectFactory;
+using AlraLios.FenraBex.ViewerObjectModel;
+using AlraLios.ReportSource;
+using AlraLios.Shared;
+using AlraLios.Web.HtmlReportRender;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>
+    /// Subreports of the example report of customers (examples/ReportConsole/Customers.rptx): "Orders" in
+    /// place and "Order list" on demand, both linked on the customer id. Alpine Goods, the first customer,
+    /// has orders 101 and 106.
+    /// </summary>
+    public class EngineSubreportTests
+    {
+        internal static readonly string File = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole/Customers.rptx"));
+
+        static IReportSource Open()
+        {
+            IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource("Customers.rptx", null, false, false);
+            source.ProjectDirectory = Path.GetDirectoryName(File);
+            return source;
+        }
+
+        static ReportObjectInstance Detail(PageObject page, int n)
+        {
+            return page.SectionInstances[1].ReportObjectInstances[n];
+        }
+
+        /// <summary>The text of the first object of each section of the page.</summary>
+        internal static string[] Texts(PageObject page)
+        {
+            return Enumerable.Range(0, page.SectionInstances.Count).Select(i => page.SectionInstances[i].ReportObjectInstances[0].getObjectText()).ToArray();
+        }
+
+        [Fact]
+        public void OpensASubreportAndReadsItsDefinition()
+        {
+            ReportDocument report = new ReportDocument();
+            report.Load(File);
+
+            Assert.Equal(new[] { "Orders", "Order list" }, report.Subreports.Cast<ReportDocument>().Select(s => s.Name));
+            ReportDocument orders = report.OpenSubreport("Orders");
+            Assert.Equal("Orders", orders.Database.Tables[0].Name);
+            Assert.Equal("Amount", orders.ReportDefinition.Sections[0].ReportObjects[1].Name);
+            Assert.Equal("Orders", ((SubreportObject)report.ReportDefinition.Sections[1].ReportObjects[1]).SubreportName);
+            Assert.Contains("106", new StreamReader(orders.ExportToStream(ExportFormatType.Text)).ReadToEnd());
+        }
+
+        [Fact]
+        public void APageShowsAnInPlaceSubreportsRowsAndAnOnDemandSubreportsLinkAsHtml()
+        {
+            using (IReportSource source = Open())
+            {
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 }));
+
+                SubreportObjectInstance inPlace = (SubreportObjectInstance)Detail(page, 1);
+                Assert.Equal("Orders", inPlace.SubreportName);
+                Assert.Equal(new[] { "101", "106" }, Texts(inPlace.SubreportPage));
+                SubreportObjectInstance onDemand = (SubreportObjectInstance)Detail(page, 2);
+                Assert.True(onDemand.IsOnDemandSubreport);
+                Assert.Equal("Order list", onDemand.SubreportName);
+
+                string html = new ReportPageRender().Render(page);
+                Assert.Contains(">106<", html);
+                Assert.Contains("Order&nbsp;list</a>", html);
+            }
+        }
+
+        [Fact]
+        public void ADrillIntoAnOnDemandSubreportGivesTheRowsOfItsRow()
+        {
+            using (IReportSource source = Open())
+            {
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 }));
+                SectionInstance second = page.SectionInstances[2];
+                PageRequestContext drill = new PageRequestContext { PageNumber = 1 };
+                drill.SubreportContext = new SubreportContext { SubreportName = "Order list", PageNumber = 1 };
+                drill.SubreportContext.Position = new System.Drawing.Point(6800, second.OffsetInPage.Y);
+
+                PageObject list = new PageObjectFactory().GetPage(source.GetPage(drill));
+
+                Assert.Equal(new[] { "Order list", "102", "103" }, Texts(list));
+            }
+        }
+    }
+}
