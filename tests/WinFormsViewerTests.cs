@@ -199,7 +199,7 @@ namespace AlraLios.Tests
 
         /// <summary>
         /// Shows the report of ViewerTestReportSource, for the jobs the stand-in engine does not do
-        /// (printing, on-demand subreports, logon and parameter prompts).
+        /// (printing, logon and parameter prompts).
         /// </summary>
         private void OpenTestSource()
         {
@@ -300,17 +300,22 @@ namespace AlraLios.Tests
         }
 
         [Fact]
-        public void DrillsIntoASubreportInANewView()
+        public void DrillsIntoAnOnDemandSubreportInANewView()
         {
-            OpenTestSource();
+            // The customers report: the second customer's link to its list of orders, as a double click on it gives it.
+            viewer.ReportSource = EngineSubreportTests.File;
+            SectionInstance section = ActivePage.PageObject.SectionInstances[2];
+            SubreportObjectInstance link = (SubreportObjectInstance)section.ReportObjectInstances[2];
             SubreportContext context = new SubreportContext();
-            context.SubreportName = "Lines";
+            context.SubreportName = link.SubreportName;
+            context.PageNumber = 1;
+            context.Position = new System.Drawing.Point(section.OffsetInPage.X + link.Offset.X, section.OffsetInPage.Y + link.Offset.Y);
             viewer.DrillDownOnSubreport(context);
 
             Assert.Equal(2, viewer.ViewCount);
-            Assert.Equal("Lines", ActiveTab.Text);
-            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
-            Assert.Equal("Lines", last.SubreportContext.SubreportName);
+            Assert.Equal("Order list", ActiveTab.Text);
+            Assert.Equal(new[] { "Order list", "102", "103" }, EngineSubreportTests.Texts(ActivePage.PageObject));
+            Assert.Empty(errors);
         }
 
         [Fact]
