@@ -108,7 +108,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
             var doc = e.OwnerDocument;
             foreach (var part in new object[] { Summary, Options, Print, Db, Definition, Layout })
                 e.AppendChild(ModelXml.Save(doc, part));
-            foreach (XmlElement o in e.GetElementsByTagName("SubreportObject"))
+            foreach (var o in e.GetElementsByTagName("SubreportObject").Cast<XmlElement>().ToList())
             {
                 var sub = Subreports.FirstOrDefault(r => r.Name == o.GetAttribute("SubreportName"));
                 if (sub == null) continue;
@@ -184,6 +184,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
                     foreach (XmlElement link in se.GetElementsByTagName("Link"))
                         sub.Links.Add(new KeyValuePair<string, string>(link.GetAttribute("Field"), link.GetAttribute("SubreportField")));
                     sub.Load(se, null);
+                    foreach (var p in sub.Definition.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>()) p.ReportName = sub.Name;
                     Subreports.Add(sub);
                 }
         }
