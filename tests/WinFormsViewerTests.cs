@@ -302,15 +302,14 @@ namespace AlraLios.Tests
         [Fact]
         public void DrillsIntoAnOnDemandSubreportInANewView()
         {
-            // The customers report: the second customer's link to its list of orders, as a double click on it gives it.
+            // The customers report: a double click on the second customer's link to its list of orders.
             viewer.ReportSource = EngineSubreportTests.File;
-            SectionInstance section = ActivePage.PageObject.SectionInstances[2];
-            SubreportObjectInstance link = (SubreportObjectInstance)section.ReportObjectInstances[2];
-            SubreportContext context = new SubreportContext();
-            context.SubreportName = link.SubreportName;
-            context.PageNumber = 1;
-            context.Position = new System.Drawing.Point(section.OffsetInPage.X + link.Offset.X, section.OffsetInPage.Y + link.Offset.Y);
-            viewer.DrillDownOnSubreport(context);
+            PageObject page = ActivePage.PageObject;
+            SectionInstance section = page.SectionInstances[2];
+            ReportObjectInstance link = section.ReportObjectInstances[2];
+            int x = (section.OffsetInPage.X + link.Offset.X + 100 + page.Margins.leftMargin) / 15, y = (section.OffsetInPage.Y + link.Offset.Y + 100 + page.Margins.topMargin) / 15;
+            typeof(PageControl).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(ActivePage, new object[] { new MouseEventArgs(MouseButtons.Left, 2, x, y, 0) });
 
             Assert.Equal(2, viewer.ViewCount);
             Assert.Equal("Order list", ActiveTab.Text);
