@@ -183,7 +183,7 @@ namespace AlraLios.Tests
 
         /// <summary>
         /// Shows the report of ViewerTestReportSource, for the jobs the stand-in engine does not do
-        /// (printing, on-demand subreports).
+        /// (printing).
         /// </summary>
         private void OpenTestSource()
         {
@@ -284,17 +284,21 @@ namespace AlraLios.Tests
         }
 
         [Fact]
-        public void DrillsIntoASubreportInANewView()
+        public void DrillsIntoAnOnDemandSubreportInANewView()
         {
-            OpenTestSource();
-            SubreportContext context = new SubreportContext();
-            context.SubreportName = "Lines";
-            viewer.DrillDownOnSubreport(context);
+            // The customers report: a double click on the second customer's link to its list of orders.
+            viewer.ReportSource = EngineSubreportTests.File;
+            PageObject page = ActivePage.PageObject;
+            SectionInstance section = page.SectionInstances[2];
+            ReportObjectInstance link = section.ReportObjectInstances[2];
+            int x = (section.OffsetInPage.X + link.Offset.X + 100 + page.Margins.leftMargin) / 15, y = (section.OffsetInPage.Y + link.Offset.Y + 100 + page.Margins.topMargin) / 15;
+            typeof(PageControl).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(ActivePage, new object[] { new MouseEventArgs(MouseButtons.Left, 2, x, y, 0) });
 
             Assert.Equal(2, viewer.ViewCount);
-            Assert.Equal("Lines", ActiveTab.Text);
-            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
-            Assert.Equal("Lines", last.SubreportContext.SubreportName);
+            Assert.Equal("Order list", ActiveTab.Text);
+            Assert.Equal(new[] { "Order list", "102", "103" }, EngineSubreportTests.Texts(ActivePage.PageObject));
+            Assert.Empty(errors);
         }
 
         [Fact]

@@ -288,6 +288,7 @@ namespace AlraLios.ReportSource
             R.RequestContextClass context = new R.RequestContextClass();
             context.TotallerNodeID = ToEngineNode(request.ViewContext);
             context.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
+            context.SubreportRequestContext = AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.DotNetSubreportInfoToEromSubreportInfo(request.SubreportContext);
             return context;
         }
 
