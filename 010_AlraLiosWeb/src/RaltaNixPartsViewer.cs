@@ -28,6 +28,8 @@ namespace AlraLios.Web
 
         protected override ReportAgentBase CreateReportAgent()
         {
+            if (DesignTime)
+                return ReportAgent is ReportPartsAgent ? new DesignTimeReportPartsAgent((ReportPartsAgent)ReportAgent) : new DesignTimeReportPartsAgent();
             return new ReportPartsAgent();
         }
 
@@ -71,6 +73,13 @@ namespace AlraLios.Web
         {
             get { return PartsAgent.IsDisplayHeadings; }
             set { PartsAgent.IsDisplayHeadings = value; }
+        }
+
+        [ViewerSysCategory("ID_Category_Render"), ViewerSysDescription(ViewerSys.ID_IsDisplayTitleDescr), DefaultValue(false)]
+        public virtual bool IsDisplayTitle
+        {
+            get { return ViewState["dt"] != null && (bool)ViewState["dt"]; }
+            set { ViewState["dt"] = value; }
         }
 
         [ViewerSysCategory("ID_Category_Render"), ViewerSysDescription(ViewerSys.ID_HasPageNavigationLinksDescr), DefaultValue(true)]
@@ -159,6 +168,14 @@ namespace AlraLios.Web
                 if (!e.Handled)
                     NavigateTo(eventArgument, partName);
             }
+        }
+
+        /// <summary>The parts as the designer shows them, outside a page request.</summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public virtual void DesignTimeRender(HtmlTextWriter output)
+        {
+            OnPreRender(EventArgs.Empty);
+            Render(output);
         }
 
         protected override void Render(HtmlTextWriter writer)

@@ -62,6 +62,8 @@ namespace AlraLios.Web
 
         protected override ReportAgentBase CreateReportAgent()
         {
+            if (DesignTime)
+                return ReportAgent is ReportAgent ? new DesignTimeReportAgent((ReportAgent)ReportAgent) : new DesignTimeReportAgent();
             return new ReportAgent();
         }
 
@@ -193,6 +195,15 @@ namespace AlraLios.Web
         {
             get { return LeftPanel.ToolPanel.Width; }
             set { LeftPanel.ToolPanel.Width = value; }
+        }
+
+        /// <summary>Shows the group tree in the tool panel, or no tool panel.</summary>
+        [ViewerSysCategory("ID_Category_GroupTree"), ViewerSysDescription(ViewerSys.ID_DisplayGroupTreeDescr),
+         DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool DisplayGroupTree
+        {
+            get { return ToolPanelView == ToolPanelViewType.GroupTree; }
+            set { ToolPanelView = value ? ToolPanelViewType.GroupTree : ToolPanelViewType.None; }
         }
 
         [ViewerSysCategory("ID_Category_Toolbar"), ViewerSysDescription(ViewerSys.ID_HasToggleGroupTreeButtonDescr), DefaultValue(true)]
@@ -697,6 +708,18 @@ namespace AlraLios.Web
                 if (!HandlePromptingException(ex) && !OnError(ex, EnumAspNetLifeCycleStage.OnPreRenderStage))
                     throw;
             }
+        }
+
+        /// <summary>
+        /// The viewer as the designer shows it: the life cycle is driven by hand, outside a page
+        /// request, and the design-time renderers draw the toolbar, panel, page and status bar.
+        /// </summary>
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public virtual void DesignTimeRender(HtmlTextWriter output)
+        {
+            OnInit(EventArgs.Empty);
+            OnPreRender(EventArgs.Empty);
+            output.Write(new AlraLios.Web.DesignTimeRender.RaltaNixViewerDesignTimeRenderer().GetHTML(this));
         }
 
         /// <summary>

@@ -293,6 +293,46 @@ namespace AlraLios.Web
         }
         #endregion
 
+        #region design time
+        private bool m_DesignTime = false;
+        private string m_DesignTimeWebFormPhysicalPath = string.Empty;
+
+        /// <summary>Set by the designer before anything renders: the viewer draws inside the designer.</summary>
+        [EditorBrowsable(EditorBrowsableState.Never), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DesignOnly(true)]
+        public bool DesignTime
+        {
+            get { return m_DesignTime; }
+            set
+            {
+                m_DesignTime = value;
+                // An agent made before the designer said so is swapped for a design-time one.
+                if (value && ReportAgent != null && !ReportAgent.DesignMode)
+                    ReportAgent = CreateReportAgent();
+            }
+        }
+
+        /// <summary>The folder of the web form being designed, so relative report paths resolve.</summary>
+        [EditorBrowsable(EditorBrowsableState.Never), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), DesignOnly(true)]
+        public string DesignTimeWebFormPhysicalPath
+        {
+            get { return m_DesignTimeWebFormPhysicalPath; }
+            set
+            {
+                m_DesignTimeWebFormPhysicalPath = value;
+                InitProperties();
+                if (ReportAgent != null && DesignTime)
+                    ReportAgent.WebFormPhysicalPath = value;
+            }
+        }
+
+        /// <summary>The bindings of the control's properties, as the designer edits them.</summary>
+        [Browsable(false)]
+        public DataBindingCollection DataBindings
+        {
+            get { return ((IDataBindingsAccessor)this).DataBindings; }
+        }
+        #endregion
+
         #region view state
         /// <summary>The agent's report state, kept between requests.</summary>
         internal object SaveViewStateInternal()

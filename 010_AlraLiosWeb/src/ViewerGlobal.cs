@@ -280,6 +280,23 @@ namespace AlraLios.Web
             return start.Page == null ? null : start.Page.FindControl(id);
         }
 
+        /// <summary>
+        /// At design time the controls of the form are not in a page: the one with the given ID
+        /// is looked for among the components of the designer's container.
+        /// </summary>
+        internal static Control FindControlAtDesignTime(Control start, string id)
+        {
+            if (start.Site == null || start.Site.Container == null)
+                return null;
+            foreach (System.ComponentModel.IComponent component in start.Site.Container.Components)
+            {
+                Control control = component as Control;
+                if (control != null && String.Equals(control.ID, id, StringComparison.OrdinalIgnoreCase))
+                    return control;
+            }
+            return null;
+        }
+
         /// <summary>The style's CSS text, as written into a style attribute.</summary>
         internal static string GetVisualStyleInText(Style style)
         {

@@ -39,6 +39,18 @@ namespace AlraLios.FenraBex.Engine
 			get { return Migration.ReportSourceConverter.EromParamValuesToDotNetParamValues(RasParameterField.CurrentValues); }
 		}
 
+		/// <summary>Whether the field takes discrete values, ranges or both.</summary>
+		public virtual DiscreteOrRangeKind DiscreteOrRangeKind
+		{
+			get { return Migration.ReportSourceConverter.sm_DotNetValueRangeKinds[(int)RasParameterField.ValueRangeKind]; }
+		}
+
+		/// <summary>How the report uses the field (in use, shown on the panel, ...).</summary>
+		public virtual ParameterFieldUsage2 ParameterFieldUsage2
+		{
+			get { return (ParameterFieldUsage2)RasParameterField.Usage; }
+		}
+
 		public virtual ParameterValues DefaultValues
 		{
 			get { return Migration.ReportSourceConverter.EromParamValuesToDotNetParamValues(RasParameterField.DefaultValues); }

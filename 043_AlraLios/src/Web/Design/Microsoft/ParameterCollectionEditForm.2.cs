@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using AlraLios.Web;
 using AlraLios.VSDesigner;
+using AlraLios.FenraBex.Design;
 using AlraLios.FenraBex.Engine;
 
 namespace AlraLios.Web.Design.Microsoft

@@ -209,7 +209,7 @@ namespace AlraLios.Web.Design.Microsoft
                 System.ComponentModel.AttributeCollection oldAttributeCollection = originalPropDesc.Attributes;
                 Attribute[] newAttributeCollection = new Attribute[ oldAttributeCollection.Count + 1];
                 oldAttributeCollection.CopyTo( newAttributeCollection, 0);
-                newAttributeCollection[ oldAttributeCollection.Count ] = new EditorAttribute( typeof(AlraLios.ReportSource.ReportSourceEditor), typeof(System.Drawing.Design.UITypeEditor) );
+                newAttributeCollection[ oldAttributeCollection.Count ] = new EditorAttribute( typeof(AlraLios.Windows.Forms.ReportSourceEditor), typeof(System.Drawing.Design.UITypeEditor) );
                 originalPropDesc = TypeDescriptor.CreateProperty( this.GetType(),
                     FILENAME, typeof(string), newAttributeCollection);
                 properties[FILENAME] = originalPropDesc;

@@ -274,7 +274,7 @@ namespace AlraLios.FenraBex.Engine.Migration
             (DNET.ParameterType)4
         };
 
-        private static readonly DNET.DiscreteOrRangeKind[] sm_DotNetValueRangeKinds = new DNET.DiscreteOrRangeKind[]
+        internal static readonly DNET.DiscreteOrRangeKind[] sm_DotNetValueRangeKinds = new DNET.DiscreteOrRangeKind[]
         {
             (DNET.DiscreteOrRangeKind)1,
             (DNET.DiscreteOrRangeKind)0,
