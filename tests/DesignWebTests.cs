@@ -1,0 +1,114 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using AlraLios.Web;
+using AlraLios.Web.Design.Microsoft;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    // Forms measure text through libgdiplus, which crashes when two threads do it at once.
+    [Collection("WinForms")]
+    public class DesignWebTests
+    {
+        static string Folder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "DesignWebTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        [Fact]
+        public void TheWebViewerDesignTimeRenderShowsTheReportOfTheFormsFolder()
+        {
+            string dir = Folder();
+            foreach (string file in new[] { "Orders.rptx", "Orders.data.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/WebSite/Reports", file), Path.Combine(dir, file));
+            var viewer = new RaltaNixViewer();
+            viewer.ID = "CrystalReportViewer1";
+            viewer.DesignTime = true;
+            viewer.DesignTimeWebFormPhysicalPath = dir;
+            viewer.ReportSource = "Orders.rptx";
+
+            var html = new StringWriter();
+            viewer.DesignTimeRender(new HtmlTextWriter(html));
+            Assert.Contains("Orders by country", html.ToString());   // the page
+            Assert.Contains(">Canada<", html.ToString());            // the group tree
+        }
+
+        [Fact]
+        public void ThePackageFillsTheToolboxsReportingTab()
+        {
+            var toolbox = new AlraLios.DesignHost.ToolboxService();
+            AlraLios.DesignHost.PackageHost.LoadAndResetToolbox(new AlraLios.VSDesigner.CRPackage(), toolbox);
+            var items = toolbox.GetToolboxItems(AlraLios.VSDesigner.CRPackage.sm_sReportingCategory).Cast<System.Drawing.Design.ToolboxItem>().ToArray();
+            // The web viewer, parts viewer and report source, the Windows Forms viewer and the
+            // report item; the mobile viewer is not in the build and the enterprise report item
+            // is only taken out.
+            Assert.Equal(5, items.Length);
+            Assert.Contains(items, i => i.TypeName == typeof(AlraLios.Windows.Forms.RaltaNixViewer).FullName);
+            Assert.Contains(items, i => i is AlraLios.VSDesigner.ReportToolboxItem);
+            Assert.DoesNotContain(items, i => i is AlraLios.VSDesigner.EromReportToolboxItem);
+        }
+
+        // The editor service of the designer: it shows the editor's dialog, and here a user
+        // fills it in once it is shown.
+        class EditorHost : IServiceProvider, IWindowsFormsEditorService, ITypeDescriptorContext
+        {
+            public Action<Form> User;
+            public object Instance { get; set; }
+            public object GetService(Type serviceType) { return serviceType == typeof(IWindowsFormsEditorService) ? this : null; }
+            public DialogResult ShowDialog(Form dialog)
+            {
+                dialog.Shown += delegate { User(dialog); };
+                return dialog.ShowDialog();
+            }
+            public void CloseDropDown() { }
+            public void DropDownControl(Control control) { }
+            public IContainer Container { get { return null; } }
+            public PropertyDescriptor PropertyDescriptor { get { return null; } }
+            public void OnComponentChanged() { }
+            public bool OnComponentChanging() { return true; }
+        }
+
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void TheParametersEditorOffersTheReportsDiscreteParametersInUseAndKeepsWhatIsSet()
+        {
+            string report = Path.Combine(Folder(), "Params.rptx");
+            File.WriteAllText(report, "<ReportClientDocument><DataDefinition><ParameterFields>"
+                + "<ParameterField Name=\"Least\" Type=\"crFieldValueTypeNumberField\" Usage=\"1\" ValueRangeKind=\"crParameterValueRangeKindDiscrete\" />"
+                + "<ParameterField Name=\"Span\" Type=\"crFieldValueTypeNumberField\" Usage=\"1\" ValueRangeKind=\"crParameterValueRangeKindRange\" />"
+                + "<ParameterField Name=\"Spare\" Type=\"crFieldValueTypeNumberField\" Usage=\"2\" ValueRangeKind=\"crParameterValueRangeKindDiscrete\" />"
+                + "</ParameterFields></DataDefinition></ReportClientDocument>");
+            var host = new EditorHost();
+            var web = new Report();
+            web.FileName = report;
+            host.Instance = web;
+            string[] offered = null;
+            host.User = form =>
+            {
+                Find<Button>(form, "btnAddParameter").PerformClick();
+                ComboBox names = Find<ComboBox>(form, "cmbParameterName");
+                offered = names.Items.Cast<string>().ToArray();
+                names.Text = "Least";
+                Find<TextBox>(form, "txtDefaultValue").Text = "100";
+                Find<Button>(form, "btnOK").PerformClick();
+            };
+
+            var edited = (ParameterCollection)new ParametersEditor().EditValue(host, host, null);
+            Assert.Equal(new[] { "Least" }, offered);
+            Parameter parameter = edited.Cast<Parameter>().Single();
+            Assert.Equal("Least", parameter.Name);
+            Assert.Equal("100", parameter.DefaultValue);
+        }
+    }
+}
