@@ -112,3 +112,41 @@ namespace AlraLios.Tests
         }
     }
 }
+
+namespace AlraLios.Tests
+{
+    [Collection("WinForms")]
+    public class DesignReportAppServerTests
+    {
+        static string[] Labels(Microsoft.VSDesigner.ServerExplorer.NodeSite site)
+        {
+            return site.GetChildSites().Select(s => s.Node.Label).ToArray();
+        }
+
+        [Fact]
+        public void BrowsesTheServersFoldersAndAReportsGroupTree()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "DesignRasTests", Guid.NewGuid().ToString("N"));
+            string sales = Path.Combine(root, "Sales");
+            Directory.CreateDirectory(sales);
+            foreach (string file in new[] { "Orders.rptx", "Orders.data.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/WebSite/Reports", file), Path.Combine(sales, file));
+            Environment.SetEnvironmentVariable("ALRALIOS_RAS_REPORTS", root);
+            try
+            {
+                var server = new Microsoft.VSDesigner.ServerExplorer.NodeSite(new AlraLios.VSDesigner.ServerExplorer.ReportAppServerNode(), "localhost", null);
+                Assert.Equal(new[] { "Sales" }, Labels(server));
+                var folder = server.GetChildSites()[0];
+                Assert.Equal(new[] { "Orders.rptx" }, Labels(folder));
+                var report = folder.GetChildSites()[0];
+                Assert.IsType<AlraLios.VSDesigner.ServerExplorer.ReportAppServerReportNode>(report.Node);
+                Assert.Equal(new[] { "Austria", "Canada", "UK" }, Labels(report));
+                Assert.Empty(Labels(report.GetChildSites()[1]));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ALRALIOS_RAS_REPORTS", null);
+            }
+        }
+    }
+}

@@ -661,14 +661,37 @@ namespace AlraLios.ReportAppServer.StandIn
 
     public class ConnectionDirHandler
     {
-        /// <summary>The stand-in's directory is always open; the options choose nothing it lacks.</summary>
-        public void Open(int DirectoryItemTypes, int Reserved) { }
+        const int FoldersAndReports = (int)(CrDirectoryItemTypeEnum.CrDirectoryItemTypeFolder | CrDirectoryItemTypeEnum.CrDirectoryItemTypeReport);
+        int itemTypes;
+
+        /// <summary>Opened for folders and reports, the directory is the server's report folder; else its data sources.</summary>
+        public void Open(int DirectoryItemTypes, int Reserved) { itemTypes = DirectoryItemTypes; }
         public void Close() { }
         public void Refresh(ISCRDirectoryItem Parent) { }
+
+        /// <summary>The server's report folder: ALRALIOS_RAS_REPORTS, else the current folder.</summary>
+        static string ReportsFolder => Environment.GetEnvironmentVariable("ALRALIOS_RAS_REPORTS") ?? Directory.GetCurrentDirectory();
+
+        /// <summary>The subfolders and report files of a folder; a report's UID holds its path.</summary>
+        static DirectoryItems ReportItems(string folder)
+        {
+            var items = new DirectoryItemsClass();
+            foreach (var dir in Directory.GetDirectories(folder).OrderBy(d => d, StringComparer.OrdinalIgnoreCase))
+                items.Add(new DirectoryItemClass { Name = Path.GetFileName(dir), DisplayName = Path.GetFileName(dir), Path = dir, Type = CrDirectoryItemTypeEnum.CrDirectoryItemTypeFolder });
+            foreach (var file in Directory.GetFiles(folder).Where(f => f.EndsWith(".rpt", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".rptx", StringComparison.OrdinalIgnoreCase)).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
+            {
+                var uid = new PropertyBagClass();
+                uid[AlraLios.ReportAppServer.EromPropertyBagConstants.DOCUMENT_PATH] = file;
+                items.Add(new DirectoryItemClass { Name = Path.GetFileName(file), DisplayName = Path.GetFileName(file), Path = file, Type = CrDirectoryItemTypeEnum.CrDirectoryItemTypeReport, IsLeaf = true, UID = uid });
+            }
+            return items;
+        }
 
         /// <summary>One database per data source the stand-in server knows.</summary>
         public DirectoryItems GetRoots()
         {
+            if ((itemTypes & FoldersAndReports) != 0)
+                return ReportItems(ReportsFolder);
             var items = new DirectoryItemsClass();
             foreach (var name in StandInServer.SourceNames())
                 items.Add(new ConnectionDirectoryItemClass { Name = name, DisplayName = name, Path = name, Type = CrDirectoryItemTypeEnum.CrDirectoryItemTypeDatabase });
@@ -678,6 +701,8 @@ namespace AlraLios.ReportAppServer.StandIn
         /// <summary>The tables of a database, as items under it.</summary>
         public DirectoryItems GetChildren(ISCRDirectoryItem Parent)
         {
+            if ((itemTypes & FoldersAndReports) != 0)
+                return ReportItems(Parent.Path);
             var items = new DirectoryItemsClass();
             foreach (DataTable t in Source(Parent).Tables)
                 items.Add(new ConnectionDirectoryItemClass { Name = t.TableName, DisplayName = t.TableName, Path = Parent.Path + "/" + t.TableName, Type = CrDirectoryItemTypeEnum.CrDirectoryItemTypeFolder });

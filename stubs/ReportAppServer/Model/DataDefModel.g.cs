@@ -12,7 +12,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
     public enum CrTableJoinTypeEnum { crTableJoinTypeEqualJoin = 0, crTableJoinTypeLeftOuterJoin = 1, crTableJoinTypeRightOuterJoin = 2, crTableJoinTypeOuterJoin = 3, crTableJoinTypeGreaterThanJoin = 4, crTableJoinTypeLessThanJoin = 5, crTableJoinTypeGreaterOrEqualJoin = 6, crTableJoinTypeLessOrEqualJoin = 7, crTableJoinTypeNotEqualJoin = 8 }
     public enum CrConnectionInfoKindEnum { crConnectionInfoKindCRQE = 1, crConnectionInfoKindSQL = 2, crConnectionInfoKindDictionary = 3, crConnectionInfoKindPQW = 4, crConnectionInfoKindOLAP = 5, crConnectionInfoKindCRBusinessView = 6 }
     public enum CrDateConditionEnum { crDateConditionDaily = 0, crDateConditionWeekly = 1, crDateConditionBiweekly = 2, crDateConditionSemimonthly = 3, crDateConditionMonthly = 4, crDateConditionQuarterly = 5, crDateConditionSemiannually = 6, crDateConditionAnnually = 7, crDateConditionBySecond = 8, crDateConditionByMinute = 9, crDateConditionByHour = 10, crDateConditionByAMPM = 11 }
-    public enum CrDirectoryItemTypeEnum { CrDirectoryItemTypeReport = 0, CrDirectoryItemTypeFolder = 1, CrDirectoryItemTypeDatabaseServer = 2, CrDirectoryItemTypeDatabase = 3 }
+    public enum CrDirectoryItemTypeEnum { CrDirectoryItemTypeFolder = 2, CrDirectoryItemTypeReport = 4, CrDirectoryItemTypeDatabaseServer = 8, CrDirectoryItemTypeDatabase = 16 }
     public enum CrFieldDisplayNameTypeEnum { crFieldDisplayNameName = 0 }
     public enum CeLocale { ceLocaleLangNeutral = 0, ceLocaleUserDefault = 1024, eImplicitLocale = -1 }
     public enum CrFieldKindEnum { crFieldKindDatabase = 1, crFieldKindFormula = 2, crFieldKindParameter = 3, crFieldKindSpecial = 4, crFieldKindSummary = 5, crFieldKindGroupName = 6, crFieldKindRunningTotal = 7, crFieldKindSQLExpression = 8 }
@@ -463,7 +463,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
         SummaryInfos ISCRSummaryInfos.Clone(bool DeepClone) => (SummaryInfos)CloneModel(DeepClone);
         void ISCRSummaryInfos.CopyTo(SummaryInfos Target, bool DeepCopy) => CopyModel(Target, DeepCopy);
     }
-    public partial interface ISCRDirectoryItem { DirectoryItem Clone(bool DeepClone); void CopyTo(DirectoryItem Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } string DisplayName { get; set; } CrDirectoryItemTypeEnum Type { get; set; } string Path { get; set; } bool IsLeaf { get; set; } string Password { get; set; } string UID { get; set; } string UserName { get; set; } }
+    public partial interface ISCRDirectoryItem { DirectoryItem Clone(bool DeepClone); void CopyTo(DirectoryItem Target, bool DeepCopy); string ClassName { get; } string Name { get; set; } string DisplayName { get; set; } CrDirectoryItemTypeEnum Type { get; set; } string Path { get; set; } bool IsLeaf { get; set; } string Password { get; set; } PropertyBag UID { get; set; } string UserName { get; set; } }
     public partial interface DirectoryItem : ISCRDirectoryItem { }
     public partial class DirectoryItemClass : ModelObject, DirectoryItem
     {
@@ -475,7 +475,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public string Path { get; set; }
         public bool IsLeaf { get; set; }
         public string Password { get; set; }
-        public string UID { get; set; }
+        public PropertyBag UID { get; set; }
         public string UserName { get; set; }
     }
     public partial interface ISCRConnectionDirectoryItem : ISCRDirectoryItem { new ConnectionDirectoryItem Clone(bool DeepClone); void CopyTo(ConnectionDirectoryItem Target, bool DeepCopy); }

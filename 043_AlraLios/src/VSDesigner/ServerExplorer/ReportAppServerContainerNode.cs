@@ -164,7 +164,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 		{
 			if (m_DirectoryItem != null)
 			{
-				Marshal.ReleaseComObject (m_DirectoryItem);
+				if (Marshal.IsComObject(m_DirectoryItem)) Marshal.ReleaseComObject (m_DirectoryItem);
 				m_DirectoryItem = null;
 			}
 			base.Dispose (bReleaseManaged);

@@ -46,6 +46,25 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			return CreateTotallerChildren();
 		}
 
+		/// <summary>The report's group tree: a totaller node for each group at the top.</summary>
+		protected Node[] CreateTotallerChildren()
+		{
+			AlraLios.ReportAppServer.DataDefModel.ISCRTotallerNodes groups =
+				ReportDocument.ReportClientDocument.RowsetController.GetSubTotallerNodes(new AlraLios.ReportAppServer.DataDefModel.GroupPathClass());
+			if (groups == null)
+				return null;
+
+			Node[] nodes = new Node[groups.Count];
+			for (int i = 0; i < groups.Count; ++i)
+			{
+				ReportAppServerTotallerNode node = new ReportAppServerTotallerNode();
+				node.ReportDocument = ReportDocument;
+				node.TotallerNode = groups[i];
+				nodes[i] = node;
+			}
+			return nodes;
+		}
+
 		public override bool IsAlwaysLeaf ()
 		{
 			return false;
