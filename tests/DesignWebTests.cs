@@ -110,6 +110,36 @@ namespace AlraLios.Tests
             Assert.Equal("Least", parameter.Name);
             Assert.Equal("100", parameter.DefaultValue);
         }
+
+        [Fact]
+        public void TheDataSourcesEditorOffersTheReportsTablesAndKeepsTheDataSourceSet()
+        {
+            string dir = Folder();
+            foreach (string file in new[] { "Orders.rptx", "Orders.data.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/WebSite/Reports", file), Path.Combine(dir, file));
+            var host = new EditorHost();
+            var web = new Report();
+            web.FileName = Path.Combine(dir, "Orders.rptx");
+            host.Instance = web;
+            string[] tables = null;
+            host.User = form =>
+            {
+                Find<Button>(form, "btnAddDataSource").PerformClick();
+                ComboBox tableNames = Find<ComboBox>(form, "cmbTableName");
+                tables = tableNames.Items.Cast<string>().ToArray();
+                Find<CheckBox>(form, "checkBoxTableName").Checked = true;
+                tableNames.Text = "Orders";
+                Find<ComboBox>(form, "cmbDataSourceID").Text = "OrdersSource";
+                Find<Button>(form, "btnOK").PerformClick();
+            };
+
+            var edited = (DataSources)new DataSourcesEditor().EditValue(host, host, null);
+            Assert.Equal(new[] { "Customers", "Orders" }, tables);
+            DataSourceRef source = edited.Cast<DataSourceRef>().Single();
+            Assert.Equal("", source.ReportName);
+            Assert.Equal("Orders", source.TableName);
+            Assert.Equal("OrdersSource", source.DataSourceID);
+        }
     }
 }
 
