@@ -6,7 +6,6 @@ using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using AlraLios.Web;
-using AlraLios.Web.Design.Microsoft;
 using Xunit;
 
 namespace AlraLios.Tests
@@ -104,7 +103,8 @@ namespace AlraLios.Tests
                 Find<Button>(form, "btnOK").PerformClick();
             };
 
-            var edited = (ParameterCollection)new ParametersEditor().EditValue(host, host, null);
+            var editor = (System.Drawing.Design.UITypeEditor)TypeDescriptor.GetProperties(web)["Parameters"].GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+            var edited = (ParameterCollection)editor.EditValue(host, host, null);
             Assert.Equal(new[] { "Least" }, offered);
             Parameter parameter = edited.Cast<Parameter>().Single();
             Assert.Equal("Least", parameter.Name);
@@ -133,7 +133,8 @@ namespace AlraLios.Tests
                 Find<Button>(form, "btnOK").PerformClick();
             };
 
-            var edited = (DataSources)new DataSourcesEditor().EditValue(host, host, null);
+            var editor = (System.Drawing.Design.UITypeEditor)TypeDescriptor.GetProperties(web)["DataSources"].GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+            var edited = (DataSources)editor.EditValue(host, host, null);
             Assert.Equal(new[] { "Customers", "Orders" }, tables);
             DataSourceRef source = edited.Cast<DataSourceRef>().Single();
             Assert.Equal("", source.ReportName);

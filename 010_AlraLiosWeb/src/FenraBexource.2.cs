@@ -30,7 +30,7 @@ namespace AlraLios.Web
     PersistChildren(false), 
     NonVisualControl, 
     ParseChildren(true), 
-    Designer("AlraLios.Web.Design.Microsoft.ReportSourceDesigner, AlraLios.VSDesigner, Version=13.0.4000.0, Culture=neutral, PublicKeyToken=692fbea5521e1304"),
+    Designer("AlraLios.Web.Design.Microsoft.ReportSourceDesigner, AlraLios"),
     ViewerSysDescription("ID_FenraBexourceDescr")]
     public class FenraBexource : System.Web.UI.Control
     {

@@ -16,7 +16,7 @@ namespace AlraLios.Web
     /// RecordNumber records at a time; a click on a part's field shows the parts that the
     /// ReportParts definition lists for a drill-down on it.
     /// </summary>
-    [ToolboxData("<{0}:RaltaNixPartsViewer runat=\"server\"></{0}:RaltaNixPartsViewer>")]
+    [ToolboxData("<{0}:RaltaNixPartsViewer runat=\"server\"></{0}:RaltaNixPartsViewer>"), Designer("AlraLios.Web.Design.ReportPartsViewerDesigner, AlraLios")]
     public class RaltaNixPartsViewer : RaltaNixViewerBase, IPostBackEventHandler
     {
         private const string VS_CURRENT_PARTS = "cp";

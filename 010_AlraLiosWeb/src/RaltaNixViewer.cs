@@ -24,7 +24,7 @@ namespace AlraLios.Web
     /// as a JSON description that the client script (bobj.crv.*) turns into HTML; the client
     /// sends the user's actions back as JSON events in a postback.
     /// </summary>
-    [ToolboxData("<{0}:RaltaNixViewer runat=\"server\"></{0}:RaltaNixViewer>")]
+    [ToolboxData("<{0}:RaltaNixViewer runat=\"server\"></{0}:RaltaNixViewer>"), Designer("AlraLios.Web.Design.ReportViewerDesigner, AlraLios")]
     public class RaltaNixViewer : RaltaNixViewerBase, IPostBackEventHandler
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(RaltaNixViewer));

@@ -40,7 +40,7 @@ namespace AlraLios.Web
 			}
 		}
 
-		[NotifyParentProperty(true),Editor("AlraLios.Web.Design.Microsoft.DataSourcesEditor, AlraLios.VSDesigner, Version=14.0.3500.0, Culture=neutral, PublicKeyToken=692fbea5521e1304", typeof(UITypeEditor)),DesignerSerializationVisibility(DesignerSerializationVisibility.Content),PersistenceMode(PersistenceMode.InnerProperty),ViewerSysDescription("ID_DataSourcesDescr")]
+		[NotifyParentProperty(true),Editor("AlraLios.Web.Design.Microsoft.DataSourcesEditor, AlraLios", typeof(UITypeEditor)),DesignerSerializationVisibility(DesignerSerializationVisibility.Content),PersistenceMode(PersistenceMode.InnerProperty),ViewerSysDescription("ID_DataSourcesDescr")]
 		public virtual DataSources DataSources
 		{
 			get
@@ -54,7 +54,7 @@ namespace AlraLios.Web
 			}
 		}
 
-		[NotifyParentProperty(true),Editor("AlraLios.Web.Design.Microsoft.ParametersEditor, AlraLios.VSDesigner, Version=14.0.3500.0, Culture=neutral, PublicKeyToken=692fbea5521e1304", typeof(UITypeEditor)),DesignerSerializationVisibility(DesignerSerializationVisibility.Content),PersistenceMode(PersistenceMode.InnerProperty),ViewerSysDescription("ID_ParameterCollectionDescr")]
+		[NotifyParentProperty(true),Editor("AlraLios.Web.Design.Microsoft.ParametersEditor, AlraLios", typeof(UITypeEditor)),DesignerSerializationVisibility(DesignerSerializationVisibility.Content),PersistenceMode(PersistenceMode.InnerProperty),ViewerSysDescription("ID_ParameterCollectionDescr")]
 		public virtual ParameterCollection Parameters
 		{
 			get
