@@ -75,9 +75,13 @@ namespace Microsoft.VSDesigner.ServerExplorer
             ArrayList children = new ArrayList();
             foreach (Assembly assembly in m_assemblies)
             {
-                foreach (Type type in assembly.GetTypes())
+                // Types that do not load on this runtime (013's mobile controls under Mono) are no nodes.
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type type in types)
                 {
-                    if (!typeof(Node).IsAssignableFrom(type) || type.IsAbstract || !type.IsDefined(typeof(UserContextAttribute), false))
+                    if (type == null || !typeof(Node).IsAssignableFrom(type) || type.IsAbstract || !type.IsDefined(typeof(UserContextAttribute), false))
                         continue;
                     FieldInfo parentType = type.GetField("parentType", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly);
                     if (parentType != null && (Type)parentType.GetValue(null) == typeof(ServerNode))
