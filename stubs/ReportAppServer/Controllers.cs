@@ -164,6 +164,40 @@ namespace AlraLios.ReportAppServer.StandIn
             }
         }
 
+        /// <summary>
+        /// The user and password that the tables on the server and database log on with. A table's server
+        /// and database are those its connection info keeps (CRQE: QE_ServerDescription and QE_DatabaseName,
+        /// else Server Name and Database Name); a table that names no database reads the report's data, under
+        /// the name the logon prompt gives it. An empty server or database name matches any.
+        /// </summary>
+        public void LogonEx(string ServerName, string DatabaseName, string UserName, string Password)
+        {
+            Doc.CheckOpen();
+            foreach (ISCRTable t in Doc.Db.Tables)
+            {
+                var c = t.ConnectionInfo ?? (t.ConnectionInfo = new ConnectionInfoClass());
+                bool qe = c.Kind == CrConnectionInfoKindEnum.crConnectionInfoKindCRQE;
+                var server = Convert.ToString(c.Attributes[qe ? "QE_ServerDescription" : "Server Name"]);
+                var database = Convert.ToString(c.Attributes[qe ? "QE_DatabaseName" : "Database Name"]);
+                if (database == "") database = Doc.DataFile ?? Doc.Data.DataSetName;
+                if ((string.IsNullOrEmpty(ServerName) || string.Equals(ServerName, server, StringComparison.OrdinalIgnoreCase))
+                    && (string.IsNullOrEmpty(DatabaseName) || string.Equals(DatabaseName, database, StringComparison.OrdinalIgnoreCase)))
+                {
+                    c.UserName = UserName;
+                    c.Password = Password;
+                }
+            }
+        }
+
+        /// <summary>The table of the alias connects (server, database, user and password) as the connection info says.</summary>
+        public void ModifyTableConnectionInfo(string TableAlias, ConnectionInfo NewConnectionInfo)
+        {
+            Doc.CheckOpen();
+            var table = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault(t => t.Alias == TableAlias)
+                ?? throw new ArgumentException("The report has no table " + TableAlias + ".");
+            table.ConnectionInfo = NewConnectionInfo.Clone(true);
+        }
+
         internal static Fields FieldsOf(DataTable t, string alias)
         {
             var fields = new FieldsClass();
@@ -261,9 +295,12 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public void Remove(object ParameterField) => Def.ParameterFields.Remove(IndexOf(Def.ParameterFields, ParameterField is ISCRField f ? f.Name : ParameterField, x => ((ISCRField)x).Name));
 
+        /// <summary>The parameter of the report (empty: this one) gets the values.</summary>
         public void SetCurrentValues(string ReportName, string ParameterFieldName, Values Values)
         {
-            var p = Def.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == ParameterFieldName)
+            var def = string.IsNullOrEmpty(ReportName) || ReportName == (Doc as SubreportClientDocumentClass)?.Name ? Def
+                : Doc.Subreports.FirstOrDefault(s => s.Name == ReportName)?.Definition ?? throw new ArgumentException("The report has no subreport " + ReportName + ".");
+            var p = def.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == ParameterFieldName)
                 ?? throw new ArgumentException("The report has no parameter " + ParameterFieldName + ".");
             if (Values.Count > 1 && !p.AllowMultiValue) throw new ArgumentException("The parameter " + ParameterFieldName + " takes one value.");
             p.CurrentValues = Values.Clone(true);

@@ -1,7 +1,10 @@
 // Stand-in for the native report engine's export: the formats it can honestly produce from a report's
 // rows, each a real file of that format: the report itself (the stand-in's XML report format),
 // comma- or tab-separated values, plain text, XML, HTML, RTF and PDF (text pages). The other formats
-// (Word, Excel) throw NotSupportedException.
+// (Word, Excel) throw NotSupportedException. Text, PDF, RTF, HTML and XML hold the in-place subreports
+// as the pages show them: under each row of the section that holds them (report header: the first row,
+// report footer: the last), over the subreport's rows that its links keep for that row; text, PDF and
+// RTF under a group's header line too. Separated values hold the main report's rows alone.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -66,16 +69,47 @@ namespace AlraLios.ReportAppServer.StandIn
             return Encoding.UTF8.GetBytes(sb.ToString());
         }
 
-        /// <summary>The report as text lines: title, headings, group headers, records and totals.</summary>
-        public static List<string> Lines(ReportClientDocumentClass doc)
+        static string Title(ReportClientDocumentClass doc) =>
+            doc.Summary.Title ?? (doc as SubreportClientDocumentClass)?.Name ?? (doc.FilePath == null ? "Report" : Path.GetFileNameWithoutExtension(doc.FilePath));
+
+        /// <summary>
+        /// The in-place subreports of the report's sections of a kind (group headers: the level's), each with the
+        /// rows its links keep for the row (all of its rows without one), as ReportPages lays them out.
+        /// </summary>
+        static IEnumerable<KeyValuePair<SubreportClientDocumentClass, DataRow[]>> Subreports(ReportClientDocumentClass doc, CrAreaSectionKindEnum kind, DataRow row, int level = 0)
+        {
+            var areas = doc.Layout.Areas.Cast<ISCRArea>().Where(a => a.Kind == kind).Skip(level).Take(kind == CrAreaSectionKindEnum.crAreaSectionKindGroupHeader ? 1 : int.MaxValue);
+            foreach (var o in areas.SelectMany(a => a.Sections.Cast<ISCRSection>()).Where(s => !s.Format.EnableSuppress)
+                .SelectMany(s => s.ReportObjects.Cast<ISCRReportObject>()).OfType<ISCRSubreportObject>().Where(o => !o.EnableOnDemand && !o.Format.EnableSuppress))
+            {
+                var sub = doc.Subreports.First(d => d.Name == o.SubreportName);
+                yield return new KeyValuePair<SubreportClientDocumentClass, DataRow[]>(sub, row == null ? ReportEngine.Run(sub) : sub.Linked(ReportEngine.Run(sub), row));
+            }
+        }
+
+        /// <summary>The record count and the report's grand totals.</summary>
+        static List<string> Totals(ReportClientDocumentClass doc, DataRow[] rows)
+        {
+            var lines = new List<string> { "Records: " + rows.Length };
+            foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>().Where(s => s.Group == null))
+                lines.Add(s.Name + ": " + Text(ReportEngine.Summarize(rows.Select(r => r[ReportEngine.Column(s.SummarizedField)]), s.Operation)));
+            return lines;
+        }
+
+        /// <summary>The report as text lines: title, headings, group headers, records and totals, with the in-place subreports indented.</summary>
+        public static List<string> Lines(ReportClientDocumentClass doc) => Lines(doc, ReportEngine.Run(doc));
+
+        static List<string> Lines(ReportClientDocumentClass doc, DataRow[] rows)
         {
             var fields = Fields(doc);
-            var rows = ReportEngine.Run(doc);
             var widths = fields.Select(f => Math.Max(Heading(f).Length, rows.Select(r => Text(r[ReportEngine.Column(f)]).Length).DefaultIfEmpty(0).Max())).ToList();
             Func<IEnumerable<string>, string> line = cells => string.Join("  ", cells.Select((c, i) => c.PadRight(widths[i]))).TrimEnd();
-            var lines = new List<string>();
-            var title = doc.Summary.Title ?? (doc.FilePath == null ? "Report" : Path.GetFileNameWithoutExtension(doc.FilePath));
-            lines.Add(title);
+            var lines = new List<string> { Title(doc) };
+            void AddSubreports(CrAreaSectionKindEnum kind, DataRow row, int level = 0)
+            {
+                foreach (var sub in Subreports(doc, kind, row, level)) lines.AddRange(Lines(sub.Key, sub.Value).Select(l => ("    " + l).TrimEnd()));
+            }
+            AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportHeader, rows.FirstOrDefault());
             lines.Add("");
             lines.Add(line(fields.Select(Heading)));
             var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
@@ -87,37 +121,29 @@ namespace AlraLios.ReportAppServer.StandIn
                     if (first || !Equals(current[i], r[groups[i]]))
                     {
                         for (int j = i; j < groups.Count; j++) current[j] = r[groups[j]];
-                        for (int j = i; j < groups.Count; j++) lines.Add(new string(' ', 2 * j) + groups[j] + ": " + Text(current[j]));
+                        for (int j = i; j < groups.Count; j++)
+                        {
+                            lines.Add(new string(' ', 2 * j) + groups[j] + ": " + Text(current[j]));
+                            AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindGroupHeader, r, j);
+                        }
                         break;
                     }
                 first = false;
                 lines.Add(line(fields.Select(f => Text(r[ReportEngine.Column(f)]))));
+                AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindDetail, r);
             }
             lines.Add("");
-            lines.Add("Records: " + rows.Length);
-            foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>().Where(s => s.Group == null))
-                lines.Add(s.Name + ": " + Text(ReportEngine.Summarize(rows.Select(r => r[ReportEngine.Column(s.SummarizedField)]), s.Operation)));
+            lines.AddRange(Totals(doc, rows));
+            AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportFooter, rows.LastOrDefault());
             return lines;
         }
 
         static byte[] Xml(ReportClientDocumentClass doc)
         {
-            var fields = Fields(doc);
             var x = new XmlDocument();
             var root = x.CreateElement("Report");
             x.AppendChild(root);
-            foreach (var r in ReportEngine.Run(doc))
-            {
-                var rec = x.CreateElement("Record");
-                foreach (var f in fields)
-                {
-                    var e = x.CreateElement("Field");
-                    e.SetAttribute("name", f.Name);
-                    e.InnerText = Text(r[ReportEngine.Column(f)]);
-                    rec.AppendChild(e);
-                }
-                root.AppendChild(rec);
-            }
+            XmlRecords(root, doc, ReportEngine.Run(doc));
             using (var ms = new MemoryStream())
             {
                 x.Save(ms);
@@ -125,24 +151,73 @@ namespace AlraLios.ReportAppServer.StandIn
             }
         }
 
+        /// <summary>A Record of Fields per row, in it a Subreport of its own records per in-place subreport of the details.</summary>
+        static void XmlRecords(XmlElement parent, ReportClientDocumentClass doc, DataRow[] rows)
+        {
+            var x = parent.OwnerDocument;
+            void AddSubreports(XmlElement to, CrAreaSectionKindEnum kind, DataRow row)
+            {
+                foreach (var sub in Subreports(doc, kind, row))
+                {
+                    var e = x.CreateElement("Subreport");
+                    e.SetAttribute("name", sub.Key.Name);
+                    XmlRecords(e, sub.Key, sub.Value);
+                    to.AppendChild(e);
+                }
+            }
+            AddSubreports(parent, CrAreaSectionKindEnum.crAreaSectionKindReportHeader, rows.FirstOrDefault());
+            foreach (var r in rows)
+            {
+                var rec = x.CreateElement("Record");
+                foreach (var f in Fields(doc))
+                {
+                    var e = x.CreateElement("Field");
+                    e.SetAttribute("name", f.Name);
+                    e.InnerText = Text(r[ReportEngine.Column(f)]);
+                    rec.AppendChild(e);
+                }
+                AddSubreports(rec, CrAreaSectionKindEnum.crAreaSectionKindDetail, r);
+                parent.AppendChild(rec);
+            }
+            AddSubreports(parent, CrAreaSectionKindEnum.crAreaSectionKindReportFooter, rows.LastOrDefault());
+        }
+
         static byte[] Html(ReportClientDocumentClass doc)
         {
-            var fields = Fields(doc);
             var sb = new StringBuilder("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>");
-            var lines = Lines(doc);
-            sb.Append(WebUtility.HtmlEncode(lines[0])).Append("</title></head><body>\n<h1>").Append(WebUtility.HtmlEncode(lines[0])).Append("</h1>\n<table>\n<tr>");
+            sb.Append(WebUtility.HtmlEncode(Title(doc))).Append("</title></head><body>\n");
+            HtmlBody(sb, doc, ReportEngine.Run(doc), 1);
+            sb.Append("</body></html>\n");
+            return Encoding.UTF8.GetBytes(sb.ToString());
+        }
+
+        /// <summary>The title, a table of the rows and the totals; an in-place subreport of the details in a row of its own under its row.</summary>
+        static void HtmlBody(StringBuilder sb, ReportClientDocumentClass doc, DataRow[] rows, int level)
+        {
+            var fields = Fields(doc);
+            void AddSubreports(CrAreaSectionKindEnum kind, DataRow row)
+            {
+                foreach (var sub in Subreports(doc, kind, row)) HtmlBody(sb, sub.Key, sub.Value, level + 1);
+            }
+            sb.Append("<h").Append(level).Append('>').Append(WebUtility.HtmlEncode(Title(doc))).Append("</h").Append(level).Append(">\n");
+            AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportHeader, rows.FirstOrDefault());
+            sb.Append("<table>\n<tr>");
             foreach (var f in fields) sb.Append("<th>").Append(WebUtility.HtmlEncode(Heading(f))).Append("</th>");
             sb.Append("</tr>\n");
-            foreach (var r in ReportEngine.Run(doc))
+            foreach (var r in rows)
             {
                 sb.Append("<tr>");
                 foreach (var f in fields) sb.Append("<td>").Append(WebUtility.HtmlEncode(Text(r[ReportEngine.Column(f)]))).Append("</td>");
                 sb.Append("</tr>\n");
+                var subreports = Subreports(doc, CrAreaSectionKindEnum.crAreaSectionKindDetail, r).ToList();
+                if (subreports.Count == 0) continue;
+                sb.Append("<tr><td colspan=\"").Append(fields.Count).Append("\">\n");
+                foreach (var sub in subreports) HtmlBody(sb, sub.Key, sub.Value, level + 1);
+                sb.Append("</td></tr>\n");
             }
             sb.Append("</table>\n");
-            foreach (var l in lines.SkipWhile(l => !l.StartsWith("Records: "))) sb.Append("<p>").Append(WebUtility.HtmlEncode(l)).Append("</p>\n");
-            sb.Append("</body></html>\n");
-            return Encoding.UTF8.GetBytes(sb.ToString());
+            foreach (var l in Totals(doc, rows)) sb.Append("<p>").Append(WebUtility.HtmlEncode(l)).Append("</p>\n");
+            AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportFooter, rows.LastOrDefault());
         }
 
         static byte[] Rtf(ReportClientDocumentClass doc)

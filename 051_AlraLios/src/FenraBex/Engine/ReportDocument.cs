@@ -113,9 +113,17 @@ namespace AlraLios.FenraBex.Engine
 			m_FileName = string.Empty;
 		}
 
-		/// <summary>A new document over the same report file.</summary>
+		/// <summary>A new document over the same report file (for a subreport, over the same subreport of it).</summary>
 		public virtual object Clone()
 		{
+			if (m_SubreportName != null)
+			{
+				ReportDocument main = new ReportDocument();
+				main.ReportAppServer = m_ReportAppServer;
+				main.m_EnterpriseLogonInfo = m_EnterpriseLogonInfo;
+				main.Load(m_FileName);
+				return main.OpenSubreport(m_SubreportName);
+			}
 			ReportDocument clone = (ReportDocument)Activator.CreateInstance(GetType());
 			clone.m_ReportAppServer = m_ReportAppServer;
 			clone.m_EnterpriseLogonInfo = m_EnterpriseLogonInfo;
@@ -230,9 +238,9 @@ namespace AlraLios.FenraBex.Engine
 		public virtual void SetParameterValue(string name, object val, string subreport)
 		{
 			D.ISCRParameterField field = null;
-			foreach (D.ISCRField f in ClientDocument.DataDefinition.ParameterFields)
+			foreach (ParameterFieldDefinition definition in DataDefinition.ParameterFields)
 			{
-				D.ISCRParameterField p = f as D.ISCRParameterField;
+				D.ISCRParameterField p = definition.RasObject as D.ISCRParameterField;
 				if (p != null && string.Compare(p.Name, name, true) == 0 && string.Compare(p.ReportName == null ? string.Empty : p.ReportName, subreport, true) == 0)
 					field = p;
 			}
