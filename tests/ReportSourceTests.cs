@@ -84,6 +84,7 @@ namespace AlraLios.Tests
             Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", folder);
             try
             {
+                WinFormsViewerTests.WhenShown("DialogForm", dialog => WinFormsViewerTests.AnswerPrintDialog(dialog, "1", "1", 1));
                 using (var source = Open())
                     source.PrintReportWithDialog(new PageRequestContext { PageNumber = 1 });
                 Assert.StartsWith("Orders by country", File.ReadAllText(Directory.GetFiles(folder).Single()));

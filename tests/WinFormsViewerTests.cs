@@ -1,10 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
-using System.Globalization;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using AlraLios.ReportAppServer.ClientDoc;
@@ -20,106 +16,6 @@ using Xunit;
 namespace AlraLios.Tests
 {
     /// <summary>
-    /// Serves the viewer a three-page report in the page and group tree streams 041's factories
-    /// read (page n carries the value "Amount n"), and finds text and groups in those pages.
-    /// </summary>
-    public class ViewerTestReportSource : IReportSource
-    {
-        internal static List<RequestContext> Requests = new List<RequestContext>();
-
-        internal static void Reset()
-        {
-            Requests.Clear();
-        }
-
-        private static PageObject Parse(int n)
-        {
-            return new PageObjectFactory().GetPage(PageStreamTests.Page("Amount " + n, n).Stream());
-        }
-
-        public Stream GetPage(PageRequestContext request)
-        {
-            Requests.Add(request);
-            return PageStreamTests.Page("Amount " + request.PageNumber, request.PageNumber).Stream();
-        }
-
-        public Stream GetTotaller(TotallerRequestContext request)
-        {
-            TslvWriter w = new TslvWriter();
-            w.E8(1).U32(0x1).E16(2).R(400).E8(1).R(402);
-            w.E8(1).S("Canada").E16(0).E16(0).R(401).E8(1).S("USA").E16(1).E16(0).R(401);
-            return w.R(403).R(0).Stream();
-        }
-
-        public int GetLastPageNumber(ReportPageRequestContext request) { return 3; }
-
-        public int FindText(FindTextRequestContext request)
-        {
-            for (int n = Math.Max(1, request.PageNumber); n <= 3; n++)
-            {
-                int skip = 0;
-                if (Parse(n).findString(request.Text, ref skip))
-                    return n;
-            }
-            return 0;
-        }
-
-        public int FindGroup(FindGroupContext request) { return request.GroupPath[0] + 1; }
-
-        public Stream ExportToStream(ExportRequestContext request)
-        {
-            return new MemoryStream(Encoding.ASCII.GetBytes(request.ExportInfo.ExportFormatType.ToString()));
-        }
-
-        public int GetAvailableExportFormats(ExportRequestContext request) { return (int)AvailableExportFormat.All; }
-
-        public ReportInfo GetReportInfo(RequestContext request)
-        {
-            ReportInfo info = new ReportInfo();
-            info.ReportTitle = "Orders";
-            return info;
-        }
-
-        public void PrintReportWithDialog(PageRequestContext request) { Requests.Add(request); }
-        public void Refresh(RequestContext request) { }
-        public void Dispose() { }
-        public TotallerNodeID DrillGraph(DrillDownRequestContext request) { return null; }
-        public TotallerNodeID DrillPartGraph(DrillReportPartRequestContext request) { return null; }
-        public DataSet GetGroupLevelData(GroupLevelDataRequest request) { throw new NotSupportedException(); }
-        public Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
-        public ReportPartIDs GetInitialReportParts(RequestContext request) { throw new NotSupportedException(); }
-        public ReportPartNavigationResult NavigateToReportPart(ReportPartNavigationRequest request) { throw new NotSupportedException(); }
-        public ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
-        public ParameterFields GetPromptParameterFields(RequestContext request) { throw new NotSupportedException(); }
-        public Hashtable GetParamPromptingInfo(PromptingRequestContext request) { throw new NotSupportedException(); }
-        public void ResolveParamPromptingResult(PromptingRequestContext request, object resolveUnits) { throw new NotSupportedException(); }
-        public int GetReportEngineType(RequestContext request) { return 0; }
-        public CultureInfo PreferredViewingLocale { get { return CultureInfo.InvariantCulture; } }
-        public CultureInfo ProductLocale { get { return CultureInfo.InvariantCulture; } }
-        public string ProjectDirectory { get; set; }
-        public object DataSource { get; set; }
-        public ReportServiceVersionHeader ClientVersionHeader { get; set; }
-        public bool IsRPTR { get { return false; } }
-        public bool CreatedFromReportUri { get { return false; } }
-        public string GetReportUri() { return null; }
-    }
-
-    public class ViewerTestReportSourceFactory : IReportSourceFactory
-    {
-        public IReportSource CreateReportSource(object reportSource, object enterpriseLogon, bool isForDesignMode, bool isWebService)
-        {
-            return new ViewerTestReportSource();
-        }
-
-        public IReportSource CreateReportSourceForNavigateTarget(object reportSource, object enterpriseLogon, bool isForDesignMode, bool isWebService, string navigateTargetReportUri)
-        {
-            return new ViewerTestReportSource();
-        }
-
-        public object StringToObject(string logonToken) { return null; }
-    }
-
-    /// <summary>
     /// The Windows Forms viewer on a form, showing the test report: pages, zoom, drill-downs,
     /// search, export, print and the logon and parameter prompts.
     /// </summary>
@@ -132,7 +28,6 @@ namespace AlraLios.Tests
 
         public WinFormsViewerTests()
         {
-            ViewerTestReportSource.Reset();
             form.Size = new System.Drawing.Size(1000, 700);
             viewer.Dock = DockStyle.Fill;
             viewer.HandleException += delegate(object s, AlraLios.Windows.Forms.ExceptionEventArgs e) { errors.Add(e.Exception); e.Handled = true; };
@@ -181,16 +76,6 @@ namespace AlraLios.Tests
             viewer.ReportSource = file;
         }
 
-        /// <summary>
-        /// Shows the report of ViewerTestReportSource, for the jobs the stand-in engine does not do
-        /// (printing).
-        /// </summary>
-        private void OpenTestSource()
-        {
-            viewer.ReportSourceClassFactoryName = typeof(ViewerTestReportSourceFactory).AssemblyQualifiedName;
-            viewer.ReportSource = "Orders";
-        }
-
         private string TextOf(int section)
         {
             return ActivePage.PageObject.SectionInstances[section].ReportObjectInstances[0].getObjectText();
@@ -222,7 +107,7 @@ namespace AlraLios.Tests
         /// <summary>
         /// Runs answer on the first visible form of the given type once the modal loop shows it.
         /// </summary>
-        private static void WhenShown(string typeName, Action<Form> answer)
+        internal static void WhenShown(string typeName, Action<Form> answer)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -335,17 +220,54 @@ namespace AlraLios.Tests
             Assert.Empty(errors);
         }
 
+        /// <summary>
+        /// The print button, printing through the report source: its print dialog is answered with
+        /// pages 2 to 2 and two copies, and the stand-in printer gets page 2 (the US orders) twice.
+        /// </summary>
         [Fact]
-        public void PrintsThroughTheReportSourcesPrinter()
+        public void PrintsTheChosenPagesThroughTheReportSourcesPrintDialog()
         {
-            OpenTestSource();
-            viewer.ShowNthPage(2);
-            viewer.PrintMode = PrintMode.PrintOutputController;
-            viewer.PrintReport();
+            Open();
+            string folder = Path.Combine(Path.GetTempPath(), "viewer-printer-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", folder);
+            try
+            {
+                WhenShown("DialogForm", delegate(Form dialog) { AnswerPrintDialog(dialog, "2", "2", 2); });
+                viewer.PrintMode = PrintMode.PrintOutputController;
+                viewer.PrintReport();
 
-            PageRequestContext last = (PageRequestContext)ViewerTestReportSource.Requests[ViewerTestReportSource.Requests.Count - 1];
-            Assert.Equal(2, last.PageNumber);
-            Assert.Empty(errors);
+                string[] files = Directory.GetFiles(folder);
+                Assert.Equal(2, files.Length);
+                Assert.Equal("Orders by country\r\nUS\r\n5\r\n\f", File.ReadAllText(files[0]));
+                Assert.Empty(errors);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ALRALIOS_PRINTER_DIR", null);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Answers a print dialog with the page range and number of copies, and prints.</summary>
+        internal static void AnswerPrintDialog(Form dialog, string from, string to, int copies)
+        {
+            List<TextBox> range = new List<TextBox>();
+            foreach (Control box in dialog.Controls)
+                foreach (Control c in box.Controls)
+                {
+                    if (c is RadioButton && c.Text == "Pa&ges")
+                        ((RadioButton)c).Checked = true;
+                    if (c is TextBox)
+                        range.Add((TextBox)c);
+                    if (c is NumericUpDown)
+                        ((NumericUpDown)c).Value = copies;
+                }
+            range[0].Text = from;
+            range[1].Text = to;
+            foreach (Control c in dialog.Controls)
+                if (c is Button && c.Text == "OK")
+                    ((Button)c).PerformClick();
         }
 
         /// <summary>

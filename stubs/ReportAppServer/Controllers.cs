@@ -525,18 +525,37 @@ namespace AlraLios.ReportAppServer.StandIn
             Doc.Print.PageMargins = new PageMarginsClass { Left = left, Right = right, Top = top, Bottom = bottom };
         }
 
-        /// <summary>
-        /// Prints to the stand-in printer: the report as text goes to a file named after the printer
-        /// in the printer folder (setting ALRALIOS_PRINTER_DIR, else a folder in the temp directory).
-        /// </summary>
+        /// <summary>Prints the report's pages on its printer.</summary>
         public void PrintReport(PrintReportOptions options)
         {
             Doc.CheckOpen();
+            var pages = new ReportPages(Doc, null);
+            Print(Doc.Print.PrinterName, pages, 1, pages.Pages.Count);
+        }
+
+        /// <summary>
+        /// Prints pages from to to (from 1) to the stand-in printer: the text of each page, a line for
+        /// each of its sections and a form feed after it, goes to a file named after the printer in the
+        /// printer folder (setting ALRALIOS_PRINTER_DIR, else a folder in the temp directory).
+        /// </summary>
+        internal static void Print(string printer, ReportPages pages, int from, int to)
+        {
             var folder = Environment.GetEnvironmentVariable("ALRALIOS_PRINTER_DIR") ?? Path.Combine(Path.GetTempPath(), "AlraLiosPrinter");
             Directory.CreateDirectory(folder);
-            var printer = string.IsNullOrEmpty(Doc.Print.PrinterName) ? "Default" : Doc.Print.PrinterName;
+            if (string.IsNullOrEmpty(printer)) printer = "Default";
             var name = string.Concat(printer.Select(c => char.IsLetterOrDigit(c) ? c : '_')) + "-" + DateTime.Now.Ticks + ".txt";
-            File.WriteAllBytes(Path.Combine(folder, name), ReportExport.Export(Doc, CrReportExportFormatEnum.crReportExportFormatText, null));
+            var text = new System.Text.StringBuilder();
+            for (int n = Math.Max(1, from); n <= Math.Min(to, pages.Pages.Count); n++)
+            {
+                var page = new AlraLios.FenraBex.EPFPageObjectFactory.PageObjectFactory().GetPage(new MemoryStream(pages.Page(n)));
+                for (int i = 0; i < page.SectionInstances.Count; i++)
+                {
+                    var objects = page.SectionInstances[i].ReportObjectInstances;
+                    text.Append(string.Join("  ", Enumerable.Range(0, objects.Count).Select(k => objects[k].getObjectText()).Where(t => !string.IsNullOrEmpty(t)))).Append("\r\n");
+                }
+                text.Append('\f');
+            }
+            File.WriteAllText(Path.Combine(folder, name), text.ToString());
         }
     }
 
@@ -716,8 +735,22 @@ namespace AlraLios.ReportAppServer.StandIn
             return infos;
         }
 
-        /// <summary>Prints the report on the stand-in printer; the stand-in has no print dialog to show.</summary>
-        public void PrintReportWithDialog(PageRequestContext pPageRequestContext) => new PrintOutputHandler(Doc).PrintReport(null);
+        /// <summary>
+        /// Asks in the print dialog for the printer, the pages (all, a range or the request's page) and
+        /// the number of copies, and prints them on the stand-in printer.
+        /// </summary>
+        public void PrintReportWithDialog(PageRequestContext pPageRequestContext)
+        {
+            var pages = Pages(pPageRequestContext);
+            var settings = new System.Drawing.Printing.PrinterSettings { PrinterName = Doc.Print.PrinterName, MinimumPage = 1, MaximumPage = pages.Pages.Count, FromPage = 1, ToPage = pages.Pages.Count };
+            using (var dialog = new System.Windows.Forms.PrintDialog { PrinterSettings = settings, AllowSomePages = true, AllowCurrentPage = true })
+                if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            int from = settings.FromPage, to = settings.ToPage;
+            if (settings.PrintRange == System.Drawing.Printing.PrintRange.AllPages) { from = 1; to = pages.Pages.Count; }
+            if (settings.PrintRange == System.Drawing.Printing.PrintRange.CurrentPage) from = to = pPageRequestContext.PageNumber;
+            for (int copy = 0; copy < settings.Copies; copy++)
+                PrintOutputHandler.Print(settings.PrinterName, pages, from, to);
+        }
     }
 
     public class ConnectionDirHandler
