@@ -85,7 +85,7 @@ namespace AlraLios.Tests
         {
             EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");
             Plugins dest = session.PluginManager.GetPlugins("Dest");
-            Assert.Equal(3, dest.Count);
+            Assert.Equal(4, dest.Count);
             Assert.Equal("WeltaRen.Report", session.PluginManager.GetPluginInfo("Report").ProgID);
         }
     }

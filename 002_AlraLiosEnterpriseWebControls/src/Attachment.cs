@@ -94,18 +94,18 @@ namespace AlraLios.Enterprise.WebControls
 			{
 				StringBuilder sb = new StringBuilder();
 				sb.Append(UniqueID);
-				sb.Append(":");
+				sb.Append(IdSeparator);
 
 				StringBuilder sb1 = new StringBuilder();
 				sb1.Append(sb.ToString());
 				sb1.Append(Attachment.ATTACHMENT_GROUP);
 
 
-				// The radio group posts its value under "<UniqueID>:AttachmentGroup"; the value
+				// The radio group posts its value under "<UniqueID>$AttachmentGroup"; the value
 				// may arrive as a bare child ID without the naming-container prefix, so the prefix
 				// is added before comparing with the buttons' UniqueIDs.
 				string s = postData[sb1.ToString()];
-				if (s.IndexOf(":")== -1)
+				if (s.IndexOf(IdSeparator)== -1)
 				    s = sb.ToString() + s;
 				if (s == _noAttachmentRadioButton.UniqueID)
 				{

@@ -298,4 +298,142 @@ namespace AlraLios.Enterprise.WebControls
 			DeliverPerUser = defaultDeliverPerUser;
 		}
 	}
+
+	[Serializable()]
+	internal sealed class FtpControlOption: DestinationControlOption
+	{
+		private string _host = String.Empty;
+
+		public string Host
+		{
+			get { return _host; }
+			set { _host = value; }
+		}
+
+		private string _port = String.Empty;
+
+		public string Port
+		{
+			get { return _port; }
+			set { _port = value; }
+		}
+
+		private string _username = String.Empty;
+
+		public string UserName
+		{
+			get { return _username; }
+			set { _username = value; }
+		}
+
+		private string _password = String.Empty;
+
+		public string Password
+		{
+			get { return _password; }
+			set { _password = value; }
+		}
+
+		private string _account = String.Empty;
+
+		public string Account
+		{
+			get { return _account; }
+			set { _account = value; }
+		}
+
+		private string _directory = String.Empty;
+
+		public string Directory
+		{
+			get { return _directory; }
+			set { _directory = value; }
+		}
+
+		/// <summary>
+		/// Null means an auto-generated name, as for the file destination.
+		/// </summary>
+		private string _filename = null;
+
+		public string FileName
+		{
+			get { return _filename; }
+			set { _filename = value; }
+		}
+
+		public FtpControlOption(bool defaultDeliverPerUser)
+		: base(PROGID_FTP)
+		{
+			DeliverPerUser = defaultDeliverPerUser;
+		}
+	}
+
+	[Serializable()]
+	internal sealed class SmtpControlOption: DestinationControlOption
+	{
+		private string _from = String.Empty;
+
+		public string From
+		{
+			get { return _from; }
+			set { _from = value; }
+		}
+
+		private string _to = String.Empty;
+
+		public string To
+		{
+			get { return _to; }
+			set { _to = value; }
+		}
+
+		private string _cc = String.Empty;
+
+		public string CC
+		{
+			get { return _cc; }
+			set { _cc = value; }
+		}
+
+		private string _subject = String.Empty;
+
+		public string Subject
+		{
+			get { return _subject; }
+			set { _subject = value; }
+		}
+
+		private string _message = String.Empty;
+
+		public string Message
+		{
+			get { return _message; }
+			set { _message = value; }
+		}
+
+		private bool _attachment = true;
+
+		public bool Attachment
+		{
+			get { return _attachment; }
+			set { _attachment = value; }
+		}
+
+		/// <summary>
+		/// Null means an auto-generated attachment name.
+		/// </summary>
+		private string _filename = null;
+
+		public string FileName
+		{
+			get { return _filename; }
+			set { _filename = value; }
+		}
+
+		public SmtpControlOption(bool defaultDeliverPerUser)
+		: base(PROGID_SMTP)
+		{
+			DeliverPerUser = defaultDeliverPerUser;
+		}
+	}
 }

@@ -54,28 +54,28 @@ namespace AlraLios.Enterprise.WebControls
                             switch (dest.Name)
                             {
                                 case "WeltaRen.Managed":
-                                    controlOptions[(int)DestinationType.SpecificInbox] = GetManaged(identity, dest, plugin,
-                                        deliverPerUserDefaults[(int)DestinationType.SpecificInbox],
-                                        deliverPerUserDefaultOverrides[(int)DestinationType.SpecificInbox]) ;
-                                    selected[(int)DestinationType.SpecificInbox] = true ;
+                                    controlOptions[Destination.ConvertToDestArrayIndex(DestinationType.SpecificInbox)] = GetManaged(identity, dest, plugin,
+                                        deliverPerUserDefaults[Destination.ConvertToDestArrayIndex(DestinationType.SpecificInbox)],
+                                        deliverPerUserDefaultOverrides[Destination.ConvertToDestArrayIndex(DestinationType.SpecificInbox)]) ;
+                                    selected[Destination.ConvertToDestArrayIndex(DestinationType.SpecificInbox)] = true ;
                                     break ;
                                 case "WeltaRen.DiskUnmanaged":
-                                    controlOptions[(int)DestinationType.SpecificFile] = GetDiskUnmanaged(identity.InfoStore, dest, plugin,
-                                        deliverPerUserDefaults[(int)DestinationType.SpecificFile],
-                                        deliverPerUserDefaultOverrides[(int)DestinationType.SpecificFile]) ;
-                                    selected[(int)DestinationType.SpecificFile] = true ;
+                                    controlOptions[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFile)] = GetDiskUnmanaged(identity.InfoStore, dest, plugin,
+                                        deliverPerUserDefaults[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFile)],
+                                        deliverPerUserDefaultOverrides[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFile)]) ;
+                                    selected[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFile)] = true ;
                                     break ;
                                 case "WeltaRen.Ftp":
-                                    controlOptions[(int)DestinationType.SpecificFtp] = GetFtp(identity.InfoStore, dest, plugin,
-                                        deliverPerUserDefaults[(int)DestinationType.SpecificFtp],
-                                        deliverPerUserDefaultOverrides[(int)DestinationType.SpecificFtp]) ;
-                                    selected[(int)DestinationType.SpecificFtp] = true ;
+                                    controlOptions[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFtp)] = GetFtp(identity.InfoStore, dest, plugin,
+                                        deliverPerUserDefaults[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFtp)],
+                                        deliverPerUserDefaultOverrides[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFtp)]) ;
+                                    selected[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFtp)] = true ;
                                     break ;
                                 case "WeltaRen.Smtp":
-                                    controlOptions[(int)DestinationType.SpecificEmail] = GetSmtp(identity.InfoStore, dest, plugin,
-                                        deliverPerUserDefaults[(int)DestinationType.SpecificEmail],
-                                        deliverPerUserDefaultOverrides[(int)DestinationType.SpecificEmail], smtpProps) ;
-                                    selected[(int)DestinationType.SpecificEmail] = true ;
+                                    controlOptions[Destination.ConvertToDestArrayIndex(DestinationType.SpecificEmail)] = GetSmtp(identity.InfoStore, dest, plugin,
+                                        deliverPerUserDefaults[Destination.ConvertToDestArrayIndex(DestinationType.SpecificEmail)],
+                                        deliverPerUserDefaultOverrides[Destination.ConvertToDestArrayIndex(DestinationType.SpecificEmail)], smtpProps) ;
+                                    selected[Destination.ConvertToDestArrayIndex(DestinationType.SpecificEmail)] = true ;
                                     break ;
                                 // An unnamed or unrecognised destination is shown as server
                                 // default rather than dropped. Several such entries all collapse
@@ -115,10 +115,10 @@ namespace AlraLios.Enterprise.WebControls
                 using (Destinations dests = schedInfo.Destinations)
                 {
                     // blow away all existing dests for Overwrite mode
-                    if (!isMultiDest && !selectedDests[(int)DestinationType.SpecificEmail] 
-                        && !selectedDests[(int)DestinationType.SpecificFile] 
-                        && !selectedDests[(int)DestinationType.SpecificFtp] 
-                        && !selectedDests[(int)DestinationType.SpecificInbox])
+                    if (!isMultiDest && !selectedDests[Destination.ConvertToDestArrayIndex(DestinationType.SpecificEmail)] 
+                        && !selectedDests[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFile)] 
+                        && !selectedDests[Destination.ConvertToDestArrayIndex(DestinationType.SpecificFtp)] 
+                        && !selectedDests[Destination.ConvertToDestArrayIndex(DestinationType.SpecificInbox)])
                     {
                         while (dests.Count > 0) dests.Delete(dests[1]) ;
                         return ;

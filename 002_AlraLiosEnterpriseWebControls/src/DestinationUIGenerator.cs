@@ -522,7 +522,7 @@ namespace AlraLios.Enterprise.WebControls
               row.Cells.Add(cell);
 
               // create the Add Button
-              IButton addButton = WebUtils.CreateButton(ButtonType.NoIcon, ">", null, ADD_BUTTON_ID);
+              IButton addButton = WebUtils.CreateButton(ButtonType.Button, ">", null, ADD_BUTTON_ID);
               addButton.ToolTip = control.GetLocalizedString("IDS_SELECT_RECIPIENTS");
               addButton.Click += new EventHandler(control.AddButton_Click);
               // The add buttons are disabled when nothing is available; the remove buttons below
@@ -539,7 +539,7 @@ namespace AlraLios.Enterprise.WebControls
               cell = new TableCell();
               row.Cells.Add(cell);
 
-              IButton addAllButton = WebUtils.CreateButton(ButtonType.NoIcon, ">>", null, ADD_ALL_BUTTON_ID);
+              IButton addAllButton = WebUtils.CreateButton(ButtonType.Button, ">>", null, ADD_ALL_BUTTON_ID);
               addAllButton.ToolTip = control.GetLocalizedString("IDS_SELECT_RECIPIENTS_ALL");
               addAllButton.Click += new EventHandler(control.AddAllButton_Click);
               addAllButton.Enabled = inboxControlOption.EffectiveAvailable.Count > 0;
@@ -554,7 +554,7 @@ namespace AlraLios.Enterprise.WebControls
               cell = new TableCell();
               row.Cells.Add(cell);
 
-              IButton removeButton = WebUtils.CreateButton(ButtonType.NoIcon, "<", null, REMOVE_BUTTON_ID);
+              IButton removeButton = WebUtils.CreateButton(ButtonType.Button, "<", null, REMOVE_BUTTON_ID);
               removeButton.ToolTip = control.GetLocalizedString("IDS_DESELECT_RECIPIENTS");
               removeButton.Click += new EventHandler(control.RemoveButton_Click);
               removeButton.Enabled = inboxControlOption.EffectiveSelected.Count > 0;
@@ -569,7 +569,7 @@ namespace AlraLios.Enterprise.WebControls
               cell = new TableCell();
               row.Cells.Add(cell);
 
-              IButton removeAllButton = WebUtils.CreateButton(ButtonType.NoIcon, "<<", null, REMOVE_ALL_BUTTON_ID);
+              IButton removeAllButton = WebUtils.CreateButton(ButtonType.Button, "<<", null, REMOVE_ALL_BUTTON_ID);
               removeAllButton.ToolTip = control.GetLocalizedString("IDS_DESELECT_RECIPIENTS_ALL");
               removeAllButton.Click += new EventHandler(control.RemoveAllButton_Click);
               removeAllButton.Enabled = inboxControlOption.EffectiveSelected.Count > 0;

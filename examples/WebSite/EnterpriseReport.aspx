@@ -3,7 +3,8 @@
 <script runat="server">
     // As the designer's InitializeComponent does it: the Identity of EnterpriseLogon.aspx and one
     // report object (?id=), whose options the controls show and, on their Submit buttons, write back
-    // and commit; the Schedule control's Submit schedules the report.
+    // and commit; the Schedule control's Submit writes the Destination control's choice and the
+    // frequency into the report's scheduling info and schedules it.
     AlraLios.Enterprise.WebControls.Identity identity;
     AlraLios.Enterprise.WebControls.EnterpriseItem report;
 
@@ -18,9 +19,12 @@
         format.ItemSource = report;
         filters.ItemSource = report;
         schedule.ItemSource = report;
+        destination.ItemSource = report;
+        destination.SubmitButton.Visible = false;
+        schedule.AutoHandleEvents = false; // the page's handler schedules once, destinations and frequency together
         format.SubmitClicked += delegate { format.Submit(report); report.Commit(); };
         filters.SubmitClicked += delegate { filters.Submit(report); report.Commit(); };
-        schedule.SubmitClicked += delegate { schedule.Submit(report); report.Schedule(); };
+        schedule.SubmitClicked += delegate { destination.Submit(report); schedule.Submit(report); report.Schedule(); };
         base.OnInit(e);
     }
 </script>
@@ -31,6 +35,7 @@
 <form id="form1" runat="server">
 <h3>Format</h3><ent:ReportFormat ID="format" runat="server" />
 <h3>Filters</h3><ent:ReportFilters ID="filters" runat="server" />
+<h3>Destination</h3><ent:Destination ID="destination" runat="server" />
 <h3>Schedule</h3><ent:Schedule ID="schedule" runat="server" />
 </form>
 </body>

@@ -1,6 +1,7 @@
 // Stand-in for the enterprise server's query processor: answers the statements the SDK sends,
 // SELECT [TOP n] props|* FROM CI_INFOOBJECTS|CI_SYSTEMOBJECTS|CI_APPOBJECTS [WHERE ...] [ORDER BY ...],
 // with comparisons (= != <> < <= > >=), AND, OR, NOT, parentheses, IN (...), LIKE (% and _), IS [NOT] NULL.
+// Every result carries the object's id, CUID, name, kind and ProgID, whatever the statement selects.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -129,7 +130,7 @@ namespace AlraLios.Stubs.Enterprise
 				for (int i = 0; i < result.Count; i++)
 				{
 					ObjectRecord full = result[i], part = new ObjectRecord { Table = full.Table };
-					foreach (string p in new string[] { "SI_ID", "SI_KIND", "SI_PROGID", "SI_OBJTYPE" }) part[p] = full[p];
+					foreach (string p in new string[] { "SI_ID", "SI_CUID", "SI_NAME", "SI_KIND", "SI_PROGID", "SI_OBJTYPE" }) part[p] = full[p];
 					foreach (string p in select) if (full[p] != null) part[p] = full[p];
 					foreach (KeyValuePair<string, byte[]> f in full.Files) part.Files[f.Key] = f.Value;
 					result[i] = part;

@@ -44,6 +44,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			Kind("Smtp", (c, r, n) => new SmtpObject(c, r, n));
 			Kind("Ftp", (c, r, n) => new FtpObject(c, r, n));
 			Kind("DiskUnmanaged", (c, r, n) => new DiskUnmanagedObject(c, r, n));
+			Kind("Managed", (c, r, n) => new ManagedObject(c, r, n));
 			Kind("secEnterprise", (c, r, n) => new SecEnterpriseObject(c, r, n));
 			Kind("secLDAP", (c, r, n) => new SecLDAPObject(c, r, n));
 			Kind("secWindowsNT", (c, r, n) => new SecWindowsNTObject(c, r, n));
@@ -291,9 +292,30 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				case "Inbox":
 					ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
 					break;
+				case "Managed":
+					foreach (int user in Recipients(store.Server, options as PluginBag, (int)instance["SI_OWNERID"])) ToInbox(store.Server, instance, user);
+					break;
 				default:
 					throw EnterpriseServer.Error("The destination " + name + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
 			}
+		}
+
+		/// <summary>The users of a managed destination's recipients (a group stands for its members); none named, the owner.</summary>
+		static List<int> Recipients(EnterpriseServer server, PluginBag options, int owner)
+		{
+			List<int> users = new List<int>();
+			PluginList ids = options != null && options.Values.ContainsKey("SI_DESTINATIONS") ? options.Values["SI_DESTINATIONS"] as PluginList : null;
+			if (ids != null)
+				foreach (object id in ids.Items)
+				{
+					ObjectRecord r;
+					if (!server.Objects.TryGetValue(Convert.ToInt32(id, CultureInfo.InvariantCulture), out r)) continue;
+					if (r.Kind != "UserGroup") { if (!users.Contains(r.Id)) users.Add(r.Id); continue; }
+					foreach (string m in ((r["SI_MEMBERS"] as string) ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+						if (!users.Contains(int.Parse(m, CultureInfo.InvariantCulture))) users.Add(int.Parse(m, CultureInfo.InvariantCulture));
+				}
+			if (users.Count == 0) users.Add(owner);
+			return users;
 		}
 
 		static List<string> Names(object destinationFiles)
@@ -325,8 +347,9 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			using (MailMessage message = new MailMessage())
 			{
 				message.From = new MailAddress(o.SenderAddress);
-				foreach (object to in ((PluginList)o.ToAddresses).Items) message.To.Add((string)to);
-				foreach (object cc in ((PluginList)o.CCAddresses).Items) message.CC.Add((string)cc);
+				// an empty entry (an address field left blank) names no one
+				foreach (object to in ((PluginList)o.ToAddresses).Items) if (!string.IsNullOrEmpty((string)to)) message.To.Add((string)to);
+				foreach (object cc in ((PluginList)o.CCAddresses).Items) if (!string.IsNullOrEmpty((string)cc)) message.CC.Add((string)cc);
 				message.Subject = o.Subject ?? "";
 				message.Body = o.Message ?? "";
 				if (o.EnableAttachments)

@@ -53,4 +53,13 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			return AlraLios.Stubs.Enterprise.EnterpriseServer.Error("Object " + record.Id + " has no picture.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionNotFound);
 		}
 	}
+
+	/// <summary>A destination plug-in object is its own default plug-in interface (DestinationPlugin).</summary>
+	public partial class SmtpObject { public override object get_PluginInterface(string InterfaceName) { if (InterfaceName == "") return this; throw PictureStandIn.NoInterface(InterfaceName); } }
+
+	public partial class FtpObject { public override object get_PluginInterface(string InterfaceName) { if (InterfaceName == "") return this; throw PictureStandIn.NoInterface(InterfaceName); } }
+
+	public partial class DiskUnmanagedObject { public override object get_PluginInterface(string InterfaceName) { if (InterfaceName == "") return this; throw PictureStandIn.NoInterface(InterfaceName); } }
+
+	public partial class ManagedObject { public override object get_PluginInterface(string InterfaceName) { if (InterfaceName == "") return this; throw PictureStandIn.NoInterface(InterfaceName); } }
 }
