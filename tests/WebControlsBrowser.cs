@@ -10,7 +10,7 @@ namespace AlraLios.Tests
     /// <summary>
     /// One browser session on the example site for the WebControls* tests: its own cookies (so each
     /// test has its own web session and enterprise identity), GETs, and form posts that send back the
-    /// page's hidden fields (view state, event validation) with the fields given.
+    /// page's fields as a browser sends them (view state, event validation, inputs, selects) with the fields given.
     /// </summary>
     public sealed class WebControlsBrowser
     {
@@ -26,13 +26,46 @@ namespace AlraLios.Tests
         public string Post(string url, IDictionary<string, string> fields)
         {
             var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(Page, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            foreach (var f in Fields(Page)) form[f.Key] = f.Value;
             foreach (var f in fields) form[f.Key] = f.Value;
             var body = new StringBuilder();
             foreach (var f in form)
                 body.Append(body.Length == 0 ? "" : "&").Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value ?? ""));
             return Send(url, Encoding.UTF8.GetBytes(body.ToString()));
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+            return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
+
+        /// <summary>What a browser sends of a form: its enabled inputs (radio buttons and check boxes when checked), selects and text areas.</summary>
+        private static IEnumerable<KeyValuePair<string, string>> Fields(string page)
+        {
+            foreach (Match m in Regex.Matches(page, "<input [^>]*>"))
+            {
+                string tag = m.Value, name = Attribute(tag, "name"), type = Attribute(tag, "type") ?? "text";
+                if (name == null || Attribute(tag, "disabled") != null || type == "submit" || type == "image" || type == "button") continue;
+                if ((type == "radio" || type == "checkbox") && Attribute(tag, "checked") == null) continue;
+                yield return new KeyValuePair<string, string>(name, Attribute(tag, "value") ?? (type == "checkbox" ? "on" : ""));
+            }
+            foreach (Match m in Regex.Matches(page, "(<select [^>]*>)(.*?)</select>", RegexOptions.Singleline))
+            {
+                string name = Attribute(m.Groups[1].Value, "name");
+                if (name == null || Attribute(m.Groups[1].Value, "disabled") != null) continue;
+                MatchCollection options = Regex.Matches(m.Groups[2].Value, "<option [^>]*>");
+                string value = null;
+                foreach (Match o in options) if (Attribute(o.Value, "selected") != null) { value = Attribute(o.Value, "value"); break; }
+                if (value == null && options.Count > 0 && Attribute(m.Groups[1].Value, "multiple") == null) value = Attribute(options[0].Value, "value");
+                if (value != null) yield return new KeyValuePair<string, string>(name, value);
+            }
+            foreach (Match m in Regex.Matches(page, "(<textarea [^>]*>)(.*?)</textarea>", RegexOptions.Singleline))
+            {
+                string name = Attribute(m.Groups[1].Value, "name");
+                if (name != null && Attribute(m.Groups[1].Value, "disabled") == null)
+                    yield return new KeyValuePair<string, string>(name, WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n')));
+            }
         }
 
         public byte[] Bytes(string url, out string contentType)

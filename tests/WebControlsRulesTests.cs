@@ -26,7 +26,7 @@ namespace AlraLios.Tests
             var browser = new WebControlsBrowser(_site);
             browser.LogOn("Administrator", "");
             string page = browser.Get("EnterpriseReport.aspx?id=200");
-            Assert.Equal(2, Regex.Matches(page, "IDS_PROP_NOT_REPORT_TEXT_DEFAULT").Count);
+            Assert.Equal(5, Regex.Matches(page, "IDS_PROP_NOT_REPORT_TEXT_DEFAULT").Count);
             Assert.Contains("IDS_PROP_NOT_SCHEDULABLE_TEXT_DEFAULT", page);
             Assert.DoesNotContain("SubmitButton", page);
         }

@@ -153,7 +153,7 @@ using System.Web.UI.WebControls;
 			{
 				System.Text.StringBuilder sb = new System.Text.StringBuilder();
 				sb.Append( UniqueID );
-				sb.Append( ":" );
+				sb.Append( IdSeparator );
 			        
 			        
 				// Find the checked item by looking for the GroupName
@@ -165,11 +165,11 @@ using System.Web.UI.WebControls;
 				grp.Append( PAGE_GROUPNAME );
 
 				string value = postData[grp.ToString()];
-				// The group value may arrive bare or already carrying the control's "UniqueID:"
+				// The group value may arrive bare or already carrying the control's "UniqueID$"
 				// prefix; a bare value gets the prefix so it can be compared with the radio
 				// button's UniqueID. If the group key is absent from the post data, value is null
 				// and this line throws.
-				if(value.IndexOf(":") == -1)
+				if(value.IndexOf(IdSeparator) == -1)
 				{
 				  value = sb.ToString() + value;
 				}

@@ -561,7 +561,7 @@ namespace AlraLios.Enterprise.WebControls
 				{
 					// Copies the report's logons into the control-level collection, which
 					// CreateControlHierarchyFromDataModel hands to the list during data binding.
-					DatabaseLogonUtility.ConvertReportLogonsToTableLogOnInfos(rls, _tableLogOnInfos);
+					DatabaseLogonsUtils.PopulateTableLogOnInfos(rls, _tableLogOnInfos);
 				}
 
 				// An empty collection switches the UI to the no-logon message.
@@ -606,7 +606,7 @@ namespace AlraLios.Enterprise.WebControls
 			{
 				// Writes the values now held by the list, including user input, into the report's
 				// logons.
-				DatabaseLogonUtility.ConvertTableLogOnInfosToReportLogons(_databaseLogOnList.LogOnInfos, rls);
+				DatabaseLogonsUtils.MergeFromTableLogOnInfos(_databaseLogOnList.LogOnInfos, rls);
 			}
 		}
 

@@ -19,6 +19,7 @@ using AlraLios.ReportSource;
 
 namespace AlraLios.Enterprise.WebControls
 {
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     /// <summary>
     /// The ReportParameters control shows a UI for prompting report parameters.
     /// </summary>
@@ -444,9 +445,9 @@ namespace AlraLios.Enterprise.WebControls
                     // holds a description, row 1 the value entry, row 2 the chosen values and
                     // remove button, and row 3 the submit action.
                     TableFactory tableFactory = new TableFactory(4, 4);
-                    tableFactory.Table.CellPadding = 0;
-                    tableFactory.Table.CellSpacing = 2;
-                    controls.Add(tableFactory.Table);
+                    tableFactory.GetTable().CellPadding = 0;
+                    tableFactory.GetTable().CellSpacing = 2;
+                    controls.Add(tableFactory.GetTable());
                     tableFactory.MergeTableCells(0, 0, 4);
                     Label label = new Label();
                     label.Text = GetLocalizedString("IDS_FAKE_PARAMETER_DESC");
@@ -511,7 +512,7 @@ namespace AlraLios.Enterprise.WebControls
 
                     TableFactory tf = new TableFactory(1, 1);
 
-                    Table emptyTable = tf.Table;
+                    Table emptyTable = tf.GetTable();
                     controls.Add(emptyTable);
 
                     Label emptyLabel= new Label();
@@ -641,7 +642,7 @@ namespace AlraLios.Enterprise.WebControls
                 // into _parameterFields, so only the converted copy lives on after this method.
                 using (AlraLios.Enterprise.Desktop.ReportParameters reportParameters = report.ReportParameters)
                 {
-                    ReportParameterUtility.ConvertReportParametersToParameterFields(reportParameters,
+                    ReportParametersUtils.PopulateParameterFields(reportParameters,
                                                                                 _parameterFields);
                 }
 
@@ -696,7 +697,7 @@ namespace AlraLios.Enterprise.WebControls
 
             using (AlraLios.Enterprise.Desktop.ReportParameters reportParameters = report.ReportParameters)
             {
-                ReportParameterUtility.ConvertParameterFieldsToReportParameters(_parameterList.ParameterFieldInfo, reportParameters);
+                ReportParametersUtils.MergeFromParameterFields(_parameterList.ParameterFieldInfo, reportParameters);
 
                 // Values are copied to other reports only when propagation is on and the
                 // destination set has at least one object. Propagation starts from the report just

@@ -22,7 +22,7 @@ namespace AlraLios.Enterprise.WebControls
         private const string TIME = "Time";
         private const string TIME_FORMAT = "'Time'(H,m,s)";
 
-        internal static void MergeFromParameterFields(ParameterFields paramFields, ReportParameters rptParams)
+        internal static void MergeFromParameterFields(ParameterFields paramFields, AlraLios.Enterprise.Desktop.ReportParameters rptParams)
         {
             if (paramFields == null)
             {
@@ -47,7 +47,7 @@ namespace AlraLios.Enterprise.WebControls
             }
         }
 
-        internal static void PopulateParameterFields(ReportParameters rptParams, ParameterFields paramFields)
+        internal static void PopulateParameterFields(AlraLios.Enterprise.Desktop.ReportParameters rptParams, ParameterFields paramFields)
         {
             if (rptParams == null)
             {

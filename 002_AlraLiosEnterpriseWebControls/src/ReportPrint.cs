@@ -608,17 +608,17 @@ namespace AlraLios.Enterprise.WebControls
                      && _customPrinterRadioButton != null
                      && _printerTextBox != null)
                     {
-                        // The radio group posts under "<UniqueID>:PrintGroup" with the checked
-                        // button's UniqueID as its value.
+                        // The radio group posts under "<UniqueID>$PrintGroup" with the checked
+                        // button's ID as its value.
                         StringBuilder postDataKey = new StringBuilder();
                         postDataKey.Append(UniqueID);
-                        postDataKey.Append(":");
+                        postDataKey.Append(IdSeparator);
                         postDataKey.Append(PRINTER_GROUP);
                         // When neither radio button is posted, UseDefaultPrinter and PrinterName
                         // are left unchanged.
                         if (postData[postDataKey.ToString()] != null)
                         {
-                            if (postData[postDataKey.ToString()] == _defaultPrinterRadioButton.UniqueID)
+                            if (UniqueID + IdSeparator + postData[postDataKey.ToString()] == _defaultPrinterRadioButton.UniqueID)
                                 UseDefaultPrinter = true;
                             else
                             {

@@ -18,6 +18,7 @@
         items.Paging.PageSize = Request.QueryString["size"] != null ? int.Parse(Request.QueryString["size"]) : 1;
         ((System.ComponentModel.ISupportInitialize)items).EndInit();
         grid.ItemSource = items;
+        path.ItemSource = items;
         grid.PagerStyle.Visibility = AlraLios.Enterprise.WebControls.PagerVisibilityOption.Footer;
         base.OnInit(e);
     }
@@ -27,6 +28,7 @@
 <head><title>AlraLios enterprise: folder items</title></head>
 <body>
 <form id="form1" runat="server">
+<ent:Path ID="path" runat="server" />
 <ent:ItemsGrid ID="grid" runat="server">
     <Columns>
         <ImageColumn ShowItemImage="Icon" />

@@ -20,10 +20,19 @@
         filters.ItemSource = report;
         schedule.ItemSource = report;
         destination.ItemSource = report;
+        parameters.ItemSource = report;
+        print.ItemSource = report;
+        print.AutoHandleEvents = false;
+        logons.ItemSource = report;
+        parameters.AutoHandleEvents = false; // their Submit buttons set the values and commit; they schedule nothing
+        logons.AutoHandleEvents = false;
         destination.SubmitButton.Visible = false;
         schedule.AutoHandleEvents = false; // the page's handler schedules once, destinations and frequency together
         format.SubmitClicked += delegate { format.Submit(report); report.Commit(); };
         filters.SubmitClicked += delegate { filters.Submit(report); report.Commit(); };
+        parameters.SubmitClicked += delegate { parameters.Submit(report); report.Commit(); };
+        print.SubmitClicked += delegate { print.Submit(report); report.Commit(); };
+        logons.SubmitClicked += delegate { logons.Submit(report); report.Commit(); };
         schedule.SubmitClicked += delegate { destination.Submit(report); schedule.Submit(report); report.Schedule(); };
         base.OnInit(e);
     }
@@ -35,6 +44,9 @@
 <form id="form1" runat="server">
 <h3>Format</h3><ent:ReportFormat ID="format" runat="server" />
 <h3>Filters</h3><ent:ReportFilters ID="filters" runat="server" />
+<h3>Parameters</h3><ent:ReportParameters ID="parameters" runat="server" />
+<h3>Print</h3><ent:ReportPrint ID="print" runat="server" />
+<h3>Database logon</h3><ent:ReportDatabaseLogon ID="logons" runat="server" />
 <h3>Destination</h3><ent:Destination ID="destination" runat="server" />
 <h3>Schedule</h3><ent:Schedule ID="schedule" runat="server" />
 </form>

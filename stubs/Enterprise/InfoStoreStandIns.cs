@@ -314,7 +314,8 @@ namespace AlraLios.Stubs.Enterprise
 			{
 				string name = p0 as string ?? Names[NotSupported.Index(p0) - 1];
 				if (!m_props.ContainsKey(name))
-					throw EnterpriseServer.Error("Property " + name + " not found.", CeErrorSession.ceErrorSessionNotFound);
+					// the server's error for an item a collection lacks, which the SDK's callers test for
+					throw new COMException("Property " + name + " not found.", (int)AE.CeErrorInfostore.ceErrorInfostoreCollectionIndex);
 				return new PropertyStandIn(this, name);
 			}
 		}
@@ -377,8 +378,8 @@ namespace AlraLios.Stubs.Enterprise
 			}
 		}
 		public AE.CePropFlags Flags { get { return (AE.CePropFlags)0; } }
-		public bool Container { get { return false; } }
-		public In.ISProperties Properties { get { return null; } }
+		public bool Container { get { return Value is IDictionary<string, object>; } }
+		public In.ISProperties Properties { get { IDictionary<string, object> bag = Value as IDictionary<string, object>; return bag == null ? null : new PropertiesStandIn(bag, null); } }
 		public string this[int p0] { get { return Value as string; } set { Value = value; } }
 	}
 

@@ -1,7 +1,8 @@
 // Stand-in for the enterprise server's query processor: answers the statements the SDK sends,
 // SELECT [TOP n] props|* FROM CI_INFOOBJECTS|CI_SYSTEMOBJECTS|CI_APPOBJECTS [WHERE ...] [ORDER BY ...],
 // with comparisons (= != <> < <= > >=), AND, OR, NOT, parentheses, IN (...), LIKE (% and _), IS [NOT] NULL.
-// Every result carries the object's id, CUID, name, kind and ProgID, whatever the statement selects.
+// Every result carries the object's id, CUID, name, kind and ProgID, whatever the statement selects;
+// SI_PATH, when selected, is computed: the folders above the object.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -132,11 +133,33 @@ namespace AlraLios.Stubs.Enterprise
 					ObjectRecord full = result[i], part = new ObjectRecord { Table = full.Table };
 					foreach (string p in new string[] { "SI_ID", "SI_CUID", "SI_NAME", "SI_KIND", "SI_PROGID", "SI_OBJTYPE" }) part[p] = full[p];
 					foreach (string p in select) if (full[p] != null) part[p] = full[p];
+					if (select.Contains("SI_PATH") && server != null && full.Table == "CI_INFOOBJECTS" && full["SI_PARENTID"] is int && (int)full["SI_PARENTID"] != 0)
+						part["SI_PATH"] = FolderPath(full, server);
 					foreach (KeyValuePair<string, byte[]> f in full.Files) part.Files[f.Key] = f.Value;
 					result[i] = part;
 				}
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// The computed SI_PATH of an object below the top: SI_NUM_FOLDERS and, from its parent up,
+		/// SI_FOLDER_ID/NAME/OBTYPE1..n of the folders above it.
+		/// </summary>
+		static Dictionary<string, object> FolderPath(ObjectRecord record, EnterpriseServer server)
+		{
+			Dictionary<string, object> path = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+			int n = 0;
+			ObjectRecord folder;
+			for (int parent = (int)record["SI_PARENTID"]; parent != 0 && server.Objects.TryGetValue(parent, out folder); parent = folder["SI_PARENTID"] is int ? (int)folder["SI_PARENTID"] : 0)
+			{
+				n++;
+				path["SI_FOLDER_ID" + n] = parent;
+				path["SI_FOLDER_NAME" + n] = folder.Name;
+				path["SI_FOLDER_OBTYPE" + n] = folder["SI_OBJTYPE"] is int ? folder["SI_OBJTYPE"] : 0;
+			}
+			path["SI_NUM_FOLDERS"] = n;
+			return path;
 		}
 
 		Func<ObjectRecord, bool> ParseOr()

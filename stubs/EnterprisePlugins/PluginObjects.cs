@@ -68,9 +68,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		int AlraLios.Enterprise.Desktop.Internal.ISReport.ReportDefaultXMLExportSelection { get { return B.Get<int>(Record.Props, "SI_REPORTDEFAULTXMLEXPORTSELECTION"); } }
 		AlraLios.Enterprise.Desktop.CeReportEngineType AlraLios.Enterprise.Desktop.Internal.ISReport.ReportEngineType { get { return B.Get<AlraLios.Enterprise.Desktop.CeReportEngineType>(Record.Props, "SI_REPORTENGINETYPE"); } }
 		string AlraLios.Enterprise.Desktop.Internal.ISReport.ReportFileName { get { return B.Get<string>(Record.Props, "SI_REPORTFILENAME"); } }
-		AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions AlraLios.Enterprise.Desktop.Internal.ISReport.ReportFormatOptions { get { return B.Sub(Record.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks AlraLios.Enterprise.Desktop.Internal.ISReport.ReportHyperlinks { get { return B.Sub(Record.Props, "SI_REPORTHYPERLINKS", () => new DesktopReportHyperlinksStandIn()); } }
-		AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions AlraLios.Enterprise.Desktop.Internal.ISReport.ReportPrinterOptions { get { return B.Sub(Record.Props, "SI_REPORTPRINTEROPTIONS", () => new DesktopReportPrinterOptionsStandIn()); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions AlraLios.Enterprise.Desktop.Internal.ISReport.ReportRefreshOptions { get { return B.Sub(Record.Props, "SI_REPORTREFRESHOPTIONS", () => new DesktopReportRefreshOptionsStandIn()); } }
 		int AlraLios.Enterprise.Desktop.Internal.ISReport.ReportSavedXMLExportSelection { get { return B.Get<int>(Record.Props, "SI_REPORTSAVEDXMLEXPORTSELECTION"); } }
 		AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo AlraLios.Enterprise.Desktop.Internal.ISReport.ReportXMLInfo { get { return B.Sub(Record.Props, "SI_REPORTXMLINFO", () => new DesktopReportXSLTInfoStandIn()); } }
@@ -993,7 +991,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		short AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.PageWidth { get { return B.Get<short>(Values, "SI_PAGEWIDTH"); } set { B.Put(Values, "SI_PAGEWIDTH", value); } }
 		bool AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.PrintCenter { get { return B.Get<bool>(Values, "SI_PRINTCENTER"); } set { B.Put(Values, "SI_PRINTCENTER", value); } }
 		AlraLios.Enterprise.Desktop.CePrintCollateType AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.PrintCollationType { get { return B.Get<AlraLios.Enterprise.Desktop.CePrintCollateType>(Values, "SI_PRINTCOLLATIONTYPE"); } set { B.Put(Values, "SI_PRINTCOLLATIONTYPE", value); } }
-		string AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.PrinterName { get { return B.Get<string>(Values, "SI_PRINTERNAME"); } set { B.Put(Values, "SI_PRINTERNAME", value); } }
+		string AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.PrinterName { get { return B.Get<string>(Values, "SI_PRINTERNAME") ?? ""; } set { B.Put(Values, "SI_PRINTERNAME", value); } }
 		int AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.PrintScaleOption { get { return B.Get<int>(Values, "SI_PRINTSCALEOPTION"); } set { B.Put(Values, "SI_PRINTSCALEOPTION", value); } }
 		int AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions.ToPage { get { return B.Get<int>(Values, "SI_TOPAGE"); } set { B.Put(Values, "SI_TOPAGE", value); } }
 	}

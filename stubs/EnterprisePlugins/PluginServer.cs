@@ -394,14 +394,19 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		{
 			get
 			{
+				MarkDirty(); // handed out to be changed: the next commit saves it
 				return B.Sub(Record.Props, "SI_REPORTPARAMETERS", () =>
 				{
 					DesktopReportParametersStandIn list = new DesktopReportParametersStandIn();
-					foreach (string name in ((Record["SI_PARAMETERS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					// name[:type], type one of CeReportVariableValueType's names without "ceRV" (Number when none)
+					foreach (string entry in ((Record["SI_PARAMETERS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 					{
+						string[] part = entry.Split(':');
 						DesktopReportParameterStandIn p = new DesktopReportParameterStandIn();
-						p.Values["SI_PARAMETERNAME"] = name;
-						p.Values["SI_NAME"] = name;
+						p.Values["SI_PARAMETERNAME"] = part[0];
+						p.Values["SI_NAME"] = part[0];
+						p.Values["SI_VALUETYPE"] = part.Length > 1 ? Enum.Parse(typeof(AlraLios.Enterprise.Desktop.CeReportVariableValueType), "ceRV" + part[1], true) : AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVNumber;
+						p.Values["SI_SUPPORTSDISCRETEVALUES"] = true;
 						list.Items.Add(p);
 					}
 					return list;
@@ -409,10 +414,16 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			}
 		}
 
+		// the options objects are handed out to be changed: the next commit saves them
+		D.ISReportFormatOptions D.ISReport.ReportFormatOptions { get { MarkDirty(); return B.Sub(Record.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()); } }
+
+		D.ISReportPrinterOptions D.ISReport.ReportPrinterOptions { get { MarkDirty(); return B.Sub(Record.Props, "SI_REPORTPRINTEROPTIONS", () => new DesktopReportPrinterOptionsStandIn()); } }
+
 		D.ISReportLogons D.ISReport.ReportLogons
 		{
 			get
 			{
+				MarkDirty(); // handed out to be changed: the next commit saves it
 				return B.Sub(Record.Props, "SI_REPORTLOGONS", () =>
 				{
 					DesktopReportLogonsStandIn list = new DesktopReportLogonsStandIn();
@@ -421,6 +432,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 						DesktopReportLogonStandIn l = new DesktopReportLogonStandIn();
 						l.Values["SI_SERVERNAME"] = logon.Split(':')[0];
 						l.Values["SI_DATABASENAME"] = logon.Contains(":") ? logon.Split(':')[1] : "";
+						l.Values["SI_USEORIGINALDATASOURCE"] = true; // the report's own server and database, not a custom one
 						list.Items.Add(l);
 					}
 					return list;

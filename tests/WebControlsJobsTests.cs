@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace AlraLios.Tests
+{
+    /// <summary>
+    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, and the
+    /// image handler's icon and thumbnail, on the example site against the stand-in server.
+    /// </summary>
+    [Collection("WebSite")]
+    public class WebControlsJobsTests
+    {
+        private readonly WebSiteFixture _site;
+        public WebControlsJobsTests(WebSiteFixture site) { _site = site; }
+
+        private WebControlsBrowser Administrator()
+        {
+            var browser = new WebControlsBrowser(_site);
+            browser.LogOn("Administrator", "");
+            return browser;
+        }
+
+        private static string Between(string page, string from, string to)
+        {
+            int i = page.IndexOf(from);
+            return page.Substring(i, page.IndexOf(to, i) - i);
+        }
+
+        [Fact]
+        public void WalkThePathOfAFolderBelowTheRoot()
+        {
+            var browser = Administrator();
+            browser.Get("EnterpriseItems.aspx?folder=23&size=50");
+            string path = Between(browser.Post("EnterpriseItems.aspx?folder=23&size=50",
+                new Dictionary<string, string> { { "__EVENTTARGET", "grid$ctl03$ctl01$SelectLink" } }), "<span id=\"path\"", "<span id=\"grid\"");
+            Assert.Matches("PathSelectItemLink0[^>]*>IDS_DEFAULT_ROOT_FOLDER_TEXT</a>.*&gt;.*<span>Sales</span>", Regex.Replace(path, "\\s+", " "));
+        }
+
+        [Fact]
+        public void SetAReportsPrintOptions()
+        {
+            const string url = "EnterpriseReport.aspx?id=211";
+            var browser = Administrator();
+            browser.Get(url);
+            browser.Post(url, new Dictionary<string, string> { { "print$ctl01", "RaltaNix" }, { "__EVENTTARGET", "print$ctl01" } });
+            browser.Post(url, new Dictionary<string, string> {
+                { "print$ctl01", "RaltaNix" }, { "print$PrintGroup", "ctl05" }, { "print$PrinterTextBox", "Office" },
+                { "print$ctl08$PageGroup", "ctl01" }, { "print$CopiesTextBox", "2" }, { "print$ctl12", "cePrintCollateTypeDefault" },
+                { "print$SubmitButton", "Submit" } });
+            Assert.Equal(200, browser.Status);
+
+            string print = Between(Administrator().Get(url), "<h3>Print</h3>", "<h3>Database logon</h3>");
+            Assert.Contains("<option selected=\"selected\" value=\"RaltaNix\">", print);
+            Assert.Contains("value=\"Office\" name=\"print$PrinterTextBox\"", print);
+            Assert.Contains("value=\"2\" name=\"print$CopiesTextBox\"", print);
+        }
+
+        [Fact]
+        public void ServeAnObjectsIconAndThumbnail()
+        {
+            var browser = Administrator();
+            string contentType;
+            byte[] icon = browser.Bytes("EnterpriseImageHandler.aspx?state=2&token=WeltaRen.Report&identity=identity&item=201", out contentType);
+            Assert.Equal("image/gif", contentType);
+            Assert.Equal("GIF", System.Text.Encoding.ASCII.GetString(icon, 0, 3));
+            byte[] thumbnail = browser.Bytes("EnterpriseImageHandler.aspx?state=4&token=AeN5rZ0FOXJNkfrwKVzJ8Fo&identity=identity", out contentType);
+            Assert.Equal("image/jpeg", contentType);
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { thumbnail[0], thumbnail[1] });
+        }
+    }
+}
