@@ -40,7 +40,7 @@ namespace AlraLios.Tests
         [Fact]
         public void SetAReportsPrintOptions()
         {
-            const string url = "EnterpriseReport.aspx?id=211";
+            const string url = "EnterpriseReport.aspx?id=201";
             var browser = Administrator();
             browser.Get(url);
             browser.Post(url, new Dictionary<string, string> { { "print$ctl01", "RaltaNix" }, { "__EVENTTARGET", "print$ctl01" } });

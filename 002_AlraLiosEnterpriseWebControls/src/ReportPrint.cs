@@ -656,6 +656,9 @@ namespace AlraLios.Enterprise.WebControls
                     }
                 }
 
+                // the options are shown again as the data model now holds them (the printer and page
+                // radio buttons keep the posted choice)
+                IsControlHierarchyStale = true;
                 return changed;
             }
             finally
