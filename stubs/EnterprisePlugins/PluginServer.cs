@@ -44,6 +44,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			Kind("Smtp", (c, r, n) => new SmtpObject(c, r, n));
 			Kind("Ftp", (c, r, n) => new FtpObject(c, r, n));
 			Kind("DiskUnmanaged", (c, r, n) => new DiskUnmanagedObject(c, r, n));
+			Kind("Managed", (c, r, n) => new ManagedObject(c, r, n));
 			Kind("secEnterprise", (c, r, n) => new SecEnterpriseObject(c, r, n));
 			Kind("secLDAP", (c, r, n) => new SecLDAPObject(c, r, n));
 			Kind("secWindowsNT", (c, r, n) => new SecWindowsNTObject(c, r, n));
@@ -292,9 +293,30 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				case "Inbox":
 					ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
 					break;
+				case "Managed":
+					foreach (int user in Recipients(store.Server, options as PluginBag, (int)instance["SI_OWNERID"])) ToInbox(store.Server, instance, user);
+					break;
 				default:
 					throw EnterpriseServer.Error("The destination " + name + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
 			}
+		}
+
+		/// <summary>The users of a managed destination's recipients (a group stands for its members); none named, the owner.</summary>
+		static List<int> Recipients(EnterpriseServer server, PluginBag options, int owner)
+		{
+			List<int> users = new List<int>();
+			PluginList ids = options != null && options.Values.ContainsKey("SI_DESTINATIONS") ? options.Values["SI_DESTINATIONS"] as PluginList : null;
+			if (ids != null)
+				foreach (object id in ids.Items)
+				{
+					ObjectRecord r;
+					if (!server.Objects.TryGetValue(Convert.ToInt32(id, CultureInfo.InvariantCulture), out r)) continue;
+					if (r.Kind != "UserGroup") { if (!users.Contains(r.Id)) users.Add(r.Id); continue; }
+					foreach (string m in ((r["SI_MEMBERS"] as string) ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+						if (!users.Contains(int.Parse(m, CultureInfo.InvariantCulture))) users.Add(int.Parse(m, CultureInfo.InvariantCulture));
+				}
+			if (users.Count == 0) users.Add(owner);
+			return users;
 		}
 
 		static List<string> Names(object destinationFiles)
@@ -326,8 +348,9 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			using (MailMessage message = new MailMessage())
 			{
 				message.From = new MailAddress(o.SenderAddress);
-				foreach (object to in ((PluginList)o.ToAddresses).Items) message.To.Add((string)to);
-				foreach (object cc in ((PluginList)o.CCAddresses).Items) message.CC.Add((string)cc);
+				// an empty entry (an address field left blank) names no one
+				foreach (object to in ((PluginList)o.ToAddresses).Items) if (!string.IsNullOrEmpty((string)to)) message.To.Add((string)to);
+				foreach (object cc in ((PluginList)o.CCAddresses).Items) if (!string.IsNullOrEmpty((string)cc)) message.CC.Add((string)cc);
 				message.Subject = o.Subject ?? "";
 				message.Body = o.Message ?? "";
 				if (o.EnableAttachments)
@@ -372,14 +395,19 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		{
 			get
 			{
+				MarkDirty(); // handed out to be changed: the next commit saves it
 				return B.Sub(Record.Props, "SI_REPORTPARAMETERS", () =>
 				{
 					DesktopReportParametersStandIn list = new DesktopReportParametersStandIn();
-					foreach (string name in ((Record["SI_PARAMETERS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					// name[:type], type one of CeReportVariableValueType's names without "ceRV" (Number when none)
+					foreach (string entry in ((Record["SI_PARAMETERS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 					{
+						string[] part = entry.Split(':');
 						DesktopReportParameterStandIn p = new DesktopReportParameterStandIn();
-						p.Values["SI_PARAMETERNAME"] = name;
-						p.Values["SI_NAME"] = name;
+						p.Values["SI_PARAMETERNAME"] = part[0];
+						p.Values["SI_NAME"] = part[0];
+						p.Values["SI_VALUETYPE"] = part.Length > 1 ? Enum.Parse(typeof(AlraLios.Enterprise.Desktop.CeReportVariableValueType), "ceRV" + part[1], true) : AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVNumber;
+						p.Values["SI_SUPPORTSDISCRETEVALUES"] = true;
 						list.Items.Add(p);
 					}
 					return list;
@@ -387,10 +415,16 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			}
 		}
 
+		// the options objects are handed out to be changed: the next commit saves them
+		D.ISReportFormatOptions D.ISReport.ReportFormatOptions { get { MarkDirty(); return B.Sub(Record.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()); } }
+
+		D.ISReportPrinterOptions D.ISReport.ReportPrinterOptions { get { MarkDirty(); return B.Sub(Record.Props, "SI_REPORTPRINTEROPTIONS", () => new DesktopReportPrinterOptionsStandIn()); } }
+
 		D.ISReportLogons D.ISReport.ReportLogons
 		{
 			get
 			{
+				MarkDirty(); // handed out to be changed: the next commit saves it
 				return B.Sub(Record.Props, "SI_REPORTLOGONS", () =>
 				{
 					DesktopReportLogonsStandIn list = new DesktopReportLogonsStandIn();
@@ -399,6 +433,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 						DesktopReportLogonStandIn l = new DesktopReportLogonStandIn();
 						l.Values["SI_SERVERNAME"] = logon.Split(':')[0];
 						l.Values["SI_DATABASENAME"] = logon.Contains(":") ? logon.Split(':')[1] : "";
+						l.Values["SI_USEORIGINALDATASOURCE"] = true; // the report's own server and database, not a custom one
 						list.Items.Add(l);
 					}
 					return list;
