@@ -38,13 +38,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
-        public void Html32LeavesOutTheTextAlignStyle()
+        public void Html32PageIsATableWithTheObjectsInItsCells()
         {
             PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());
 
             string html = new ReportPageRender { OutputSchema = HtmlOutputSchema.Html32 }.Render(page);
 
-            Assert.Contains("Sales report", html);
+            Assert.Contains("<table border=\"0\" cellpadding=\"0\" cellspacing=\"0\" width=\"100%\">", html);
+            Assert.Matches("<td nowrap=\"true\" colspan=\"3\"><div[^>]*>\\s*<span[^>]*>Sales report</span>", html);
+            Assert.Matches("<td nowrap=\"true\" crgroup=\"database\"><table height=\"17\" border=\"1\"[^<]*(<[^/][^<]*)*1,234.50", html);
+            Assert.DoesNotContain("position:absolute;top", html);
             Assert.DoesNotContain("text-align", html);
         }
 

@@ -195,7 +195,8 @@ namespace AlraLios.Web.HtmlReportRender
 	}
 
 	/// <summary>
-	/// Renders a page: its boxes, lines and sections, placed at PageXOffset, PageYOffset.
+	/// Renders a page: its boxes, lines and sections, placed at PageXOffset, PageYOffset; in
+	/// HTML 3.2 its objects in the cells of a table instead.
 	/// </summary>
 	public class ReportPageRender : ReportContentRender
 	{
@@ -247,7 +248,9 @@ namespace AlraLios.Web.HtmlReportRender
 
 		protected internal override void RenderContent(object reportContent, CrystalHtmlTextWriter writer)
 		{
-			if (reportContent is PageObject)
+			if (reportContent is PageObject && OutputSchema == HtmlOutputSchema.Html32)
+				new PageRender32().Render((PageObject)reportContent, this, writer);
+			else if (reportContent is PageObject)
 				new PageRender().Render((PageObject)reportContent, this, writer);
 			else
 				base.RenderContent(reportContent, writer);

@@ -18,7 +18,8 @@ namespace AlraLios.Web.HtmlReportRender
 	internal class ReportObjectRender
 	{
 		/// <summary>
-		/// GetReportObjectTag: the object gets a div of its own.
+		/// GetReportObjectTag: the object gets the schema's object tag (TAGS[TABLE]: a div, an
+		/// HTML 3.2 table cell).
 		/// </summary>
 		protected const int FW_MEDIUM = 500;
 
@@ -265,7 +266,7 @@ namespace AlraLios.Web.HtmlReportRender
 				OnBeforeRenderObjectTag(tagEvent);
 				if (tagEvent.NeedIdAttribute || (topRender is ReportPageRender && ((ReportPageRender)topRender).ShowAllPageIds))
 					RenderId(reportObject, topRender, writer);
-				if (tagEvent.NeedPosSizeAttribute)
+				if (tagEvent.NeedPosSizeAttribute && tagEvent.NeedStyleAttribute)
 				{
 					writer.writeActualTwipsPositionSize(width, height, x, y);
 					writer.AddStyleAttribute(HtmlTextWriterStyle.ZIndex, Z_Index.ToString());
@@ -286,7 +287,7 @@ namespace AlraLios.Web.HtmlReportRender
 					writer.AddAttribute(HtmlTextWriterAttribute.Title, reportObject.ToolTip);
 				RenderTakeAction(reportObject, topRender, writer);
 				writeUserAttribute(before, writer);
-				writer.RenderBeginTag(HtmlTextWriterTag.Div);
+				writer.RenderBeginTag(CrystalHtmlTextWriter.TAGS[(int)HtmlTags.TABLE]);
 			}
 
 			RenderContent(reportObject, topRender, writer);
