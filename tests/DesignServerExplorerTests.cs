@@ -45,6 +45,7 @@ namespace AlraLios.Tests
             var site = new NodeSite(new CrystalServicesNode(), "localhost", null);
             NodeSite enterprise = site.GetChildSites()[0];
             Answer("");
+            Assert.Single(Labels(enterprise), "Administrator"); // the favorites folder, once
             NodeSite sales = Child(Child(enterprise, "Root Folder"), "Sales");
             Assert.Equal(new[] { "Customer List", "World Sales Report" }, Labels(sales));
             Assert.IsType<EnterpriseReportNode>(Child(sales, "World Sales Report").Node);
@@ -52,6 +53,31 @@ namespace AlraLios.Tests
             Answer("W");
             sales.Node.GetContextMenuItems()[4].Click(sales.Node); // Find
             Assert.Equal(new[] { "World Sales Report" }, Labels(sales));
+        }
+
+        [Fact]
+        public void AReportDraggedOntoAFormOpensFromTheServer()
+        {
+            var site = new NodeSite(new WeltaRenNode(), "localhost", null);
+            Answer("");
+            var report = (EnterpriseReportNode)Child(Child(Child(site, "Root Folder"), "Sales"), "World Sales Report").Node;
+
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ExplorerDrag" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            var project = new AlraLios.DesignHost.StandInProject(System.IO.Path.Combine(folder, "App.csproj"), VSLangProj.PrjKind.prjKindCSharpProject, "App");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "Form1.cs"), "");
+            using (var surface = new System.ComponentModel.Design.DesignSurface())
+            {
+                ((System.ComponentModel.Design.IServiceContainer)surface.GetService(typeof(System.ComponentModel.Design.IServiceContainer)))
+                    .AddService(typeof(EnvDTE.ProjectItem), project.ProjectItems.AddFromFile(System.IO.Path.Combine(folder, "Form1.cs")));
+                surface.BeginLoad(typeof(Form));
+                var host = (System.ComponentModel.Design.IDesignerHost)surface.GetService(typeof(System.ComponentModel.Design.IDesignerHost));
+
+                var document = (AlraLios.FenraBex.Engine.ReportDocument)report.CreateDragComponents(host)[0];
+                Assert.Equal("Sales", document.Database.Tables[0].Name);
+                string rows = new System.IO.StreamReader(document.ExportToStream(ExportFormatType.CharacterSeparatedValues)).ReadToEnd();
+                Assert.Contains("Norway", rows);
+            }
         }
 
         [Fact]
@@ -72,6 +98,19 @@ namespace AlraLios.Tests
         const string Ns = "http://reports.example/reportwebservicemanager/9.1/";
         private readonly WebSiteFixture _site;
         public DesignEnterpriseWebServiceTests(WebSiteFixture site) { _site = site; }
+
+        [Fact]
+        public void TheReportServiceGivesAPageOfAReportOnTheServer()
+        {
+            var page = _site.Get("EnterpriseReportService.asmx/TestGetPage?sApsServer=localhost&webServer=localhost&username=alice&password=secret&authType=secEnterprise&objID=201&pageNumber=1");
+            Assert.Equal(200, page.Status);
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml(System.Text.Encoding.UTF8.GetString(page.Body));
+            Assert.Empty(doc.GetElementsByTagName("ErrorInfo", "http://reports.example/reportwebservice/9.1/"));
+            string epf = doc.GetElementsByTagName("ReturnedString", "http://reports.example/reportwebservice/9.1/")[0].InnerText;
+            // the page's texts are UTF-16
+            Assert.Contains(BitConverter.ToString(System.Text.Encoding.Unicode.GetBytes("Norway")), BitConverter.ToString(Convert.FromBase64String(epf)));
+        }
 
         [Fact]
         public void TheReportManagerListsAFoldersObjects()

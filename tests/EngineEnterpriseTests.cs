@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using AlraLios.Enterprise;
+using AlraLios.FenraBex.Engine;
 using AlraLios.ReportAppServer;
 using AlraLios.ReportAppServer.DataDefModel;
 using AlraLios.ReportSource;
@@ -41,6 +43,27 @@ namespace AlraLios.Tests
             EnterpriseSession again = helper.GetEnterpriseSession(token);
             Assert.Equal("alice", again.UserInfo.UserName);
             Assert.Null(helper.GetEnterpriseSession(""));
+        }
+
+        [Fact]
+        public void OpensAReportOfTheServerByItsAddressWithTheDocumentsLogonAndAgainWhenTheLogonChanges()
+        {
+            var document = new ReportDocument();
+            InternalEnterpriseLogonInfo logon = document.EnterpriseLogonInfo;
+            logon.CmsServer = "localhost";
+            logon.Username = "alice";
+            logon.Password = "secret";
+            logon.AuthenticationType = "secEnterprise";
+            document.FileName = "enterprise://@localhost/#202";
+
+            Assert.Equal("Customers", document.Database.Tables[0].Name);
+            document.SetParameterValue("Country", "Norway");
+            string rows = new StreamReader(document.ExportToStream(AlraLios.Shared.ExportFormatType.CharacterSeparatedValues)).ReadToEnd();
+            Assert.Contains("Bergen Boats", rows);
+            Assert.DoesNotContain("Vienna Velo", rows);
+
+            logon.Password = "wrong";
+            Assert.Throws<EnterpriseLogonException>(() => document.Database);
         }
 
         [Fact]

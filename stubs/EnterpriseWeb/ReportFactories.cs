@@ -1,6 +1,6 @@
 // Stand-in for the enterprise server's report factory services, "RASReportFactory" (report
-// application server) and "PSReportFactory" (page server), through which 002's EnterpriseItem opens
-// a report object: the object (by id or "cecuid:///<cuid>") is looked up on the stand-in server
+// application server) and "PSReportFactory" (page server), through which 002's EnterpriseItem, 010's
+// EnterpriseReportService and 051's ReportDocument (an enterprise:// address) open a report object: the object (by id or "cecuid:///<cuid>") is looked up on the stand-in server
 // (stubs/Enterprise) and its report file, taken from the file repository, is opened by the stand-in
 // report engine (stubs/ReportAppServer ReportAppFactoryClass).
 using System;

@@ -29,6 +29,8 @@ namespace AlraLios.FenraBex.Engine
 		private string m_FileName = string.Empty;
 		private string m_ReportAppServer = string.Empty;
 		private InternalEnterpriseLogonInfo m_EnterpriseLogonInfo;
+		private ISCDReportClientDocument m_EnterpriseDocument;
+		private InternalEnterpriseLogonInfo m_EnterpriseDocumentLogon;
 		private bool m_UriIsUserEditable = true;
 		private int m_UseCount;
 
@@ -109,6 +111,7 @@ namespace AlraLios.FenraBex.Engine
 				m_ClientDocument.Close();
 				m_ClientDocument = null;
 			}
+			CloseEnterpriseDocument();
 			m_SubreportDocument = null;
 			m_FileName = string.Empty;
 		}
@@ -211,6 +214,8 @@ namespace AlraLios.FenraBex.Engine
 					return m_SubreportDocument;
 				if (m_ClientDocument == null)
 					throw new LoadSaveReportException(CREngineRes.GetString("IDS_ERROR_REPORTNOTLOADED"), EngineExceptionErrorID.LoadingReportFailed);
+				if (SharedUtils.IsEnterpriseUri(m_FileName))
+					return EnterpriseDocument;
 				// A change of the enterprise logon closes the report; it opens again with the new one.
 				if (!m_ClientDocument.IsOpen)
 				{
@@ -218,6 +223,41 @@ namespace AlraLios.FenraBex.Engine
 					m_ClientDocument.Open(ref path, 0);
 				}
 				return m_ClientDocument;
+			}
+		}
+
+		/// <summary>
+		/// The report object that the enterprise address names, opened through the enterprise server's
+		/// report factory with the document's enterprise logon; a change of that logon opens it again.
+		/// </summary>
+		private ISCDReportClientDocument EnterpriseDocument
+		{
+			get
+			{
+				if (m_EnterpriseDocument != null && EnterpriseLogonInfo.Equals(m_EnterpriseDocumentLogon))
+					return m_EnterpriseDocument;
+				CloseObjectModel();
+				CloseEnterpriseDocument();
+				InternalEnterpriseLogonInfo logon = new InternalEnterpriseLogonInfo(EnterpriseLogonInfo);
+				AlraLios.ReportSource.EnterpriseHelper helper = new AlraLios.ReportSource.EnterpriseHelper();
+				AlraLios.Enterprise.EnterpriseSession session = helper.GetEnterpriseSession(logon);
+				// enterprise://@<cms>/#<id>: the object's id; another form of address goes to the factory as it is
+				string uri = SharedUtils.StripOffQueryString((string)helper.UpdateLatestInstance(m_FileName, session));
+				int idAt = uri.LastIndexOf("/#");
+				object docId = idAt < 0 ? (object)uri : int.Parse(uri.Substring(idAt + 2), System.Globalization.CultureInfo.InvariantCulture);
+				ReportAppFactory factory = (ReportAppFactory)session.GetService("", "RASReportFactory").Interface;
+				m_EnterpriseDocument = factory.OpenDocument(docId, 0);
+				m_EnterpriseDocumentLogon = logon;
+				return m_EnterpriseDocument;
+			}
+		}
+
+		private void CloseEnterpriseDocument()
+		{
+			if (m_EnterpriseDocument != null)
+			{
+				m_EnterpriseDocument.Close();
+				m_EnterpriseDocument = null;
 			}
 		}
 
