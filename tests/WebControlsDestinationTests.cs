@@ -41,7 +41,7 @@ namespace AlraLios.Tests
                 { "destination$ctl09$directoryTextBox", "out\\q3" },
                 { "destination$ctl10$NameGroup", "ctl02" }, { "destination$ctl10$specificFileName", "sales.txt" } });
             string delivered = File.ReadAllText(Path.Combine(PluginServer.OutputFolder, "ftp", host, "sales.txt"));
-            Assert.Contains("SI_NAME=World Sales Report", delivered);
+            Assert.Contains("<SummaryInfo Title=\"World Sales Report\" />", delivered);
 
             string subject = "Customers " + Guid.NewGuid().ToString("N");
             Schedule("202", "SpecificEmail", new Dictionary<string, string> {
