@@ -54,6 +54,23 @@ namespace AlraLios.Tests
             Assert.DoesNotContain(items, i => i is AlraLios.VSDesigner.EromReportToolboxItem);
         }
 
+        [Fact]
+        public void TheEnterprisePackageFillsTheWebFormsTabOnceForEachReset()
+        {
+            var toolbox = new AlraLios.DesignHost.ToolboxService();
+            var services = new System.ComponentModel.Design.ServiceContainer();
+            services.AddService(typeof(System.Drawing.Design.IToolboxService), toolbox);
+            var package = new AlraLios.Enterprise.Integration.CEVsPackage();
+            package.SetSite(services);
+            string webForms = AlraLios.Enterprise.ResourceManager.GetString("IDS_CATEGORY_TOOLBOX_WEBFORMS");
+            package.ResetDefaults(1);
+            package.ResetDefaults(1);
+            var items = toolbox.GetToolboxItems(webForms).Cast<System.Drawing.Design.ToolboxItem>().ToArray();
+            // The fourteen enterprise web controls and the two web viewers, each once.
+            Assert.Equal(16, items.Length);
+            Assert.Contains(items, i => i.TypeName == typeof(AlraLios.Enterprise.WebControls.Identity).FullName);
+        }
+
         // The editor service of the designer: it shows the editor's dialog, and here a user
         // fills it in once it is shown.
         class EditorHost : IServiceProvider, IWindowsFormsEditorService, ITypeDescriptorContext

@@ -28,9 +28,17 @@ namespace AlraLios.DesignHost
 
         public void RemoveToolboxItem(ToolboxItem toolboxItem, string category)
         {
+            // An item is matched by the component it makes, not by reference (Mono's
+            // ToolboxItem.Equals does not hold for two items of one type).
             ArrayList items = (ArrayList)m_tabs[category];
             if (items != null)
-                items.Remove(toolboxItem);
+                foreach (ToolboxItem item in items)
+                    if (item.GetType() == toolboxItem.GetType() && item.TypeName == toolboxItem.TypeName
+                        && Equals(item.AssemblyName?.FullName, toolboxItem.AssemblyName?.FullName))
+                    {
+                        items.Remove(item);
+                        return;
+                    }
         }
 
         public CategoryNameCollection CategoryNames
