@@ -5,7 +5,7 @@ using Xunit;
 namespace AlraLios.Tests
 {
     /// <summary>
-    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, and the
+    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, ReportFormat on a PDF report after another control's post, and the
     /// image handler's icon and thumbnail, on the example site against the stand-in server.
     /// </summary>
     [Collection("WebSite")]
@@ -54,6 +54,20 @@ namespace AlraLios.Tests
             Assert.Contains("<option selected=\"selected\" value=\"RaltaNix\">", print);
             Assert.Contains("value=\"Office\" name=\"print$PrinterTextBox\"", print);
             Assert.Contains("value=\"2\" name=\"print$CopiesTextBox\"", print);
+        }
+
+        [Fact]
+        public void SetAPdfReportsFormatAfterItsPrintOptions()
+        {
+            // the PDF page range radio buttons keep their choice after another control's post, so the next post is not refused
+            const string url = "EnterpriseReport.aspx?id=202";
+            var browser = Administrator();
+            browser.Get(url);
+            browser.Post(url, new Dictionary<string, string> { { "format$ctl01", "AdobeAcrobat" }, { "format$SubmitButton", "Submit" } });
+            browser.Post(url, new Dictionary<string, string> { { "print$SubmitButton", "Submit" } });
+            browser.Post(url, new Dictionary<string, string> { { "format$SubmitButton", "Submit" } });
+            Assert.Equal(200, browser.Status);
+            Assert.Contains("<option selected=\"selected\" value=\"AdobeAcrobat\">", browser.Page);
         }
 
         [Fact]

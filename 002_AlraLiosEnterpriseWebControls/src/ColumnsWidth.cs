@@ -29,7 +29,7 @@ namespace AlraLios.Enterprise.WebControls
 		private const string ConstWidthTextBoxID = "ConstWidthT";
 		/// <summary>
 		/// Shared GroupName makes the three width radio buttons one browser group, so a single post
-		/// value under UniqueID + ":" + this name tells which one was chosen.
+		/// value under UniqueID + IdSeparator + this name tells which one was chosen.
 		/// </summary>
 		private const string COLUMNWIDTH_GROUPNAME = "WidthGroup";
 		/// <summary>
@@ -240,15 +240,15 @@ namespace AlraLios.Enterprise.WebControls
 			{
 				StringBuilder sb = new StringBuilder();
 				sb.Append(this.UniqueID);
-				sb.Append(":");
+				sb.Append(IdSeparator);
 
 				StringBuilder sb1 = new StringBuilder();
 				sb1.Append(sb);
 				sb1.Append(COLUMNWIDTH_GROUPNAME);
 				string columnWidth = postData[sb1.ToString()];
-				// If value would not contain ':', then we would need to prepend one
+				// If value would not contain the separator, then we would need to prepend one
 				// so we can fetch the control
-				if (columnWidth.IndexOf(":") == -1)
+				if (columnWidth.IndexOf(IdSeparator) == -1)
 					columnWidth = sb.ToString() + columnWidth;
 				if (columnWidth == _sectionWidthRadioButton.UniqueID)
 				{

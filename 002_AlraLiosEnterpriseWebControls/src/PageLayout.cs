@@ -288,7 +288,7 @@ namespace AlraLios.Enterprise.WebControls
             {
                 StringBuilder pageLayoutId = new StringBuilder();
                 pageLayoutId.Append(this.UniqueID);
-                pageLayoutId.Append(":");
+                pageLayoutId.Append(IdSeparator);
 
                 StringBuilder pageSizeControlId = new StringBuilder();
                 pageSizeControlId.Append(pageLayoutId);
@@ -297,9 +297,9 @@ namespace AlraLios.Enterprise.WebControls
                 string pageSizeString = postData[pageSizeControlId.ToString()];
 
                 // The posted value of the radio group may carry only the button's own ID.
-                // Prefixing it with this control's UniqueID and ":" makes it comparable with the
+                // Prefixing it with this control's UniqueID and separator makes it comparable with the
                 // radio buttons' UniqueID values.
-                if (pageSizeString.IndexOf(":") == -1)
+                if (pageSizeString.IndexOf(IdSeparator) == -1)
                     pageSizeString = pageLayoutId.ToString() + pageSizeString;
 
                 // Any fixed-size value that is not recognised falls back to Letter.
@@ -384,7 +384,7 @@ namespace AlraLios.Enterprise.WebControls
 
                     // The same prefixing rule applies to the orientation group. If neither button
                     // matches, LandscapeMode keeps its previous value.
-                    if (orientationString.IndexOf(":") == -1)
+                    if (orientationString.IndexOf(IdSeparator) == -1)
                         orientationString = pageLayoutId.ToString() + orientationString;
 
                     if (orientationString == _landscapeRadioButton.UniqueID)

@@ -938,6 +938,9 @@ namespace AlraLios.Enterprise.WebControls {
                 }
             
                 bool res = base.PopulateDataModelFromPostData(postData);
+                // the options are shown again as the data model now holds them (the page range, page
+                // layout, column width and section radio buttons keep the posted choice)
+                this.IsControlHierarchyStale = true;
 
                 string value;
 
@@ -1006,10 +1009,10 @@ namespace AlraLios.Enterprise.WebControls {
                         this.CsvExportMode = (CsvExportModeType) Enum.Parse(typeof(CsvExportModeType), value);
 
                         // Radio buttons post their group name, prefixed by this control's UniqueID
-                        // and ":", with the checked button's UniqueID as the value. The "do not
+                        // and its separator, with the checked button's ID as the value. The "do not
                         // export" choice wins over the isolate checkbox. Any other state counts as
                         // plain Export.
-                        string reportSectionRadioGroup = postData[this.UniqueID + ":" + this.UIGenerator.ReportSectionRadioGroupName];
+                        string reportSectionRadioGroup = this.UniqueID + IdSeparator + postData[this.UniqueID + IdSeparator + this.UIGenerator.ReportSectionRadioGroupName];
                         if (reportSectionRadioGroup == ((Control)this.UIGenerator.ReportSectionNoExportRadioButton).UniqueID)
                             this.CsvReportSectionsOption = CsvSectionsOptionType.DoNotExport;
                         else if (postData[((Control)this.UIGenerator.ReportSectionExportIsolateCheckBox).UniqueID] != null)
@@ -1017,7 +1020,7 @@ namespace AlraLios.Enterprise.WebControls {
                         else
                             this.CsvReportSectionsOption = CsvSectionsOptionType.Export;
 
-                        string groupSectionRadioGroup = postData[this.UniqueID + ":" + this.UIGenerator.GroupSectionRadioGroupName];
+                        string groupSectionRadioGroup = this.UniqueID + IdSeparator + postData[this.UniqueID + IdSeparator + this.UIGenerator.GroupSectionRadioGroupName];
                         if (groupSectionRadioGroup == ((Control)this.UIGenerator.GroupSectionNoExportRadioButton).UniqueID)
                             this.CsvGroupSectionsOption = CsvSectionsOptionType.DoNotExport;
                         else if (postData[((Control)this.UIGenerator.GroupSectionExportIsolateCheckBox).UniqueID] != null)
