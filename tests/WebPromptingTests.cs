@@ -8,8 +8,8 @@ namespace AlraLios.Tests
 {
     /// <summary>
     /// The page examples/WebSite/Prompting.aspx: the web viewer over Reports/OrdersOver.rptx, whose
-    /// database asks for a logon and whose record filter takes the parameter Least (100 from the
-    /// page's markup), and the viewer handler answering prompting requests for the same report.
+    /// database asks for a logon and whose record filter takes the parameter Least (asked for in the
+    /// prompt engine's page), and the viewer handler answering prompting requests for the same report.
     /// </summary>
     [Collection("WebSite")]
     public class WebPromptingTests
@@ -51,24 +51,34 @@ namespace AlraLios.Tests
             }));
         }
 
+        private string Answer(string page, string value)
+        {
+            return Event(page, "{\"crprompt\":\"pmtEngine\",\"isFullPrompt\":true,\"ValueID\":\"" + Uri.EscapeDataString("p0=" + value)
+                + "\",\"ContextID\":\"" + Uri.EscapeDataString(Hidden(page, "ContextIDviewer")) + "\"}");
+        }
+
         [Fact]
-        public void TheParameterPanelTakesAValueAndRefusesAnEmptyOne()
+        public void PromptsForTheMissingValueRefusingAnEmptyOneAndThePanelTakesAnother()
         {
             string logon = Text(_site.Get("Prompting.aspx"));
             string user = Regex.Match(logon, "name=\"(User-[^\"]*)\"").Groups[1].Value;
             string password = Regex.Match(logon, "name=\"(Password-[^\"]*)\"").Groups[1].Value;
-            string page = Event(logon, "{\"crprompt\":\"logon\",\"" + user + "\":\"sales\",\"" + password + "\":\"secret\"}");
-            Assert.Contains("bobj.crv.params.newParameterPanel", page);
-            Assert.Contains("180.00", page);
+            string prompt = Event(logon, "{\"crprompt\":\"logon\",\"" + user + "\":\"sales\",\"" + password + "\":\"secret\"}");
+            Assert.Contains("<label>Least amount</label>", prompt);
+
+            string refused = Answer(prompt, "");
+            Assert.Contains("The parameter Least has no current value.", refused);
 
             // orders of at least 200: 250.00 and 610.00
-            string taken = Event(page, "{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Least\",\"value\":[200]}]}");
-            Assert.Contains("610.00", taken);
-            Assert.DoesNotContain("180.00", taken);
+            string page = Answer(refused, "200");
+            Assert.Contains("bobj.crv.params.newParameterPanel", page);
+            Assert.Contains("610.00", page);
+            Assert.DoesNotContain("180.00", page);
 
-            string refused = Event(taken, "{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Least\",\"value\":[]}]}");
-            Assert.Contains("610.00", refused);
-            Assert.DoesNotContain("180.00", refused);
+            string taken = Event(page, "{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Least\",\"value\":[100]}]}");
+            Assert.Contains("180.00", taken);
+            // an empty value leaves the report its value
+            Assert.Contains("180.00", Event(taken, "{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Least\",\"value\":[]}]}"));
         }
 
         [Fact]

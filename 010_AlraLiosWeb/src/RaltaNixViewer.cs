@@ -646,7 +646,11 @@ namespace AlraLios.Web
                         DatabaseLogonBase logon = m_PromptComponentManager.GetLogonComponent(m_Container);
                         logon.LoadViewState(ViewState[VS_LOGON_PROMPT]);
                         logon.HandleEvents(evt);
-                        ((ComponentBase)m_PromptComponentManager.GetParamComponent(m_Container)).HandleEvents(evt);
+                        ParamComponentBase param = m_PromptComponentManager.GetParamComponent(m_Container);
+                        param.HandleEvents(evt);
+                        // A prompting page answered with another page (a value refused) shows that page.
+                        if (param.NeedsRendering)
+                            m_ActivePrompt = param;
                     }
                 }
             }
@@ -698,7 +702,7 @@ namespace AlraLios.Web
                 Page.ClientScript.GetPostBackEventReference(this, String.Empty);
                 Page.ClientScript.RegisterClientScriptInclude(typeof(RaltaNixViewer), "crv", ViewerGlobal.JSPrefix + "crviewer/crv.js");
             }
-            if (ReportAgent.ReportSource == null)
+            if (ReportAgent.ReportSource == null || m_ActivePrompt != null)
                 return;
             PageAgent.RenderingDPI = RenderingDPI;
             try

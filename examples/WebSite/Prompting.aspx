@@ -16,9 +16,7 @@
 <form id="form1" runat="server">
 <x:RaltaNixViewer ID="viewer" runat="server" ReportSourceID="source" ToolPanelView="ParameterPanel" />
 <x:FenraBexource ID="source" runat="server">
-    <Report FileName="Reports/OrdersOver.rptx">
-        <Parameters><x:Parameter Name="Least" DefaultValue="100" /></Parameters>
-    </Report>
+    <Report FileName="Reports/OrdersOver.rptx" />
 </x:FenraBexource>
 </form>
 </body>

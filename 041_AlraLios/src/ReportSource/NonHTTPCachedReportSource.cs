@@ -23,7 +23,8 @@ namespace AlraLios.ReportSource
     /// the first request, from ProjectDirectory when its path is relative. Pages come back as EPF
     /// streams, the group tree as an ETF stream. The database logons and parameter values of a
     /// request's report state go with it; an engine that lacks them answers with a LogOnException or
-    /// a ParameterFieldException, and GetReportInfo tells what to prompt for.
+    /// a ParameterFieldException, and GetReportInfo tells what to prompt for; DoParameterPrompting
+    /// gives the engine's prompting pages for parameters.
     /// </summary>
     public class NonHTTPCachedReportSource : ReportSourceBase
     {
@@ -225,7 +226,28 @@ namespace AlraLios.ReportSource
         public override TotallerNodeID DrillPartGraph(DrillReportPartRequestContext request) { throw new NotSupportedException(); }
         public override DataSet GetGroupLevelData(GroupLevelDataRequest request) { throw new NotSupportedException(); }
         public override Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
-        public override ResponseContext DoParameterPrompting(PromptingRequestContext request) { throw new NotSupportedException(); }
+
+        /// <summary>
+        /// Parameter prompting through the engine's prompt engine. A request with render options gets
+        /// the engine's HTML prompting page for the report's parameter fields; a request with the
+        /// feedback of such a page gets the parameter fields with the values answered, or the page
+        /// again with the engine's message when it refuses a value.
+        /// </summary>
+        public override ResponseContext DoParameterPrompting(PromptingRequestContext request)
+        {
+            D.Fields fields = ReportSourceConverter.DotNetParameterFieldsToEromParameterFields(GetPromptParameterFields(request));
+            AlraLios.ReportAppServer.Prompting.PromptEngineClass engine = new AlraLios.ReportAppServer.Prompting.PromptEngineClass();
+            ResponseContext response = new ResponseContext();
+            if (request.Feedback == null)
+            {
+                response.ReturnedObject = engine.GetHTMLPrompt(fields, ReportSourceConverter.DotNetPromptingOptionToEromPromptingOption(request.PromptingOption));
+                return response;
+            }
+            D.Fields answered;
+            string page = engine.ProcessFeedback(fields, ReportSourceConverter.DotNetPromptingHTMLFeedbackToEromPromptingHTMLFeedback((PromptingHTMLFeedback)request.Feedback), out answered);
+            response.ReturnedObject = answered == null ? (object)page : ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(answered);
+            return response;
+        }
 
         /// <summary>The parameter fields of the report file, or of the report source handed in, with their values.</summary>
         public override ParameterFields GetPromptParameterFields(RequestContext request)
@@ -324,7 +346,11 @@ namespace AlraLios.ReportSource
             }
             catch (COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError)
             {
-                throw new ParameterFieldException(e.Message, EngineExceptionErrorID.InvalidParameterField, e);
+                // The engine's prompt engine writes HTML prompting pages (DoParameterPrompting), for a
+                // request of a web page.
+                ParameterFieldException missing = new ParameterFieldException(e.Message, EngineExceptionErrorID.InvalidParameterField, e);
+                missing.PromptEngineAvailable = System.Web.HttpContext.Current != null;
+                throw missing;
             }
         }
 

@@ -35,9 +35,16 @@ bobj.crv.viewerEvent = function (id, type) {
     return false;
 };
 
-/** The prompting pages' buttons: sends the fields of the page (element arg) with the prompt topic. */
+/** The prompting pages' buttons: sends the fields of the page (element arg) with the prompt topic, or the prompt engine's answer. */
 bobj.event = bobj.event || {
     publish: function (topic, id, arg) {
+        if (topic === 'crprompt_pmtEngine') {
+            // the prompt engine's page wrote its answer and context into the fields ValueID<id>, ContextID<id>
+            bobj.crv.post(id, { crprompt: 'pmtEngine', isFullPrompt: arg === 'true',
+                ValueID: encodeURIComponent(document.getElementById('ValueID' + id).value),
+                ContextID: encodeURIComponent(document.getElementById('ContextID' + id).value) });
+            return;
+        }
         var evt = { crprompt: topic.replace('crprompt_', ''), arg: arg };
         var page = document.getElementById(arg), inputs = page ? page.getElementsByTagName('input') : [];
         for (var i = 0; i < inputs.length; i++)
