@@ -17,17 +17,8 @@ namespace AlraLios.Tests
         private readonly WebSiteFixture _site;
         public WebPromptingTests(WebSiteFixture site) { _site = site; }
 
-        private static string Text((int Status, string ContentType, byte[] Body) r)
-        {
-            Assert.Equal(200, r.Status);
-            return Encoding.UTF8.GetString(r.Body);
-        }
-
-        private static string Hidden(string html, string name)
-        {
-            Match m = Regex.Match(html, "name=\"" + Regex.Escape(name) + "\"[^>]*value=\"([^\"]*)\"");
-            return m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value) : "";
-        }
+        private static string Text((int Status, string ContentType, byte[] Body) r) => WebViewerTests.Text(r);
+        private static string Hidden(string html, string name) => WebViewerTests.Hidden(html, name);
 
         private string Event(string page, string json)
         {
