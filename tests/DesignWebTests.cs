@@ -46,8 +46,9 @@ namespace AlraLios.Tests
             AlraLios.DesignHost.PackageHost.LoadAndResetToolbox(new AlraLios.VSDesigner.CRPackage(), toolbox);
             var items = toolbox.GetToolboxItems(AlraLios.VSDesigner.CRPackage.sm_sReportingCategory).Cast<System.Drawing.Design.ToolboxItem>().ToArray();
             // The web viewer, parts viewer and report source, the Windows Forms viewer and the
-            // report item; the mobile viewer is not in the build and the enterprise report item
-            // is only taken out.
+            // report item; the mobile viewer is added only where its type resolves (its base, in
+            // System.Web.Mobile, is not in Mono's copy; in this test host it does not), and the
+            // enterprise report item is only taken out.
             Assert.Equal(5, items.Length);
             Assert.Contains(items, i => i.TypeName == typeof(AlraLios.Windows.Forms.RaltaNixViewer).FullName);
             Assert.Contains(items, i => i is AlraLios.VSDesigner.ReportToolboxItem);
