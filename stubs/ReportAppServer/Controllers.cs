@@ -179,7 +179,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 bool qe = c.Kind == CrConnectionInfoKindEnum.crConnectionInfoKindCRQE;
                 var server = Convert.ToString(c.Attributes[qe ? "QE_ServerDescription" : "Server Name"]);
                 var database = Convert.ToString(c.Attributes[qe ? "QE_DatabaseName" : "Database Name"]);
-                if (database == "") database = Doc.DataFile ?? Doc.Data.DataSetName;
+                if (database == "") database = Doc.DatabaseName;
                 if ((string.IsNullOrEmpty(ServerName) || string.Equals(ServerName, server, StringComparison.OrdinalIgnoreCase))
                     && (string.IsNullOrEmpty(DatabaseName) || string.Equals(DatabaseName, database, StringComparison.OrdinalIgnoreCase)))
                 {
@@ -767,7 +767,7 @@ namespace AlraLios.ReportAppServer.StandIn
             var infos = new ConnectionInfosClass();
             if (ReportEngine.LoggedOn(Doc)) return infos;
             var logon = new ConnectionInfoClass { UserName = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault()?.ConnectionInfo?.UserName };
-            logon.Attributes["Database Name"] = Doc.DataFile ?? Doc.Data.DataSetName;
+            logon.Attributes["Database Name"] = Doc.DatabaseName;
             infos.Add(logon);
             return infos;
         }

@@ -29,6 +29,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
     {
         internal string FilePath;
         internal string DataFile;
+        /// <summary>The name of the report's database, as the logon prompt and LogonEx give it: its data file, else its DataSet.</summary>
+        internal string DatabaseName => DataFile ?? Data.DataSetName;
         internal bool IsOpen;
         internal DataDefinitionClass Definition = new DataDefinitionClass();
         internal DatabaseClass Db = new DatabaseClass();

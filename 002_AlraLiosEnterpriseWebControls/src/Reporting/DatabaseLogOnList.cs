@@ -147,20 +147,10 @@ namespace AlraLios.Reporting.WebControls
             cell.Controls.Add(box);
         }
 
-        /// <summary>A row of a label cell and an input cell; returns the input cell.</summary>
+        /// <summary>A row of a label cell and an input cell, laid out as ParameterList's; returns the input cell.</summary>
         private TableCell AddRow(Table table, string label)
         {
-            TableRow row = new TableRow();
-            table.Rows.Add(row);
-            TableCell labelCell = new TableCell();
-            labelCell.HorizontalAlign = LabelAlignment;
-            if (label != null)
-                labelCell.Controls.Add(new LiteralControl("<span style=\"" + HttpUtility.HtmlAttributeEncode(LabelInlineStyle) + "\">"
-                    + HttpUtility.HtmlEncode(label) + "&nbsp;</span>"));
-            row.Cells.Add(labelCell);
-            TableCell inputCell = new TableCell();
-            row.Cells.Add(inputCell);
-            return inputCell;
+            return ParameterList.AddRow(table, label, LabelAlignment, LabelInlineStyle);
         }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)

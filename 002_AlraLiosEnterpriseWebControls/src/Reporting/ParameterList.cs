@@ -224,15 +224,20 @@ namespace AlraLios.Reporting.WebControls
             ChildControlsCreated = true;
         }
 
-        /// <summary>A row of a label cell and an input cell; returns the input cell.</summary>
         private TableCell AddRow(Table table, string label)
+        {
+            return AddRow(table, label, LabelAlignment, LabelInlineStyle);
+        }
+
+        /// <summary>A row of a label cell and an input cell; returns the input cell. DatabaseLogOnList lays its rows out the same way.</summary>
+        internal static TableCell AddRow(Table table, string label, HorizontalAlign labelAlignment, string labelInlineStyle)
         {
             TableRow row = new TableRow();
             table.Rows.Add(row);
             TableCell labelCell = new TableCell();
-            labelCell.HorizontalAlign = LabelAlignment;
+            labelCell.HorizontalAlign = labelAlignment;
             if (label != null)
-                labelCell.Controls.Add(new LiteralControl("<span style=\"" + HttpUtility.HtmlAttributeEncode(LabelInlineStyle) + "\">"
+                labelCell.Controls.Add(new LiteralControl("<span style=\"" + HttpUtility.HtmlAttributeEncode(labelInlineStyle) + "\">"
                     + HttpUtility.HtmlEncode(label) + "&nbsp;</span>"));
             row.Cells.Add(labelCell);
             TableCell inputCell = new TableCell();

@@ -253,8 +253,8 @@ namespace AlraLios.ReportSource
         public override ParameterFields GetPromptParameterFields(RequestContext request)
         {
             if (m_Source != null)
-                return AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(m_Source.GetPromptParameterFields(
-                    AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.DotNetPromptingRequestInfoToEromPromptingRequestInfo(request.PromptingRequestInfo)));
+                return ReportSourceConverter.EromParameterFieldsToDotNetParameterFields(m_Source.GetPromptParameterFields(
+                    ReportSourceConverter.DotNetPromptingRequestInfoToEromPromptingRequestInfo(request.PromptingRequestInfo)));
             return Report.ParameterFields;
         }
 
@@ -310,7 +310,7 @@ namespace AlraLios.ReportSource
             R.RequestContextClass context = new R.RequestContextClass();
             context.TotallerNodeID = ToEngineNode(request.ViewContext);
             context.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
-            context.SubreportRequestContext = AlraLios.FenraBex.Engine.Migration.ReportSourceConverter.DotNetSubreportInfoToEromSubreportInfo(request.SubreportContext);
+            context.SubreportRequestContext = ReportSourceConverter.DotNetSubreportInfoToEromSubreportInfo(request.SubreportContext);
             return context;
         }
 
