@@ -166,10 +166,11 @@ namespace AlraLios.ReportAppServer.StandIn
                 }
             }
             AddSubreports(parent, CrAreaSectionKindEnum.crAreaSectionKindReportHeader, rows.FirstOrDefault());
+            var fields = Fields(doc);
             foreach (var r in rows)
             {
                 var rec = x.CreateElement("Record");
-                foreach (var f in Fields(doc))
+                foreach (var f in fields)
                 {
                     var e = x.CreateElement("Field");
                     e.SetAttribute("name", f.Name);
