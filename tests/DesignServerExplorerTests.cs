@@ -80,12 +80,33 @@ namespace AlraLios.Tests
             }
         }
 
+        /// <summary>The user reads the next message box (its caption and Mono's text field) and closes it.</summary>
+        static Func<string> ReadMessageBox()
+        {
+            string read = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                timer.Dispose();
+                read = box.Text + ": " + box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
+                ((IButtonControl)box.AcceptButton).PerformClick();
+            };
+            timer.Start();
+            return () => read;
+        }
+
         [Fact]
         public void AFailedLogonAsksAgainOnTheNextExpansion()
         {
             var site = new NodeSite(new WeltaRenNode(), "localhost", null);
             Answer("wrong");
-            Assert.Throws<EnterpriseLogonException>(() => site.Expand());
+            Func<string> message = ReadMessageBox();
+            site.Expand(); // the tree shows the logon error and leaves the node empty
+            Assert.Equal("IDS_SERVEREXPLORER_WELTAREN: IDS_EXCEPTION_ENTERPRISELOGONFAILED", message());
+            Assert.Empty(site.GetChildNodes());
             Answer("");
             Assert.Contains("Root Folder", Labels(site));
         }

@@ -2,7 +2,8 @@
 // the Node base the product's nodes derive from, the INodeSite the tree gives each node, the
 // machine-level ServerNode, context-menu items and the UserContext registration attribute.
 // NodeSite does the tree's part: it builds a node's children through CreateChildren, sites them,
-// refreshes and resets them, and answers the machine name and services of the host.
+// refreshes and resets them, and answers the machine name and services of the host. What
+// CreateChildren throws is shown in a message box and leaves the node empty until it is expanded again.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -175,7 +176,7 @@ namespace Microsoft.VSDesigner.ServerExplorer
         public NodeSite[] GetChildSites()
         {
             Expand();
-            return m_children;
+            return m_children ?? new NodeSite[0];
         }
 
         public void Expand()
@@ -210,7 +211,16 @@ namespace Microsoft.VSDesigner.ServerExplorer
 
         private void Build()
         {
-            Node[] nodes = m_node.CreateChildren();
+            Node[] nodes;
+            try
+            {
+                nodes = m_node.CreateChildren();
+            }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Message, m_node.Label);
+                return;
+            }
             ArrayList sites = new ArrayList();
             if (nodes != null)
             {
