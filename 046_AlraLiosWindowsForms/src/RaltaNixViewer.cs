@@ -15,6 +15,7 @@ namespace AlraLios.Windows.Forms
 	/// It hands the report source to a ReportDocumentManager and shows the documents it makes.
 	/// </summary>
 	[ToolboxItem(true)]
+	[Designer("AlraLios.VSDesigner.Windows.Forms.ReportViewerDesigner, AlraLios")]
 	public class RaltaNixViewer : UserControl, IRaltaNixViewer
 	{
 		// zoom levels 1 and 2 are "page width" and "whole page" (see DocumentControl.ZoomLevel)
