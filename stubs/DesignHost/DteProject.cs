@@ -111,10 +111,11 @@ namespace AlraLios.DesignHost
         public string Kind { get { return Constants.vsProjectItemKindPhysicalFile; } }
         public DTE DTE { get { throw new NotSupportedException(); } }
         public ProjectItem AddFromDirectory(string Directory) { throw new NotSupportedException(); }
+        /// <summary>Copies the template in under the name; as in Visual Studio, a file of that name already there is an error.</summary>
         public ProjectItem AddFromTemplate(string FileName, string Name)
         {
             string target = Path.Combine(m_folder, Name);
-            File.Copy(FileName, target, true);
+            File.Copy(FileName, target);
             return AddFromFile(target);
         }
         public ProjectItem AddFolder(string Name, string Kind = "{6BB5F8EF-4483-11D3-8BCF-00C04F8EC28C}") { throw new NotSupportedException(); }
@@ -203,7 +204,8 @@ namespace AlraLios.DesignHost
         public ProjectItems ProjectItems { get { return m_items; } }
         public Properties Properties { get { return m_properties; } }
         public object Object { get { return this; } }
-        public CodeModel CodeModel { get { return null; } }
+        /// <summary>The namespaces and classes of the project's C# files (StandInCodeModel).</summary>
+        public CodeModel CodeModel { get { return StandInCodeModel.Create(CodeFiles(m_items)); } }
         public bool IsDirty { get; set; }
         public bool Saved { get; set; }
         public Projects Collection { get { throw new NotSupportedException(); } }
@@ -218,6 +220,17 @@ namespace AlraLios.DesignHost
         public void Save(string FileName = "") { }
         public ProjectItem ParentProjectItem { get { return null; } }
         public void Delete() { throw new NotSupportedException(); }
+
+        private static IEnumerable<string> CodeFiles(ProjectItems items)
+        {
+            foreach (ProjectItem item in items)
+            {
+                if (item.Name.EndsWith(".cs", StringComparison.OrdinalIgnoreCase))
+                    yield return item.get_FileNames(1);
+                foreach (string file in CodeFiles(item.ProjectItems))
+                    yield return file;
+            }
+        }
 
         // VSProject / VSWebSite
         References VSProject.References { get { return m_kind == WebSiteKind ? null : this; } }

@@ -15,7 +15,7 @@ namespace AlraLios.DesignHost
         private readonly Type[] m_types;
         private readonly Func<string, object[], object> m_member;
 
-        private StandInDte(Func<string, object[], object> member, params Type[] types) : base(types[0])
+        internal StandInDte(Func<string, object[], object> member, params Type[] types) : base(types[0])
         {
             m_types = types;
             m_member = member;
