@@ -1,6 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using AlraLios.VSDesigner.CodeGen;
 using AlraLios.VSDesigner.Logging;
@@ -262,49 +263,24 @@ namespace AlraLios.Tests
 
 namespace AlraLios.Tests
 {
-    [Collection("WinForms")]
-    public class DesignServerFilesTests
+    /// <summary>examples/WebSite on port 80, where Server Explorer asks a machine for its report manager.</summary>
+    public class WebSiteOnPort80 : WebSiteFixture
     {
-        const string Ns = "http://alralios.com/reportwebservicemanager/9.1/";
+        public WebSiteOnPort80() : base(80) { }
+    }
 
+    [Collection("WinForms")]
+    public class DesignServerFilesTests : IClassFixture<WebSiteOnPort80>
+    {
         [Fact]
-        public void TheServerFilesRootListsTheServersFoldersAndReports()
+        public void TheServerFilesRootListsTheReportsOfTheSitesReportFolder()
         {
-            var folder = new AlraLios.Shared.ServerFileReport { ReportPath = "Sales", ObjectType = AlraLios.Shared.EnumServerFileType.FOLDER };
-            var report = new AlraLios.Shared.ServerFileReport { ReportPath = "Stock.rpt", ObjectType = AlraLios.Shared.EnumServerFileType.REPORT };
-            var response = new AlraLios.Shared.ReportManagerResponse();
-            response.ReportUris.Add(folder.ToUri());
-            response.ReportUris.Add(report.ToUri());
-            response.ExtraData.Add(AlraLios.Shared.ReportComponentBase.TAG_WEBSERVICEURL, "http://localhost/FenraBexWebServices2005/");
-            var body = new System.Text.StringBuilder();
-            using (var w = System.Xml.XmlWriter.Create(body, new System.Xml.XmlWriterSettings { OmitXmlDeclaration = true }))
-                new System.Xml.Serialization.XmlSerializer(typeof(AlraLios.Shared.ReportManagerResponse), new System.Xml.Serialization.XmlRootAttribute("ListChildObjectsResult") { Namespace = Ns }).Serialize(w, response);
-            string soap = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><ListChildObjectsResponse xmlns=\"" + Ns + "\">" + body + "</ListChildObjectsResponse></soap:Body></soap:Envelope>";
-
-            var listener = new System.Net.HttpListener();
-            listener.Prefixes.Add("http://localhost:80/FenraBexWebServices2005/");
-            listener.Start();
-            try
-            {
-                var served = System.Threading.Tasks.Task.Run(() =>
-                {
-                    var ctx = listener.GetContext();
-                    var bytes = System.Text.Encoding.UTF8.GetBytes(soap);
-                    ctx.Response.ContentType = "text/xml; charset=utf-8";
-                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    ctx.Response.Close();
-                });
-                var root = new ServerFilesNode();
-                new Microsoft.VSDesigner.ServerExplorer.NodeSite(root, "localhost", null);
-                var children = root.CreateChildren();
-                served.Wait(5000);
-                Assert.Equal(2, children.Length);
-                var sales = Assert.IsType<ServerFileFolderNode>(children[0]);
-                Assert.EndsWith("Sales", sales.Label); // the server's paths use Windows separators
-                Assert.Equal("http://localhost/FenraBexWebServices2005/", sales.FolderInfo.WebServiceUrl);
-                Assert.EndsWith("Stock.rpt", Assert.IsType<ServerFileReportNode>(children[1]).Label);
-            }
-            finally { listener.Close(); }
+            var root = new ServerFilesNode();
+            new Microsoft.VSDesigner.ServerExplorer.NodeSite(root, "127.0.0.1", null);
+            var reports = root.CreateChildren().Cast<ServerFileReportNode>().OrderBy(n => n.Label).ToArray();
+            // the site's report folder (web.config's rootDirectory) holds these; the paths come back relative, with Windows separators
+            Assert.Equal(new[] { "\\Orders.rptx", "\\OrdersOver.rptx" }, reports.Select(n => n.ServerFileReport.ReportPath));
+            Assert.Equal("http://127.0.0.1:80/FenraBexWebServices2005/ServerFileReportService.asmx", reports[0].ServerFileReport.WebServiceUrl);
         }
     }
 }

@@ -12,18 +12,21 @@ namespace AlraLios.Tests
     /// Serves examples/WebSite on a free loopback port for the Web* tests (through the xsp4
     /// stand-in examples/XspHost) and stops it when they are done.
     /// </summary>
-    public sealed class WebSiteFixture : IDisposable
+    public class WebSiteFixture : IDisposable
     {
         private readonly Process _host;
         public readonly string BaseUrl;
         public static readonly string Root = Path.GetFullPath(Path.Combine(
             Path.GetDirectoryName(typeof(WebSiteFixture).Assembly.Location), "..", "..", "..", ".."));
 
-        public WebSiteFixture()
+        public WebSiteFixture() : this(0) { }
+
+        /// <summary>Serves the site on the given port, or on a free one for 0.</summary>
+        protected WebSiteFixture(int fixedPort)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            int port = fixedPort != 0 ? fixedPort : ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             BaseUrl = "http://127.0.0.1:" + port + "/";
             var start = new ProcessStartInfo("mono",

@@ -82,7 +82,8 @@ namespace AlraLios.Web.Services
                 ServerFileReport report = ServerFileReport.FromUri(request.ParentUri);
                 report.SetExtraData(request.ExtraData);
 
-                String rootDir = this.RootDirectory;
+                // The configured folder may be relative to the folder the site runs in; the paths listed under it are full.
+                String rootDir = Path.GetFullPath(this.RootDirectory);
                 String sRelativePath = report.ReportPath;
                 String sAbsolutePath = Utils.RelativePathToAbsolutePath(rootDir, sRelativePath);
                 //Find out if the absolute path is within our root directory
@@ -107,7 +108,8 @@ namespace AlraLios.Web.Services
                     throw new DirectoryNotFoundException(sMessage);
                 }
 
-                String []reportFiles = Directory.GetFiles(sAbsolutePath, "*.rpt");
+                // Windows gives the .rptx files for "*.rpt" too (a three-letter extension matches its longer forms); Mono does not.
+                String []reportFiles = Directory.GetFiles(sAbsolutePath, "*.rpt*");
                 int iNumChildren = subDirs.Length + reportFiles.Length;
 
                 ArrayList childUris = new ArrayList(iNumChildren);

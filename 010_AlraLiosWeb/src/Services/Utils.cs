@@ -64,8 +64,8 @@ namespace AlraLios.Web.Services
             }
             else
             {
-                //Remove reportDir, leaving a path that is relative to reportDir
-                sPath = sPath.Substring(sRootDir.Length);
+                //Remove reportDir, leaving a path that is relative to reportDir, with '\' separators on any machine
+                sPath = sPath.Substring(sRootDir.Length).Replace(Path.DirectorySeparatorChar, '\\');
                 //Make sure it starts with a '\' so code can distinguish between 
                 //Windows paths and UNIX paths.
                 if(sPath[0] != '\\')
