@@ -184,9 +184,10 @@ namespace AlraLios.ReportAppServer.StandIn
             return found ?? throw new System.ArgumentException("Page " + n + " has no subreport " + name + " there.");
         }
 
-        /// <summary>Page n (from 1) as an EPF stream.</summary>
+        /// <summary>Page n (from 1) as an EPF stream; a number past either end gives the first or last page.</summary>
         public byte[] Page(int n)
         {
+            n = System.Math.Max(1, System.Math.Min(n, Pages.Count));
             var w = new TslvWriter();
             var subreports = new List<(ReportPages, ISCRReportObject)>();
             int fonts = 0;
