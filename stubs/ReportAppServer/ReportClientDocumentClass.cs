@@ -29,6 +29,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
     {
         internal string FilePath;
         internal string DataFile;
+        /// <summary>Where the data file lies when the document has no file of its own: the folder its definition names.</summary>
+        internal string DataFolder;
         /// <summary>The name of the report's database, as the logon prompt and LogonEx give it: its data file, else its DataSet.</summary>
         internal string DatabaseName => DataFile ?? Data.DataSetName;
         internal bool IsOpen;
@@ -131,6 +133,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
             {
                 data.SetAttribute("File", DataFile);
                 if (FilePath != null) Data.WriteXml(Path.Combine(Path.GetDirectoryName(FilePath), DataFile), XmlWriteMode.WriteSchema);
+                data.SetAttribute("Folder", FilePath != null ? Path.GetDirectoryName(FilePath) : DataFolder);
             }
             else
             {
@@ -155,8 +158,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
                     if (file != "")
                     {
                         DataFile = file;
-                        var dir = FilePath == null ? Directory.GetCurrentDirectory() : Path.GetDirectoryName(FilePath);
-                        Data.ReadXml(Path.Combine(dir, file));
+                        DataFolder = c.HasAttribute("Folder") ? c.GetAttribute("Folder") : Directory.GetCurrentDirectory();
+                        ReadData();
                     }
                     else if (c.FirstChild is XmlElement inline)
                         Data.ReadXml(new XmlNodeReader(inline));
@@ -242,7 +245,18 @@ namespace AlraLios.ReportAppServer.ClientDoc
         public void VerifyDatabase() => ReportEngine.Join(this);
 
         public void ReadRecords() => ReportEngine.Run(this);
-        public void RefreshReportDocument() => ReportEngine.Run(this);
+        public void RefreshReportDocument()
+        {
+            if (DataFile != null) ReadData();
+            ReportEngine.Run(this);
+        }
+
+        /// <summary>Reads the data file, beside the report file (else in DataFolder).</summary>
+        void ReadData()
+        {
+            Data = new System.Data.DataSet("Data");
+            Data.ReadXml(Path.Combine(FilePath == null ? DataFolder : Path.GetDirectoryName(FilePath), DataFile));
+        }
 
         // What the stand-in doesn't do: undo history, cubes built on a server, request logs,
         // function catalogues and the native format callbacks.
