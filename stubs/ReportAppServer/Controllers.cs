@@ -303,6 +303,10 @@ namespace AlraLios.ReportAppServer.StandIn
             var p = def.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == ParameterFieldName)
                 ?? throw new ArgumentException("The report has no parameter " + ParameterFieldName + ".");
             if (Values.Count > 1 && !p.AllowMultiValue) throw new ArgumentException("The parameter " + ParameterFieldName + " takes one value.");
+            foreach (var v in Values.Cast<object>().OfType<ISCRParameterFieldDiscreteValue>().Where(v => v.Value != null))
+                try { Convert.ChangeType(v.Value, ReportEngine.NetType(p.Type), CultureInfo.InvariantCulture); }
+                catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
+                { throw new ArgumentException("The value " + v.Value + " does not fit the parameter " + ParameterFieldName + "."); }
             p.CurrentValues = Values.Clone(true);
         }
 
