@@ -91,10 +91,35 @@ namespace AlraLios.ReportAppServer.StandIn
         static List<string> Totals(ReportClientDocumentClass doc, DataRow[] rows)
         {
             var lines = new List<string> { "Records: " + rows.Length };
-            foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>().Where(s => s.Group == null))
-                lines.Add(s.Name + ": " + Text(ReportEngine.Summarize(rows.Select(r => r[ReportEngine.Column(s.SummarizedField)]), s.Operation)));
+            lines.AddRange(Summaries(doc, rows, null));
             return lines;
         }
+
+        /// <summary>The summaries of the group on a column (null: the report's grand totals) over its rows.</summary>
+        static IEnumerable<string> Summaries(ReportClientDocumentClass doc, DataRow[] rows, string group) =>
+            doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>().Where(s => (s.Group == null ? null : ReportEngine.Column(s.Group.ConditionField)) == group)
+                .Select(s => s.Name + ": " + Text(ReportEngine.Summarize(rows.Select(r => r[ReportEngine.Column(s.SummarizedField)]), s.Operation)));
+
+        /// <summary>
+        /// Walks the rows as the pages group them: header(level, row) where a group starts, detail(row) for each
+        /// record, footer(level, rows of the group) where a group ends.
+        /// </summary>
+        static void Walk(ReportClientDocumentClass doc, DataRow[] rows, Action<int, DataRow> header, Action<DataRow> detail, Action<int, DataRow[]> footer)
+        {
+            var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
+            var start = new int[groups.Count];
+            for (int i = 0; i <= rows.Length; i++)
+            {
+                int changed = i == 0 || i == rows.Length ? 0 : Enumerable.Range(0, groups.Count).Where(l => !Equals(rows[i - 1][groups[l]], rows[i][groups[l]])).DefaultIfEmpty(groups.Count).First();
+                if (i > 0)
+                    for (int l = groups.Count - 1; l >= changed; l--) footer(l, rows.Skip(start[l]).Take(i - start[l]).ToArray());
+                if (i == rows.Length) break;
+                for (int l = changed; l < groups.Count; l++) { start[l] = i; header(l, rows[i]); }
+                detail(rows[i]);
+            }
+        }
+
+        static string GroupColumn(ReportClientDocumentClass doc, int level) => ReportEngine.Column(((ISCRGroup)doc.Definition.Groups[level]).ConditionField);
 
         /// <summary>The report as text lines: title, headings, group headers, records and totals, with the in-place subreports indented.</summary>
         public static List<string> Lines(ReportClientDocumentClass doc) => Lines(doc, ReportEngine.Run(doc));
@@ -112,26 +137,15 @@ namespace AlraLios.ReportAppServer.StandIn
             AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportHeader, rows.FirstOrDefault());
             lines.Add("");
             lines.Add(line(fields.Select(Heading)));
-            var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
-            var current = new object[groups.Count];
-            bool first = true;
-            foreach (var r in rows)
+            Walk(doc, rows, (j, r) =>
             {
-                for (int i = 0; i < groups.Count; i++)
-                    if (first || !Equals(current[i], r[groups[i]]))
-                    {
-                        for (int j = i; j < groups.Count; j++) current[j] = r[groups[j]];
-                        for (int j = i; j < groups.Count; j++)
-                        {
-                            lines.Add(new string(' ', 2 * j) + groups[j] + ": " + Text(current[j]));
-                            AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindGroupHeader, r, j);
-                        }
-                        break;
-                    }
-                first = false;
+                lines.Add(new string(' ', 2 * j) + Text(r[GroupColumn(doc, j)]));
+                AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindGroupHeader, r, j);
+            }, r =>
+            {
                 lines.Add(line(fields.Select(f => Text(r[ReportEngine.Column(f)]))));
                 AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindDetail, r);
-            }
+            }, (j, group) => lines.AddRange(Summaries(doc, group, GroupColumn(doc, j)).Select(l => new string(' ', 2 * j) + l)));
             lines.Add("");
             lines.AddRange(Totals(doc, rows));
             AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportFooter, rows.LastOrDefault());
@@ -205,17 +219,18 @@ namespace AlraLios.ReportAppServer.StandIn
             sb.Append("<table>\n<tr>");
             foreach (var f in fields) sb.Append("<th>").Append(WebUtility.HtmlEncode(Heading(f))).Append("</th>");
             sb.Append("</tr>\n");
-            foreach (var r in rows)
+            void GroupRow(string text) => sb.Append("<tr><td colspan=\"").Append(fields.Count).Append("\">").Append(WebUtility.HtmlEncode(text)).Append("</td></tr>\n");
+            Walk(doc, rows, (j, r) => GroupRow(Text(r[GroupColumn(doc, j)])), r =>
             {
                 sb.Append("<tr>");
                 foreach (var f in fields) sb.Append("<td>").Append(WebUtility.HtmlEncode(Text(r[ReportEngine.Column(f)]))).Append("</td>");
                 sb.Append("</tr>\n");
                 var subreports = Subreports(doc, CrAreaSectionKindEnum.crAreaSectionKindDetail, r).ToList();
-                if (subreports.Count == 0) continue;
+                if (subreports.Count == 0) return;
                 sb.Append("<tr><td colspan=\"").Append(fields.Count).Append("\">\n");
                 foreach (var sub in subreports) HtmlBody(sb, sub.Key, sub.Value, level + 1);
                 sb.Append("</td></tr>\n");
-            }
+            }, (j, group) => { foreach (var l in Summaries(doc, group, GroupColumn(doc, j))) GroupRow(l); });
             sb.Append("</table>\n");
             foreach (var l in Totals(doc, rows)) sb.Append("<p>").Append(WebUtility.HtmlEncode(l)).Append("</p>\n");
             AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportFooter, rows.LastOrDefault());
