@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using AlraLios.ReportAppServer;
 using AlraLios.ReportAppServer.ClientDoc;
@@ -19,7 +20,7 @@ namespace AlraLios.FenraBex.Engine
 	/// </summary>
 	[CLSCompliant(true)]
 	[Serializable]
-	public partial class ReportDocument : Component, ISerializable
+	public partial class ReportDocument : Component, ISerializable, ICloneable
 	{
 		private const string TAG_FILENAME = "FileName";
 
@@ -390,8 +391,19 @@ namespace AlraLios.FenraBex.Engine
 	{
 		private string m_ResourceName = string.Empty;
 
+		/// <summary>Loads the report that the class's assembly holds as the resource that ResourceName names.</summary>
 		public ReportClass()
 		{
+			Assembly assembly = GetType().Assembly;
+			string resource = ResourceName.Length == 0 ? null : Array.Find(assembly.GetManifestResourceNames(), n => n == ResourceName || n.EndsWith("." + ResourceName));
+			if (resource == null)
+				return;
+			string file = Path.Combine(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), ResourceName);
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			using (Stream from = assembly.GetManifestResourceStream(resource))
+			using (FileStream to = File.Create(file))
+				from.CopyTo(to);
+			Load(file);
 		}
 
 		/// <summary>The name of the report file the class was made from.</summary>
