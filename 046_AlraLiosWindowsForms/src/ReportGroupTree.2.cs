@@ -819,6 +819,9 @@ namespace AlraLios.Windows.Forms
 
 		protected override void Dispose(bool disposeManaged)
 		{
+			// The base first: laying the form out while it closes still uses the font.
+			base.Dispose(disposeManaged);
+
 			if ( disposeManaged )
 			{
 				if ( m_fontMessage != null )
@@ -827,8 +830,6 @@ namespace AlraLios.Windows.Forms
 					m_fontMessage = null;
 				}
 			}
-
-			base.Dispose(disposeManaged);
 		}
 
 	}
