@@ -114,6 +114,38 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AParameterValueThatDoesNotFitItsTypeIsRefused()
+        {
+            ReportDocument report = Load();
+            var refused = Assert.Throws<ArgumentException>(() => report.SetParameterValue("Least", "abc"));
+            Assert.Equal("The value abc does not fit the parameter Least.", refused.Message);
+        }
+
+        [Fact]
+        public void ATypedReportClassLoadsTheReportEmbeddedWithIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "typed-report-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string rptx = Path.Combine(dir, "Orders.rptx");
+            File.WriteAllText(rptx, Report);
+            var project = new AlraLios.DesignHost.StandInProject(Path.Combine(dir, "App.csproj"), AlraLios.VSDesigner.CodeGen.GenerateReportCodeHandler.LANGUAGE_CSHARP, "App");
+            EnvDTE.ProjectItem item = project.ProjectItems.AddFromFile(rptx);
+            AlraLios.VSDesigner.TrackProjDocEvents.RptFileManager.WriteClassFile(item, item);
+
+            var options = new System.CodeDom.Compiler.CompilerParameters { OutputAssembly = Path.Combine(dir, "App.dll") };
+            options.ReferencedAssemblies.AddRange(new[] { "System.dll", "System.Drawing.dll", "System.Web.dll", typeof(ReportDocument).Assembly.Location });
+            options.EmbeddedResources.Add(rptx);
+            var compiled = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromFile(options, Path.Combine(dir, "Orders.cs"));
+            Assert.Empty(compiled.Errors.Cast<System.CodeDom.Compiler.CompilerError>().Where(e => !e.IsWarning));
+
+            var report = (ReportDocument)Activator.CreateInstance(compiled.CompiledAssembly.GetType("App.Orders"));
+            Assert.True(report.IsLoaded);
+            Assert.Equal("Orders", report.Database.Tables[0].Name);
+            var cached = (AlraLios.ReportSource.ICachedReport)Activator.CreateInstance(compiled.CompiledAssembly.GetType("App.CachedOrders"));
+            Assert.True(cached.CreateReport().IsLoaded);
+        }
+
+        [Fact]
         public void AReportNotLoadedAndAFileThatIsNoReportEndInLoadErrors()
         {
             Assert.Throws<LoadSaveReportException>(() => new ReportDocument().VerifyDatabase());

@@ -139,6 +139,20 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ExportsGroupsUnderTheirValuesWithTheirTotals()
+        {
+            var doc = NewReport();
+            Group(doc, "{Customers.Country}");
+            doc.DataDefinition.SummaryFields.Add(new SummaryFieldClass { Name = "Total", Operation = CrSummaryOperationEnum.crSummaryOperationSum, SummarizedField = Field(doc, "{Orders.Amount}"), Group = (ISCRGroup)doc.DataDefinition.Groups[0] });
+
+            var text = Encoding.UTF8.GetString(doc.PrintOutputController.Export(CrReportExportFormatEnum.crReportExportFormatText, 0).ByteArray);
+            Assert.Contains("\r\nUK\r\nUK       10\r\nUK       30\r\nUK       7\r\nTotal: 47\r\nUS\r\nUS       5\r\nTotal: 5\r\n", text);
+            var html = Encoding.UTF8.GetString(doc.PrintOutputController.Export(CrReportExportFormatEnum.crReportExportFormatHTML, 0).ByteArray);
+            Assert.Contains("<tr><td colspan=\"2\">UK</td></tr>\n<tr><td>UK</td><td>10</td></tr>", html);
+            Assert.Contains("<tr><td colspan=\"2\">Total: 47</td></tr>", html);
+        }
+
+        [Fact]
         public void BrowsesDataSourcesThroughTheConnectionDirectory()
         {
             var doc = NewReport();

@@ -134,11 +134,12 @@ namespace AlraLios.Tests
         }
 
         [Fact]
-        public void RefusesAPagePastTheLastAnExportWithoutFormatAndAFileOutsideItsFolder()
+        public void GivesTheLastPageForOnePastItAndRefusesAnExportWithoutFormatAndAFileOutsideItsFolder()
         {
             using (var source = Open())
             {
-                Assert.ThrowsAny<ArgumentException>(() => source.GetPage(new PageRequestContext { PageNumber = 2 }));
+                Assert.Equal(1, new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 2 })).PageNumber);
+                Assert.Equal(1, new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 0 })).PageNumber);
                 Assert.Throws<ArgumentException>(() => source.ExportToStream(new ExportRequestContext { ExportInfo = new ExportOptions() }));
             }
             using (var elsewhere = Open(Path.GetTempPath()))
