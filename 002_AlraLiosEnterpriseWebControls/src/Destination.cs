@@ -17,7 +17,7 @@ using InfoObject = AlraLios.Enterprise.InfoObject;
 
 namespace AlraLios.Enterprise.WebControls
 {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     /// <summary>
     /// Provides an interface for choosing where a scheduled report is delivered: the server's
     /// default, an inbox, a file location, an FTP server or e-mail recipients.

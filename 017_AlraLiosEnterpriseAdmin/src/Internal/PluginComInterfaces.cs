@@ -1,11 +1,11 @@
 namespace AlraLios.Enterprise.Admin.Internal
 {
-	// Native interfaces that the wrappers call; members as the wrappers use them.
-	public interface ISFRSAdminFile
-	{
-		// Members the wrappers call that the type library import left out.
-		string Filename { get; }
-		int Readers { get; }
-		int Writers { get; }
-	}
+    // Native interfaces that the wrappers call; members as the wrappers use them.
+    public interface ISFRSAdminFile
+    {
+        // Members the wrappers call that the type library import left out.
+        string Filename { get; }
+        int Readers { get; }
+        int Writers { get; }
+    }
 }

@@ -1,7 +1,7 @@
 namespace AlraLios.Enterprise.Desktop.Internal
 {
-	// Coclass interfaces: the type each wrapper's COM_CLASS getter hands out, one per native class.
-	public interface GroupServers : ISGroupServers {}
-	public interface ServerGroup : ISServerGroup {}
-	public interface ServerGroupAssociates : ISGroupAssociates {}
+    // Coclass interfaces: the type each wrapper's COM_CLASS getter hands out, one per native class.
+    public interface GroupServers : ISGroupServers {}
+    public interface ServerGroup : ISServerGroup {}
+    public interface ServerGroupAssociates : ISGroupAssociates {}
 }

@@ -1,22 +1,22 @@
 namespace AlraLios.Enterprise.Dest.Internal
 {
-	// Native interfaces that the wrappers call; members as the wrappers use them.
-	public interface ISDiskUnmanaged
-	{
-		// Members the wrappers call that the type library import left out.
-		string get_DeltaEx(int nDeltaFlags);
-		AlraLios.Enterprise.Internal.ISFiles get_FilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
-		string get_MLDescription(int lLocaleVal);
-		string get_MLDescriptionEx(int lLocaleVal, bool bFallBack);
-		string get_MLTitle(int lLocaleVal);
-		string get_MLTitleEx(int lLocaleVal, bool bFallBack);
-		AlraLios.Enterprise.Internal.ISFiles get_SourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);
-	}
-	public interface ISDiskUnmanagedOptions
-	{
-		// Members the wrappers call that the type library import left out.
-		AlraLios.Enterprise.Dest.Internal.ISDestinationFiles DestinationFiles { get; }
-		string Password { get; set; }
-		string UserName { get; set; }
-	}
+    // Native interfaces that the wrappers call; members as the wrappers use them.
+    public interface ISDiskUnmanaged
+    {
+        // Members the wrappers call that the type library import left out.
+        string get_DeltaEx(int nDeltaFlags);
+        AlraLios.Enterprise.Internal.ISFiles get_FilesEx(string bstrLocale, AlraLios.Enterprise.CeLocaleOptions locOptions);
+        string get_MLDescription(int lLocaleVal);
+        string get_MLDescriptionEx(int lLocaleVal, bool bFallBack);
+        string get_MLTitle(int lLocaleVal);
+        string get_MLTitleEx(int lLocaleVal, bool bFallBack);
+        AlraLios.Enterprise.Internal.ISFiles get_SourceFiles(AlraLios.Enterprise.CeLocaleOptions locOptions);
+    }
+    public interface ISDiskUnmanagedOptions
+    {
+        // Members the wrappers call that the type library import left out.
+        AlraLios.Enterprise.Dest.Internal.ISDestinationFiles DestinationFiles { get; }
+        string Password { get; set; }
+        string UserName { get; set; }
+    }
 }
