@@ -14,7 +14,7 @@ namespace AlraLios.Enterprise
    [Serializable()]
 public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterpriseSession, ISerializable
 {
-		private AlraLios.Enterprise.Internal.ISEnterpriseSession m_Impl;
+   private AlraLios.Enterprise.Internal.ISEnterpriseSession m_Impl;
    /// <summary>
    /// Returns a second session wrapper over the same COM object, with its own reference. The
    /// temporary IUnknown pointer is released straight away.

@@ -14,7 +14,7 @@ namespace AlraLios.Enterprise
    
 public partial class ErrorStrings: MarshalByRefObject, IDisposable, IEnumerable, ISErrorStringsEnum
 {
-		private AlraLios.Enterprise.Internal.ISErrorStringsEnum m_Impl;
+   private AlraLios.Enterprise.Internal.ISErrorStringsEnum m_Impl;
    /// <summary>
    /// Returns a second wrapper over the same COM object through a fresh IUnknown pointer. The
    /// temporary reference is released once the typed object has been obtained.

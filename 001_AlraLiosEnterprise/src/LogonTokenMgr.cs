@@ -12,7 +12,7 @@ namespace AlraLios.Enterprise
    
 public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonTokenMgr
    {
-		private AlraLios.Enterprise.Internal.ISLogonTokenMgr m_Impl;
+      private AlraLios.Enterprise.Internal.ISLogonTokenMgr m_Impl;
       /// <summary>
       /// Returns a second wrapper over the same token manager, with its own reference. The
       /// temporary IUnknown pointer is released straight away.

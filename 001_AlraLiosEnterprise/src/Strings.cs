@@ -14,7 +14,7 @@ namespace AlraLios.Enterprise
    
 public partial class Strings: MarshalByRefObject,IDisposable, IEnumerable, ISStringEnum
 {
-		private AlraLios.Enterprise.Internal.ISStringEnum m_Impl;
+   private AlraLios.Enterprise.Internal.ISStringEnum m_Impl;
    /// <summary>
    /// Returns a second wrapper over the same COM object, obtained through a fresh IUnknown pointer.
    /// The temporary reference from GetIUnknownForObject is released right away, and the new wrapper

@@ -12,7 +12,7 @@ namespace AlraLios.Enterprise
    
 public partial class UserInfo: MarshalByRefObject, IDisposable, ISUserInfo
    {
-		private AlraLios.Enterprise.Internal.ISUserInfo m_Impl;
+      private AlraLios.Enterprise.Internal.ISUserInfo m_Impl;
       /// <summary>
       /// Returns a second wrapper over the same COM user object, with its own reference. The
       /// temporary IUnknown pointer is released straight away.

@@ -14,7 +14,7 @@ using AlraLios.Enterprise.WebControls.Design.Serialization;
 
 namespace AlraLios.Enterprise.WebControls
 {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     [
     ToolboxItemFilter("System.Web.UI", ToolboxItemFilterType.Require),
     ToolboxBitmap(typeof(EnterpriseItem), "images.EnterpriseItem.bmp"),

@@ -1,6 +1,6 @@
 namespace AlraLios.Enterprise.WebControls
 {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     using System;
     using System.Collections;
     using System.Collections.Specialized;

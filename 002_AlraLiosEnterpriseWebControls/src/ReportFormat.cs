@@ -1,5 +1,5 @@
 namespace AlraLios.Enterprise.WebControls {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     using System;
     using System.Collections;
     using System.Resources;

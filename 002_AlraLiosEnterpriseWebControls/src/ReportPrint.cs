@@ -24,7 +24,7 @@ using CePrintCollateType = AlraLios.Enterprise.Desktop.CePrintCollateType;
 
 namespace AlraLios.Enterprise.WebControls
 {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     /// <summary>
     /// Provides an interface for maintaining and setting report print options. 
     /// </summary>

@@ -13,7 +13,7 @@ using AlraLios.Enterprise.Utils;
 
 namespace AlraLios.Enterprise.WebControls
 {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     /// <summary>
     /// Validates one control against an optional lower and upper bound, each inclusive or
     /// exclusive, using the base class's Type for comparison, on the server and in the browser.

@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class Action : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISAction
     {
-		private AlraLios.Enterprise.Internal.ISAction m_Impl;
+        private AlraLios.Enterprise.Internal.ISAction m_Impl;
         /// <summary>
         /// Returns a new wrapper with its own reference, to be disposed separately.
         /// </summary>

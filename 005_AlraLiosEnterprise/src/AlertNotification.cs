@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class AlertNotification : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISAlertNotification
     {
-		private AlraLios.Enterprise.Internal.ISAlertNotification m_Impl;
+        private AlraLios.Enterprise.Internal.ISAlertNotification m_Impl;
         /// <summary>
         /// Each read creates a new wrapper with its own reference, so repeated reads must each be
         /// disposed.

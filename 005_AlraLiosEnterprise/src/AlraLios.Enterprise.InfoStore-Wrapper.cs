@@ -5,7 +5,7 @@ namespace AlraLios.Enterprise
     //     objects.
     public partial class DynamicRecipientProfileValueMappings : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.ISDynamicRecipientProfileValueMappings
     {
-		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings m_Impl;
+        private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings m_Impl;
         /// <summary>
         /// Returns a second wrapper over the same COM object rather than this wrapper itself.
         /// Disposing either wrapper releases its own reference, so each one must be disposed
@@ -200,7 +200,7 @@ namespace AlraLios.Enterprise
     //     Multilingual Universe Id and Variable IDs.
     public partial class PubDocumentVariableMapping : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISPubDocumentVariableMapping
     {
-		private AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping m_Impl;
+        private AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping m_Impl;
         /// <summary>
         /// Works in the same way as the collection's Interface property: the extra reference from
         /// GetIUnknownForObject is released at once, and a separate wrapper over the same object is
@@ -372,7 +372,7 @@ namespace AlraLios.Enterprise
     //     Ids stored in a Publication object.
     public partial class PubDocumentVariableMappings : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.ISPubDocumentVariableMappings
     {
-		private AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings m_Impl;
+        private AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings m_Impl;
         /// <summary>
         /// Returns a separate wrapper over the same COM collection, and that wrapper must be
         /// disposed separately.

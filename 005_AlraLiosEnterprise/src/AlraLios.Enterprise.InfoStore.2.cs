@@ -6,7 +6,7 @@ namespace AlraLios.Enterprise
 
   public partial class OuterInfoObject : System.MarshalByRefObject, System.IDisposable, ISDesktopPluginEx
   {
-		private AlraLios.Enterprise.Internal.ISDesktopPluginEx m_Impl;
+    private AlraLios.Enterprise.Internal.ISDesktopPluginEx m_Impl;
     /// <summary>
     /// Builds a second managed wrapper around the same native object. GetIUnknownForObject adds a
     /// reference and the Release below balances it, so only the typed object returned here keeps
@@ -198,7 +198,7 @@ namespace AlraLios.Enterprise
 
   public partial class CategoryContent : System.MarshalByRefObject, System.IDisposable, ISCategoryContent
   {
-		private AlraLios.Enterprise.Internal.ISCategoryContent m_Impl;
+    private AlraLios.Enterprise.Internal.ISCategoryContent m_Impl;
     /// <summary>
     /// This property is public here, unlike the internal Interface on the other wrappers. The
     /// returned wrapper shares the native object as described for the other Interface properties.
@@ -314,7 +314,7 @@ namespace AlraLios.Enterprise
 
   public partial class ScopeBatchScopePrincipals : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISScopeBatchScopePrincipals
   {
-		private AlraLios.Enterprise.Internal.ISScopeBatchScopePrincipals m_Impl;
+    private AlraLios.Enterprise.Internal.ISScopeBatchScopePrincipals m_Impl;
     internal ISScopeBatchScopePrincipals Interface
     {
       get
@@ -424,7 +424,7 @@ namespace AlraLios.Enterprise
 
   public partial class DynamicRecipientProfileValuesSet : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISDynamicRecipientProfileValuesSet
   {
-		private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValuesSet m_Impl;
+    private AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValuesSet m_Impl;
     internal ISDynamicRecipientProfileValuesSet Interface
     {
       get
@@ -580,7 +580,7 @@ namespace AlraLios.Enterprise
 
   public partial class DynamicRecipientInfos : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISDynamicRecipientInfos
   {
-		private AlraLios.Enterprise.Internal.ISDynamicRecipientInfos m_Impl;
+    private AlraLios.Enterprise.Internal.ISDynamicRecipientInfos m_Impl;
     internal ISDynamicRecipientInfos Interface
     {
       get
@@ -741,7 +741,7 @@ namespace AlraLios.Enterprise
 
   public partial class ScopeProfileValues : System.MarshalByRefObject, System.IDisposable, IEnumerable, ISScopeProfileValues
   {
-		private AlraLios.Enterprise.Internal.ISScopeProfileValues m_Impl;
+    private AlraLios.Enterprise.Internal.ISScopeProfileValues m_Impl;
     internal ISScopeProfileValues Interface
     {
       get
@@ -890,7 +890,7 @@ namespace AlraLios.Enterprise
 
   public partial class ScopeBatchScope : System.MarshalByRefObject, System.IDisposable, ISScopeBatchScope
   {
-		private AlraLios.Enterprise.Internal.ISScopeBatchScope m_Impl;
+    private AlraLios.Enterprise.Internal.ISScopeBatchScope m_Impl;
     internal ISScopeBatchScope Interface
     {
       get

@@ -247,7 +247,7 @@ namespace AlraLios.Enterprise
 		}
 	} // class FormatInfoFactory
     public partial class DocumentObject : MarshalByRefObject, IDisposable, ISDocumentObject {
-		private AlraLios.Enterprise.Internal.ISDocumentObject m_Impl;
+        private AlraLios.Enterprise.Internal.ISDocumentObject m_Impl;
 
         internal ISDocumentObject Interface {
             get {
@@ -312,7 +312,7 @@ namespace AlraLios.Enterprise
     } // class DocumentObject
 
     public partial class DestinationPluginArtifact : MarshalByRefObject, IDisposable, ISDestinationPluginArtifact {
-		private AlraLios.Enterprise.Internal.ISDestinationPluginArtifact m_Impl;
+        private AlraLios.Enterprise.Internal.ISDestinationPluginArtifact m_Impl;
 
         internal ISDestinationPluginArtifact Interface {
             get {
@@ -390,7 +390,7 @@ namespace AlraLios.Enterprise
     } // class DestinationPluginArtifact
 
     public partial class DestinationStaticDocument : MarshalByRefObject, IDisposable, ISDestinationStaticDocument {
-		private AlraLios.Enterprise.Internal.ISDestinationStaticDocument m_Impl;
+        private AlraLios.Enterprise.Internal.ISDestinationStaticDocument m_Impl;
 
         internal ISDestinationStaticDocument Interface {
             get {
@@ -453,7 +453,7 @@ namespace AlraLios.Enterprise
     } // class DestinationStaticDocument
 
     public partial class ObjectPrincipals : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISObjectPrincipals {
-		private AlraLios.Enterprise.Internal.ISObjectPrincipals m_Impl;
+        private AlraLios.Enterprise.Internal.ISObjectPrincipals m_Impl;
 
         internal ISObjectPrincipals Interface {
             get {
@@ -593,7 +593,7 @@ namespace AlraLios.Enterprise
     } // class ObjectPrincipals
 
     public partial class ObjectPrincipal : MarshalByRefObject, IDisposable, ISObjectPrincipal {
-		private AlraLios.Enterprise.Internal.ISObjectPrincipal m_Impl;
+        private AlraLios.Enterprise.Internal.ISObjectPrincipal m_Impl;
 
         internal ISObjectPrincipal Interface {
             get {
@@ -769,7 +769,7 @@ namespace AlraLios.Enterprise
     } // class ObjectPrincipal
 
     public partial class SecurityLimits : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISSecurityLimits {
-		private AlraLios.Enterprise.Internal.ISSecurityLimits m_Impl;
+        private AlraLios.Enterprise.Internal.ISSecurityLimits m_Impl;
 
         internal ISSecurityLimits Interface {
             get {
@@ -928,7 +928,7 @@ namespace AlraLios.Enterprise
     } // class SecurityLimits
 
     public partial class SecurityRights : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISSecurityRights {
-		private AlraLios.Enterprise.Internal.ISSecurityRights m_Impl;
+        private AlraLios.Enterprise.Internal.ISSecurityRights m_Impl;
 
         internal ISSecurityRights Interface {
             get {

@@ -9,7 +9,7 @@ namespace AlraLios.Enterprise
     [CLSCompliant(false)]
     public partial class Files : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISFiles
     {
-		private AlraLios.Enterprise.Internal.ISFiles m_Impl;
+        private AlraLios.Enterprise.Internal.ISFiles m_Impl;
 
         #region Constructors
         /// <summary>

@@ -9,7 +9,7 @@ namespace AlraLios.Enterprise
     [CLSCompliant(false)]
     public partial class Properties : MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISProperties
     {
-		private AlraLios.Enterprise.Internal.ISProperties m_Impl;
+        private AlraLios.Enterprise.Internal.ISProperties m_Impl;
 
         #region Constructors
 

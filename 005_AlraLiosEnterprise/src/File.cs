@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class File : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISFile
     {
-		private AlraLios.Enterprise.Internal.ISFile m_Impl;
+        private AlraLios.Enterprise.Internal.ISFile m_Impl;
         /// <summary>
         /// Returns a separate wrapper over the same COM object; the caller owns and disposes it.
         /// </summary>

@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class IDCollection : System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, AlraLios.Enterprise.ISIDCollection
     {
-		private AlraLios.Enterprise.Internal.ISIDCollection m_Impl;
+        private AlraLios.Enterprise.Internal.ISIDCollection m_Impl;
         /// <summary>
         /// Builds a second wrapper over the same COM object, reached through a fresh runtime
         /// callable wrapper for its IUnknown, so disposing the returned wrapper releases that one

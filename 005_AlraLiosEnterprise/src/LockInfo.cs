@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class LockInfo : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISLockInfo
     {
-		private AlraLios.Enterprise.Internal.ISLockInfo m_Impl;
+        private AlraLios.Enterprise.Internal.ISLockInfo m_Impl;
         /// <summary>
         /// Returns an independent wrapper; the caller must dispose it separately.
         /// </summary>

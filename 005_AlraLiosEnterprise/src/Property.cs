@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class Property : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISProperty
     {
-		private AlraLios.Enterprise.Internal.ISProperty m_Impl;
+        private AlraLios.Enterprise.Internal.ISProperty m_Impl;
         /// <summary>
         /// Returns an independent wrapper for the same COM property that needs its own disposal.
         /// </summary>

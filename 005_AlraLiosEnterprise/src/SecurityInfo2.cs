@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class SecurityInfo2 : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISSecurityInfo2
     {
-		private AlraLios.Enterprise.Internal.ISSecurityInfo2 m_Impl;
+        private AlraLios.Enterprise.Internal.ISSecurityInfo2 m_Impl;
         /// <summary>
         /// Same pattern as the other wrappers: returns a new wrapper that owns its own reference to
         /// the same COM object.

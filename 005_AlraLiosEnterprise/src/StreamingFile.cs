@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class StreamingFile : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISStreamingFile
     {
-		private AlraLios.Enterprise.Internal.ISStreamingFile m_Impl;
+        private AlraLios.Enterprise.Internal.ISStreamingFile m_Impl;
         /// <summary>
         /// Public here, unlike most wrappers; the result owns its own reference and needs
         /// disposing.

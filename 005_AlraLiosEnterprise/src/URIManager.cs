@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise
 {
     public partial class URIManager : System.MarshalByRefObject, System.IDisposable, AlraLios.Enterprise.ISURIManager
     {
-		private AlraLios.Enterprise.Internal.ISURIManager m_Impl;
+        private AlraLios.Enterprise.Internal.ISURIManager m_Impl;
         /// <summary>
         /// Returns a new wrapper that owns a separate reference to the same object.
         /// </summary>

@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise.Dest
 {
   public partial class Attachment:  System.MarshalByRefObject, System.IDisposable, ISAttachment
   {
-		private AlraLios.Enterprise.Dest.Internal.ISAttachment m_Impl;
+    private AlraLios.Enterprise.Dest.Internal.ISAttachment m_Impl;
 
     /// <summary>
     /// Returns a new wrapper over a fresh typed object for the same COM instance; the caller owns

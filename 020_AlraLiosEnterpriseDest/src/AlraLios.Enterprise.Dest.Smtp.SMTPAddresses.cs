@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise.Dest
 {
   public partial class SMTPAddresses:  System.MarshalByRefObject, System.IDisposable, System.Collections.IEnumerable, ISSMTPAddresses
   {
-		private AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses m_Impl;
+    private AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses m_Impl;
 
     /// <summary>
     /// Builds a second wrapper over a fresh runtime callable wrapper for the same COM object, so

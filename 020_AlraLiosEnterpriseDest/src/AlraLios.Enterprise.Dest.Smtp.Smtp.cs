@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise.Dest
 {
   public partial class Smtp:  DestinationPlugin, System.IDisposable, ISSmtp
   {
-		private AlraLios.Enterprise.Dest.Internal.ISSmtp m_Impl;
+    private AlraLios.Enterprise.Dest.Internal.ISSmtp m_Impl;
 
     /// <summary>
     /// Returns a separately owned Smtp wrapper over a fresh typed object for the same COM instance.

@@ -2,7 +2,7 @@ namespace AlraLios.Enterprise.Dest
 {
   public partial class SmtpOptions:  System.MarshalByRefObject, System.IDisposable, ISSmtpOptions
   {
-		private AlraLios.Enterprise.Dest.Internal.ISSmtpOptions m_Impl;
+    private AlraLios.Enterprise.Dest.Internal.ISSmtpOptions m_Impl;
 
     /// <summary>
     /// Produces an independent wrapper whose lifetime is separate from this one's.

@@ -58,11 +58,11 @@ namespace AlraLios.ReportAppServer.Controllers
 		[DispId(0x13)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void ApplyReportStyle ([In] CrReportStyleEnum ReportStyle);
-        /// <summary>The report definition and the controllers of its areas, sections and objects.</summary>
-        AlraLios.ReportAppServer.ReportDefModel.ReportDefinition ReportDefinition { get; }
-        AlraLios.ReportAppServer.Controllers.ReportObjectController ReportObjectController { get; }
-        AlraLios.ReportAppServer.Controllers.ReportSectionController ReportSectionController { get; }
-        AlraLios.ReportAppServer.Controllers.ReportAreaController ReportAreaController { get; }
+		/// <summary>The report definition and the controllers of its areas, sections and objects.</summary>
+		AlraLios.ReportAppServer.ReportDefModel.ReportDefinition ReportDefinition { get; }
+		AlraLios.ReportAppServer.Controllers.ReportObjectController ReportObjectController { get; }
+		AlraLios.ReportAppServer.Controllers.ReportSectionController ReportSectionController { get; }
+		AlraLios.ReportAppServer.Controllers.ReportAreaController ReportAreaController { get; }
 		/// <summary>
 		/// BeginTransaction and EndTransaction bracket a group of edits, so each BeginTransaction
 		/// call should be matched by one EndTransaction call.

@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Desktop
   {
    public partial class DocumentReader : MarshalByRefObject, IDisposable, IDocumentReader
      {
-		private AlraLios.Enterprise.Desktop.Internal.IDocumentReader m_Impl;
+     private AlraLios.Enterprise.Desktop.Internal.IDocumentReader m_Impl;
 
      internal DocumentReader(Internal.IDocumentReader impl)
        {

@@ -60,7 +60,7 @@ public class ServerAuditAdmin : System.MarshalByRefObject, IDisposable
 ///  Contains properties for managing an audit administration.
 /// </summary>
 public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISAuditAdmin {
-		private AlraLios.Enterprise.Admin.Internal.ISAuditAdmin m_Impl;
+  private AlraLios.Enterprise.Admin.Internal.ISAuditAdmin m_Impl;
 
   // type=class name=AuditAdmin
 
@@ -266,7 +266,7 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 ///  Contains properties for managing a supported auditor job server state.
 /// </summary>
 public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISJobServerAuditAdmin {
-		private AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin m_Impl;
+  private AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin m_Impl;
 
   // type=class name=JobServerAuditAdmin
 
@@ -436,7 +436,7 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
 ///  Contains properties for managing a supported CMS auditor state.
 /// </summary>
 public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISCMSAuditAdmin {
-		private AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin m_Impl;
+  private AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin m_Impl;
 
   // type=class name=CMSAuditAdmin
 
@@ -835,7 +835,7 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
 ///  Contains properties for managing an event server audit administration.
 /// </summary>
 public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISEventServerAuditAdmin {
-		private AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin m_Impl;
+  private AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin m_Impl;
 
   // type=class name=EventServerAuditAdmin
 
@@ -1023,7 +1023,7 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
 ///  Contains properties for managing a supported auditor report application server state.
 /// </summary>
 public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISReportApplicationServerAuditAdmin {
-		private AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin m_Impl;
+  private AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin m_Impl;
 
   // type=class name=ReportApplicationServerAuditAdmin
 
@@ -1262,7 +1262,7 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 ///  Contains properties for managing a supported auditor cache server state.
 /// </summary>
 public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposable, AlraLios.Enterprise.Admin.ISCacheServerAuditAdmin {
-		private AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin m_Impl;
+  private AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin m_Impl;
 
   // type=class name=CacheServerAuditAdmin
 

@@ -545,7 +545,7 @@ namespace AlraLios.Windows.Forms
 				if ( m_fontTreeView != null )
 				{
 					m_fontTreeView.Dispose();
-                    m_fontTreeView = null;
+					m_fontTreeView = null;
 				}
 			}
 			base.Dispose(disposeManaged);

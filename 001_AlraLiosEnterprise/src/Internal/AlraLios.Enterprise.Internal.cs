@@ -358,25 +358,25 @@ namespace AlraLios.Enterprise.Internal
 	public class EnterpriseSessionClass : ISEnterpriseSession, EnterpriseSession
 	{
 
-        public virtual extern string APSName { get; }
-        public virtual extern AlraLios.Enterprise.CeAPSVersion APSVersion { get; }
-        public virtual extern string CMSName { get; }
-        public virtual extern ISStringEnum ClusterMembers { get; }
-        public virtual extern string ClusterName { get; }
-        public virtual extern AlraLios.Enterprise.CeLocale EffectivePreferredViewingLocale { get; }
-        public virtual extern AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get; }
-        public virtual extern AlraLios.Enterprise.CeLocale Locale { get; set; }
-        public virtual extern ISLogonTokenMgr LogonTokenMgr { get; }
-        public virtual extern ISPluginManager PluginManager { get; }
-        public virtual extern string SerializedSession { get; }
-        public virtual extern ISStringEnum ServerNames { get; }
-        public virtual extern string SessionCUID { get; }
-        public virtual extern string SessionURI { get; }
-        public virtual extern ISSystemInfoProperties SystemInfoProperties { get; }
-        public virtual extern int TimeOffSet { get; }
-        public virtual extern AlraLios.Enterprise.CeTimeZone TimeZone { get; set; }
-        public virtual extern ISUserInfo UserInfo { get; }
-        public virtual extern object this[string serverName, string serviceName] { get; }
+		public virtual extern string APSName { get; }
+		public virtual extern AlraLios.Enterprise.CeAPSVersion APSVersion { get; }
+		public virtual extern string CMSName { get; }
+		public virtual extern ISStringEnum ClusterMembers { get; }
+		public virtual extern string ClusterName { get; }
+		public virtual extern AlraLios.Enterprise.CeLocale EffectivePreferredViewingLocale { get; }
+		public virtual extern AlraLios.Enterprise.CeEnterpriseVersion EnterpriseVersion { get; }
+		public virtual extern AlraLios.Enterprise.CeLocale Locale { get; set; }
+		public virtual extern ISLogonTokenMgr LogonTokenMgr { get; }
+		public virtual extern ISPluginManager PluginManager { get; }
+		public virtual extern string SerializedSession { get; }
+		public virtual extern ISStringEnum ServerNames { get; }
+		public virtual extern string SessionCUID { get; }
+		public virtual extern string SessionURI { get; }
+		public virtual extern ISSystemInfoProperties SystemInfoProperties { get; }
+		public virtual extern int TimeOffSet { get; }
+		public virtual extern AlraLios.Enterprise.CeTimeZone TimeZone { get; set; }
+		public virtual extern ISUserInfo UserInfo { get; }
+		public virtual extern object this[string serverName, string serviceName] { get; }
 		/// <summary>
 		/// 0x40 is FHidden. The method is callable but hidden from type-library browsers.
 		/// </summary>
@@ -432,7 +432,7 @@ namespace AlraLios.Enterprise.Internal
 	[System.Runtime.InteropServices.Guid("5709455B-7AFF-4016-9B50-B4E57346D06D")]
 	public class ErrorStringsClass : ISErrorStringsEnum, ErrorStrings, System.Collections.IEnumerable
 	{
-        public virtual extern int Count { get; }
+		public virtual extern int Count { get; }
 		/// <summary>
 		/// DispId -4 is DISPID_NEWENUM. The custom marshaler wraps the returned IEnumVARIANT as a
 		/// managed IEnumerator, so each call yields a fresh enumerator from the server.

@@ -12,48 +12,48 @@ namespace AlraLios.Enterprise.Internal
 	[Guid("BD943E91-D598-4258-8FCE-288FACFC29B5"), ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class InfoObjectClass : ISInfoObject, InfoObject
 	{
-        public virtual extern AlraLios.Enterprise.Internal.ISActions Actions { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISAlertNotification AlertNotification { get; }
-        public virtual extern string CUID { get; }
-        public virtual extern string CustomizedPluginName { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISIDCollection DeliverToInboxPrincipals { get; }
-        public virtual extern string Delta { get; }
-        public virtual extern string Description { get; set; }
-        public virtual extern string FallBackLocale { get; }
-        public virtual extern object FileLocales { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISFiles Files { get; }
-        public virtual extern string GUID { get; }
-        public virtual extern int ID { get; }
-        public virtual extern bool Instance { get; }
-        public virtual extern bool IsDirty { get; }
-        public virtual extern string Keyword { get; set; }
-        public virtual extern string Kind { get; }
-        public virtual extern AlraLios.Enterprise.CeLocale Locale { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISLockInfo LockInfo { get; }
-        public virtual extern AlraLios.Enterprise.CeLockStatus LockStatus { get; }
-        public virtual extern bool Locked { get; }
-        public virtual extern object MLDescriptionLocales { get; }
-        public virtual extern object MLTitleLocales { get; }
-        public virtual extern bool MarkedAsRead { get; set; }
-        public virtual extern int ObjectType { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISInfoObject Parent { get; }
-        public virtual extern string ParentCUID { get; }
-        public virtual extern int ParentID { get; set; }
-        public virtual extern AlraLios.Enterprise.Internal.ISInfoObjects ParentInfoObjects { get; }
-        public virtual extern string ParentKind { get; }
-        public virtual extern string ParentProgID { get; }
-        public virtual extern object PluginIcon { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISProcessingInfo ProcessingInfo { get; }
-        public virtual extern string ProgID { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISProperties Properties { get; }
-        public virtual extern string RUID { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISSchedulingInfo SchedulingInfo { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISSecurityInfo SecurityInfo { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISSecurityInfo2 SecurityInfo2 { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISDestination SendToDestination { get; }
-        public virtual extern string SpecificKind { get; }
-        public virtual extern string SpecificProgID { get; }
-        public virtual extern string Title { get; set; }
+		public virtual extern AlraLios.Enterprise.Internal.ISActions Actions { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISAlertNotification AlertNotification { get; }
+		public virtual extern string CUID { get; }
+		public virtual extern string CustomizedPluginName { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISIDCollection DeliverToInboxPrincipals { get; }
+		public virtual extern string Delta { get; }
+		public virtual extern string Description { get; set; }
+		public virtual extern string FallBackLocale { get; }
+		public virtual extern object FileLocales { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISFiles Files { get; }
+		public virtual extern string GUID { get; }
+		public virtual extern int ID { get; }
+		public virtual extern bool Instance { get; }
+		public virtual extern bool IsDirty { get; }
+		public virtual extern string Keyword { get; set; }
+		public virtual extern string Kind { get; }
+		public virtual extern AlraLios.Enterprise.CeLocale Locale { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISLockInfo LockInfo { get; }
+		public virtual extern AlraLios.Enterprise.CeLockStatus LockStatus { get; }
+		public virtual extern bool Locked { get; }
+		public virtual extern object MLDescriptionLocales { get; }
+		public virtual extern object MLTitleLocales { get; }
+		public virtual extern bool MarkedAsRead { get; set; }
+		public virtual extern int ObjectType { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISInfoObject Parent { get; }
+		public virtual extern string ParentCUID { get; }
+		public virtual extern int ParentID { get; set; }
+		public virtual extern AlraLios.Enterprise.Internal.ISInfoObjects ParentInfoObjects { get; }
+		public virtual extern string ParentKind { get; }
+		public virtual extern string ParentProgID { get; }
+		public virtual extern object PluginIcon { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISProcessingInfo ProcessingInfo { get; }
+		public virtual extern string ProgID { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISProperties Properties { get; }
+		public virtual extern string RUID { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISSchedulingInfo SchedulingInfo { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISSecurityInfo SecurityInfo { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISSecurityInfo2 SecurityInfo2 { get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISDestination SendToDestination { get; }
+		public virtual extern string SpecificKind { get; }
+		public virtual extern string SpecificProgID { get; }
+		public virtual extern string Title { get; set; }
 		/// <summary>
 		/// When no state is given, the default CePictureState value is used.
 		/// </summary>
