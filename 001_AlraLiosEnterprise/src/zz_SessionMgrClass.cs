@@ -32,8 +32,11 @@ namespace AlraLios.Enterprise.Internal
         public virtual extern ISEnterpriseSession LogonWithTokenEx([MarshalAs(UnmanagedType.BStr), In] string token, [MarshalAs(UnmanagedType.Interface), In] ISEnterpriseLogonInformation logonInfo);
         [DispId(0x6002000b), EditorBrowsable(EditorBrowsableState.Never), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ISEnterpriseLogonInformation CreateLogonInfo();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ISEnterpriseSession LogonToCMSWithToken([MarshalAs(UnmanagedType.BStr), In] string aPSName, [MarshalAs(UnmanagedType.BStr), In] string token);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern ISEnterpriseSession LogonToCMSWithTokenEx([MarshalAs(UnmanagedType.BStr), In] string aPSName, [MarshalAs(UnmanagedType.BStr), In] string token, [MarshalAs(UnmanagedType.Interface), In] ISEnterpriseLogonInformation logonInfo);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string UnpackString([MarshalAs(UnmanagedType.BStr), In] string bstrInputStr);
 
         [DispId(0x60020004), EditorBrowsable(EditorBrowsableState.Never)]

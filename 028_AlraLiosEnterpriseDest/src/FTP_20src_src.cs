@@ -218,8 +218,8 @@ namespace AlraLios.Enterprise.Dest
             [DispId(0x60020008)]
             public virtual extern void Delete([In, MarshalAs(UnmanagedType.Struct)] object FileToDelete);
             // Members of ISDestinationFiles that the type library import left out.
-            public virtual extern int Count { get; }
-            public virtual extern string this[object p0] { get; }
+            public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+            public virtual extern string this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         }
         #endregion
 

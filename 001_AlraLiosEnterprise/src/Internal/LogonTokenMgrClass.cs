@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Internal
 	[Guid("5BBD3084-4B9D-4CCD-91CE-9E8636E34361")]
 	public class LogonTokenMgrClass : ISLogonTokenMgr, LogonTokenMgr
 	{
-		public virtual extern string DefaultToken { get; }
+		public virtual extern string DefaultToken { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		/// <summary>
 		/// ValidDays counts days, while the Ex variants take minutes; passing days to an Ex call
 		/// gives a far shorter lifetime.

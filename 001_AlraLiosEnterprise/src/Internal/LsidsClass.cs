@@ -11,8 +11,8 @@ namespace AlraLios.Enterprise.Internal
 	[ComImport()]
 	public class LsidsClass : ISLsids, Lsids, System.Collections.IEnumerable
 	{
-		public virtual extern int Count { get; }
-		public virtual extern int this[object index] { get; }
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern int this[object index] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(0x60020000)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]

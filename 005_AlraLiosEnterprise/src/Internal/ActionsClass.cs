@@ -24,8 +24,8 @@ namespace AlraLios.Enterprise.Internal
 	[ComImport, Guid("DE8825E4-D1B7-4401-A3A7-CE05F06FB46F"), ClassInterface(ClassInterfaceType.None)]
 	public class ActionsClass : ISActions, Actions, IEnumerable
 	{
-		public virtual extern int Count { get; }
-		public virtual extern AlraLios.Enterprise.Internal.ISAction this[object p0] { get; }
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISAction this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		///<summary>
 		/// returns the specified number of actions
 		///</summary>

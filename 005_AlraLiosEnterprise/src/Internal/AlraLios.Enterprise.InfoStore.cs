@@ -14,9 +14,9 @@ namespace AlraLios.Enterprise.Internal
     [Guid("F2CB7AA1-45CF-4F57-A660-B65F99D7A8C4"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class BatchSecurityItemsClass : ISBatchSecurityItems, BatchSecurityItems, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISBatchSecurityItem this[object p0] { get; }
-        public virtual extern bool m_Impl { get; set; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISBatchSecurityItem this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern bool m_Impl { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
         /// <summary>
         /// TypeLibFunc 0x41 is FRestricted | FHidden (0x01 | 0x40). It hides the raw enumerator
         /// methods from scripting clients. Method bodies are supplied by the runtime's COM bridge,
@@ -51,8 +51,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("74029C52-0774-4B4C-A65E-1D7FB0B1A0D1"), ComImport]
     public class CalendarDaysClass : ISCalendarDays, CalendarDays, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISCalendarDay this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISCalendarDay this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [TypeLibFunc((short) 0x41), DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Next([In] int NumRequested, [MarshalAs(UnmanagedType.Interface)] out CalendarDay CalendarDay, out int NumberReturned);
         [DispId(2), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -552,14 +552,14 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("F43E1AEE-ADC3-45C4-805D-68D9B78324F3"), ComImport]
     public class DestinationClass : ISDestination, Destination
     {
-        public virtual extern bool Cleanup { get; set; }
-        public virtual extern bool DeliverPerUser { get; set; }
-        public virtual extern AlraLios.Enterprise.Internal.ISDestinationFormats DestinationFormats { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts DestinationPluginArtifacts { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISDestinationStaticDocuments DestinationStaticDocuments { get; }
-        public virtual extern bool Empty { get; }
-        public virtual extern string Name { get; set; }
-        public virtual extern bool UseSystemDefaultOptions { get; }
+        public virtual extern bool Cleanup { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern bool DeliverPerUser { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestinationFormats DestinationFormats { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts DestinationPluginArtifacts { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestinationStaticDocuments DestinationStaticDocuments { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern bool Empty { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern bool UseSystemDefaultOptions { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(2)]
         public virtual extern void SetFromPlugin([In, MarshalAs(UnmanagedType.Interface)] DestinationPlugin Plugin);
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -576,9 +576,9 @@ namespace AlraLios.Enterprise.Internal
     [Guid("75006647-CED9-4382-8070-3CCC4932FC7E"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class DestinationFormatsClass : ISDestinationFormats, DestinationFormats, IEnumerable
     {
-        public virtual extern bool Cleanup { get; set; }
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISDestinationFormat this[object p0] { get; }
+        public virtual extern bool Cleanup { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISDestinationFormat this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         [TypeLibFunc((short) 0x41), DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Next([In] int NumRequested, [MarshalAs(UnmanagedType.Interface)] out DestinationFormat ppDestinationFormat, out int NumberReturned);
         [DispId(2), TypeLibFunc((short) 0x41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

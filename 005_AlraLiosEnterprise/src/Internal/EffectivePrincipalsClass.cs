@@ -14,8 +14,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport, Guid("9D6FD0F1-58F0-4C73-AE43-4793A1B6BBCD"), ClassInterface(ClassInterfaceType.None)]
     public class EffectivePrincipalsClass : ISEffectivePrincipals, EffectivePrincipals, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISEffectivePrincipal this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISEffectivePrincipal this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// TypeLibFunc 0x41 combines the restricted (0x1) and hidden (0x40) flags. NumReturned
         /// reports how many items actually came back, which can be fewer than requested near the

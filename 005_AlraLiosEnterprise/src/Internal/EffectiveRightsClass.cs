@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("8478CDF2-B7B0-45A5-9ACF-96F712DB8206")]
     public class EffectiveRightsClass : ISEffectiveRights, EffectiveRights, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISEffectiveRight this[int p0, string p1, bool p2, string p3, object p4] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISEffectiveRight this[int p0, string p1, bool p2, string p3, object p4] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// TypeLibFunc 0x41 marks this as restricted and hidden. RightsReturned can be less than
         /// RightsRequested once the end is reached.

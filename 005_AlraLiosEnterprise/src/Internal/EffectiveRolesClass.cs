@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("8E1F779E-4069-478F-BC12-5FC61E5E703F"), ComImport]
     public class EffectiveRolesClass : ISEffectiveRoles, EffectiveRoles, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISEffectiveRole this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISEffectiveRole this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// TypeLibFunc 0x41 is restricted plus hidden. RolesReturned tells how many were fetched,
         /// and it may fall short of RolesRequested at the end.

@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("C373297F-CA54-4068-9D22-2540A94994B2")]
     public class EventsClass : ISEvents, Events, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern object this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern object this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Restricted and hidden (0x41). Events come back as integer ids rather than objects, and
         /// NumberReturned may be under NumRequested near the end.

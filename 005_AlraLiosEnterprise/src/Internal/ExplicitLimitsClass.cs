@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport, Guid("04542A51-87FD-42C2-8BCA-CD9354BDA8BA"), ClassInterface(ClassInterfaceType.None)]
     public class ExplicitLimitsClass : ISExplicitLimits, ExplicitLimits, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISExplicitLimit this[int p0, string p1, object p2] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISExplicitLimit this[int p0, string p1, object p2] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// TypeLibFunc 0x41 means restricted and hidden. LimitsReturned may be below
         /// LimitsRequested when the list runs out.

@@ -13,9 +13,9 @@ namespace AlraLios.Enterprise.Internal
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("E1C757A1-7370-4968-88B5-39B1EFA07EA8")]
     public class ExplicitPrincipalsClass : ISExplicitPrincipals, ExplicitPrincipals, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern bool GlobalInheritFolders { get; set; }
-        public virtual extern AlraLios.Enterprise.Internal.ISExplicitPrincipal this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern bool GlobalInheritFolders { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern AlraLios.Enterprise.Internal.ISExplicitPrincipal this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Restricted and hidden (0x41). NumReturned reports the actual count fetched, which may be
         /// smaller than NumRequested.

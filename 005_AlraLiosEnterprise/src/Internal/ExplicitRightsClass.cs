@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("D2628D00-2351-4947-B274-E7B429962B7E")]
     public class ExplicitRightsClass : ISExplicitRights, ExplicitRights, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISExplicitRight this[int p0, string p1, bool p2, string p3, object p4] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISExplicitRight this[int p0, string p1, bool p2, string p3, object p4] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// TypeLibFunc 0x41 is restricted plus hidden. RightsReturned can be fewer than
         /// RightsRequested at the end of the list.

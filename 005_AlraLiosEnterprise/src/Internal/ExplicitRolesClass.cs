@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("05DB2EB6-C85C-464E-9A60-002E7FCC0FFA"), ComImport]
     public class ExplicitRolesClass : ISExplicitRoles, ExplicitRoles, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISExplicitRole this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISExplicitRole this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Restricted and hidden (0x41). RolesReturned may be less than RolesRequested when the end
         /// is reached.

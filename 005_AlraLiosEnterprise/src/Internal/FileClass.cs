@@ -13,12 +13,12 @@ namespace AlraLios.Enterprise.Internal
     [DefaultMember("Name"), ClassInterface(ClassInterfaceType.None), ComImport, Guid("9060DAB7-ECCF-478C-923A-980C35D834B2")]
     public class FileClass : ISFile, File
     {
-        public virtual extern string ActualName { get; }
-        public virtual extern string Name { get; }
-        public virtual extern int NthFile { get; }
-        public virtual extern int Size { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISStreamingFile StreamingFile { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISStreamingUploadFile StreamingUpload { get; }
+        public virtual extern string ActualName { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern int NthFile { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern int Size { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISStreamingFile StreamingFile { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISStreamingUploadFile StreamingUpload { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// LocalData is a VARIANT passed by reference in both directions, so COM may replace the
         /// value the caller passed in.

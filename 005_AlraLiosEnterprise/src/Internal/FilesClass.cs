@@ -13,9 +13,9 @@ namespace AlraLios.Enterprise.Internal
 	[ClassInterface(ClassInterfaceType.None)]
 	public class FilesClass : ISFiles, AlraLios.Enterprise.Internal.Files, System.Collections.IEnumerable
 	{
-		public virtual extern int Count { get; }
-		public virtual extern AlraLios.Enterprise.CeLocale Locale { get; }
-		public virtual extern AlraLios.Enterprise.Internal.ISFile this[object p0] { get; }
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		public virtual extern AlraLios.Enterprise.CeLocale Locale { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISFile this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 		/// <summary>
 		/// The enumeration members mirror the COM enumerator pattern: Next fills the out parameter
 		/// and reports how many were returned, so a caller must check NumReturned rather than

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
 	[ClassInterface(ClassInterfaceType.None)]
 	public class FormatInfoClass : ISFormatInfo, AlraLios.Enterprise.Internal.FormatInfo
 	{
-		public virtual extern AlraLios.Enterprise.Internal.ISInfoObject FormatInfoObject { get; }
-		public virtual extern string FormatString { get; set; }
+		public virtual extern AlraLios.Enterprise.Internal.ISInfoObject FormatInfoObject { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		public virtual extern string FormatString { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.BStr)]

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
 	[ClassInterface(ClassInterfaceType.None)]
 	public class FormatInfosClass : ISFormatInfos, AlraLios.Enterprise.Internal.FormatInfos, System.Collections.IEnumerable
 	{
-		public virtual extern int Count { get; }
-		public virtual extern AlraLios.Enterprise.Internal.ISFormatInfo this[object p0] { get; }
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		public virtual extern AlraLios.Enterprise.Internal.ISFormatInfo this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 		[DispId(1)]
 		[TypeLibFunc(65)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
 	[ClassInterface(ClassInterfaceType.None)]
 	public class IDCollectionClass : ISIDCollection, AlraLios.Enterprise.Internal.IDCollection
 	{
-		public virtual extern int Count { get; }
-		public virtual extern int this[object p0] { get; }
+		public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+		public virtual extern int this[object p0] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
 		[DispId(1610743808)]
 		[TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

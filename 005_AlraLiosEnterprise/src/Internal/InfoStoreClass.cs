@@ -13,10 +13,10 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("1BFB8F65-59B4-4319-A921-2AF3B0A84CE7")]
     public class InfoStoreClass : ISInfoStore, InfoStore {
-        public virtual extern AlraLios.Enterprise.Internal.ISInfoObjects DerivedKeys { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISEnterpriseSession EnterpriseSession { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISPluginManager PluginManager { get; }
-        public virtual extern int SessionFolderID { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISInfoObjects DerivedKeys { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISEnterpriseSession EnterpriseSession { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISPluginManager PluginManager { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int SessionFolderID { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// The query text is marshalled as a BSTR and evaluated by the native repository. This

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("C584B340-E64D-4C14-8E37-D01AFDD14D2C")]
     public class ObjectPrincipalsClass : ISObjectPrincipals, ObjectPrincipals, System.Collections.IEnumerable {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipal this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipal this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// Follows the COM enumerator pattern. Only one principal is returned through the out

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("4F934F1E-6B0F-4EEC-833D-D751E4C8A297")]
     public class ObjectRelativeIDsClass : ISObjectRelativeIDs, ObjectRelativeIDs {
-        public virtual extern int Count { get; }
-        public virtual extern object this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern object this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// The large DispIds are the type library's automatic values for members inherited from a

@@ -12,10 +12,10 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("57385A7F-2362-429E-B20D-EF6B928661B0")]
     public class OuterInfoObjectClass : ISDesktopPluginEx, OuterInfoObject {
-        public virtual extern System.Boolean Importing { get; set; }
-        public virtual extern AlraLios.Enterprise.Internal.ISInfoObject InfoObject { get; }
-        public virtual extern System.Boolean IsUnmanagedDestinationSupported { get; }
-        public virtual extern System.String this[System.Int32 p0] { get; }
+        public virtual extern System.Boolean Importing { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern AlraLios.Enterprise.Internal.ISInfoObject InfoObject { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern System.Boolean IsUnmanagedDestinationSupported { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern System.String this[System.Int32 p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// bNewObject tells the plug-in whether the commit creates the object rather than updating

@@ -11,8 +11,8 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("2FD967D1-F816-4447-B3F7-D65B6CB5F5AD")]
     public class PropertiesClass : ISProperties, Properties, System.Collections.IEnumerable {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISProperty this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISProperty this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// Only one Property can come back through the out parameter. Read NumberReturned to find

@@ -11,12 +11,12 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("516FD75C-78CF-441B-A0E5-AEB32E22B5B3")]
     public class PubDocumentVariableMappingClass : ISPubDocumentVariableMapping, PubDocumentVariableMapping {
-        public virtual extern string MultilingualUniverseCUID { get; set; }
-        public virtual extern string MultilingualVariableID { get; set; }
-        public virtual extern int ProfileID { get; set; }
-        public virtual extern string SubreportName { get; set; }
-        public virtual extern string VariableName { get; set; }
-        public virtual extern string m_Impl { get; set; }
+        public virtual extern string MultilingualUniverseCUID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string MultilingualVariableID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern int ProfileID { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string SubreportName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string VariableName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        public virtual extern string m_Impl { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
         [DispId(6)]
         [TypeLibFunc(((short)(65)))]

@@ -13,9 +13,9 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("6B458F2A-8E31-4A4D-B334-FBE83A4CF963")]
     public class PubDocumentVariableMappingsClass : ISPubDocumentVariableMappings, PubDocumentVariableMappings, System.Collections.IEnumerable {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping this[object p0] { get; }
-        public virtual extern int m_Impl { get; set; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int m_Impl { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
         /// <summary>
         /// Only one mapping can come back through the out parameter. Check NumberReturned before

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("6E7476D0-F17F-4633-9FBB-CCE6CCD47527")]
     public class ScopeBatchScopePrincipalsClass : ISScopeBatchScopePrincipals, ScopeBatchScopePrincipals, System.Collections.IEnumerable {
-        public virtual extern System.Int32 Count { get; }
-        public virtual extern object this[object p0] { get; }
+        public virtual extern System.Int32 Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern object this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         /// <summary>
         /// Only one ID comes back through pPrincipalID. NumberReturned reports whether it was

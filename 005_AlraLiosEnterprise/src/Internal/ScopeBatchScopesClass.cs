@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class ScopeBatchScopesClass : ISScopeBatchScopes, ScopeBatchScopes, System.Collections.IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISScopeBatchScope this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISScopeBatchScope this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Enumerator-style fetch: asks for NumRequested scopes but receives only one out
         /// reference, so callers should request one and read NumberReturned to detect the end.

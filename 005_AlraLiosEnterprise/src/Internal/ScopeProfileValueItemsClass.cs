@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class ScopeProfileValueItemsClass : ISProfileValueItems, ScopeProfileValueItems, System.Collections.IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISProfileValueItem this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISProfileValueItem this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Returns at most one item through the out reference; check NumberReturned before using
         /// pProfileValueItem, since zero means the enumeration is finished.

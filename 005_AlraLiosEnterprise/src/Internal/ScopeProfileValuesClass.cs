@@ -13,8 +13,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class ScopeProfileValuesClass : ISScopeProfileValues, ScopeProfileValues, System.Collections.IEnumerable
     {
-        public virtual extern System.Int32 Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISScopeProfileValue this[object p0] { get; }
+        public virtual extern System.Int32 Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISScopeProfileValue this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Single out slot: request one value at a time and stop when NumberReturned is zero.
         /// </summary>

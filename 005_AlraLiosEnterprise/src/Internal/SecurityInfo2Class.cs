@@ -11,8 +11,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class SecurityInfo2Class : ISSecurityInfo2, SecurityInfo2
     {
-        public virtual extern AlraLios.Enterprise.Internal.ISEffectivePrincipals EffectivePrincipals { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISExplicitPrincipals ExplicitPrincipals { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISEffectivePrincipals EffectivePrincipals { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISExplicitPrincipals ExplicitPrincipals { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Checks a right against a given object ID, scope and type; both strings are passed as
         /// BSTRs.

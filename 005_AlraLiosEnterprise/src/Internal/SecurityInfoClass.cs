@@ -12,11 +12,11 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class SecurityInfoClass : ISSecurityInfo, SecurityInfo
     {
-        public virtual extern AlraLios.Enterprise.Internal.ISSecurityLimits KnownLimits { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISSecurityRights KnownRights { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipals NewObjectPrincipals { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipals ObjectPrincipals { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipal this[int p0] { get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISSecurityLimits KnownLimits { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISSecurityRights KnownRights { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipals NewObjectPrincipals { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipals ObjectPrincipals { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISObjectPrincipal this[int p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern bool CheckAction([In] int ActionID);

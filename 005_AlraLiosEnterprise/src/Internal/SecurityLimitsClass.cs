@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class SecurityLimitsClass : ISSecurityLimits, SecurityLimits, System.Collections.IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISSecurityLimit this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISSecurityLimit this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Only one limit fits the out parameter, so ask for one and read LimitsReturned to detect
         /// the end.

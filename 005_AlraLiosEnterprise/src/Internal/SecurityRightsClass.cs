@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class SecurityRightsClass : ISSecurityRights, SecurityRights, System.Collections.IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern AlraLios.Enterprise.Internal.ISSecurityRight this[object p0] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern AlraLios.Enterprise.Internal.ISSecurityRight this[object p0] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         /// <summary>
         /// Single out slot: request one right at a time; RightsReturned of zero ends the walk.
         /// </summary>

@@ -11,7 +11,7 @@ namespace AlraLios.Enterprise.Internal
     [ComImport]
     public class StreamingFileClass : ISStreamingFile, StreamingFile
     {
-        public virtual extern object NextChunk { get; }
+        public virtual extern object NextChunk { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OpenFile();

@@ -9,8 +9,8 @@ namespace AlraLios.Enterprise.Internal
     [System.Runtime.InteropServices.ComImport()]
     public class PluginInfoClass : AlraLios.Enterprise.Internal.ISPluginInfo, PluginInfo
     {
-        public virtual extern string Category { get; }
-        public virtual extern string ProgID { get; }
+        public virtual extern string Category { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        public virtual extern string ProgID { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         // Methods
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]

@@ -12,6 +12,7 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("EAA9E49B-20E9-440D-870C-87F84F2B2E0A"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class PluginManagerClass : PluginManager, ISPluginManager
     {
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern object get_PluginInterface(object plgkey);
         /// <summary>
         /// The key goes over as a VARIANT, so any type the native side accepts as a plugin key can

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("6FB4DA9A-5F2D-45B0-A4BB-FE2D82B64C12"), ComImport]
     public class PluginRightsClass : PluginRights, ISPluginRights, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern PluginRight this[object index] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern PluginRight this[object index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Returns at most NumRequested items; NumReturned below the request signals the end of the
         /// list, and only one right fits the single out slot.

@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("47E5181E-CDBC-4291-ACDC-B1B82EBB03EA"), ComImport]
     public class PluginRolesClass : PluginRoles, ISPluginRoles, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern PluginRole this[object index] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern PluginRole this[object index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// NumReturned tells how many roles were filled; a value smaller than NumRequested means
         /// the enumeration is exhausted.

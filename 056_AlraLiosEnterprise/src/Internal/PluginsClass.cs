@@ -12,8 +12,8 @@ namespace AlraLios.Enterprise.Internal
     [ClassInterface(ClassInterfaceType.None), Guid("41918C26-62DC-44F9-ACE7-5866EFFAB9DF"), ComImport]
     public class PluginsClass : Plugins, ISPlugins, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern PluginInfo this[object index] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern PluginInfo this[object index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// The single out parameter holds one PluginInfo, so requests beyond one cannot all be
         /// delivered; check plNumRet for the real count.

@@ -11,8 +11,8 @@ namespace AlraLios.Enterprise.Internal
     [Guid("E5F0711E-186E-4E19-9451-7C4F2F8EEAA9"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class RootFolderIDsClass : RootFolderIDs, ISRootFolderIDs, IEnumerable
     {
-        public virtual extern int Count { get; }
-        public virtual extern int this[object index] { get; }
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern int this[object index] { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Only one id fits in folderId; NumberReturned gives how many were delivered, and zero
         /// means none are left.
