@@ -3,7 +3,8 @@
 // (stubs/ReportAppServer/ModelXml.cs, sample: examples/ReportConsole/Orders.rptx) and hands out the
 // controllers (stubs/ReportAppServer/Controllers.cs) that change it, and its report source. The report's rows live in an
 // ADO.NET DataSet: inline in the definition (<Data>), in a DataSet XML file beside it
-// (<Data File="orders.xml"/>), or handed in through DatabaseController.SetDataSource.
+// (<Data File="orders.xml"/>; a definition read from XML without its file finds it in the folder that
+// its Folder attribute names), or handed in through DatabaseController.SetDataSource.
 // A subreport object of the layout holds its subreport's definition (SubreportClientDocumentClass):
 //   <SubreportObject Name="..." SubreportName="Items" EnableOnDemand="false" ...>
 //     <Subreport><Link Field="{Orders.Id}" SubreportField="{Items.OrderId}"/> <Database/> <DataDefinition/> <ReportDefinition/></Subreport>
