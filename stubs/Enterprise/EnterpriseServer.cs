@@ -36,7 +36,8 @@ namespace AlraLios.Stubs.Enterprise
 		{
 			ObjectRecord r = new ObjectRecord();
 			r.Table = Table;
-			foreach (KeyValuePair<string, object> p in Props) r.Props[p.Key] = p.Value;
+			// property bags (schedule, options) are copied too, so that a session's changes stay its own until committed
+			foreach (KeyValuePair<string, object> p in Props) r.Props[p.Key] = p.Value is ICloneable ? ((ICloneable)p.Value).Clone() : p.Value;
 			foreach (KeyValuePair<string, byte[]> f in Files) r.Files[f.Key] = (byte[])f.Value.Clone();
 			return r;
 		}

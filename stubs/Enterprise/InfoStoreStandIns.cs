@@ -268,7 +268,7 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISLockInfo LockInfo { get { throw NotSupported.Here(); } }
 		public object MLTitleLocales { get { throw NotSupported.Here(); } }
 		public object MLDescriptionLocales { get { throw NotSupported.Here(); } }
-		public object get_Picture(In.CePictureState RequestedPicture) { return null; }
+		public object get_Picture(In.CePictureState RequestedPicture) { throw EnterpriseServer.Error("Object " + ID + " has no picture.", AE.CeErrorSession.ceErrorSessionNotFound); }
 		public void DoAction(int WindowHandle, int ActionID, object Argument) { throw NotSupported.Here(); }
 		public void QueryProperties(object Properties) { throw NotSupported.Here(); }
 		public virtual object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }

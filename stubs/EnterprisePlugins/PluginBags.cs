@@ -38,11 +38,20 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		}
 	}
 
-	public class PluginBag
+	public class PluginBag : ICloneable
 	{
 		public IDictionary<string, object> Values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		/// <summary>The info object a sub-object belongs to (its changes are that object's changes).</summary>
 		public InfoObjectStandIn Owner;
+
+		/// <summary>A copy of the bag with copies of the bags it holds, as a copy of its object changes apart from the original.</summary>
+		public object Clone()
+		{
+			PluginBag copy = (PluginBag)Activator.CreateInstance(GetType(), true);
+			foreach (KeyValuePair<string, object> v in Values) copy.Values[v.Key] = v.Value is PluginBag ? ((PluginBag)v.Value).Clone() : v.Value;
+			if (this is PluginList) foreach (object item in ((PluginList)this).Items) ((PluginList)copy).Items.Add(item is PluginBag ? ((PluginBag)item).Clone() : item);
+			return copy;
+		}
 	}
 
 	public class PluginList : PluginBag
@@ -72,7 +81,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		int IndexOf(object index)
 		{
-			if (index is int || index is short || index is long)
+			if (index is int || index is short || index is long || index is sbyte || index is byte)
 			{
 				int n = Convert.ToInt32(index, CultureInfo.InvariantCulture);
 				return n >= 1 && n <= Items.Count ? n - 1 : -1;
