@@ -1,9 +1,10 @@
 // Stand-in for the enterprise server's side of the plug-ins (the native plug-in objects, the job
 // server that runs schedules and the destination plug-ins that deliver them, the server admin
 // objects): registers the plug-in kinds with the stand-in info store (stubs/Enterprise), seeds the
-// plug-in catalogue and objects from PluginObjects.xml, runs schedules now or on a calendar and
-// delivers their documents for real into a folder on this machine: mail as a message file, FTP and
-// disk as files, inbox as a new object. The folder is the setting AlraLios.EnterpriseServer.Output
+// plug-in catalogue and objects from PluginObjects.xml, runs schedules now or on a calendar (a report
+// object's file through the stand-in report engine, stubs/ReportAppServer) and delivers their
+// documents for real into a folder on this machine: mail as a message file, FTP and disk as files,
+// inbox as a new object. The folder is the setting AlraLios.EnterpriseServer.Output
 // (environment variable or appSettings); by default <temp>/AlraLiosEnterpriseOutput.
 using System;
 using System.Collections.Generic;
@@ -15,6 +16,10 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Xml;
 using AlraLios.Enterprise;
+using AlraLios.ReportAppServer.ClientDoc;
+using AlraLios.ReportAppServer.DataDefModel;
+using AlraLios.ReportAppServer.ReportDefModel;
+using AlraLios.Stubs.EnterpriseWeb;
 using In = AlraLios.Enterprise.Internal;
 using D = AlraLios.Enterprise.Desktop.Internal;
 using Dest = AlraLios.Enterprise.Dest.Internal;
@@ -229,6 +234,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		static void Run(PluginInfoStoreStandIn store, ObjectRecord instance)
 		{
 			InternalSchedulingInfoStandIn run = (InternalSchedulingInfoStandIn)instance["SI_SCHEDULEINFO"];
+			instance["SI_STARTTIME"] = DateTime.Now;
 			try
 			{
 				Dictionary<string, byte[]> documents = Documents(instance);
@@ -248,12 +254,22 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		}
 
 		/// <summary>
-		/// The documents of an instance: the files of the scheduled object; one without files (there is
-		/// no report engine here to render it) gives a text listing of its properties.
+		/// The documents of an instance: a report object's file run by the report engine; the files of
+		/// another object; one without files gives a text listing of its properties.
 		/// </summary>
 		static Dictionary<string, byte[]> Documents(ObjectRecord instance)
 		{
 			Dictionary<string, byte[]> docs = new Dictionary<string, byte[]>();
+			if (instance.Kind == "Report" && instance.Files.Count > 0)
+			{
+				ReportClientDocument report = Rendered(instance);
+				AlraLios.Enterprise.Desktop.CeReportFormat format = B.Get<AlraLios.Enterprise.Desktop.CeReportFormat>(B.Sub(instance.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()).Values, "SI_FORMAT");
+				KeyValuePair<CrReportExportFormatEnum, string> export;
+				if (!s_exports.TryGetValue(format, out export)) throw new NotSupportedException("The stand-in report engine does not export to " + format + ".");
+				docs[Safe(instance.Name) + "." + export.Value] = report.PrintOutputController.Export(export.Key, 0).ByteArray;
+				report.Close();
+				return docs;
+			}
 			foreach (KeyValuePair<string, byte[]> f in instance.Files) docs[Path.GetFileName(f.Key.Replace('\\', '/'))] = f.Value;
 			if (docs.Count > 0) return docs;
 			StringBuilder text = new StringBuilder();
@@ -261,6 +277,68 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				if (p.Value is string || p.Value is int || p.Value is DateTime) text.Append(p.Key).Append('=').Append(Convert.ToString(p.Value, CultureInfo.InvariantCulture)).Append('\n');
 			docs[Safe(instance.Name) + ".txt"] = Encoding.UTF8.GetBytes(text.ToString());
 			return docs;
+		}
+
+		/// <summary>The report engine's export format and file extension of each report format that it can produce.</summary>
+		static readonly Dictionary<AlraLios.Enterprise.Desktop.CeReportFormat, KeyValuePair<CrReportExportFormatEnum, string>> s_exports = Exports(
+			"RaltaNix=RaltaNixReport.rptx", "Excel=MSExcel.xls", "Word=MSWord.doc", "PDF=PDF.pdf", "RTF=RTF.rtf", "TextPlain=Text.txt", "TextPaginated=Text.txt",
+			"TextTabSeparated=TabSeparatedText.ttx", "TextCharacterSeparated=CharacterSeparatedValues.csv", "ExcelDataOnly=RecordToMSExcel.xls",
+			"TextTabSeparatedText=TabSeparatedText.ttx", "RTFEditable=EditableRTF.rtf", "XML=XML.xml", "PaginatedTxt=Text.txt", "PaginatedTtx=TabSeparatedText.ttx",
+			"XLSX=XLSX.xlsx", "RPTR=RPTR.rptr");
+
+		static Dictionary<AlraLios.Enterprise.Desktop.CeReportFormat, KeyValuePair<CrReportExportFormatEnum, string>> Exports(params string[] pairs)
+		{
+			Dictionary<AlraLios.Enterprise.Desktop.CeReportFormat, KeyValuePair<CrReportExportFormatEnum, string>> exports = new Dictionary<AlraLios.Enterprise.Desktop.CeReportFormat, KeyValuePair<CrReportExportFormatEnum, string>>();
+			foreach (string pair in pairs)
+			{
+				string[] part = pair.Split('=', '.');
+				exports[(AlraLios.Enterprise.Desktop.CeReportFormat)Enum.Parse(typeof(AlraLios.Enterprise.Desktop.CeReportFormat), "ceFormat" + part[0])] =
+					new KeyValuePair<CrReportExportFormatEnum, string>((CrReportExportFormatEnum)Enum.Parse(typeof(CrReportExportFormatEnum), "crReportExportFormat" + part[1]), part[2]);
+			}
+			return exports;
+		}
+
+		/// <summary>
+		/// The report object's file opened by the stand-in report engine with the instance's parameter values
+		/// and database logons, as 002's Parameters and Database logon controls keep them.
+		/// </summary>
+		static ReportClientDocument Rendered(ObjectRecord instance)
+		{
+			ReportClientDocument report = new ReportAppFactoryClass().OpenDocument(ReportFactoryStandIn.FileOf(instance));
+			PluginList parameters = instance["SI_REPORTPARAMETERS"] as PluginList;
+			if (parameters != null)
+				foreach (PluginBag p in parameters.Items)
+				{
+					PluginList current = B.Get<PluginList>(p.Values, "SI_CURRENTVALUES");
+					if (current == null || current.Items.Count == 0) continue;
+					ValuesClass values = new ValuesClass();
+					foreach (PluginBag v in current.Items)
+						values.Add(new ParameterFieldDiscreteValueClass { Value = B.Get<bool>(v.Values, "SI_ISNULL") ? null : Value(B.Get<string>(v.Values, "SI_VALUE"), B.Get<AlraLios.Enterprise.Desktop.CeReportVariableValueType>(p.Values, "SI_VALUETYPE")) });
+					report.DataDefController.ParameterFieldController.SetCurrentValues(B.Get<string>(p.Values, "SI_REPORTNAME") ?? "", B.Get<string>(p.Values, "SI_PARAMETERNAME"), values);
+				}
+			PluginList logons = instance["SI_REPORTLOGONS"] as PluginList;
+			if (logons != null)
+				foreach (PluginBag l in logons.Items)
+				{
+					// the report's own server and database, or the custom ones the logon names
+					string from = B.Get<bool>(l.Values, "SI_USEORIGINALDATASOURCE") ? "SI_" : "SI_CUSTOM";
+					if (B.Get<string>(l.Values, from + "USERNAME") != null)
+						report.DatabaseController.LogonEx(B.Get<string>(l.Values, from + "SERVERNAME"), B.Get<string>(l.Values, from + "DATABASENAME"), B.Get<string>(l.Values, from + "USERNAME"), B.Get<string>(l.Values, from + "PASSWORD"));
+				}
+			return report;
+		}
+
+		/// <summary>A parameter value from the neutral text the server keeps it in (numbers with '.', dates as Date(y,m,d)).</summary>
+		static object Value(string text, AlraLios.Enterprise.Desktop.CeReportVariableValueType type)
+		{
+			switch (type)
+			{
+				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVNumber:
+				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVCurrency: return decimal.Parse(text, CultureInfo.InvariantCulture);
+				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVBoolean: return bool.Parse(text);
+				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVString: return text;
+			}
+			return DateTime.ParseExact(text.Trim(), new[] { "'Date'(yyyy,M,d)", "'DateTime'(yyyy,M,d,H,m,s)", "'Time'(H,m,s)" }, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault);
 		}
 
 		static string Safe(string name)
@@ -279,16 +357,20 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			switch (kind)
 			{
 				case "Smtp":
-					Mail((Dest.ISSmtpOptions)options, Path.Combine(root, "mail"), documents);
+				{
+					List<string> attachments = new List<string>();
+					foreach (PluginBag a in ((PluginList)((Dest.ISSmtpOptions)options).Attachments).Items) attachments.Add(B.Get<string>(a.Values, "SI_EMBEDNAME"));
+					Mail((Dest.ISSmtpOptions)options, Path.Combine(root, "mail"), Names(attachments, store.Server, instance), documents);
 					break;
+				}
 				case "Ftp":
 				{
 					Dest.ISFtpOptions ftp = (Dest.ISFtpOptions)options;
-					WriteAll(Path.Combine(Path.Combine(root, "ftp"), Safe(ftp.ServerName ?? "")), Names(ftp.DestinationFiles), documents);
+					WriteAll(Path.Combine(Path.Combine(root, "ftp"), Safe(ftp.ServerName ?? "")), Names(((PluginList)ftp.DestinationFiles).Items, store.Server, instance), documents);
 					break;
 				}
 				case "DiskUnmanaged":
-					WriteAll(Path.Combine(root, "disk"), Names(((Dest.ISDiskUnmanagedOptions)options).DestinationFiles), documents);
+					WriteAll(Path.Combine(root, "disk"), Names(((PluginList)((Dest.ISDiskUnmanagedOptions)options).DestinationFiles).Items, store.Server, instance), documents);
 					break;
 				case "Inbox":
 					ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
@@ -319,12 +401,26 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			return users;
 		}
 
-		static List<string> Names(object destinationFiles)
+		/// <summary>
+		/// The destination's file names with the placeholders that 002's Destination, FileName and Attachment
+		/// controls offer filled in (%EXT%, the document's extension, as each is written).
+		/// </summary>
+		static List<string> Names(System.Collections.IEnumerable given, EnterpriseServer server, ObjectRecord instance)
 		{
 			List<string> names = new List<string>();
-			PluginList list = destinationFiles as PluginList;
-			if (list != null) foreach (object f in list.Items) names.Add(Convert.ToString(f, CultureInfo.InvariantCulture));
+			ObjectRecord owner;
+			server.Objects.TryGetValue((int)instance["SI_OWNERID"], out owner);
+			foreach (object f in given)
+				names.Add(Convert.ToString(f, CultureInfo.InvariantCulture).Replace("%SI_NAME%", Safe(instance.Name)).Replace("%SI_ID%", instance.Id.ToString(CultureInfo.InvariantCulture))
+					.Replace("%SI_OWNER%", owner == null ? "" : owner.Name).Replace("%SI_STARTTIME%", ((DateTime)instance["SI_STARTTIME"]).ToString("yyyy-MM-dd-HH-mm-ss", CultureInfo.InvariantCulture)));
 			return names;
+		}
+
+		/// <summary>The file name of a document: the name given (its last part, %EXT% filled in), else the document's own.</summary>
+		static string FileName(List<string> names, int i, string document)
+		{
+			string[] parts = (i < names.Count ? names[i] : "").Split('\\', '/');
+			return parts[parts.Length - 1] == "" ? document : parts[parts.Length - 1].Replace("%EXT%", Path.GetExtension(document).TrimStart('.'));
 		}
 
 		/// <summary>Writes each document under the names given (paths keep only their file name), or its own name.</summary>
@@ -334,15 +430,13 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			int i = 0;
 			foreach (KeyValuePair<string, byte[]> doc in documents)
 			{
-				string target = i < names.Count ? names[i] : doc.Key;
-				string[] parts = target.Split('\\', '/');
-				System.IO.File.WriteAllBytes(Path.Combine(folder, parts[parts.Length - 1]), doc.Value);
+				System.IO.File.WriteAllBytes(Path.Combine(folder, FileName(names, i, doc.Key)), doc.Value);
 				i++;
 			}
 		}
 
 		/// <summary>A message file in the mail folder, as an SMTP server would receive it.</summary>
-		static void Mail(Dest.ISSmtpOptions o, string folder, Dictionary<string, byte[]> documents)
+		static void Mail(Dest.ISSmtpOptions o, string folder, List<string> names, Dictionary<string, byte[]> documents)
 		{
 			Directory.CreateDirectory(folder);
 			using (MailMessage message = new MailMessage())
@@ -354,7 +448,10 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				message.Subject = o.Subject ?? "";
 				message.Body = o.Message ?? "";
 				if (o.EnableAttachments)
-					foreach (KeyValuePair<string, byte[]> doc in documents) message.Attachments.Add(new Attachment(new MemoryStream(doc.Value), doc.Key));
+				{
+					int i = 0;
+					foreach (KeyValuePair<string, byte[]> doc in documents) message.Attachments.Add(new Attachment(new MemoryStream(doc.Value), FileName(names, i++, doc.Key)));
+				}
 				SmtpClient client = new SmtpClient(string.IsNullOrEmpty(o.ServerName) ? "localhost" : o.ServerName);
 				client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
 				client.PickupDirectoryLocation = Path.GetFullPath(folder);
@@ -390,7 +487,36 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 	public partial class ReportObject
 	{
-		/// <summary>The report's parameters and database logons, as its definition names them (SI_PARAMETERS, SI_LOGONS).</summary>
+		/// <summary>
+		/// What the report's definition names: its parameters (SI_PARAMETERS, name[:type]) and database logons
+		/// (SI_LOGONS, server:database), read from its report file by the stand-in report engine where it has one.
+		/// </summary>
+		string Definition(string property)
+		{
+			if (Record.Files.Count == 0) return Record[property] as string;
+			ReportClientDocumentClass report = (ReportClientDocumentClass)new ReportAppFactoryClass().OpenDocument(ReportFactoryStandIn.FileOf(Record));
+			List<string> entries = new List<string>();
+			if (property == "SI_PARAMETERS")
+				foreach (ISCRParameterField f in report.DataDefinition.ParameterFields)
+				{
+					string type = f.Type.ToString().Replace("crFieldValueType", "").Replace("Field", "");
+					entries.Add(f.Name + ":" + (Enum.IsDefined(typeof(AlraLios.Enterprise.Desktop.CeReportVariableValueType), "ceRV" + type) ? type : "Number"));
+				}
+			else
+				foreach (ISCRTable t in report.Database.Tables)
+				{
+					// a table's server and database as its connection info keeps them; one that names no database reads the report's data
+					ConnectionInfo c = t.ConnectionInfo ?? new ConnectionInfoClass();
+					bool qe = c.Kind == CrConnectionInfoKindEnum.crConnectionInfoKindCRQE;
+					string database = Convert.ToString(c.Attributes[qe ? "QE_DatabaseName" : "Database Name"]);
+					string entry = Convert.ToString(c.Attributes[qe ? "QE_ServerDescription" : "Server Name"]) + ":" + (database == "" ? report.DatabaseName : database);
+					if (!entries.Contains(entry)) entries.Add(entry);
+				}
+			report.Close();
+			return string.Join(";", entries.ToArray());
+		}
+
+		/// <summary>The report's parameters and database logons, as its definition names them.</summary>
 		D.ISReportParameters D.ISReport.ReportParameters
 		{
 			get
@@ -400,7 +526,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				{
 					DesktopReportParametersStandIn list = new DesktopReportParametersStandIn();
 					// name[:type], type one of CeReportVariableValueType's names without "ceRV" (Number when none)
-					foreach (string entry in ((Record["SI_PARAMETERS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					foreach (string entry in (Definition("SI_PARAMETERS") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 					{
 						string[] part = entry.Split(':');
 						DesktopReportParameterStandIn p = new DesktopReportParameterStandIn();
@@ -428,7 +554,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				return B.Sub(Record.Props, "SI_REPORTLOGONS", () =>
 				{
 					DesktopReportLogonsStandIn list = new DesktopReportLogonsStandIn();
-					foreach (string logon in ((Record["SI_LOGONS"] as string) ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+					foreach (string logon in (Definition("SI_LOGONS") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 					{
 						DesktopReportLogonStandIn l = new DesktopReportLogonStandIn();
 						l.Values["SI_SERVERNAME"] = logon.Split(':')[0];

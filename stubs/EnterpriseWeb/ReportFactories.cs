@@ -35,7 +35,7 @@ namespace AlraLios.Stubs.EnterpriseWeb
 
 		ISCRReportSource AlraLios.Enterprise.Viewing.PSReportFactory.OpenReportSource(object DocID) { return OpenReportSource(DocID); }
 
-		/// <summary>The report object's first file, written to a temporary folder under its own name.</summary>
+		/// <summary>The report object that DocID names: its first file.</summary>
 		static string FileOf(object docId)
 		{
 			EnterpriseServer server = EnterpriseServer.Instance;
@@ -52,6 +52,12 @@ namespace AlraLios.Stubs.EnterpriseWeb
 				else server.Objects.TryGetValue(Convert.ToInt32(docId), out report);
 			}
 			if (report == null) throw new ArgumentException("No report object " + docId + " on the server.", "DocID");
+			return FileOf(report);
+		}
+
+		/// <summary>The report object's first file, written to a temporary folder under its own name.</summary>
+		internal static string FileOf(ObjectRecord report)
+		{
 			foreach (KeyValuePair<string, byte[]> f in report.Files)
 			{
 				string dir = Path.Combine(Path.GetTempPath(), "AlraLiosReportFactory", report.Id.ToString());
@@ -61,7 +67,7 @@ namespace AlraLios.Stubs.EnterpriseWeb
 				File.WriteAllBytes(path, f.Value);
 				return path;
 			}
-			throw new ArgumentException("The report object " + docId + " has no report file.", "DocID");
+			throw new ArgumentException("The report object " + report.Id + " has no report file.", "DocID");
 		}
 	}
 }
