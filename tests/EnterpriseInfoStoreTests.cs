@@ -101,7 +101,7 @@ namespace AlraLios.Tests
         [Fact]
         public void ACommitWithoutRightsIsRefusedWhole()
         {
-            InfoStore store = Logon("Guest", "guest");
+            InfoStore store = Logon("Guest", "");
             InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 200");
             objects[1].Title = "Renamed by guest";
             COMException ex = Assert.Throws<COMException>(() => store.Commit(objects));

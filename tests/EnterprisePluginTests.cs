@@ -88,6 +88,59 @@ namespace AlraLios.Tests
             Assert.Contains("Balance Sheet", Titles(store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 310")));
         }
 
+        /// <summary>Schedules Customer List for Norway in the format to the disk file; the instance that ran.</summary>
+        static InfoObject CustomersOfNorwayToDisk(InfoStore store, CeReportFormat format, string file)
+        {
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 202");
+            Report report = (Report)objects[1];
+            ReportParameter country = report.ReportParameters["Country"];
+            ReportParameterSingleValue norway = country.CreateSingleValue();
+            norway.Value = "Norway";
+            country.CurrentValues.Add(norway);
+            report.ReportFormatOptions.Format = format;
+            DiskUnmanaged disk = (DiskUnmanaged)ById(store, 303);
+            new DiskUnmanagedOptions(Options(disk)).DestinationFiles.Add(file);
+            report.SchedulingInfo.RightNow = true;
+            report.SchedulingInfo.Destinations.Add("WeltaRen.DiskUnmanaged").SetFromPlugin(disk);
+            store.Schedule(objects);
+            return store.Query("SELECT TOP 1 * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 202 ORDER BY SI_ID DESC")[1];
+        }
+
+        [Fact]
+        public void AScheduledReportDeliversTheRowsOfItsParameterValueInItsFormat()
+        {
+            InfoStore store = Logon();
+            InfoObject text = CustomersOfNorwayToDisk(store, CeReportFormat.ceFormatTextPlain, "out/%SI_NAME% %SI_ID%.txt");
+            string rows = System.IO.File.ReadAllText(Path.Combine(Output, "disk", "Customer List " + text.ID + ".txt"));
+            Assert.Contains("Bergen Boats", rows);
+            Assert.DoesNotContain("Austria", rows);
+            CustomersOfNorwayToDisk(store, CeReportFormat.ceFormatPDF, "norway.pdf");
+            string pdf = System.IO.File.ReadAllText(Path.Combine(Output, "disk", "norway.pdf"));
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("Fjord Fisheries", pdf);
+            Assert.DoesNotContain("Vienna Velo", pdf);
+
+            SchedulingInfo excel = CustomersOfNorwayToDisk(store, CeReportFormat.ceFormatExcel, "norway.xls").SchedulingInfo;
+            Assert.Equal(CeScheduleStatus.ceStatusFailure, excel.Status);
+            Assert.Contains("does not export", excel.ErrorMessage);
+        }
+
+        [Fact]
+        public void AUserSeesTheDestinationPluginsAndSchedulesToThem()
+        {
+            EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");
+            InfoStore store = new InfoStore(session.GetService("", "InfoStore"));
+            Assert.Equal(4, store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_PARENTID = 29").Count);
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 201");
+            DiskUnmanaged disk = (DiskUnmanaged)ById(store, 303);
+            new DiskUnmanagedOptions(Options(disk)).DestinationFiles.Add("sales-%SI_OWNER%.rptx");
+            SchedulingInfo scheduling = ((Report)objects[1]).SchedulingInfo;
+            scheduling.RightNow = true;
+            scheduling.Destinations.Add("WeltaRen.DiskUnmanaged").SetFromPlugin(disk);
+            store.Schedule(objects);
+            Assert.Contains("World Sales Report", System.IO.File.ReadAllText(Path.Combine(Output, "disk", "sales-alice.rptx")));
+        }
+
         static string Titles(InfoObjects objects)
         {
             string titles = "";
@@ -99,7 +152,7 @@ namespace AlraLios.Tests
         public void SetsAReportsParametersLogonsFormatAndPrinter()
         {
             InfoStore store = Logon();
-            Report report = (Report)ById(store, 201);
+            Report report = (Report)ById(store, 202);
             ReportParameter country = report.ReportParameters[1];
             ReportParameterSingleValue value = country.CreateSingleValue();
             value.Value = "France";
@@ -111,7 +164,7 @@ namespace AlraLios.Tests
             report.ReportPrinterOptions.Copies = 2;
             report.Save();
 
-            Report again = (Report)ById(store, 201);
+            Report again = (Report)ById(store, 202);
             Assert.Equal("Country", again.ReportParameters[1].ParameterName);
             Assert.Equal("France", ((ReportParameterSingleValue)again.ReportParameters[1].CurrentValues[1]).Value);
             Assert.Equal("reports", again.ReportLogons[1].UserName);

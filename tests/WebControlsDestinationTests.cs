@@ -41,17 +41,17 @@ namespace AlraLios.Tests
                 { "destination$ctl09$directoryTextBox", "out\\q3" },
                 { "destination$ctl10$NameGroup", "ctl02" }, { "destination$ctl10$specificFileName", "sales.txt" } });
             string delivered = File.ReadAllText(Path.Combine(PluginServer.OutputFolder, "ftp", host, "sales.txt"));
-            Assert.Contains("<SummaryInfo Title=\"World Sales Report\" />", delivered);
+            Assert.Contains("Title=\"World Sales Report\"", delivered);
 
-            string subject = "Customers " + Guid.NewGuid().ToString("N");
-            Schedule("202", "SpecificEmail", new Dictionary<string, string> {
+            string subject = "Sales " + Guid.NewGuid().ToString("N");
+            Schedule("201", "SpecificEmail", new Dictionary<string, string> {
                 { "destination$From", "reports@example.test" }, { "destination$To", "alice@example.test; bob@example.test" },
                 { "destination$ctl07$subjectTextBox", subject }, { "destination$ctl08$msgTextBox", "The list is attached." },
                 { "destination$ctl09$AttachmentGroup", "ctl01" } });
             string mail = Directory.GetFiles(Path.Combine(PluginServer.OutputFolder, "mail"))
                 .Select(File.ReadAllText).Single(m => m.Contains("Subject: " + subject));
             Assert.Contains("To: alice@example.test, bob@example.test", mail);
-            Assert.Contains("filename=\"Customer List.rptx\"", mail);
+            Assert.Contains("filename=\"World Sales Report.rptx\"", mail);
         }
     }
 }

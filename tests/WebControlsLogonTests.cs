@@ -27,14 +27,14 @@ namespace AlraLios.Tests
         public void ChangePasswordThenLogOnWithTheNewOne()
         {
             var browser = new WebControlsBrowser(_site);
-            browser.LogOn("Guest", "guest");
+            browser.LogOn("Guest", "");
             browser.Post("EnterpriseLogon.aspx", new Dictionary<string, string> {
-                { "changePassword$ctl02", "guest" }, { "changePassword$NewPasswordText", "guest2" },
+                { "changePassword$ctl02", "" }, { "changePassword$NewPasswordText", "guest2" },
                 { "changePassword$ConfirmText", "guest2" }, { "changePassword$SubmitButton", "Submit" } });
             Assert.Equal(200, browser.Status);
 
             var old = new WebControlsBrowser(_site);
-            Assert.DoesNotContain("Logged on as", old.LogOn("Guest", "guest"));
+            Assert.DoesNotContain("Logged on as", old.LogOn("Guest", ""));
             Assert.Contains("Logged on as Guest", new WebControlsBrowser(_site).LogOn("Guest", "guest2"));
         }
     }

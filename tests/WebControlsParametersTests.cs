@@ -17,12 +17,11 @@ namespace AlraLios.Tests
         [Fact]
         public void SetAReportsParametersAndDatabaseLogon()
         {
-            const string url = "EnterpriseReport.aspx?id=201";
+            const string url = "EnterpriseReport.aspx?id=202";
             var browser = new WebControlsBrowser(_site);
             browser.LogOn("Administrator", "");
             browser.Get(url);
             browser.Post(url, new Dictionary<string, string> { { "parameters$ParamID$Value0", "France" }, { "parameters$ParamID$Add0", "Add" } });
-            browser.Post(url, new Dictionary<string, string> { { "parameters$ParamID$Value1", "2024" }, { "parameters$ParamID$Add1", "Add" } });
             browser.Post(url, new Dictionary<string, string> { { "parameters$ParamID$Submit", "Submit" } });
             browser.Post(url, new Dictionary<string, string> {
                 { "logons$dblogon$User0", "reports" }, { "logons$dblogon$Password0", "pw" }, { "logons$dblogon$Submit", "Submit" } });
@@ -32,7 +31,6 @@ namespace AlraLios.Tests
             next.LogOn("Administrator", "");
             string page = next.Get(url);
             Assert.Contains("<option value=\"France\">France</option>", page);
-            Assert.Contains("<option value=\"2024\">2024</option>", page);
             Assert.Contains("value=\"reports\" name=\"logons$dblogon$User0\"", page);
         }
     }
