@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using AlraLios.Enterprise;
+using AlraLios.Enterprise.Desktop;
 
 namespace EnterpriseConsole
 {
@@ -9,16 +10,29 @@ namespace EnterpriseConsole
     /// each object (id, kind, name, parent). With --rename ID NAME it changes that object's name and commits it.
     /// An object of a plug-in kind comes back as its typed wrapper, whose own properties are printed too.
     /// With --schedule ID DESTINATION_ID it schedules object ID to run now to the destination plug-in
-    /// object DESTINATION_ID (mail, FTP or disk; the stand-in server writes into a folder on this machine).
-    /// usage: EnterpriseConsole USER PASSWORD SERVER AUTHENTICATION "QUERY" [--rename ID NAME | --schedule ID DESTINATION_ID]
+    /// object DESTINATION_ID (mail, FTP or disk; the stand-in server writes into a folder on this machine),
+    /// a report in the format given (a CeReportFormat name without "ceFormat": PDF, TextPlain, ...) with the
+    /// parameter values given, mail to the recipient given, and prints how the run ended.
+    /// usage: EnterpriseConsole USER PASSWORD SERVER AUTHENTICATION "QUERY" [--rename ID NAME | --schedule ID DESTINATION_ID [--to ADDRESS] [--format FORMAT] [PARAMETER=VALUE ...]]
     /// </summary>
     static class Program
     {
         static int Main(string[] args)
         {
+            try { return Run(args); }
+            catch (COMException ex)
+            {
+                // what the server refuses (rights, a query, a value) is told, not thrown
+                Console.Error.WriteLine("Failed ({0:X8}): {1}", ex.ErrorCode, ex.Message);
+                return 1;
+            }
+        }
+
+        static int Run(string[] args)
+        {
             if (args.Length < 5)
             {
-                Console.Error.WriteLine("usage: EnterpriseConsole USER PASSWORD SERVER AUTHENTICATION \"QUERY\" [--rename ID NAME]");
+                Console.Error.WriteLine("usage: EnterpriseConsole USER PASSWORD SERVER AUTHENTICATION \"QUERY\" [--rename ID NAME | --schedule ID DESTINATION_ID [--to ADDRESS] [--format FORMAT] [PARAMETER=VALUE ...]]");
                 return 2;
             }
             EnterpriseSession session;
@@ -50,11 +64,34 @@ namespace EnterpriseConsole
             {
                 InfoObjects toRun = infoStore.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = " + int.Parse(args[6]));
                 DestinationPlugin destination = (DestinationPlugin)infoStore.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_ID = " + int.Parse(args[7]))[1];
+                AlraLios.Enterprise.Dest.SmtpOptions mail = null;
+                if (destination.ProgID == "WeltaRen.Smtp")
+                {
+                    // as 002's Destination control sets mail: sender, recipients, subject, the document attached
+                    mail = new AlraLios.Enterprise.Dest.SmtpOptions(destination.ScheduleOptions);
+                    mail.SenderAddress = args[0] + "@" + args[2];
+                    mail.Subject = toRun[1].Title;
+                    mail.EnableAttachments = true;
+                }
+                for (int i = 8; i < args.Length; i++)
+                {
+                    if (args[i] == "--to" && mail != null) mail.ToAddresses.Add(args[++i]);
+                    else if (args[i] == "--format") ((Report)toRun[1]).ReportFormatOptions.Format = (CeReportFormat)Enum.Parse(typeof(CeReportFormat), "ceFormat" + args[++i], true);
+                    else if (args[i].Contains("="))
+                    {
+                        ReportParameter parameter = ((Report)toRun[1]).ReportParameters[args[i].Substring(0, args[i].IndexOf('='))];
+                        ReportParameterSingleValue value = parameter.CreateSingleValue();
+                        value.Value = args[i].Substring(args[i].IndexOf('=') + 1);
+                        parameter.CurrentValues.Clear();
+                        parameter.CurrentValues.Add(value);
+                    }
+                }
                 SchedulingInfo scheduling = toRun[1].SchedulingInfo;
                 scheduling.RightNow = true;
                 scheduling.Destinations.Add(destination.ProgID).SetFromPlugin(destination);
                 infoStore.Schedule(toRun);
-                Console.WriteLine("Scheduled {0} to {1}", args[6], destination.Title);
+                SchedulingInfo run = infoStore.Query("SELECT TOP 1 * FROM CI_INFOOBJECTS WHERE SI_PARENTID = " + int.Parse(args[6]) + " ORDER BY SI_ID DESC")[1].SchedulingInfo;
+                Console.WriteLine("Scheduled {0} to {1}: {2} {3}", args[6], destination.Title, run.Status, run.ErrorMessage);
             }
 
             InfoObjects objects = infoStore.Query(args[4]);
@@ -74,7 +111,7 @@ namespace EnterpriseConsole
         {
             foreach (System.Reflection.PropertyInfo p in o.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly))
             {
-                if (p.GetIndexParameters().Length > 0 || !(p.PropertyType.IsPrimitive || p.PropertyType.IsEnum || p.PropertyType == typeof(string))) continue;
+                if (!p.CanRead || p.GetIndexParameters().Length > 0 || !(p.PropertyType.IsPrimitive || p.PropertyType.IsEnum || p.PropertyType == typeof(string))) continue;
                 try { Console.WriteLine("{0,6}  {1}.{2} = {3}", "", o.GetType().Name, p.Name, p.GetValue(o, null)); }
                 catch (System.Reflection.TargetInvocationException) { } // a property the server does not offer
             }
