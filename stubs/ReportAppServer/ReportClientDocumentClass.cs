@@ -3,7 +3,8 @@
 // (stubs/ReportAppServer/ModelXml.cs, sample: examples/ReportConsole/Orders.rptx) and hands out the
 // controllers (stubs/ReportAppServer/Controllers.cs) that change it, and its report source. The report's rows live in an
 // ADO.NET DataSet: inline in the definition (<Data>), in a DataSet XML file beside it
-// (<Data File="orders.xml"/>), or handed in through DatabaseController.SetDataSource.
+// (<Data File="orders.xml"/>; a definition read from XML without its file finds it in the folder that
+// its Folder attribute names), or handed in through DatabaseController.SetDataSource.
 // A subreport object of the layout holds its subreport's definition (SubreportClientDocumentClass):
 //   <SubreportObject Name="..." SubreportName="Items" EnableOnDemand="false" ...>
 //     <Subreport><Link Field="{Orders.Id}" SubreportField="{Items.OrderId}"/> <Database/> <DataDefinition/> <ReportDefinition/></Subreport>
@@ -29,6 +30,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
     {
         internal string FilePath;
         internal string DataFile;
+        /// <summary>Where the data file lies when the document has no file of its own: the folder its definition names.</summary>
+        internal string DataFolder;
         /// <summary>The name of the report's database, as the logon prompt and LogonEx give it: its data file, else its DataSet.</summary>
         internal string DatabaseName => DataFile ?? Data.DataSetName;
         internal bool IsOpen;
@@ -131,6 +134,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
             {
                 data.SetAttribute("File", DataFile);
                 if (FilePath != null) Data.WriteXml(Path.Combine(Path.GetDirectoryName(FilePath), DataFile), XmlWriteMode.WriteSchema);
+                data.SetAttribute("Folder", FilePath != null ? Path.GetDirectoryName(FilePath) : DataFolder);
             }
             else
             {
@@ -155,8 +159,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
                     if (file != "")
                     {
                         DataFile = file;
-                        var dir = FilePath == null ? Directory.GetCurrentDirectory() : Path.GetDirectoryName(FilePath);
-                        Data.ReadXml(Path.Combine(dir, file));
+                        DataFolder = c.HasAttribute("Folder") ? c.GetAttribute("Folder") : Directory.GetCurrentDirectory();
+                        ReadData();
                     }
                     else if (c.FirstChild is XmlElement inline)
                         Data.ReadXml(new XmlNodeReader(inline));
@@ -242,7 +246,18 @@ namespace AlraLios.ReportAppServer.ClientDoc
         public void VerifyDatabase() => ReportEngine.Join(this);
 
         public void ReadRecords() => ReportEngine.Run(this);
-        public void RefreshReportDocument() => ReportEngine.Run(this);
+        public void RefreshReportDocument()
+        {
+            if (DataFile != null) ReadData();
+            ReportEngine.Run(this);
+        }
+
+        /// <summary>Reads the data file, beside the report file (else in DataFolder).</summary>
+        void ReadData()
+        {
+            Data = new System.Data.DataSet("Data");
+            Data.ReadXml(Path.Combine(FilePath == null ? DataFolder : Path.GetDirectoryName(FilePath), DataFile));
+        }
 
         // What the stand-in doesn't do: undo history, cubes built on a server, request logs,
         // function catalogues and the native format callbacks.
