@@ -27,22 +27,23 @@ namespace AlraLios.Shared
     }
 
     /// <summary>
-    /// Bit flags of the formats that a report source offers.
+    /// Bit flags of the formats that a report source offers, the bits the web viewer's export
+    /// dialog reads.
     /// </summary>
     [Flags]
     public enum AvailableExportFormat
     {
-        RPT = 0x1,
-        RPTR = 0x2,
-        PDF = 0x4,
-        CSV = 0x8,
-        Excel = 0x10,
+        PDF = 0x1,
+        Excel = 0x2,
+        Word = 0x4,
+        RTF = 0x8,
+        RPT = 0x10,
         ExcelRecord = 0x20,
-        ExcelWorkbook = 0x40,
-        Word = 0x80,
-        RTF = 0x100,
-        EditableRTF = 0x200,
-        XML = 0x400,
+        EditableRTF = 0x40,
+        XML = 0x80,
+        RPTR = 0x100,
+        ExcelWorkbook = 0x200,
+        CSV = 0x400,
         All = 0x7ff,
     }
 
