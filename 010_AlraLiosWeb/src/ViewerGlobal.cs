@@ -83,12 +83,13 @@ namespace AlraLios.Web
 
         /// <summary>
         /// Script prefix written before the argument of a drill-down, sort or hyperlink in the
-        /// report HTML; the renderer closes it with "');" (a chart's with ");"). Inside an iframe
-        /// the call goes to the page that holds the viewer.
+        /// report HTML, a "javascript:" URL as the links' href takes it; the renderer closes it
+        /// with "');" (a chart's with ");"). Inside an iframe the call goes to the page that holds
+        /// the viewer.
         /// </summary>
         internal static string GetPostBackPrefix(string eventName, string viewerUIID, bool renderInIframe)
         {
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb = new StringBuilder("javascript:");
             if (renderInIframe)
                 sb.Append("parent.");
             sb.Append("bobj.crv.viewerEvent('");

@@ -139,12 +139,19 @@ bobj.crv.builders = {
     },
     newToolPanel: function (a, c, id) { return '<div class="crvToolPanel">' + bobj.crv.kids(c, id) + '</div>'; },
     newGroupTree: function (a, c, id) {
+        bobj.crv._tree = a;
         return a.isVisible === false ? '' : '<div class="crvGroupTree"><div class="crvPanelLabel">' + bobj.crv.esc(a.label) + '</div>' + bobj.crv.kids(c, id) + '</div>';
     },
+    /** A click on a node goes to the group's page (grp), or drills into it (brch) when the tree only drills; the drill link beside a group drills into it. */
     newGroupTreeNode: function (a, c, id) {
-        var evt = { grp: a.groupPath, drillname: a.groupName, type: 'group' };
-        return '<div class="crvTreeNode"><a href="#" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(evt)) + ');return false;\'>' +
-            bobj.crv.esc(a.label) + '</a>' + bobj.crv.kids(c, id) + '</div>';
+        var tree = bobj.crv._tree || {}, nav = tree.enableNavigation !== false, drill = tree.enableDrilldown !== false && a.type === 'group';
+        var go = nav ? { grp: a.groupPath, drillname: a.groupName, type: a.type } : drill ? { brch: a.groupPath, drillname: a.groupName } : null;
+        var link = function (evt, cls, text) {
+            return '<a href="#" class="' + cls + '" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(evt)) + ');return false;\'>' + text + '</a>';
+        };
+        return '<div class="crvTreeNode">' + (go ? link(go, 'crvTreeLabel', bobj.crv.esc(a.groupName)) : bobj.crv.esc(a.groupName)) +
+            (nav && drill ? ' ' + link({ brch: a.groupPath, drillname: a.groupName }, 'crvTreeDrill', tree.icns ?
+                '<img src="' + bobj.crv.esc(tree.icns) + '" alt="drill down" />' : '&raquo;') : '') + bobj.crv.kids(c, id) + '</div>';
     },
     newSearchPanel: function (a, c, id) { return ''; },
     newParameterPanel: function (a, c, id) {
