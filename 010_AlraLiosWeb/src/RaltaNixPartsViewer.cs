@@ -140,12 +140,13 @@ namespace AlraLios.Web
             LoadViewStateInternal(state[1]);
             if (state[2] != null)
                 m_CurrentParts = (ReportPartIDs)ViewerGlobal.DeserializeObjectFromXML((string)state[2], typeof(ReportPartIDs));
+            PartsAgent.LoadPaging(state[3]);
         }
 
         protected override object SaveViewState()
         {
             return new object[] { base.SaveViewState(), SaveViewStateInternal(),
-                m_CurrentParts == null ? null : ViewerGlobal.SerializeObjectToXML(m_CurrentParts) };
+                m_CurrentParts == null ? null : ViewerGlobal.SerializeObjectToXML(m_CurrentParts), PartsAgent.SavePaging() };
         }
 
         /// <summary>"navnext"/"navprev" from the page links, else the data context of a field clicked.</summary>
@@ -190,8 +191,7 @@ namespace AlraLios.Web
                 writer.Write(HttpUtility.HtmlEncode(ViewerSys.GetString(ViewerSys.ID_NoReportParts)));
                 return;
             }
-            PartsAgent.GetParts(CurrentParts, m_Paging, null);
-            string prefix = "__doPostBack('" + UniqueID + "','";
+            string prefix = "javascript:__doPostBack('" + UniqueID + "','";
             // A chart's drill-down passes a list of arguments that a post-back does not take, so
             // the parts' charts are not drillable here.
             HtmlContent content = PartsAgent.Render(EnableDrillDown ? prefix : null, null, null, null,
@@ -205,6 +205,9 @@ namespace AlraLios.Web
         protected override void OnPreRender(EventArgs e)
         {
             base.OnPreRender(e);
+            // The batch is read before the view state keeps its number.
+            if (PartsAgent.ReportSource != null && CurrentParts != null && CurrentParts.Count > 0)
+                PartsAgent.GetParts(CurrentParts, m_Paging, null);
             if (Page != null)
                 Page.ClientScript.GetPostBackEventReference(this, String.Empty);
         }

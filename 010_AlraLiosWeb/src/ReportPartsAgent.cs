@@ -90,6 +90,21 @@ namespace AlraLios.Web
             return m_IsLastPage;
         }
 
+        /// <summary>The batch read last and whether it is the last one, as the viewer's view state keeps them.</summary>
+        internal object SavePaging()
+        {
+            return new object[] { m_PageNumber, m_IsLastPage };
+        }
+
+        internal void LoadPaging(object state)
+        {
+            object[] paging = state as object[];
+            if (paging == null)
+                return;
+            m_PageNumber = (int)paging[0];
+            m_IsLastPage = (bool)paging[1];
+        }
+
         /// <summary>The parts the report names to show first.</summary>
         internal ReportPartIDs GetInitialReportParts()
         {

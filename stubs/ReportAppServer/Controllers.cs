@@ -695,6 +695,18 @@ namespace AlraLios.ReportAppServer.StandIn
         public object GetPage(PageRequestContext pPageRequestContext) =>
             new ByteArrayClass { ByteArray = Pages(pPageRequestContext).Page(pPageRequestContext.PageNumber) };
 
+        /// <summary>The report parts that the request's ids name, PageSize records (all when 0) of page PageNumber.</summary>
+        public object GetReportParts(ReportPartRequestContext reportPartContext)
+        {
+            var fetch = reportPartContext.ReportPartFetchOptions;
+            int size = fetch?.PageSize ?? 0, page = Math.Max(1, fetch?.PageNumber ?? 1);
+            var parts = reportPartContext.ReportPartIDs.Cast<ISCRReportPartID>().Select(id => (id.Name, id.DataContext)).ToList();
+            return new ByteArrayClass { ByteArray = size == 0 && page > 1 ? new byte[0] : Pages(reportPartContext).Parts(parts, (page - 1) * size, size) };
+        }
+
+        /// <summary>The report's XML format names no part to show first.</summary>
+        public ReportPartIDs GetInitialReportPart() => new ReportPartIDsClass();
+
         /// <summary>The page, from PageNumber on (back to page 1 when SearchMode is 0, as 051's converter gives a backward search), that holds the text; 0 if none does.</summary>
         public int FindText(FindTextRequestContext pFindTextRequestContext)
         {

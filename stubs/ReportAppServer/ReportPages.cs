@@ -196,6 +196,30 @@ namespace AlraLios.ReportAppServer.StandIn
             return w.Finish();
         }
 
+        /// <summary>
+        /// Report parts as one EPF page: the bands that show the objects named, each within the group path of
+        /// its data context ("0-1"; empty for the whole report), from the first-th on (from 0), count of them
+        /// (all when 0), with those objects alone; empty when none is left.
+        /// </summary>
+        public byte[] Parts(IList<(string Name, string DataContext)> parts, int first, int count)
+        {
+            bool Shows(Band b, (string Name, string DataContext) part)
+            {
+                if (!b.Section.ReportObjects.Cast<ISCRReportObject>().Any(o => o.Name == part.Name)) return false;
+                if (string.IsNullOrEmpty(part.DataContext)) return true;
+                var context = part.DataContext.Split('-').Select(int.Parse).ToArray();
+                return b.Path != null && b.Path.Length >= context.Length && b.Path.Take(context.Length).SequenceEqual(context) && (b.IsGroup || b.Section.Kind == CrAreaSectionKindEnum.crAreaSectionKindDetail);
+            }
+            var bands = Pages.SelectMany(p => p).Where(b => parts.Any(part => Shows(b, part))).Skip(first).Take(count > 0 ? count : int.MaxValue).ToList();
+            if (bands.Count == 0) return new byte[0];
+            objects.RemoveAll(o => !parts.Any(part => part.Name == o.Name));
+            int y = 0;
+            foreach (var b in bands) { b.Y = y; y += b.Section.Height; }
+            Pages.Clear();
+            Pages.Add(bands);
+            return Page(1);
+        }
+
         /// <summary>The records of page n of this report; frame is the subreport object that shows it in place.</summary>
         void Write(TslvWriter w, short report, int n, ISCRReportObject frame, List<(ReportPages, ISCRReportObject)> subreports, ref int fonts)
         {

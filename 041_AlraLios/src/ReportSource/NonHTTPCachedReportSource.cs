@@ -225,7 +225,32 @@ namespace AlraLios.ReportSource
         public override TotallerNodeID DrillGraph(DrillDownRequestContext request) { throw new NotSupportedException(); }
         public override TotallerNodeID DrillPartGraph(DrillReportPartRequestContext request) { throw new NotSupportedException(); }
         public override DataSet GetGroupLevelData(GroupLevelDataRequest request) { throw new NotSupportedException(); }
-        public override Stream GetReportParts(ReportPartRequestContext request) { throw new NotSupportedException(); }
+
+        /// <summary>The report parts that the request names (object and data context), a page of PageSize records (all when 0) at a time; an empty stream when the page holds none.</summary>
+        public override Stream GetReportParts(ReportPartRequestContext request)
+        {
+            R.ReportPartRequestContextClass parts = new R.ReportPartRequestContextClass();
+            parts.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
+            parts.ReportPartIDs = new R.ReportPartIDsClass();
+            foreach (ReportPartID id in request.ReportPartIDs)
+                parts.ReportPartIDs.Add(new R.ReportPartIDClass { Name = id.ObjectName, DataContext = id.DataContext });
+            parts.ReportPartFetchOptions = new R.ReportPartFetchOptionsClass { PageNumber = request.PageNumber, PageSize = request.PageSize, BookmarkDataContext = request.Bookmark, IsSearchForward = request.SearchForward };
+            return ToStream(Engine(() => Source.GetReportParts(parts)));
+        }
+
+        /// <summary>The parts the report names to show first.</summary>
+        public override ReportPartIDs GetInitialReportParts(RequestContext request)
+        {
+            ReportPartIDs ids = new ReportPartIDs();
+            foreach (R.ISCRReportPartID id in Source.GetInitialReportPart())
+            {
+                ReportPartID part = new ReportPartID();
+                part.ObjectName = id.Name;
+                part.DataContext = id.DataContext;
+                ids.Add(part);
+            }
+            return ids;
+        }
 
         /// <summary>
         /// Parameter prompting through the engine's prompt engine. A request with render options gets
