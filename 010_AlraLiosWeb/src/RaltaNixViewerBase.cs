@@ -339,7 +339,11 @@ namespace AlraLios.Web
         {
             if (ReportAgent == null || ReportAgent.ReportSource == null)
                 return null;
-            return ViewerGlobal.SerializeObjectToXML(ReportAgent.RequestContext.ReportState);
+            // A copy whose database passwords go into the page protected, as the logon prompt keeps them.
+            ReportStateInfo state = (ReportStateInfo)ViewerGlobal.DeserializeObjectFromXML(
+                ViewerGlobal.SerializeObjectToXML(ReportAgent.RequestContext.ReportState), typeof(ReportStateInfo));
+            ProtectPasswords(state, true);
+            return ViewerGlobal.SerializeObjectToXML(state);
         }
 
         internal void LoadViewStateInternal(object savedState)
@@ -349,6 +353,19 @@ namespace AlraLios.Web
                 return;
             InitProperties();
             ReportAgent.RequestContext.ReportState = (ReportStateInfo)ViewerGlobal.DeserializeObjectFromXML(xml, typeof(ReportStateInfo));
+            ProtectPasswords(ReportAgent.RequestContext.ReportState, false);
+        }
+
+        private static void ProtectPasswords(ReportStateInfo state, bool protect)
+        {
+            if (state == null || state.LogOnInfo == null)
+                return;
+            foreach (TableLogOnInfo logon in state.LogOnInfo)
+            {
+                ConnectionInfo connection = logon.ConnectionInfo;
+                if (connection != null && connection.Password != null && connection.Password.Length > 0)
+                    connection.Password = protect ? Components.DatabaseLogonBase.ProtectPassword(connection.Password) : Components.DatabaseLogonBase.UnprotectPassword(connection.Password);
+            }
         }
 
         public override void Dispose()

@@ -186,14 +186,14 @@ namespace AlraLios.Web.Components
             }
         }
 
-        private static string ProtectPassword(string password)
+        internal static string ProtectPassword(string password)
         {
             // MachineKeyProtection.All both encrypts and validates, so decoding fails if the data
             // was changed or a different machine key is used.
             return MachineKey.Encode(Encoding.UTF8.GetBytes(password), MachineKeyProtection.All);
         }
 
-        private static string UnprotectPassword(string protectedPassword)
+        internal static string UnprotectPassword(string protectedPassword)
         {
             if (protectedPassword == null) return null;
             // MachineKey.Decode throws if the data was tampered with or protected under another
@@ -290,6 +290,8 @@ namespace AlraLios.Web.Components
         private HorizontalAlign _labelAlignment = HorizontalAlign.Left;
         private bool _showHeader = true;
         private bool _submitButtonVisible = true;
+        private bool _submitted = false;
+        private string _errorMessage = null;
 
         /// <summary>
         /// Database Logon
@@ -299,6 +301,35 @@ namespace AlraLios.Web.Components
             : base(container)
         {
             NeedsRendering = false;
+            // The labels of the viewer's logon prompt and the logon button of its images.
+            CultureInfo locale = container.ProductLocale;
+            _serverNameLabelText = SharedSys.GetString(locale, "ID_ServerName");
+            _databaseNameLabelText = SharedSys.GetString(locale, "ID_DatabaseName");
+            _userNameLabelText = SharedSys.GetString(locale, "ID_UserId");
+            _passwordLabelText = SharedSys.GetString(locale, "ID_Password");
+            _submitButtonImageURL = ViewerGlobal.GetIconUrl(null, "logon_submit.gif");
+        }
+
+        /// <summary>
+        /// Why the logons submitted last failed; null before a submit.
+        /// </summary>
+        public string ErrorMessage
+        {
+            get
+            {
+                return _errorMessage;
+            }
+        }
+
+        /// <summary>
+        /// A logon exception after a submit shows the prompt again with the engine's message.
+        /// </summary>
+        public override bool HandleException(Exception e)
+        {
+            bool handled = base.HandleException(e);
+            if (handled && _submitted)
+                _errorMessage = e.Message;
+            return handled;
         }
 		
         /// <summary>
@@ -599,6 +630,7 @@ namespace AlraLios.Web.Components
 
                 // Submit the database logons for prompting
                 SubmitDatabaseLogons();
+                _submitted = true;
             }
         }
         #endregion

@@ -99,6 +99,8 @@ namespace AlraLios.Web.Render
             }
             else
             {
+                if (databaseLogon.ErrorMessage != null)
+                    sBuilder.Append("<div class=\"crvLogonError\">").Append(System.Web.HttpUtility.HtmlEncode(databaseLogon.ErrorMessage)).Append("</div>");
                 // Create a class used to render database logons.
                 HtmlReportRender.DatabaseLogonRenderer logonRenderer = new HtmlReportRender.DatabaseLogonRenderer();
 
