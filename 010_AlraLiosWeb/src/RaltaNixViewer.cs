@@ -502,9 +502,12 @@ namespace AlraLios.Web
         {
             ExportOptions options = new ExportOptions();
             options.ExportFormatType = ReportExporter.GetExportFormatType(e.Format);
-            if ("true".Equals(e.IsRange, StringComparison.OrdinalIgnoreCase))
+            // Only the page formats' options carry a page range.
+            bool pageFormat = options.ExportFormatType == ExportFormatType.PortableDocFormat || options.ExportFormatType == ExportFormatType.RichText
+                || options.ExportFormatType == ExportFormatType.WordForWindows || options.ExportFormatType == ExportFormatType.EditableRTF;
+            if (pageFormat && "true".Equals(e.IsRange, StringComparison.OrdinalIgnoreCase))
             {
-                PdfRtfWordFormatOptions pageRange = new PdfRtfWordFormatOptions();
+                PdfRtfWordFormatOptions pageRange = options.ExportFormatType == ExportFormatType.EditableRTF ? new EditableRTFExportFormatOptions() : new PdfRtfWordFormatOptions();
                 pageRange.UsePageRange = true;
                 pageRange.FirstPageNumber = Int32.Parse(e.From);
                 pageRange.LastPageNumber = Int32.Parse(e.To);

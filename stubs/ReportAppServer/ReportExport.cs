@@ -46,8 +46,8 @@ namespace AlraLios.ReportAppServer.StandIn
                 case CrReportExportFormatEnum.crReportExportFormatXML: return Xml(doc);
                 case CrReportExportFormatEnum.crReportExportFormatHTML: return Html(doc);
                 case CrReportExportFormatEnum.crReportExportFormatRTF:
-                case CrReportExportFormatEnum.crReportExportFormatEditableRTF: return Rtf(doc);
-                case CrReportExportFormatEnum.crReportExportFormatPDF: return Pdf(Lines(doc));
+                case CrReportExportFormatEnum.crReportExportFormatEditableRTF: return Rtf(Lines(doc, PageRows(doc, options)));
+                case CrReportExportFormatEnum.crReportExportFormatPDF: return Pdf(Lines(doc, PageRows(doc, options)));
             }
             throw new NotSupportedException("The stand-in report engine does not export to " + format + ".");
         }
@@ -221,10 +221,21 @@ namespace AlraLios.ReportAppServer.StandIn
             AddSubreports(CrAreaSectionKindEnum.crAreaSectionKindReportFooter, rows.LastOrDefault());
         }
 
-        static byte[] Rtf(ReportClientDocumentClass doc)
+        /// <summary>The records that the pages of the options' page range show; all records without a range.</summary>
+        static DataRow[] PageRows(ReportClientDocumentClass doc, object options)
+        {
+            var range = options as ISCRExportFormatOptions;
+            var rows = ReportEngine.Run(doc);
+            if (range == null || range.StartPageNumber <= 0 || range.EndPageNumber < range.StartPageNumber) return rows;
+            var shown = new HashSet<object>(new ReportPages(doc, null).Pages.Skip(range.StartPageNumber - 1).Take(range.EndPageNumber - range.StartPageNumber + 1)
+                .SelectMany(p => p).Where(b => b.Section.Kind == CrAreaSectionKindEnum.crAreaSectionKindDetail).Select(b => b.Row["#"]));
+            return rows.Where(r => shown.Contains(r["#"])).ToArray();
+        }
+
+        static byte[] Rtf(List<string> lines)
         {
             var sb = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fmodern Courier New;}}\\f0\\fs18\n");
-            foreach (var l in Lines(doc))
+            foreach (var l in lines)
             {
                 foreach (var c in l)
                 {

@@ -175,7 +175,8 @@ namespace AlraLios.ReportSource
         public override Stream ExportToStream(ExportRequestContext request)
         {
             ExportOptions options = request.ExportInfo;
-            R.ExportOptionsClass export = new R.ExportOptionsClass();
+            // The format's options (a page range) as 051's converter gives them to the engine.
+            R.ExportOptions export = ReportSourceConverter.DotNetExportOptionsToEromExportOptions(options);
             export.ExportFormatType = EngineFormat(options == null ? ExportFormatType.NoFormat : options.ExportFormatType);
             return ToStream(Engine(() => Source.Export(export, ToEngineRequest(request))));
         }

@@ -131,8 +131,9 @@ bobj.crv.builders = {
     newExportUI: function (a, c, id) {
         var f = a.availableFormats || [], h = '<div class="crvExportUI" id="' + id + '_exportUI" style="display:none"><select id="' + id + '_exportFormat">';
         for (var i = 0; i < f.length; i++) h += '<option value="' + bobj.crv.esc(f[i].value) + '">' + bobj.crv.esc(f[i].name) + '</option>';
-        return h + '</select><button type="button" onclick="bobj.crv.post(\'' + id +
-            '\',{tb:\'crexport\',text:document.getElementById(\'' + id + '_exportFormat\').value,range:\'false\',from:\'0\',to:\'0\'});return false;">OK</button></div>';
+        // pages from-to (PDF, RTF, Word); both empty exports every page
+        return h + '</select> <input type="text" size="3" id="' + id + '_exportFrom" /> - <input type="text" size="3" id="' + id + '_exportTo" />' +
+            '<button type="button" onclick="bobj.crv.exportReport(\'' + id + '\');return false;">OK</button></div>';
     },
     newLeftPanel: function (a, c, id) {
         return a.isVisible === false ? '' : '<div class="crvLeftPanel">' + bobj.crv.kids(c, id) + '</div>';
@@ -186,6 +187,13 @@ bobj.crv.builders = {
     newStatusbarVersionIndicator: function (a) { return '<span class="crvVersion">' + bobj.crv.esc(a.value) + '</span>'; },
     newPromptPage: function (a, c, id) { return '<div class="crvPromptPage">' + (a.content || '') + bobj.crv.kids(c, id) + '</div>'; },
     newReportProcessingUI: function () { return ''; }
+};
+
+/** Exports in the format chosen, the pages typed (from-to) or all of them. */
+bobj.crv.exportReport = function (id) {
+    var v = function (s) { return document.getElementById(id + s).value; }, from = v('_exportFrom'), to = v('_exportTo');
+    var range = from.length > 0 || to.length > 0;
+    bobj.crv.post(id, { tb: 'crexport', text: v('_exportFormat'), range: String(range), from: range ? from || to : '0', to: range ? to || from : '0' });
 };
 
 /** Sends the values typed in the parameter panel. */
