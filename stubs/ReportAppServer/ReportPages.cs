@@ -72,7 +72,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
             var rows = ReportEngine.RowsOf(doc, main != null ? ((SubreportClientDocumentClass)doc).Linked(ReportEngine.Run(doc), main) : ReportEngine.Run(doc), view);
             var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
-            int top = view?.Count ?? 0, n = groups.Count;
+            int top = view?.Count ?? 0, n = groups.Count, first = System.Math.Max(top - 1, 0); // a drill-down view shows its group's header and footer
             var path = new int[n];
             for (int i = 0; i < top; i++) path[i] = view[i];
             var start = new int[n];
@@ -99,17 +99,17 @@ namespace AlraLios.ReportAppServer.StandIn
             Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportHeader), rows.FirstOrDefault(), rows);
             for (int i = 0; i < rows.Length; i++)
             {
-                int changed = i == 0 ? top : Enumerable.Range(top, n - top).Where(l => !Equals(rows[i - 1][groups[l]], rows[i][groups[l]])).DefaultIfEmpty(n).First();
+                int changed = i == 0 ? first : Enumerable.Range(top, n - top).Where(l => !Equals(rows[i - 1][groups[l]], rows[i][groups[l]])).DefaultIfEmpty(n).First();
                 if (i > 0) CloseGroups(changed, i);
                 for (int l = changed; l < n; l++)
                 {
-                    path[l] = i > 0 && l == changed ? path[l] + 1 : 0;
+                    if (l >= top) path[l] = i > 0 && l == changed ? path[l] + 1 : 0;
                     start[l] = i;
                     if (l < headers.Count) Add(new[] { headers[l] }, rows[i], rows.Skip(i).TakeWhile(r => Enumerable.Range(0, l + 1).All(k => Equals(r[groups[k]], rows[i][groups[k]]))).ToArray(), l);
                 }
                 Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindDetail), rows[i], rows);
             }
-            if (rows.Length > 0) CloseGroups(top, rows.Length);
+            if (rows.Length > 0) CloseGroups(first, rows.Length);
             Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportFooter), rows.LastOrDefault(), rows);
 
             // Body sections fill the room between the page header and footer; a section that no longer fits starts a new page.
