@@ -314,6 +314,7 @@ namespace AlraLios.Web
             render.GraphDrilldownPrefix = sDrilldownGraphPostBackPrefix;
             render.GraphDrilldownSuffix = GRAPH_POSTBACK_SUFFIX;
             render.ImagePrefix = ViewerGlobal.IMAGE_HANDLER_PAGE + "?dynamicimage=";
+            render.ImageWriter = ViewerGlobal.WriteTempImage;
             render.EnableDrilldown = m_EnableDrillDown;
             render.EnableToolTips = m_EnableToolTips;
             render.ZoomFactor = iZoomFactor / 100.0;

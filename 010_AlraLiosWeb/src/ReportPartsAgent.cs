@@ -165,6 +165,8 @@ namespace AlraLios.Web
             render.DrilldownSuffix = ReportAgent.POSTBACK_SUFFIX;
             render.GraphDrilldownPrefix = sGraphDrilldownPostBackPrefix;
             render.GraphDrilldownSuffix = ReportAgent.GRAPH_POSTBACK_SUFFIX;
+            render.ImagePrefix = ViewerGlobal.IMAGE_HANDLER_PAGE + "?dynamicimage=";
+            render.ImageWriter = ViewerGlobal.WriteTempImage;
             render.HasNextButton = hasPageNavigationButtons && !m_IsLastPage;
             render.HasPrevButton = hasPageNavigationButtons && m_PageNumber > 1;
             m_HtmlContent = new HtmlContent();

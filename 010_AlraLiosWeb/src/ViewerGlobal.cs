@@ -148,6 +148,14 @@ namespace AlraLios.Web
             return Path.GetTempPath();
         }
 
+        /// <summary>Writes a picture of a page (PNG) as a temporary image that the image handler serves; its name.</summary>
+        internal static string WriteTempImage(byte[] png)
+        {
+            string name = TEMP_IMAGE_PREFIX + Guid.NewGuid().ToString() + ".png";
+            File.WriteAllBytes(Path.Combine(GetImageDirectory(), name), png);
+            return name;
+        }
+
         /// <summary>
         /// A temporary image name is TEMP_IMAGE_PREFIX, then a GUID, then an image extension,
         /// with no folder in it.

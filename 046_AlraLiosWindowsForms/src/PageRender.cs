@@ -3049,6 +3049,9 @@ namespace AlraLios.Windows.Forms
 
             // A ready bitmap takes precedence over the picture data.
             Image img = imageInst.PictureData as Image;
+            // A PNG picture of the page comes as its bytes.
+            if (img == null && imageInst.PictureData is byte[])
+                img = Image.FromStream(new System.IO.MemoryStream((byte[])imageInst.PictureData));
             if (imageInst.bitmap != null)
                 img = imageInst.bitmap;
 

@@ -2,14 +2,15 @@
 // over the rows the engine works out (report header, group headers, details, group footers, report
 // footer; page header and footer on every page), and writes each page as the EPF record stream that
 // 041's PageObjectFactory reads (each record's fields in the order of its loader):
-//   3 report; 76 the group of each group section; per report object (field, text, line, box and
-//   subreport objects; other kinds are not drawn) 13 its font, 14 its format, 15 its border, then
-//   26/27/43/44/42 the object, all indexed by the object's place in the report (fonts, formats and
+//   3 report; 76 the group of each group section; per report object (field, text, line, box, subreport
+//   and picture objects; other kinds are not drawn) 13 its font, 14 its format, 15 its border, then
+//   26/27/43/44/42/39 the object, all indexed by the object's place in the report (fonts, formats and
 //   borders after those of the reports before it in the stream); 9 page; per section 46, its 48 field,
-//   49 (30 32 35 per line) 50 text, 66 in-place and 80 on-demand subreport instances, 47; 67/68 line
+//   49 (30 32 35 per line) 50 text, 66 in-place and 80 on-demand subreport instances, 62 pictures, 47; 67/68 line
 //   and box instances; then per in-place subreport instance, in the order of their 66 records, the
 //   same block for the subreport's rows that the link keeps (5 instead of 3, its page the size of the
-//   subreport object); 0.
+//   subreport object); the main report's images, 70, a 77 PNG per picture object (the image file its
+//   PictureFile names, beside the report), 71; 0.
 // The n-th group header area belongs to the n-th group, the footer areas to the groups in reverse order.
 // A field object's DataSource is a field's formula form ({Table.Field}, {@Formula}, a summary's) or
 // GroupName ({Table.Field}); a summary covers the rows of the section's group (all rows elsewhere).
@@ -53,7 +54,7 @@ namespace AlraLios.ReportAppServer.StandIn
             this.doc = doc;
             var areas = doc.Layout.Areas.Cast<ISCRArea>().ToList();
             objects = areas.SelectMany(a => a.Sections.Cast<ISCRSection>()).SelectMany(s => s.ReportObjects.Cast<ISCRReportObject>())
-                .Where(o => o is ISCRFieldObject || o is ISCRTextObject || o is ISCRLineObject || o is ISCRBoxObject || o is ISCRSubreportObject).ToList();
+                .Where(o => o is ISCRFieldObject || o is ISCRTextObject || o is ISCRLineObject || o is ISCRBoxObject || o is ISCRSubreportObject || o is ISCRPictureObject).ToList();
             bool a4 = doc.Print.PaperSize == CrPaperSizeEnum.crPaperSizeA4;
             Width = a4 ? 11906 : 12240;
             Height = a4 ? 16838 : 15840;
@@ -193,7 +194,31 @@ namespace AlraLios.ReportAppServer.StandIn
             Write(w, 3, n, null, subreports, ref fonts);
             for (int k = 0; k < subreports.Count; k++)
                 subreports[k].Item1.Write(w, 5, 1, subreports[k].Item2, subreports, ref fonts);
+            // The main report's images (70, a 77 PNG record per picture object, 71).
+            var pictures = objects.OfType<ISCRPictureObject>().ToList();
+            if (pictures.Count == 0) return w.Finish();
+            w.StartRecord(70); w.EndRecord();
+            for (int k = 0; k < pictures.Count; k++)
+            {
+                w.StartRecord(77); w.Write8_16(k);
+                foreach (var b in Png(pictures[k])) w.WriteByte(b);
+                w.EndRecord();
+            }
+            w.StartRecord(71); w.EndRecord();
             return w.Finish();
+        }
+
+        /// <summary>The image file that a picture object names (beside the report), as PNG.</summary>
+        byte[] Png(ISCRPictureObject o)
+        {
+            var file = (o as PictureObjectClass)?.PictureFile ?? throw new System.InvalidOperationException("The picture " + o.Name + " names no image file.");
+            if (doc.FilePath != null) file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(doc.FilePath), file);
+            using (var image = System.Drawing.Image.FromFile(file))
+            using (var png = new System.IO.MemoryStream())
+            {
+                image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return png.ToArray();
+            }
         }
 
         /// <summary>
@@ -270,7 +295,7 @@ namespace AlraLios.ReportAppServer.StandIn
             }
             foreach (var o in objects)
             {
-                w.StartRecord((short)(o is ISCRFieldObject ? 26 : o is ISCRTextObject ? 27 : o is ISCRLineObject ? 43 : o is ISCRBoxObject ? 44 : 42));
+                w.StartRecord((short)(o is ISCRFieldObject ? 26 : o is ISCRTextObject ? 27 : o is ISCRLineObject ? 43 : o is ISCRBoxObject ? 44 : o is ISCRPictureObject ? 39 : 42));
                 w.WriteTwipPoint(o.Left, o.Top); w.WriteTwipPoint(o.Width, o.Height);
                 for (int i = 0; i < 4; i++) w.WriteInt32(0);
                 if (o is ISCRFieldObject fo)
@@ -283,7 +308,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 if (o is ISCRLineObject) w.WriteByte((byte)(o.Height == 0 ? 1 : 0));
                 if (o is ISCRBoxObject) w.WriteByte(1);
                 if (o is ISCRSubreportObject so) w.WriteString(so.SubreportName);
-                if (o is ISCRFieldObject || o is ISCRTextObject || o is ISCRSubreportObject) w.WriteString("");
+                if (o is ISCRFieldObject || o is ISCRTextObject || o is ISCRSubreportObject || o is ISCRPictureObject) w.WriteString("");
                 w.WriteString(o.Name);
                 w.EndRecord();
             }
@@ -310,9 +335,16 @@ namespace AlraLios.ReportAppServer.StandIn
                     int i = objects.IndexOf(o);
                     if (i < 0) continue;
                     if (o is ISCRLineObject || o is ISCRBoxObject) { drawings.Add((b, o)); continue; }
-                    w.StartRecord((short)(o is ISCRFieldObject ? 48 : o is ISCRTextObject ? 49 : ((ISCRSubreportObject)o).EnableOnDemand ? 80 : 66));
+                    w.StartRecord((short)(o is ISCRFieldObject ? 48 : o is ISCRTextObject ? 49 : o is ISCRPictureObject ? 62 : ((ISCRSubreportObject)o).EnableOnDemand ? 80 : 66));
                     w.WriteByte((byte)(o.Format.EnableSuppress ? 0 : 0x08));
                     w.Write8_16(at + i); w.Write8_16(at + i); w.Write8_16(i);
+                    if (o is ISCRPictureObject)
+                    {
+                        // its image: the index of the picture among the report's picture objects
+                        w.Write8_16(objects.OfType<ISCRPictureObject>().ToList().IndexOf((ISCRPictureObject)o));
+                        w.EndRecord();
+                        continue;
+                    }
                     if (o is ISCRSubreportObject sub)
                     {
                         // An on-demand subreport shows a link with its name; one in place, its rows on a page of its own further on.

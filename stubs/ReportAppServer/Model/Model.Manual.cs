@@ -144,3 +144,12 @@ namespace AlraLios.ReportAppServer.ReportDefModel
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("6C3E5A10-2B7D-4E55-9D1A-0F4B3C2A1E02"), System.Runtime.InteropServices.CoClass(typeof(ParagraphTextElementClass))]
     public partial interface ParagraphTextElement { }
 }
+
+namespace AlraLios.ReportAppServer.ReportDefModel
+{
+    public partial class PictureObjectClass
+    {
+        /// <summary>The picture's image file, relative to the report's folder: how the stand-in's XML format holds a picture.</summary>
+        public string PictureFile { get; set; }
+    }
+}

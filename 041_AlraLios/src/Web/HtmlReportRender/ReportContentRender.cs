@@ -85,6 +85,12 @@ namespace AlraLios.Web.HtmlReportRender
 		public virtual HtmlTextWriter PostBackWriter { get; set; }
 		public virtual string PostBackControlID { get; set; }
 
+		/// <summary>
+		/// Writes a picture of the page (PNG bytes) where the image URL serves it and gives the name
+		/// the URL takes; without one a picture is named after its object.
+		/// </summary>
+		public virtual Func<byte[], string> ImageWriter { get; set; }
+
 		public virtual int GetReportObjectZIndex(ReportObjectInstance reportObject)
 		{
 			return DEFAULT_OBJECT_Z_INDEX;

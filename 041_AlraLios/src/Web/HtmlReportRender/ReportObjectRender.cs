@@ -497,7 +497,25 @@ namespace AlraLios.Web.HtmlReportRender
 			ImageObjectInstance imageObject = reportObject as ImageObjectInstance;
 			if (imageObject == null)
 				return;
-			RenderContent(imageObject, topRender, writer, topRender.ImagePrefix + getImageName(imageObject) + topRender.ImageSuffix);
+			byte[] png = getImageBytes(imageObject);
+			string name = png != null && topRender.ImageWriter != null ? topRender.ImageWriter(png) : getImageName(imageObject);
+			RenderContent(imageObject, topRender, writer, topRender.ImagePrefix + name + topRender.ImageSuffix);
+		}
+
+		/// <summary>
+		/// The picture the page carries, as PNG: its PNG data, or its bitmap; null when it has none.
+		/// </summary>
+		protected virtual byte[] getImageBytes(ImageObjectInstance imageObject)
+		{
+			if (imageObject.ImageFormatType == ImageFormat.PNGImage && imageObject.PictureData is byte[])
+				return (byte[])imageObject.PictureData;
+			if (imageObject.bitmap == null)
+				return null;
+			using (System.IO.MemoryStream png = new System.IO.MemoryStream())
+			{
+				imageObject.bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+				return png.ToArray();
+			}
 		}
 
 		/// <summary>
