@@ -72,6 +72,31 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void DrillLinkOfAGroupHeaderDrillsIntoItsGroup()
+        {
+            string page2 = Text(Event(Text(_site.Get("Default.aspx")), "{\"getPage\":\"2\"}"));
+            // the page's own link: a script URL calling the client script's viewerEvent
+            Match link = Regex.Match(page2, "href=\\\\\"javascript:bobj\\.crv\\.viewerEvent\\(&#39;viewer&#39;,&#39;drilldown&#39;,&#39;(\\d+)&#39;\\);\\\\\"[^>]*>Canada");
+            Assert.True(link.Success);
+            string drilled = Text(Event(page2, "{\"drilldown\":\"" + link.Groups[1].Value + "\"}"));
+            Assert.Contains("Lakeside", drilled);
+            Assert.DoesNotContain("Alpine", drilled);
+        }
+
+        [Fact]
+        public void ExportListOffersWhatTheReportSourceExports()
+        {
+            string page1 = Text(_site.Get("Default.aspx"));
+            var offered = new List<string>();
+            foreach (Match m in Regex.Matches(Regex.Match(page1, "\"availableFormats\":\\[[^\\]]*\\]").Value, "\"value\":\"([^\"]*)\""))
+                offered.Add(m.Groups[1].Value);
+            Assert.Equal(new[] { "FenraBex", "PDF", "EditableRTF", "RTF", "CharacterSeparatedValues", "XML" }, offered);
+            // each one exports; not the report file here, whose export writes the report's data file beside the report
+            foreach (string format in offered.GetRange(1, offered.Count - 1))
+                Assert.Equal(200, Event(page1, "{\"tb\":\"crexport\",\"text\":\"" + format + "\",\"range\":\"false\",\"from\":\"0\",\"to\":\"0\"}").Status);
+        }
+
+        [Fact]
         public void ExportReturnsAFile()
         {
             string page1 = Text(_site.Get("Default.aspx"));
@@ -79,6 +104,23 @@ namespace AlraLios.Tests
             Assert.Equal(200, export.Status);
             Assert.StartsWith("text/csv", export.ContentType);
             Assert.Contains("Austria,Alpine Goods,101,250.00", Encoding.UTF8.GetString(export.Body));
+        }
+
+        [Fact]
+        public void PartsViewerShowsTheDefinedPartsABatchAtATimeAndDrillsIntoAGroup()
+        {
+            var browser = new WebControlsBrowser(_site);
+            string parts = browser.Get("PartsViewer.aspx");
+            Assert.Equal(200, browser.Status);
+            Assert.Contains(">Canada", parts);
+            Assert.DoesNotContain(">UK", parts);
+            string next = browser.Post("PartsViewer.aspx", new Dictionary<string, string> { { "__EVENTTARGET", "parts" }, { "__EVENTARGUMENT", "navnext" } });
+            Assert.Contains(">UK", next);
+            Assert.DoesNotContain(">Canada", next);
+            string uk = Regex.Match(next, "__doPostBack\\(&#39;parts&#39;,&#39;(\\d+)&#39;\\);\"[^>]*>UK").Groups[1].Value;
+            string drilled = browser.Post("PartsViewer.aspx", new Dictionary<string, string> { { "__EVENTTARGET", "parts" }, { "__EVENTARGUMENT", uk } });
+            Assert.Contains("Brick&nbsp;Lane&nbsp;Books", drilled);
+            Assert.DoesNotContain(">UK", drilled);
         }
 
         [Fact]
