@@ -25,7 +25,7 @@ namespace AlraLios.Tests
         public void TheWebViewerDesignTimeRenderShowsTheReportOfTheFormsFolder()
         {
             string dir = Folder();
-            foreach (string file in new[] { "Orders.rptx", "Orders.data.xml" })
+            foreach (string file in new[] { "Orders.rptx", "Orders.data.xml", "logo.png" })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/WebSite/Reports", file), Path.Combine(dir, file));
             var viewer = new RaltaNixViewer();
             viewer.ID = "CrystalReportViewer1";
