@@ -131,20 +131,28 @@ bobj.crv.builders = {
     newExportUI: function (a, c, id) {
         var f = a.availableFormats || [], h = '<div class="crvExportUI" id="' + id + '_exportUI" style="display:none"><select id="' + id + '_exportFormat">';
         for (var i = 0; i < f.length; i++) h += '<option value="' + bobj.crv.esc(f[i].value) + '">' + bobj.crv.esc(f[i].name) + '</option>';
-        return h + '</select><button type="button" onclick="bobj.crv.post(\'' + id +
-            '\',{tb:\'crexport\',text:document.getElementById(\'' + id + '_exportFormat\').value,range:\'false\',from:\'0\',to:\'0\'});return false;">OK</button></div>';
+        // pages from-to (PDF, RTF, Word); both empty exports every page
+        return h + '</select> <input type="text" size="3" id="' + id + '_exportFrom" /> - <input type="text" size="3" id="' + id + '_exportTo" />' +
+            '<button type="button" onclick="bobj.crv.exportReport(\'' + id + '\');return false;">OK</button></div>';
     },
     newLeftPanel: function (a, c, id) {
         return a.isVisible === false ? '' : '<div class="crvLeftPanel">' + bobj.crv.kids(c, id) + '</div>';
     },
     newToolPanel: function (a, c, id) { return '<div class="crvToolPanel">' + bobj.crv.kids(c, id) + '</div>'; },
     newGroupTree: function (a, c, id) {
+        bobj.crv._tree = a;
         return a.isVisible === false ? '' : '<div class="crvGroupTree"><div class="crvPanelLabel">' + bobj.crv.esc(a.label) + '</div>' + bobj.crv.kids(c, id) + '</div>';
     },
+    /** A click on a node goes to the group's page (grp), or drills into it (brch) when the tree only drills; the drill link beside a group drills into it. */
     newGroupTreeNode: function (a, c, id) {
-        var evt = { grp: a.groupPath, drillname: a.groupName, type: 'group' };
-        return '<div class="crvTreeNode"><a href="#" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(evt)) + ');return false;\'>' +
-            bobj.crv.esc(a.label) + '</a>' + bobj.crv.kids(c, id) + '</div>';
+        var tree = bobj.crv._tree || {}, nav = tree.enableNavigation !== false, drill = tree.enableDrilldown !== false && a.type === 'group';
+        var go = nav ? { grp: a.groupPath, drillname: a.groupName, type: a.type } : drill ? { brch: a.groupPath, drillname: a.groupName } : null;
+        var link = function (evt, cls, text) {
+            return '<a href="#" class="' + cls + '" onclick=\'bobj.crv.post("' + id + '",' + bobj.crv.esc(JSON.stringify(evt)) + ');return false;\'>' + text + '</a>';
+        };
+        return '<div class="crvTreeNode">' + (go ? link(go, 'crvTreeLabel', bobj.crv.esc(a.groupName)) : bobj.crv.esc(a.groupName)) +
+            (nav && drill ? ' ' + link({ brch: a.groupPath, drillname: a.groupName }, 'crvTreeDrill', tree.icns ?
+                '<img src="' + bobj.crv.esc(tree.icns) + '" alt="drill down" />' : '&raquo;') : '') + bobj.crv.kids(c, id) + '</div>';
     },
     newSearchPanel: function (a, c, id) { return ''; },
     newParameterPanel: function (a, c, id) {
@@ -179,6 +187,13 @@ bobj.crv.builders = {
     newStatusbarVersionIndicator: function (a) { return '<span class="crvVersion">' + bobj.crv.esc(a.value) + '</span>'; },
     newPromptPage: function (a, c, id) { return '<div class="crvPromptPage">' + (a.content || '') + bobj.crv.kids(c, id) + '</div>'; },
     newReportProcessingUI: function () { return ''; }
+};
+
+/** Exports in the format chosen, the pages typed (from-to) or all of them. */
+bobj.crv.exportReport = function (id) {
+    var v = function (s) { return document.getElementById(id + s).value; }, from = v('_exportFrom'), to = v('_exportTo');
+    var range = from.length > 0 || to.length > 0;
+    bobj.crv.post(id, { tb: 'crexport', text: v('_exportFormat'), range: String(range), from: range ? from || to : '0', to: range ? to || from : '0' });
 };
 
 /** Sends the values typed in the parameter panel. */
