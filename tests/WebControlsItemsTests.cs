@@ -42,6 +42,21 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void PageOnWhereTheFavoritesFolderJoinsTheListing()
+        {
+            // at the root the listing takes the favorites folder in with an OR, which the next page's condition keeps whole
+            var browser = Administrator();
+            var next = new Dictionary<string, string> { { "grid$ctl04$ctl00$NextPageButton", ">" } };
+            browser.Get("EnterpriseItems.aspx");
+            Assert.Equal(new[] { "Administrator" }, Links(browser.Post("EnterpriseItems.aspx", next)));
+
+            browser.Get("EnterpriseItems.aspx?folder=23");
+            browser.Post("EnterpriseItems.aspx?folder=23", new Dictionary<string, string> { { "__EVENTTARGET", "grid$ctl03$ctl01$SelectLink" } });
+            browser.Post("EnterpriseItems.aspx?folder=23", new Dictionary<string, string> { { "__EVENTTARGET", "grid$ctl01$ctl00$ctl00" } });
+            Assert.Equal(new[] { "Finance" }, Links(browser.Post("EnterpriseItems.aspx?folder=23", next)));
+        }
+
+        [Fact]
         public void SetAReportsFiltersAndFormat()
         {
             var browser = Administrator();

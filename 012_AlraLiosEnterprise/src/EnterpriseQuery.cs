@@ -1639,11 +1639,11 @@ namespace AlraLios.Enterprise
 		{
 			// update query filter -- always prepend since its specific by definition...
 			StringBuilder filterClause = new StringBuilder();
-			// The caller's where clause is kept and joined with AND, so the paging condition only
-			// narrows its results.
+			// The caller's where clause is kept in brackets and joined with AND, so the paging
+			// condition only narrows its results, even where the clause holds an OR.
 			if (_whereClause != null && _whereClause.Length > 0)
 			{
-				filterClause.Append(_whereClause);
+				filterClause.Append("(").Append(_whereClause).Append(")");
 				filterClause.Append(" AND ");
 			}
 
