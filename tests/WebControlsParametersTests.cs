@@ -35,5 +35,18 @@ namespace AlraLios.Tests
             Assert.Contains("<option value=\"2024\">2024</option>", page);
             Assert.Contains("value=\"reports\" name=\"logons$dblogon$User0\"", page);
         }
+
+        [Fact]
+        public void AValueThatIsNotANumberIsRefusedWithAMessage()
+        {
+            const string url = "EnterpriseReport.aspx?id=201";
+            var browser = new WebControlsBrowser(_site);
+            browser.LogOn("Administrator", "");
+            browser.Get(url);
+            string page = browser.Post(url, new Dictionary<string, string> { { "parameters$ParamID$Value1", "twenty" }, { "parameters$ParamID$Add1", "Add" } });
+            Assert.Equal(200, browser.Status);
+            Assert.Contains("IDS_ERROR_INVALID_PARAMETER_VALUE", page);
+            Assert.DoesNotContain(">twenty</option>", page);
+        }
     }
 }

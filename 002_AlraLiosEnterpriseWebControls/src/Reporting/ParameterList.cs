@@ -259,7 +259,8 @@ namespace AlraLios.Reporting.WebControls
             return int.Parse(((IButton)source).CommandArgument, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Adds the value typed for a field to its current values (it replaces the value of a single-value field).</summary>
+        /// <summary>Adds the value typed for a field to its current values (it replaces the value of a single-value field);
+        /// a value the field's kind can't read is refused with a message beside its box.</summary>
         private void AddButton_Click(object source, EventArgs e)
         {
             int i = FieldIndex(source);
@@ -268,9 +269,21 @@ namespace AlraLios.Reporting.WebControls
             string text = valueBox.Text.Trim();
             if (text.Length == 0)
                 return;
+            object value;
+            try
+            {
+                value = Parse(text, field.ParameterValueKind, Culture);
+            }
+            catch (FormatException)
+            {
+                Label message = new Label();
+                message.Text = HttpUtility.HtmlEncode(AlraLios.Enterprise.ResourceManager.GetString("IDS_ERROR_INVALID_PARAMETER_VALUE", EffectiveUICulture));
+                valueBox.Parent.Controls.Add(message);
+                return;
+            }
             if (!field.EnableAllowMultipleValue)
                 field.CurrentValues.Clear();
-            field.CurrentValues.Add(Discrete(Parse(text, field.ParameterValueKind, Culture)));
+            field.CurrentValues.Add(Discrete(value));
             field.HasCurrentValue = true;
             ChildControlsCreated = false;
         }
