@@ -18,7 +18,7 @@ namespace AlraLios.Tests
 
             var other = new WebControlsBrowser(_site);
             string refused = other.LogOn("alice", "wrong");
-            Assert.Equal(500, other.Status);
+            Assert.Equal(200, other.Status);
             Assert.Contains("Enter a valid user name and password.", refused);
             Assert.DoesNotContain("Logged on as", refused);
         }
@@ -28,6 +28,9 @@ namespace AlraLios.Tests
         {
             var browser = new WebControlsBrowser(_site);
             browser.LogOn("Guest", "guest");
+            Assert.Contains("The old password is not correct.", browser.Post("EnterpriseLogon.aspx", new Dictionary<string, string> {
+                { "changePassword$ctl02", "wrong" }, { "changePassword$NewPasswordText", "guest2" },
+                { "changePassword$ConfirmText", "guest2" }, { "changePassword$SubmitButton", "Submit" } }));
             browser.Post("EnterpriseLogon.aspx", new Dictionary<string, string> {
                 { "changePassword$ctl02", "guest" }, { "changePassword$NewPasswordText", "guest2" },
                 { "changePassword$ConfirmText", "guest2" }, { "changePassword$SubmitButton", "Submit" } });
