@@ -10,12 +10,14 @@
     {
         identity = new AlraLios.Enterprise.WebControls.Identity(null, this, "identity");
         items = new AlraLios.Enterprise.WebControls.EnterpriseItems(null, this, "items", AlraLios.Enterprise.WebControls.StatePersistence.ViewState);
+        ((System.ComponentModel.ISupportInitialize)identity).BeginInit();
         ((System.ComponentModel.ISupportInitialize)items).BeginInit();
         items.Identity = identity;
         if (!IsPostBack && Request.QueryString["folder"] != null) items.ParentItemID = Request.QueryString["folder"];
         items.Hierarchy = AlraLios.Enterprise.WebControls.Hierarchy.Folder;
         items.Paging.Enabled = true;
         items.Paging.PageSize = Request.QueryString["size"] != null ? int.Parse(Request.QueryString["size"]) : 1;
+        ((System.ComponentModel.ISupportInitialize)identity).EndInit();
         ((System.ComponentModel.ISupportInitialize)items).EndInit();
         grid.ItemSource = items;
         path.ItemSource = items;

@@ -12,9 +12,11 @@
     {
         identity = new AlraLios.Enterprise.WebControls.Identity(null, this, "identity");
         report = new AlraLios.Enterprise.WebControls.EnterpriseItem(null, this, "report", AlraLios.Enterprise.WebControls.StatePersistence.ViewState);
+        ((System.ComponentModel.ISupportInitialize)identity).BeginInit();
         ((System.ComponentModel.ISupportInitialize)report).BeginInit();
         report.Identity = identity;
         if (!IsPostBack) report.ItemID = Request.QueryString["id"];
+        ((System.ComponentModel.ISupportInitialize)identity).EndInit();
         ((System.ComponentModel.ISupportInitialize)report).EndInit();
         format.ItemSource = report;
         filters.ItemSource = report;
