@@ -39,7 +39,7 @@ namespace AlraLios.Enterprise.WebControls
         private const CeDayOfWeek DEFAULT_WEEKDAY = CeDayOfWeek.ceDayMonday;
         /// <summary>
         /// All four radio buttons share this group name, so the browser posts a single value for
-        /// the group under UniqueID + ":" + this name.
+        /// the group under UniqueID + IdSeparator + this name.
         /// </summary>
         private const string MONTHLY_RADIOBUTTON_GROUPNAME = "MonthlyRadioButtons";
 
@@ -245,9 +245,9 @@ namespace AlraLios.Enterprise.WebControls
             // the form returns the post data with the Id of the underlying 
             // control.  we need to prepend it with the uniqueID of this control.
             StringBuilder buff = new StringBuilder();
-            // Child controls post under "<this UniqueID>:<child ID>", so this prefix is needed to
+            // Child controls post under "<this UniqueID>$<child ID>", so this prefix is needed to
             // rebuild their keys.
-            buff.Append(this.UniqueID); buff.Append(":");
+            buff.Append(this.UniqueID); buff.Append(IdSeparator);
             
             StringBuilder buff2 = new StringBuilder();
             buff2.Append(buff.ToString());
@@ -260,7 +260,7 @@ namespace AlraLios.Enterprise.WebControls
             // check if it is prepended with the unique ID of the control
             // if not, prepend it
             //RadioButtonGroup appends the unique ID of the button to the group
-            if (which.IndexOf(":") == -1)
+            if (which.IndexOf(IdSeparator) == -1)
                 which = buff.ToString() + which;
 
             // The radio buttons are null when this request has not built the hierarchy or the

@@ -946,6 +946,9 @@ namespace AlraLios.Enterprise.WebControls
 				CalendarTemplate = 0;
 				HasCalendars = false;
 			}
+			// the options are shown again as the data model now holds them (the monthly radio
+			// buttons keep the posted choice)
+			IsControlHierarchyStale = true;
 			return hasPostData;
 		}
 
