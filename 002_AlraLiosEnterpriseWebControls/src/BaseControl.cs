@@ -722,6 +722,10 @@ namespace AlraLios.Enterprise.WebControls
 				foreach (Control controlToBeAdded in controlHierarchy)
 					this.Controls.Add(controlToBeAdded);
 
+				if (Context != null && Context.Items[REFUSED_POST_KEY] != null)
+					foreach (BaseValidator validator in Validators(Controls))
+						validator.Validate();
+
 				// This is set only after every control in the list has been added.
 				base.ChildControlsCreated = true;
 			}
@@ -1353,6 +1357,13 @@ namespace AlraLios.Enterprise.WebControls
 				if (!_isControlHierarchyStale)
 					return;
 
+				// A validator that refused this post is replaced by the rebuild; the validators built
+				// after it in this request (here and in the controls rebuilt with them) validate the
+				// post again, so the refused fields keep their markers.
+				foreach (BaseValidator validator in Validators(Controls))
+					if (!validator.IsValid)
+						Context.Items[REFUSED_POST_KEY] = true;
+
 				// forcibly create controls when we reached this point
 				base.ChildControlsCreated = false;
 				this.EnsureChildControls();
@@ -1366,6 +1377,20 @@ namespace AlraLios.Enterprise.WebControls
 				{
 				}
 			}
+		}
+
+		private const string REFUSED_POST_KEY = "AlraLios.Enterprise.WebControls.RefusedPost";
+
+		private static ArrayList Validators(ControlCollection controls)
+		{
+			ArrayList validators = new ArrayList();
+			foreach (Control control in controls)
+			{
+				if (control is BaseValidator)
+					validators.Add(control);
+				validators.AddRange(Validators(control.Controls));
+			}
+			return validators;
 		}
 
 		/// <summary>
