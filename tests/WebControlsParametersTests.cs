@@ -1,4 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using AlraLios.Reporting.WebControls;
+using AlraLios.Shared;
 using Xunit;
 
 namespace AlraLios.Tests
@@ -37,14 +42,16 @@ namespace AlraLios.Tests
         [Fact]
         public void AValueThatIsNotANumberIsRefusedWithAMessage()
         {
-            const string url = "EnterpriseReport.aspx?id=201";
-            var browser = new WebControlsBrowser(_site);
-            browser.LogOn("Administrator", "");
-            browser.Get(url);
-            string page = browser.Post(url, new Dictionary<string, string> { { "parameters$ParamID$Value1", "twenty" }, { "parameters$ParamID$Add1", "Add" } });
-            Assert.Equal(200, browser.Status);
-            Assert.Contains("IDS_ERROR_INVALID_PARAMETER_VALUE", page);
-            Assert.DoesNotContain(">twenty</option>", page);
+            // the seed's reports have no number parameter, so the list of ReportParameters is driven as its Add button does
+            var field = new ParameterField { ParameterFieldName = "Year", ParameterValueKind = ParameterValueKind.NumberParameter };
+            var list = new ParameterList { ParameterFieldInfo = new ParameterFields { field } };
+            ((TextBox)list.FindControl("Value0")).Text = "twenty";
+            ((IPostBackEventHandler)list.FindControl("Add0")).RaisePostBackEvent("");
+
+            Assert.Empty(field.CurrentValues);
+            var html = new StringWriter();
+            list.RenderControl(new HtmlTextWriter(html));
+            Assert.Contains("IDS_ERROR_INVALID_PARAMETER_VALUE", html.ToString());
         }
     }
 }
