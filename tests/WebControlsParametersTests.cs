@@ -1,4 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using AlraLios.Reporting.WebControls;
+using AlraLios.Shared;
 using Xunit;
 
 namespace AlraLios.Tests
@@ -32,6 +37,21 @@ namespace AlraLios.Tests
             string page = next.Get(url);
             Assert.Contains("<option value=\"France\">France</option>", page);
             Assert.Contains("value=\"reports\" name=\"logons$dblogon$User0\"", page);
+        }
+
+        [Fact]
+        public void AValueThatIsNotANumberIsRefusedWithAMessage()
+        {
+            // the seed's reports have no number parameter, so the list of ReportParameters is driven as its Add button does
+            var field = new ParameterField { ParameterFieldName = "Year", ParameterValueKind = ParameterValueKind.NumberParameter };
+            var list = new ParameterList { ParameterFieldInfo = new ParameterFields { field } };
+            ((TextBox)list.FindControl("Value0")).Text = "twenty";
+            ((IPostBackEventHandler)list.FindControl("Add0")).RaisePostBackEvent("");
+
+            Assert.Empty(field.CurrentValues);
+            var html = new StringWriter();
+            list.RenderControl(new HtmlTextWriter(html));
+            Assert.Contains("IDS_ERROR_INVALID_PARAMETER_VALUE", html.ToString());
         }
     }
 }
