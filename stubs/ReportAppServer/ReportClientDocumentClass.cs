@@ -80,6 +80,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
             doc.AppendChild(doc.CreateElement("ReportClientDocument"));
             Save(doc.DocumentElement, 1, null);
             doc.Save(FilePath);
+            if (DataFile != null) Data.WriteXml(Path.Combine(Path.GetDirectoryName(FilePath), DataFile), XmlWriteMode.WriteSchema);
         }
 
         public void SaveAs(string DisplayName, ref object ParentFolderPath, int Options = 0)
@@ -133,7 +134,6 @@ namespace AlraLios.ReportAppServer.ClientDoc
             if (DataFile != null)
             {
                 data.SetAttribute("File", DataFile);
-                if (FilePath != null) Data.WriteXml(Path.Combine(Path.GetDirectoryName(FilePath), DataFile), XmlWriteMode.WriteSchema);
                 data.SetAttribute("Folder", FilePath != null ? Path.GetDirectoryName(FilePath) : DataFolder);
             }
             else
