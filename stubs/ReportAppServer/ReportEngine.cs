@@ -85,7 +85,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 result = next;
                 joined.Add(alias);
             }
-            if (result == null) throw new InvalidOperationException("The report has no tables.");
+            if (result == null) result = new DataTable("Report");
             // The record number keeps the records of one group in the order of their rows.
             result.Columns.Add("#", typeof(int));
             for (int i = 0; i < result.Rows.Count; i++) result.Rows[i]["#"] = i;
