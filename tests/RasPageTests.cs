@@ -69,6 +69,18 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ShowsTheNewReportWizardsBlankTemplateAsItsSections()
+        {
+            var source = new ReportAppFactoryClass().OpenReportSource(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/DesignHost/ItemTemplates/CSharp/RaltaNix.rpt")));
+
+            PageObject page = new PageObjectFactory().GetPage(Bytes(source.GetPage(new PageRequestContextClass { PageNumber = 1 })));
+
+            Assert.Equal(1, page.LastPageNumber);
+            Assert.Equal(new[] { AreaSectionKind.PageHeader, AreaSectionKind.ReportHeader, AreaSectionKind.ReportFooter, AreaSectionKind.PageFooter },
+                Enumerable.Range(0, page.SectionInstances.Count).Select(i => page.SectionInstances[i].Kind).ToArray());
+        }
+
+        [Fact]
         public void ReadsTheGroupTreeAndFindsAGroupsPage()
         {
             var source = Source();
