@@ -127,7 +127,10 @@ namespace AlraLios.Tests
             string dir = Path.Combine(Path.GetTempPath(), "typed-report-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string rptx = Path.Combine(dir, "Orders.rptx");
-            File.WriteAllText(rptx, Report);
+            // Its data file lies beside the application, as the report's database would be reached from it.
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "typed-report-" + Guid.NewGuid().ToString("N") + ".data.xml");
+            File.WriteAllText(data, "<Data><Orders><OrderId>1</OrderId><Amount>40</Amount></Orders></Data>");
+            File.WriteAllText(rptx, Report.Substring(0, Report.IndexOf("  <Data>")) + "<Data File=\"" + Path.GetFileName(data) + "\" /></ReportClientDocument>");
             var project = new AlraLios.DesignHost.StandInProject(Path.Combine(dir, "App.csproj"), AlraLios.VSDesigner.CodeGen.GenerateReportCodeHandler.LANGUAGE_CSHARP, "App");
             EnvDTE.ProjectItem item = project.ProjectItems.AddFromFile(rptx);
             AlraLios.VSDesigner.TrackProjDocEvents.RptFileManager.WriteClassFile(item, item);
@@ -143,6 +146,7 @@ namespace AlraLios.Tests
             Assert.Equal("Orders", report.Database.Tables[0].Name);
             var cached = (AlraLios.ReportSource.ICachedReport)Activator.CreateInstance(compiled.CompiledAssembly.GetType("App.CachedOrders"));
             Assert.True(cached.CreateReport().IsLoaded);
+            File.Delete(data);
         }
 
         [Fact]

@@ -252,11 +252,13 @@ namespace AlraLios.ReportAppServer.ClientDoc
             ReportEngine.Run(this);
         }
 
-        /// <summary>Reads the data file, beside the report file (else in DataFolder).</summary>
+        /// <summary>Reads the data file, beside the report file (else in DataFolder); a report that a typed report
+        /// class took out of its assembly into a temporary folder finds it beside the application.</summary>
         void ReadData()
         {
             Data = new System.Data.DataSet("Data");
-            Data.ReadXml(Path.Combine(FilePath == null ? DataFolder : Path.GetDirectoryName(FilePath), DataFile));
+            var file = Path.Combine(FilePath == null ? DataFolder : Path.GetDirectoryName(FilePath), DataFile);
+            Data.ReadXml(File.Exists(file) ? file : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataFile));
         }
 
         // What the stand-in doesn't do: undo history, cubes built on a server, request logs,
