@@ -286,7 +286,7 @@ namespace AlraLios.FenraBex.Engine
 					field = p;
 			}
 			if (field == null)
-				throw new ParameterFieldException(name, EngineExceptionErrorID.InvalidParameterField);
+				throw new ParameterFieldException("The report has no parameter " + name + ".", EngineExceptionErrorID.InvalidParameterField);
 			D.Values values = new D.ValuesClass();
 			if (val is IEnumerable && !(val is string))
 			{
