@@ -53,6 +53,10 @@ namespace AlraLios.Tests
             string last = Text(Event(page1, "{\"getPage\":\"-1\"}"));
             Assert.Contains("\"pageNum\":3", last);
             Assert.Contains("Harbour", last);
+            // a page past the end (next on the last page, or typed) is the last page, and its number is shown and kept
+            string past = Text(Event(last, "{\"getPage\":\"9\"}"));
+            Assert.Contains("\"curPage\":3", past);
+            Assert.Contains("\"pageNum\":3}", Hidden(past, "viewer__state"));
 
             string zoomed = Text(Event(page1, "{\"tb\":\"zoom\",\"value\":\"150\"}"));
             Assert.Contains("\"initialZoom\":150", zoomed);

@@ -304,6 +304,7 @@ namespace AlraLios.Web
             {
                 page = new PageObjectFactory().GetPage(epf);
             }
+            PageRequestContext.PageNumber = page.PageNumber;
 
             ReportPageRender render = new ReportPageRender();
             render.PostBackControlID = controlID;
