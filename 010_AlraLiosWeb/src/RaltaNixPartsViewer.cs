@@ -25,6 +25,7 @@ namespace AlraLios.Web
         private ReportPartIDs m_CurrentParts = null;
         private EnumPagingState m_Paging = EnumPagingState.CurrentPage;
         private bool m_HasPageNavigationLinks = true;
+        private object m_SavedPaging = null;
 
         protected override ReportAgentBase CreateReportAgent()
         {
@@ -140,7 +141,7 @@ namespace AlraLios.Web
             LoadViewStateInternal(state[1]);
             if (state[2] != null)
                 m_CurrentParts = (ReportPartIDs)ViewerGlobal.DeserializeObjectFromXML((string)state[2], typeof(ReportPartIDs));
-            PartsAgent.LoadPaging(state[3]);
+            m_SavedPaging = state[3];
         }
 
         protected override object SaveViewState()
@@ -200,6 +201,13 @@ namespace AlraLios.Web
             writer.RenderBeginTag(HtmlTextWriterTag.Div);
             writer.Write(content.Body);
             writer.RenderEndTag();
+        }
+
+        /// <summary>The batch kept in view state goes back to the agent after OnLoad set the report source, which starts at the first batch.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            PartsAgent.LoadPaging(m_SavedPaging);
         }
 
         protected override void OnPreRender(EventArgs e)
