@@ -95,8 +95,8 @@ namespace AlraLios.Tests
             foreach (Match m in Regex.Matches(Regex.Match(page1, "\"availableFormats\":\\[[^\\]]*\\]").Value, "\"value\":\"([^\"]*)\""))
                 offered.Add(m.Groups[1].Value);
             Assert.Equal(new[] { "FenraBex", "PDF", "EditableRTF", "RTF", "CharacterSeparatedValues", "XML" }, offered);
-            // each one exports; not the report file here, whose export writes the report's data file beside the report
-            foreach (string format in offered.GetRange(1, offered.Count - 1))
+            // each one exports
+            foreach (string format in offered)
                 Assert.Equal(200, Event(page1, "{\"tb\":\"crexport\",\"text\":\"" + format + "\",\"range\":\"false\",\"from\":\"0\",\"to\":\"0\"}").Status);
         }
 
