@@ -53,6 +53,10 @@ namespace AlraLios.Tests
             string last = Text(Event(page1, "{\"getPage\":\"-1\"}"));
             Assert.Contains("\"pageNum\":3", last);
             Assert.Contains("Harbour", last);
+            // a page past the end (next on the last page, or typed) is the last page, and its number is shown and kept
+            string past = Text(Event(last, "{\"getPage\":\"9\"}"));
+            Assert.Contains("\"curPage\":3", past);
+            Assert.Contains("\"pageNum\":3}", Hidden(past, "viewer__state"));
 
             string zoomed = Text(Event(page1, "{\"tb\":\"zoom\",\"value\":\"150\"}"));
             Assert.Contains("\"initialZoom\":150", zoomed);
@@ -91,8 +95,8 @@ namespace AlraLios.Tests
             foreach (Match m in Regex.Matches(Regex.Match(page1, "\"availableFormats\":\\[[^\\]]*\\]").Value, "\"value\":\"([^\"]*)\""))
                 offered.Add(m.Groups[1].Value);
             Assert.Equal(new[] { "FenraBex", "PDF", "EditableRTF", "RTF", "CharacterSeparatedValues", "XML" }, offered);
-            // each one exports; not the report file here, whose export writes the report's data file beside the report
-            foreach (string format in offered.GetRange(1, offered.Count - 1))
+            // each one exports
+            foreach (string format in offered)
                 Assert.Equal(200, Event(page1, "{\"tb\":\"crexport\",\"text\":\"" + format + "\",\"range\":\"false\",\"from\":\"0\",\"to\":\"0\"}").Status);
         }
 
