@@ -230,27 +230,13 @@ namespace AlraLios.ReportSource
         /// <summary>The report parts that the request names (object and data context), a page of PageSize records (all when 0) at a time; an empty stream when the page holds none.</summary>
         public override Stream GetReportParts(ReportPartRequestContext request)
         {
-            R.ReportPartRequestContextClass parts = new R.ReportPartRequestContextClass();
-            parts.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
-            parts.ReportPartIDs = new R.ReportPartIDsClass();
-            foreach (ReportPartID id in request.ReportPartIDs)
-                parts.ReportPartIDs.Add(new R.ReportPartIDClass { Name = id.ObjectName, DataContext = id.DataContext });
-            parts.ReportPartFetchOptions = new R.ReportPartFetchOptionsClass { PageNumber = request.PageNumber, PageSize = request.PageSize, BookmarkDataContext = request.Bookmark, IsSearchForward = request.SearchForward };
-            return ToStream(Engine(() => Source.GetReportParts(parts)));
+            return ToStream(Engine(() => Source.GetReportParts(ReportSourceConverter.DotNetReportPartRequestToEromReportPartRequest(request))));
         }
 
         /// <summary>The parts the report names to show first.</summary>
         public override ReportPartIDs GetInitialReportParts(RequestContext request)
         {
-            ReportPartIDs ids = new ReportPartIDs();
-            foreach (R.ISCRReportPartID id in Source.GetInitialReportPart())
-            {
-                ReportPartID part = new ReportPartID();
-                part.ObjectName = id.Name;
-                part.DataContext = id.DataContext;
-                ids.Add(part);
-            }
-            return ids;
+            return ReportSourceConverter.EromReportPartIDsToDotNetReportPartIDs(Source.GetInitialReportPart());
         }
 
         /// <summary>
