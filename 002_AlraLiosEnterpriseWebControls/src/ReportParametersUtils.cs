@@ -285,7 +285,7 @@ namespace AlraLios.Enterprise.WebControls
         /// separator and no group separator, regardless of the current culture, so "1234.5" parses
         /// the same everywhere.
         /// </summary>
-        private static object StringToParameterValueObject(string sIn, CeReportVariableValueType valueType)
+        internal static object StringToParameterValueObject(string sIn, CeReportVariableValueType valueType)
         {
             switch (valueType)
             {

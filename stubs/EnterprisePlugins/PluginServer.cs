@@ -313,7 +313,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 					if (current == null || current.Items.Count == 0) continue;
 					ValuesClass values = new ValuesClass();
 					foreach (PluginBag v in current.Items)
-						values.Add(new ParameterFieldDiscreteValueClass { Value = B.Get<bool>(v.Values, "SI_ISNULL") ? null : Value(B.Get<string>(v.Values, "SI_VALUE"), B.Get<AlraLios.Enterprise.Desktop.CeReportVariableValueType>(p.Values, "SI_VALUETYPE")) });
+						values.Add(new ParameterFieldDiscreteValueClass { Value = B.Get<bool>(v.Values, "SI_ISNULL") ? null : AlraLios.Enterprise.WebControls.ReportParametersUtils.StringToParameterValueObject(B.Get<string>(v.Values, "SI_VALUE"), B.Get<AlraLios.Enterprise.Desktop.CeReportVariableValueType>(p.Values, "SI_VALUETYPE")) });
 					report.DataDefController.ParameterFieldController.SetCurrentValues(B.Get<string>(p.Values, "SI_REPORTNAME") ?? "", B.Get<string>(p.Values, "SI_PARAMETERNAME"), values);
 				}
 			PluginList logons = instance["SI_REPORTLOGONS"] as PluginList;
@@ -326,19 +326,6 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 						report.DatabaseController.LogonEx(B.Get<string>(l.Values, from + "SERVERNAME"), B.Get<string>(l.Values, from + "DATABASENAME"), B.Get<string>(l.Values, from + "USERNAME"), B.Get<string>(l.Values, from + "PASSWORD"));
 				}
 			return report;
-		}
-
-		/// <summary>A parameter value from the neutral text the server keeps it in (numbers with '.', dates as Date(y,m,d)).</summary>
-		static object Value(string text, AlraLios.Enterprise.Desktop.CeReportVariableValueType type)
-		{
-			switch (type)
-			{
-				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVNumber:
-				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVCurrency: return decimal.Parse(text, CultureInfo.InvariantCulture);
-				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVBoolean: return bool.Parse(text);
-				case AlraLios.Enterprise.Desktop.CeReportVariableValueType.ceRVString: return text;
-			}
-			return DateTime.ParseExact(text.Trim(), new[] { "'Date'(yyyy,M,d)", "'DateTime'(yyyy,M,d,H,m,s)", "'Time'(H,m,s)" }, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault);
 		}
 
 		static string Safe(string name)
