@@ -86,11 +86,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
         public void SaveAs(string DisplayName, ref object ParentFolderPath, int Options = 0)
         {
             var folder = Convert.ToString(ParentFolderPath);
-            var target = Path.GetFullPath(Path.Combine(folder ?? "", DisplayName));
-            // A data file beside the old definition is written beside the new one too.
-            if (DataFile != null && FilePath != null && Path.GetDirectoryName(target) != Path.GetDirectoryName(FilePath))
-                Data.WriteXml(Path.Combine(Path.GetDirectoryName(target), DataFile), XmlWriteMode.WriteSchema);
-            FilePath = target;
+            // Save writes the data file beside the new definition too.
+            FilePath = Path.GetFullPath(Path.Combine(folder ?? "", DisplayName));
             Save();
         }
 
