@@ -150,6 +150,34 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AReportWhoseDataFileIsNotBesideItFailsNamingThatFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "moved-report-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // A data file of that name beside the application is only for a typed report class's report.
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "moved-report-" + Guid.NewGuid().ToString("N") + ".data.xml");
+            File.WriteAllText(data, "<Data><Orders><OrderId>1</OrderId><Amount>40</Amount></Orders></Data>");
+            string rptx = Path.Combine(dir, "Orders.rptx");
+            File.WriteAllText(rptx, Report.Substring(0, Report.IndexOf("  <Data>")) + "<Data File=\"" + Path.GetFileName(data) + "\" /></ReportClientDocument>");
+
+            var refused = Assert.Throws<LoadSaveReportException>(() => new ReportDocument().Load(rptx));
+            Assert.Contains(Path.Combine(dir, Path.GetFileName(data)), refused.Message);
+            File.Delete(data);
+        }
+
+        [Fact]
+        public void AReportSummaryWithoutAGroupIsTheRootsAlone()
+        {
+            var report = new ReportDocument();
+            report.Load(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole/Orders.rptx")));
+            var root = report.ReportClientDocument.RowsetController.GetTotallerNode(new GroupPathClass());
+
+            Assert.Equal(new[] { "Total" }, root.SummaryValues.Cast<ISCRParameterFieldDiscreteValue>().Select(v => v.Description).ToArray());
+            Assert.All(root.Children.Cast<ISCRTotallerNode>(), country =>
+                Assert.Equal(new[] { "CountryTotal" }, country.SummaryValues.Cast<ISCRParameterFieldDiscreteValue>().Select(v => v.Description).ToArray()));
+        }
+
+        [Fact]
         public void AReportNotLoadedAndAFileThatIsNoReportEndInLoadErrors()
         {
             Assert.Throws<LoadSaveReportException>(() => new ReportDocument().VerifyDatabase());

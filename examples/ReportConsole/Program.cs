@@ -43,12 +43,15 @@ class Program
             foreach (object v in record) Console.Write(Convert.ToString(v).PadRight(18));
             Console.WriteLine();
         }
-        foreach (ISCRTotallerNode group in doc.RowsetController.GetTotallerNode(new GroupPathClass()).Children)
+        ISCRTotallerNode report = doc.RowsetController.GetTotallerNode(new GroupPathClass());
+        foreach (ISCRTotallerNode group in report.Children)
         {
             Console.Write("{0}: {1} records", group.Name, group.RecordCount);
             foreach (ISCRParameterFieldDiscreteValue total in group.SummaryValues) Console.Write(", {0} {1}", total.Description, total.Value);
             Console.WriteLine();
         }
+        // The report's own summaries (those without a group): its grand totals.
+        foreach (ISCRParameterFieldDiscreteValue total in report.SummaryValues) Console.WriteLine("{0}: {1}", total.Description, total.Value);
 
         object folder = output;
         doc.SaveAs(name + ".rptx", ref folder, 0);

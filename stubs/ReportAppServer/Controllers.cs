@@ -303,11 +303,13 @@ namespace AlraLios.ReportAppServer.StandIn
             var p = def.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == ParameterFieldName)
                 ?? throw new ArgumentException("The report has no parameter " + ParameterFieldName + ".");
             if (Values.Count > 1 && !p.AllowMultiValue) throw new ArgumentException("The parameter " + ParameterFieldName + " takes one value.");
-            foreach (var v in Values.Cast<object>().OfType<ISCRParameterFieldDiscreteValue>().Where(v => v.Value != null))
-                try { Convert.ChangeType(v.Value, ReportEngine.NetType(p.Type), CultureInfo.InvariantCulture); }
+            // The parameter keeps each value converted to its type (read with the invariant culture), not its text.
+            var values = Values.Clone(true);
+            foreach (var v in values.Cast<object>().OfType<ISCRParameterFieldDiscreteValue>().Where(v => v.Value != null))
+                try { v.Value = Convert.ChangeType(v.Value, ReportEngine.NetType(p.Type), CultureInfo.InvariantCulture); }
                 catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
                 { throw new ArgumentException("The value " + v.Value + " does not fit the parameter " + ParameterFieldName + "."); }
-            p.CurrentValues = Values.Clone(true);
+            p.CurrentValues = values;
         }
 
         public void SetCurrentValue(string ReportName, string fieldName, object Value)

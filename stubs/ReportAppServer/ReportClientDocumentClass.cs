@@ -250,12 +250,15 @@ namespace AlraLios.ReportAppServer.ClientDoc
         }
 
         /// <summary>Reads the data file, beside the report file (else in DataFolder); a report that a typed report
-        /// class took out of its assembly into a temporary folder finds it beside the application.</summary>
+        /// class took out of its assembly into a folder of its own in the temporary folder (ReportClass, named by a
+        /// Guid) finds it beside the application.</summary>
         void ReadData()
         {
             Data = new System.Data.DataSet("Data");
-            var file = Path.Combine(FilePath == null ? DataFolder : Path.GetDirectoryName(FilePath), DataFile);
-            Data.ReadXml(File.Exists(file) ? file : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataFile));
+            var folder = FilePath == null ? DataFolder : Path.GetDirectoryName(FilePath);
+            var file = Path.Combine(folder, DataFile);
+            bool typed = Path.Combine(Path.GetTempPath(), Path.GetFileName(folder)) == folder && Guid.TryParseExact(Path.GetFileName(folder), "N", out _);
+            Data.ReadXml(File.Exists(file) || !typed ? file : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataFile));
         }
 
         // What the stand-in doesn't do: undo history, cubes built on a server, request logs,

@@ -198,9 +198,9 @@ namespace AlraLios.ReportAppServer.StandIn
             node.Name = level == 0 ? "" : Convert.ToString(rows.Length > 0 ? rows[0][Column(groups[level - 1].ConditionField)] : null, CultureInfo.InvariantCulture);
             foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>())
             {
-                // A summary counts at its own group's level, or at every level when it has no group.
-                int at = s.Group == null ? -1 : groups.FindIndex(g => Column(g.ConditionField) == Column(s.Group.ConditionField)) + 1;
-                if (at == -1 || at == level)
+                // A summary counts at its own group's level; one without a group, at the report's (the root).
+                int at = s.Group == null ? 0 : groups.FindIndex(g => Column(g.ConditionField) == Column(s.Group.ConditionField)) + 1;
+                if (at == level)
                     node.SummaryValues.Add(new ParameterFieldDiscreteValueClass { Value = Summarize(rows.Select(r => r[Column(s.SummarizedField)]), s.Operation), Description = s.Name });
             }
             if (level < groups.Count)
