@@ -1,12 +1,13 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
 namespace AlraLios.Tests
 {
     /// <summary>
-    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, ReportFormat on a PDF report after another control's post, and the
-    /// image handler's icon and thumbnail, on the example site against the stand-in server.
+    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, ReportFormat on a PDF report after another control's post, Schedule's
+    /// weekly and calendar kinds, and the image handler's icon and thumbnail, on the example site against the stand-in server.
     /// </summary>
     [Collection("WebSite")]
     public class WebControlsJobsTests
@@ -68,6 +69,25 @@ namespace AlraLios.Tests
             browser.Post(url, new Dictionary<string, string> { { "format$SubmitButton", "Submit" } });
             Assert.Equal(200, browser.Status);
             Assert.Contains("<option selected=\"selected\" value=\"AdobeAcrobat\">", browser.Page);
+        }
+
+        [Fact]
+        public void ScheduleAReportWeeklyAndOnACalendarAndReadItBack()
+        {
+            const string url = "EnterpriseReport.aspx?id=201";
+            var browser = Administrator();
+            browser.Get(url);
+            browser.Post(url, new Dictionary<string, string> { { "schedule$ctl01", "Weekly" }, { "__EVENTTARGET", "schedule$ctl01" } });
+            browser.Post(url, new Dictionary<string, string> { { "schedule$TUESDAY_CB", "on" }, { "schedule$THURSDAY_CB", "on" }, { "schedule$SubmitButton", "Submit" } });
+            browser.Post(url, new Dictionary<string, string> { { "schedule$ctl01", "Calendar" }, { "__EVENTTARGET", "schedule$ctl01" } });
+            Assert.Contains("<option selected=\"selected\" value=\"340\">Month end</option>", browser.Page);
+
+            var other = Administrator();
+            int instance = Regex.Matches(other.Get("EnterpriseItems.aspx?folder=201&size=50"), "item=(\\d+)").Cast<Match>().Max(m => int.Parse(m.Groups[1].Value));
+            string weekly = other.Get("EnterpriseReport.aspx?id=" + instance);
+            Assert.Contains("name=\"schedule$TUESDAY_CB\" checked=\"checked\"", weekly);
+            Assert.Contains("name=\"schedule$THURSDAY_CB\" checked=\"checked\"", weekly);
+            Assert.DoesNotContain("name=\"schedule$WEDNESDAY_CB\" checked", weekly);
         }
 
         [Fact]

@@ -1067,6 +1067,8 @@ namespace AlraLios.Enterprise.WebControls
 			{
 				return;
 			}
+			// the stored type's frequency controls, which a post back has from the page's FindControl, are made on a first load too
+			EnsureChildControls();
 			UpdateDataModelFromInfoObject(item);
 		}
 

@@ -373,7 +373,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		AlraLios.Enterprise.Files AlraLios.Enterprise.Desktop.Internal.ISCalendar.get_SourceFiles(AlraLios.Enterprise.CeLocaleOptions @locOptions) { return B.Get<AlraLios.Enterprise.Files>(Record.Props, "SourceFiles:" + @locOptions); }
 		AlraLios.Enterprise.Files AlraLios.Enterprise.Desktop.Internal.ISCalendar.RemoveFiles(string @Locale) { throw NotSupported.Here(); }
 		AlraLios.Enterprise.Files AlraLios.Enterprise.Desktop.Internal.ISCalendar.RemoveSourceFiles() { throw NotSupported.Here(); }
-		bool AlraLios.Enterprise.Desktop.Internal.ISCalendar.RunDay(int @inDay, int @inMonth, int @inYear) { throw NotSupported.Here(); }
+		bool AlraLios.Enterprise.Desktop.Internal.ISCalendar.RunDay(int @inDay, int @inMonth, int @inYear) { System.DateTime d = new System.DateTime(@inYear, @inMonth, @inDay); foreach (PluginBag day in B.Sub(Record.Props, "SI_DAYS", () => new DesktopBusinessCalendarDaysStandIn()).Items) if (d >= Day(day, "START") && d <= Day(day, "END") && (B.Get<int>(day.Values, "SI_DAYOFWEEK") == 0 || B.Get<int>(day.Values, "SI_DAYOFWEEK") == (int)d.DayOfWeek + 1)) return true; return false; }
+		static System.DateTime Day(PluginBag day, string which) { return new System.DateTime(B.Get<int>(day.Values, "SI_" + which + "YEAR"), B.Get<int>(day.Values, "SI_" + which + "MONTH"), B.Get<int>(day.Values, "SI_" + which + "DAY")); }
 		void AlraLios.Enterprise.Desktop.Internal.ISCalendar.Remove(int @inStartDay, int @inStartMonth, int @inStartYear, int @inEndDay, int @inEndMonth, int @inEndYear) { throw NotSupported.Here(); }
 		void AlraLios.Enterprise.Desktop.Internal.ISCalendar.RemoveGroup(int @GroupID) { throw NotSupported.Here(); }
 		AlraLios.Enterprise.Desktop.Internal.GroupIDs AlraLios.Enterprise.Desktop.Internal.ISCalendar.get_GroupIDs(int @inDay, int @inMonth, int @inYear) { return B.Get<AlraLios.Enterprise.Desktop.Internal.GroupIDs>(Record.Props, "GroupIDs:" + @inDay + "," + @inMonth + "," + @inYear); }
@@ -678,7 +679,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		AlraLios.Enterprise.Internal.ISProperties AlraLios.Enterprise.Internal.ISSchedulingInfo.Properties { get { return B.Get<AlraLios.Enterprise.Internal.ISProperties>(Values, "SI_PROPERTIES"); } }
 		AlraLios.Enterprise.Internal.ISEvents AlraLios.Enterprise.Internal.ISSchedulingInfo.Dependencies { get { return B.Get<AlraLios.Enterprise.Internal.ISEvents>(Values, "SI_DEPENDENCIES"); } }
 		AlraLios.Enterprise.Internal.ISEvents AlraLios.Enterprise.Internal.ISSchedulingInfo.Dependants { get { return B.Get<AlraLios.Enterprise.Internal.ISEvents>(Values, "SI_DEPENDANTS"); } }
-		AlraLios.Enterprise.Internal.ISCalendarDays AlraLios.Enterprise.Internal.ISSchedulingInfo.CalendarRunDays { get { return B.Get<AlraLios.Enterprise.Internal.ISCalendarDays>(Values, "SI_CALENDARRUNDAYS"); } }
+		AlraLios.Enterprise.Internal.ISCalendarDays AlraLios.Enterprise.Internal.ISSchedulingInfo.CalendarRunDays { get { return B.Sub(Values, "SI_CALENDARRUNDAYS", () => new InternalCalendarDaysStandIn()); } }
 		AlraLios.Enterprise.CeTimeZone AlraLios.Enterprise.Internal.ISSchedulingInfo.TimeZone { get { return B.Get<AlraLios.Enterprise.CeTimeZone>(Values, "SI_TIMEZONE"); } }
 		AlraLios.Enterprise.Internal.ISDestination AlraLios.Enterprise.Internal.ISSchedulingInfo.Destination { get { return B.Sub(Values, "SI_DESTINATION", () => new InternalDestinationStandIn()); } }
 		AlraLios.Enterprise.CeScheduleOutcome AlraLios.Enterprise.Internal.ISSchedulingInfo.Outcome { get { return B.Get<AlraLios.Enterprise.CeScheduleOutcome>(Values, "SI_OUTCOME"); } }
@@ -688,6 +689,30 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		AlraLios.Enterprise.Internal.ISNotifications AlraLios.Enterprise.Internal.ISSchedulingInfo.Notifications { get { return B.Sub(Values, "SI_NOTIFICATIONS", () => new InternalNotificationsStandIn()); } }
 		AlraLios.Enterprise.Internal.ISObjectRelativeIDs AlraLios.Enterprise.Internal.ISSchedulingInfo.MultiPassObjects { get { return B.Get<AlraLios.Enterprise.Internal.ISObjectRelativeIDs>(Values, "SI_MULTIPASSOBJECTS"); } }
 		AlraLios.Enterprise.Internal.ISDestinations AlraLios.Enterprise.Internal.ISSchedulingInfo.Destinations { get { return B.Sub(Values, "SI_DESTINATIONS", () => new InternalDestinationsStandIn()); } }
+	}
+	public partial class InternalCalendarDaysStandIn : PluginList, AlraLios.Enterprise.Internal.CalendarDays
+	{
+		void AlraLios.Enterprise.Internal.ISCalendarDays.Next(int @NumRequested, out AlraLios.Enterprise.Internal.CalendarDay @CalendarDay, out int @NumberReturned) { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Internal.ISCalendarDays.Reset() { throw NotSupported.Here(); }
+		void AlraLios.Enterprise.Internal.ISCalendarDays.Skip(int @NumDays) { throw NotSupported.Here(); }
+		AlraLios.Enterprise.Internal.CalendarDays AlraLios.Enterprise.Internal.ISCalendarDays.Clone() { throw NotSupported.Here(); }
+		System.Collections.IEnumerator AlraLios.Enterprise.Internal.ISCalendarDays.GetEnumerator() { return Items.GetEnumerator(); }
+		AlraLios.Enterprise.Internal.CalendarDay AlraLios.Enterprise.Internal.ISCalendarDays.Add(int @StartDay, int @StartMonth, int @StartYear, int @EndDay, int @EndMonth, int @EndYear, AlraLios.Enterprise.Internal.CeDayOfWeek @DayOfWeek, int @WeekOfMonth) { var item = new InternalCalendarDayStandIn(); item.Values["SI_STARTDAY"] = @StartDay; item.Values["SI_STARTMONTH"] = @StartMonth; item.Values["SI_STARTYEAR"] = @StartYear; item.Values["SI_ENDDAY"] = @EndDay; item.Values["SI_ENDMONTH"] = @EndMonth; item.Values["SI_ENDYEAR"] = @EndYear; item.Values["SI_DAYOFWEEK"] = @DayOfWeek; item.Values["SI_WEEKNUMBER"] = @WeekOfMonth; Items.Add(item); return item; }
+		void AlraLios.Enterprise.Internal.ISCalendarDays.Delete(object @DayToDelete) { RemoveItem(@DayToDelete); }
+		AlraLios.Enterprise.Internal.ISCalendarDay AlraLios.Enterprise.Internal.ISCalendarDays.this[object @p0] { get { return (AlraLios.Enterprise.Internal.ISCalendarDay)Item(@p0); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDays.Count { get { return Items.Count; } }
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return Items.GetEnumerator(); }
+	}
+	public partial class InternalCalendarDayStandIn : PluginBag, AlraLios.Enterprise.Internal.CalendarDay
+	{
+		int AlraLios.Enterprise.Internal.ISCalendarDay.StartYear { get { return B.Get<int>(Values, "SI_STARTYEAR"); } set { B.Put(Values, "SI_STARTYEAR", value); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDay.StartMonth { get { return B.Get<int>(Values, "SI_STARTMONTH"); } set { B.Put(Values, "SI_STARTMONTH", value); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDay.StartDay { get { return B.Get<int>(Values, "SI_STARTDAY"); } set { B.Put(Values, "SI_STARTDAY", value); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDay.EndYear { get { return B.Get<int>(Values, "SI_ENDYEAR"); } set { B.Put(Values, "SI_ENDYEAR", value); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDay.EndMonth { get { return B.Get<int>(Values, "SI_ENDMONTH"); } set { B.Put(Values, "SI_ENDMONTH", value); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDay.EndDay { get { return B.Get<int>(Values, "SI_ENDDAY"); } set { B.Put(Values, "SI_ENDDAY", value); } }
+		int AlraLios.Enterprise.Internal.ISCalendarDay.WeekNumber { get { return B.Get<int>(Values, "SI_WEEKNUMBER"); } set { B.Put(Values, "SI_WEEKNUMBER", value); } }
+		AlraLios.Enterprise.CeDayOfWeek AlraLios.Enterprise.Internal.ISCalendarDay.DayOfWeek { get { return B.Get<AlraLios.Enterprise.CeDayOfWeek>(Values, "SI_DAYOFWEEK"); } set { B.Put(Values, "SI_DAYOFWEEK", value); } }
 	}
 	public partial class InternalDestinationsStandIn : PluginList, AlraLios.Enterprise.Internal.Destinations
 	{
