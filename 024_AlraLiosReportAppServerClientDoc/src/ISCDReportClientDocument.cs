@@ -113,7 +113,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
         void AddFormatPageNoDataEventCallBack([In, MarshalAs(UnmanagedType.Interface)] ISCRFormatPageNoDataEventCallBack formatPageEventCallBack);
         [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0xa1), MethodImpl(MethodImplOptions.InternalCall)]
         void RemoveFormatPageNoDataEventCallBack([In, MarshalAs(UnmanagedType.Interface)] ISCRFormatPageNoDataEventCallBack formatPageEventCallBack);
-            /// <summary>
+        /// <summary>
         /// The document's properties: whether it closes when released, its controllers, and the
         /// summary info and options of its report.
         /// </summary>

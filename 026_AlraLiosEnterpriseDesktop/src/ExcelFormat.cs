@@ -4,7 +4,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ExcelFormat : MarshalByRefObject, IDisposable, ISExcelFormat
 {
-		private AlraLios.Enterprise.Desktop.Internal.ISExcelFormat m_Impl;
+private AlraLios.Enterprise.Desktop.Internal.ISExcelFormat m_Impl;
 /// <summary>
 /// Returns a new wrapper that shares this COM object. The IUnknown obtained on the way is released
 /// right away to keep the reference count balanced.

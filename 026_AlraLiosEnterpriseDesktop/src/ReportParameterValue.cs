@@ -4,7 +4,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ReportParameterValue : MarshalByRefObject, IDisposable, ISReportParameterValue
 {
-		private AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue m_Impl;
+private AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue m_Impl;
 /// <summary>
 /// Wraps the same COM object a second time, and the extra IUnknown reference is released at once.
 /// Disposing either wrapper calls ReleaseComObject on the shared runtime wrapper.

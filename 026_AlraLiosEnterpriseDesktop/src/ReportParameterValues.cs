@@ -4,7 +4,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ReportParameterValues : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISReportParameterValues
 {
-		private AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues m_Impl;
+private AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues m_Impl;
 /// <summary>
 /// Shares the same COM object as this wrapper. The temporary IUnknown reference is released before
 /// returning, so the native reference count does not grow.

@@ -5,7 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 {
 public partial class ReportParameters : MarshalByRefObject, IDisposable, System.Collections.IEnumerable, ISReportParameters
 {
-		private AlraLios.Enterprise.Desktop.Internal.ISReportParameters m_Impl;
+private AlraLios.Enterprise.Desktop.Internal.ISReportParameters m_Impl;
 /// <summary>
 /// Builds a second wrapper over the same COM object: the IUnknown pointer is fetched, turned back
 /// into a typed object and its extra reference released at once. So the result shares the COM

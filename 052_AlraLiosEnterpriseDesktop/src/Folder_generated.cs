@@ -8,7 +8,7 @@ namespace AlraLios.Enterprise.Desktop
 	[ComVisible(false)]
 	public partial class Folder : InfoObject, IDisposable, AlraLios.Enterprise.Desktop.ISFolder
 	{
-	private Internal.ISFolder m_Impl;
+		private Internal.ISFolder m_Impl;
 	
 		public new ISFolder Interface
 		{

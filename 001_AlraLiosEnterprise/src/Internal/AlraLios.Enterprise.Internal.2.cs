@@ -21,8 +21,8 @@ public virtual extern int Next([System.Runtime.InteropServices.In()] [System.Run
     [System.Runtime.InteropServices.GuidAttribute("50F09F99-A131-4E1D-B883-0ED91E53379D")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class StringsClass : ISStringEnum, Strings, System.Collections.IEnumerable {
-        public virtual extern int Count { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
-        public virtual extern string this[object index] { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+public virtual extern int Count { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+public virtual extern string this[object index] { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
         
 /// <summary>
@@ -49,8 +49,8 @@ public virtual extern System.Collections.IEnumerator GetEnumerator() ;
     [System.Runtime.InteropServices.GuidAttribute("2FFF52C8-CA7F-4509-B1CA-1D5C8C00707C")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class SystemInfoPropertiesClass : ISSystemInfoProperties, SystemInfoProperties, System.Collections.IEnumerable {
-        public virtual extern int Count { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
-        public virtual extern ISSystemInfoProperty this[object index] { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+public virtual extern int Count { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+public virtual extern ISSystemInfoProperty this[object index] { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
         
 /// <summary>

@@ -115,12 +115,12 @@ public interface ISDesktopPluginEx : ISDesktopPlugin {
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [DispId(10)]
     void PrepareForSendTo();
-        // Members the wrappers call that the type library import left out.
-        System.Boolean Importing { get; set; }
-        AlraLios.Enterprise.Internal.ISInfoObject InfoObject { get; }
-        System.String this[System.Int32 p0] { get; }
-        System.Boolean IsUnmanagedDestinationSupported { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    System.Boolean Importing { get; set; }
+    AlraLios.Enterprise.Internal.ISInfoObject InfoObject { get; }
+    System.String this[System.Int32 p0] { get; }
+    System.Boolean IsUnmanagedDestinationSupported { get; }
+}
 
 /// <summary>
 /// Read-only description of a plugin; every property here has only a getter.
@@ -203,16 +203,16 @@ public interface ISDestination {
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [DispId(4)]
     void Clear();
-        // Members the wrappers call that the type library import left out.
-        string Name { get; set; }
-        bool Cleanup { get; set; }
-        bool DeliverPerUser { get; set; }
-        bool Empty { get; }
-        bool UseSystemDefaultOptions { get; }
-        AlraLios.Enterprise.Internal.ISDestinationFormats DestinationFormats { get; }
-        AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts DestinationPluginArtifacts { get; }
-        AlraLios.Enterprise.Internal.ISDestinationStaticDocuments DestinationStaticDocuments { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    string Name { get; set; }
+    bool Cleanup { get; set; }
+    bool DeliverPerUser { get; set; }
+    bool Empty { get; }
+    bool UseSystemDefaultOptions { get; }
+    AlraLios.Enterprise.Internal.ISDestinationFormats DestinationFormats { get; }
+    AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts DestinationPluginArtifacts { get; }
+    AlraLios.Enterprise.Internal.ISDestinationStaticDocuments DestinationStaticDocuments { get; }
+}
 
 /// <summary>
 /// Like the other collections below, DispIds 1 to 4 are the hidden enumerator members and 5 is the
@@ -268,11 +268,11 @@ public interface ISDestinationFormats : IEnumerable {
     [DispId(7)]
     void Delete([In(), MarshalAs(UnmanagedType.Struct)]
     object itemToDelete);
-        // Members the wrappers call that the type library import left out.
-        AlraLios.Enterprise.Internal.ISDestinationFormat this[object p0] { get; }
-        bool Cleanup { get; set; }
-        int Count { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Internal.ISDestinationFormat this[object p0] { get; }
+    bool Cleanup { get; set; }
+    int Count { get; }
+}
 
 [ComImport()]
 [Guid("FBE7096C-0CBA-4AC4-B8E6-15A328FFBF3B")]
@@ -317,11 +317,11 @@ public interface ISDestinationPluginArtifacts : IEnumerable {
     [DispId(7)]
     void Delete([In(), MarshalAs(UnmanagedType.Struct)]
     object itemToDelete);
-        // Members the wrappers call that the type library import left out.
-        AlraLios.Enterprise.Internal.ISDestinationPluginArtifact this[object p0] { get; }
-        bool Cleanup { get; set; }
-        int Count { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Internal.ISDestinationPluginArtifact this[object p0] { get; }
+    bool Cleanup { get; set; }
+    int Count { get; }
+}
 
 [ComImport()]
 [Guid("9584D14C-DE36-4831-9A3B-A9AF3E635E6C")]
@@ -362,11 +362,11 @@ public interface ISDestinationStaticDocuments : IEnumerable {
     [DispId(7)]
     void Delete([In(), MarshalAs(UnmanagedType.Struct)]
     object itemToDelete);
-        // Members the wrappers call that the type library import left out.
-        AlraLios.Enterprise.Internal.ISDestinationStaticDocument this[object p0] { get; }
-        bool Cleanup { get; set; }
-        int Count { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Internal.ISDestinationStaticDocument this[object p0] { get; }
+    bool Cleanup { get; set; }
+    int Count { get; }
+}
 
 [ComImport()]
 [Guid("A4186106-D9CE-4E6C-B44C-6A2AD4104FB0")]
@@ -411,11 +411,11 @@ public interface ISDestinations : IEnumerable {
     [DispId(7)]
     void Delete([In(), MarshalAs(UnmanagedType.Struct)]
     object itemToDelete);
-        // Members the wrappers call that the type library import left out.
-        bool Cleanup { get; set; }
-        int Count { get; }
-        AlraLios.Enterprise.Internal.ISDestination this[object p0] { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    bool Cleanup { get; set; }
+    int Count { get; }
+    AlraLios.Enterprise.Internal.ISDestination this[object p0] { get; }
+}
 
 [ComImport()]
 [Guid("189A625F-248D-440B-8186-C040B7AA1DFF")]
@@ -462,10 +462,10 @@ public interface ISDocumentObjects : IEnumerable {
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [DispId(3)]
     void Clear();
-        // Members the wrappers call that the type library import left out.
-        AlraLios.Enterprise.Internal.ISDocumentObject this[object p0] { get; }
-        int Count { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Internal.ISDocumentObject this[object p0] { get; }
+    int Count { get; }
+}
 
 [ComImport()]
 [Guid("860597C7-66BC-4C37-AC6C-AA8019024BBA")]
@@ -517,8 +517,8 @@ public interface ISDynamicRecipientInfos : IEnumerable {
     [return: MarshalAs(UnmanagedType.Interface)]
     DynamicRecipientInfo getProfileValue([In()]
     int lIndex);
-        // Members the wrappers call that the type library import left out.
-        AlraLios.Enterprise.Internal.ISDynamicRecipientInfo this[object p0] { get; }
-        System.Int32 Count { get; }
-    }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Internal.ISDynamicRecipientInfo this[object p0] { get; }
+    System.Int32 Count { get; }
+}
 }

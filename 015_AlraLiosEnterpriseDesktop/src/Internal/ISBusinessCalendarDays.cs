@@ -57,9 +57,9 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(7)]
     void Delete([In] [MarshalAs(UnmanagedType.Struct)] object DayToDelete);
-      // Members the wrappers call that the type library import left out.
-      int Count { get; }
-      int NextGroupID { get; }
-      object this[object p0] { get; }
+    // Members the wrappers call that the type library import left out.
+    int Count { get; }
+    int NextGroupID { get; }
+    object this[object p0] { get; }
   }
 }

@@ -195,7 +195,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [return: MarshalAs(UnmanagedType.VariantBool)]
     [DispId(107)]
     bool MoreThanOneDay([In] int GroupID);
-      // Members the wrappers call that the type library import left out.
-      AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays Days { get; }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays Days { get; }
   }
 }

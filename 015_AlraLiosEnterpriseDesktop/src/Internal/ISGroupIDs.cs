@@ -41,8 +41,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     [TypeLibFunc((short) 65)]
     new IEnumerator GetEnumerator();
-      // Members the wrappers call that the type library import left out.
-      int Count { get; }
-      int this[object p0] { get; }
+    // Members the wrappers call that the type library import left out.
+    int Count { get; }
+    int this[object p0] { get; }
   }
 }

@@ -35,8 +35,8 @@ namespace AlraLios.Enterprise.Dest.Internal {
     /// </summary>
     [DispId(2)]
     void Delete([In, MarshalAs(UnmanagedType.Struct)] object Index);
-      // Members the wrappers call that the type library import left out.
-      int Count { get; }
-      string this[object p0] { get; }
+    // Members the wrappers call that the type library import left out.
+    int Count { get; }
+    string this[object p0] { get; }
   }
 }

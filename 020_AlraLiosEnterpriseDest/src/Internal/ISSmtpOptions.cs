@@ -14,21 +14,21 @@ namespace AlraLios.Enterprise.Dest.Internal {
     /// </summary>
     [DispId(0x73), TypeLibFunc(0x41)]
     void Initialize([MarshalAs(UnmanagedType.Interface), In] Properties pProps, [In] uint lLocale);
-      // Members the wrappers call that the type library import left out.
-      AlraLios.Enterprise.Dest.Internal.ISAttachments Attachments { get; }
-      AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses CCAddresses { get; }
-      string Delimiter { get; set; }
-      string DomainName { get; set; }
-      bool EnableAttachments { get; set; }
-      bool EnableSSL { get; set; }
-      string Message { get; set; }
-      int Port { get; set; }
-      string SenderAddress { get; set; }
-      string ServerName { get; set; }
-      AlraLios.Enterprise.Dest.Internal.CeAuthentication SMTPAuthentication { get; set; }
-      string SMTPPassword { get; set; }
-      string SMTPUserName { get; set; }
-      string Subject { get; set; }
-      AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses ToAddresses { get; }
+    // Members the wrappers call that the type library import left out.
+    AlraLios.Enterprise.Dest.Internal.ISAttachments Attachments { get; }
+    AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses CCAddresses { get; }
+    string Delimiter { get; set; }
+    string DomainName { get; set; }
+    bool EnableAttachments { get; set; }
+    bool EnableSSL { get; set; }
+    string Message { get; set; }
+    int Port { get; set; }
+    string SenderAddress { get; set; }
+    string ServerName { get; set; }
+    AlraLios.Enterprise.Dest.Internal.CeAuthentication SMTPAuthentication { get; set; }
+    string SMTPPassword { get; set; }
+    string SMTPUserName { get; set; }
+    string Subject { get; set; }
+    AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses ToAddresses { get; }
   }
 }

@@ -12,27 +12,27 @@ namespace AlraLios.Enterprise.Admin.Internal
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), DispId(0x82)]
     void Commit();
-      // Members the wrappers call that the type library import left out.
-      int BytesTransferred { get; }
-      int CacheSize { get; }
-      int CacheSizeUpdate { get; set; }
-      int Connections { get; }
-      string Directory { get; }
-      string DirectoryUpdate { get; set; }
-      int DriveSpaceUsed { get; }
-      double HitRate { get; }
-      int MaxIdleTime { get; }
-      int MaxIdleTimeUpdate { get; set; }
-      int MaxThreads { get; }
-      int MaxThreadsUpdate { get; set; }
-      AlraLios.Enterprise.Admin.Internal.ISPageServerConnections PageServerConnection { get; }
-      int QueuedRequests { get; }
-      int Refresh { get; }
-      string RefreshAlwaysHitsDb { get; }
-      string RefreshAlwaysHitsDbUpdate { get; set; }
-      int RefreshUpdate { get; set; }
-      string ServerLoad { get; }
-      int Threads { get; }
-      int TotalRequests { get; }
+    // Members the wrappers call that the type library import left out.
+    int BytesTransferred { get; }
+    int CacheSize { get; }
+    int CacheSizeUpdate { get; set; }
+    int Connections { get; }
+    string Directory { get; }
+    string DirectoryUpdate { get; set; }
+    int DriveSpaceUsed { get; }
+    double HitRate { get; }
+    int MaxIdleTime { get; }
+    int MaxIdleTimeUpdate { get; set; }
+    int MaxThreads { get; }
+    int MaxThreadsUpdate { get; set; }
+    AlraLios.Enterprise.Admin.Internal.ISPageServerConnections PageServerConnection { get; }
+    int QueuedRequests { get; }
+    int Refresh { get; }
+    string RefreshAlwaysHitsDb { get; }
+    string RefreshAlwaysHitsDbUpdate { get; set; }
+    int RefreshUpdate { get; set; }
+    string ServerLoad { get; }
+    int Threads { get; }
+    int TotalRequests { get; }
   }
 }

@@ -12,27 +12,27 @@ namespace AlraLios.Enterprise.Admin.Internal
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), DispId(120)]
     void Commit();
-      // Members the wrappers call that the type library import left out.
-      bool AutomaticDBDisconnect { get; }
-      bool AutomaticDBDisconnectUpdate { get; set; }
-      int BytesTransferred { get; }
-      int Connections { get; }
-      int DBRecordNum { get; }
-      int DBRecordNumUpdate { get; set; }
-      string Directory { get; }
-      string DirectoryUpdate { get; set; }
-      int MaxIdleTime { get; }
-      int MaxIdleTimeUpdate { get; set; }
-      int MaxProcessingTime { get; }
-      int MaxProcessingTimeUpdate { get; set; }
-      int MaxThreads { get; }
-      int MaxThreadsUpdate { get; set; }
-      int QueuedRequests { get; }
-      int Refresh { get; }
-      bool RefreshAlwaysHitsDb { get; }
-      bool RefreshAlwaysHitsDbUpdate { get; set; }
-      int RefreshUpdate { get; set; }
-      int Threads { get; }
-      int TotalRequests { get; }
+    // Members the wrappers call that the type library import left out.
+    bool AutomaticDBDisconnect { get; }
+    bool AutomaticDBDisconnectUpdate { get; set; }
+    int BytesTransferred { get; }
+    int Connections { get; }
+    int DBRecordNum { get; }
+    int DBRecordNumUpdate { get; set; }
+    string Directory { get; }
+    string DirectoryUpdate { get; set; }
+    int MaxIdleTime { get; }
+    int MaxIdleTimeUpdate { get; set; }
+    int MaxProcessingTime { get; }
+    int MaxProcessingTimeUpdate { get; set; }
+    int MaxThreads { get; }
+    int MaxThreadsUpdate { get; set; }
+    int QueuedRequests { get; }
+    int Refresh { get; }
+    bool RefreshAlwaysHitsDb { get; }
+    bool RefreshAlwaysHitsDbUpdate { get; set; }
+    int RefreshUpdate { get; set; }
+    int Threads { get; }
+    int TotalRequests { get; }
   }
 }

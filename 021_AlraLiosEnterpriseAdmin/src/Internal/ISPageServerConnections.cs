@@ -24,8 +24,8 @@ namespace AlraLios.Enterprise.Admin.Internal
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc((short)1)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     new IEnumerator GetEnumerator();
-      // Members the wrappers call that the type library import left out.
-      int Count { get; }
-      AlraLios.Enterprise.Admin.Internal.ISPageServerConnection this[object p0] { get; }
+    // Members the wrappers call that the type library import left out.
+    int Count { get; }
+    AlraLios.Enterprise.Admin.Internal.ISPageServerConnection this[object p0] { get; }
   }
 }

@@ -57,8 +57,8 @@ namespace AlraLios.Enterprise.Desktop.Internal
         /// </summary>
         [DispId(0xdb), MethodImpl(MethodImplOptions.InternalCall)]
         void Delete([In, MarshalAs(UnmanagedType.Struct)] object Index);	
-		// Members the wrappers call that the type library import left out.
-		int Count { get; }
-		AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve this[object p0] { get; }
+        // Members the wrappers call that the type library import left out.
+        int Count { get; }
+        AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve this[object p0] { get; }
 	}
 }

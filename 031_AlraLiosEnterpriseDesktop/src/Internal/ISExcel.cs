@@ -120,36 +120,36 @@ namespace AlraLios.Enterprise.Desktop.Internal {
     void SetDeliveryRuleResults([In] int lScopeID, [In] bool Value);
     [DispId(0x207), MethodImpl(MethodImplOptions.InternalCall)]
     void RemoveDeliveryRuleResults([In] int lScopeID);
-      // Members the wrappers call that the type library import left out.
-      int ArtifactParentID { get; set; }
-      object ByteStream { get; }
-      AlraLios.Enterprise.Internal.ISObjectRelativeIDs CorporateCategories { get; }
-      bool DeliverIfAlertIsTrue { get; set; }
-      bool DeliveryEmptyDocument { get; set; }
-      string DeliveryRuleExpression { get; set; }
-      int DeliveryRuleOptions { get; set; }
-      bool DeliverySkipped { get; set; }
-      AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings DynamicRecipientProfileValueMappings { get; }
-      string Format { get; set; }
-      AlraLios.Enterprise.Internal.ISFormatInfos FormatInfos { get; }
-      bool IsDynamicRecipeintsScopeBatch { get; set; }
-      bool IsPublicationGlobalDeliveryRuleJob { get; set; }
-      bool IsPublicationJob { get; set; }
-      bool MergedArtifact { get; set; }
-      string MimeType { get; }
-      int MultiPassBursting { get; set; }
-      AlraLios.Enterprise.Internal.ISObjectRelativeIDs PersonalCategories { get; }
-      AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings PublicationDocumentVariableMappings { get; }
-      bool PublicationKeepSavedData { get; set; }
-      AlraLios.Enterprise.Internal.ISObjectRelativeIDs ScopeBatchDocObjects { get; }
-      int ScopeBatchDocumentID { get; set; }
-      int ScopeBatchObjectID { get; set; }
-      AlraLios.Enterprise.Internal.ISObjectRelativeIDs ScopeBatchObjects { get; }
-      AlraLios.Enterprise.Internal.ISScopeBatchScopes ScopeBatchScopes { get; }
-      int ScopeID { get; set; }
-      bool ShowAllDataForNullProfileValues { get; set; }
-      AlraLios.Enterprise.Internal.ISObjectRelativeIDs SourceDocObjects { get; }
-      int SourceDocumentID { get; set; }
-      AlraLios.Enterprise.Internal.ISStreamingFile StreamingFile { get; }
+    // Members the wrappers call that the type library import left out.
+    int ArtifactParentID { get; set; }
+    object ByteStream { get; }
+    AlraLios.Enterprise.Internal.ISObjectRelativeIDs CorporateCategories { get; }
+    bool DeliverIfAlertIsTrue { get; set; }
+    bool DeliveryEmptyDocument { get; set; }
+    string DeliveryRuleExpression { get; set; }
+    int DeliveryRuleOptions { get; set; }
+    bool DeliverySkipped { get; set; }
+    AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings DynamicRecipientProfileValueMappings { get; }
+    string Format { get; set; }
+    AlraLios.Enterprise.Internal.ISFormatInfos FormatInfos { get; }
+    bool IsDynamicRecipeintsScopeBatch { get; set; }
+    bool IsPublicationGlobalDeliveryRuleJob { get; set; }
+    bool IsPublicationJob { get; set; }
+    bool MergedArtifact { get; set; }
+    string MimeType { get; }
+    int MultiPassBursting { get; set; }
+    AlraLios.Enterprise.Internal.ISObjectRelativeIDs PersonalCategories { get; }
+    AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings PublicationDocumentVariableMappings { get; }
+    bool PublicationKeepSavedData { get; set; }
+    AlraLios.Enterprise.Internal.ISObjectRelativeIDs ScopeBatchDocObjects { get; }
+    int ScopeBatchDocumentID { get; set; }
+    int ScopeBatchObjectID { get; set; }
+    AlraLios.Enterprise.Internal.ISObjectRelativeIDs ScopeBatchObjects { get; }
+    AlraLios.Enterprise.Internal.ISScopeBatchScopes ScopeBatchScopes { get; }
+    int ScopeID { get; set; }
+    bool ShowAllDataForNullProfileValues { get; set; }
+    AlraLios.Enterprise.Internal.ISObjectRelativeIDs SourceDocObjects { get; }
+    int SourceDocumentID { get; set; }
+    AlraLios.Enterprise.Internal.ISStreamingFile StreamingFile { get; }
   }
 }

@@ -44,18 +44,18 @@ namespace AlraLios.Enterprise.Desktop.Internal
     /// </summary>
     [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
     void AddFile([In, MarshalAs(UnmanagedType.Struct)] object newVal);
-      // Members the wrappers call that the type library import left out.
-      string Args { get; set; }
-      object EnvironmentVars { get; set; }
-      object ExternalDependencies { get; set; }
-      object File { set; }
-      object FileName { get; }
-      object FileNames { get; }
-      object HasPassword { get; }
-      object IsPasswordNotEmpty { get; }
-      string Password { set; }
-      string UserName { get; set; }
-      string WorkingDir { get; set; }
+    // Members the wrappers call that the type library import left out.
+    string Args { get; set; }
+    object EnvironmentVars { get; set; }
+    object ExternalDependencies { get; set; }
+    object File { set; }
+    object FileName { get; }
+    object FileNames { get; }
+    object HasPassword { get; }
+    object IsPasswordNotEmpty { get; }
+    string Password { set; }
+    string UserName { get; set; }
+    string WorkingDir { get; set; }
   }
 
   /// <summary>
@@ -138,15 +138,15 @@ namespace AlraLios.Enterprise.Desktop.Internal
     [DispId(60), MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
     AlraLios.Enterprise.Internal.Files RemoveSourceFiles();
-      // Members the wrappers call that the type library import left out.
-      object BinaryProgram { get; }
-      object CorporateCategories { get; }
-      object JavaProgram { get; }
-      object PersonalCategories { get; }
-      AlraLios.Enterprise.Desktop.CeProgramType ProgramType { get; set; }
-      object ResultByteStream { get; }
-      object ResultMimeType { get; }
-      object ScriptProgram { get; }
+    // Members the wrappers call that the type library import left out.
+    object BinaryProgram { get; }
+    object CorporateCategories { get; }
+    object JavaProgram { get; }
+    object PersonalCategories { get; }
+    AlraLios.Enterprise.Desktop.CeProgramType ProgramType { get; set; }
+    object ResultByteStream { get; }
+    object ResultMimeType { get; }
+    object ScriptProgram { get; }
   }
 
   /// <summary>
