@@ -29,7 +29,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                if (Marshal.IsComObject(m_Impl)) if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -128,7 +128,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                if (Marshal.IsComObject(m_Impl)) if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -179,7 +179,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                if (Marshal.IsComObject(m_Impl)) if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -242,7 +242,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                if (Marshal.IsComObject(m_Impl)) if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -293,7 +293,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                if (Marshal.IsComObject(m_Impl)) if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
@@ -336,7 +336,7 @@ namespace AlraLios.Enterprise
         {
             if (m_Impl != null)
             {
-                if (Marshal.IsComObject(m_Impl)) if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
+                if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }
             GC.SuppressFinalize(this);
