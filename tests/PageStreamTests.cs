@@ -167,6 +167,26 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ReadsEveryFieldOfTheDebugAndOptionRecords()
+        {
+            TslvWriter w = new TslvWriter();
+            w.E8(7).E16(4242).S("2024-05-01 10:00").I32(99).R(105);                        // debug info
+            w.B(0).U16(150).R(82);                                                        // report options
+            MemoryStream s = new MemoryStream();
+            w.Stream().CopyTo(s);
+            Page().Stream().CopyTo(s);
+            s.Position = 0;
+
+            PageObject page = new PageObjectFactory().GetPage(s);
+
+            Assert.Equal(4242, page.ProcessID);
+            Assert.Equal("2024-05-01 10:00", page.DataDateTimeStamp);
+            Assert.Equal(99, page.RecordID);
+            Assert.Equal(150, page.ZoomFactor);
+            Assert.False(page.ShowGroupTree);
+        }
+
+        [Fact]
         public void AStreamThatStopsInsideARecordGivesNoPage()
         {
             byte[] whole = Page().Stream().ToArray();

@@ -47,13 +47,13 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
             bool err = false;
 
             m_nPrintJobID = tslvReader.Read8_16(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_nProcessID = tslvReader.Read16_32(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_sDataDateTimeStamp = tslvReader.ReadString(ref err); 
-            if (!err) return err;
+            if (err) return err;
             m_nDebugRecordID = tslvReader.ReadInt32(ref err);
-            if (!err) return err;
+            if (err) return err;
             return err;
         }
 

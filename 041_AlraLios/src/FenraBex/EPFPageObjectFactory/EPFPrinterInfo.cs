@@ -86,27 +86,27 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
             bool err = false;
 
             m_DriverName = tslvReader.ReadString(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_PrinterName = tslvReader.ReadString(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_PortName = tslvReader.ReadString(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_Orientation = (PaperOrientation)tslvReader.ReadUInt16(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_PaperSize = (PaperSize)tslvReader.ReadUInt16(ref err);
-            if (!err) return err;
+            if (err) return err;
             // The paper length and width arrive unsigned and are stored as short, so values above
             // 32767 become negative.
             m_PaperLength = (short)tslvReader.ReadUInt16(ref err);
-            if (!err) return err;
+            if (err) return err;
             m_PaperWidth = (short)tslvReader.ReadUInt16(ref err);
-            if (!err) return err;
+            if (err) return err;
             // The default-printer flags are an optional trailing byte: 0x01 means use the default
             // printer, and 0x02 means use the default printer settings.
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
                 Byte flag = tslvReader.ReadByte(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_UseDefaultPrinter = ((flag & 0x01) != 0) ? true : false;
                 m_UseDefaultPrinterSettings = ((flag & 0x02) != 0) ? true : false;
             }

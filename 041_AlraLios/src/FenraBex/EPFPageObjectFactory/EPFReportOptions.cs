@@ -33,9 +33,9 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
             bool err = false;
 
             Byte flag = tslvReader.ReadByte(ref err);
-            if (!err) return err;
+            if (err) return err;
             short zoomfactor = tslvReader.ReadInt16(ref err);
-            if(!err) return err;
+            if(err) return err;
             // Bit 0x01 shows the group tree.
             m_ShowGroupTree = ((flag & 0x01) != 0) ? true : false;
             m_ZoomFactor = zoomfactor;

@@ -84,21 +84,21 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
             if (tslvReader.UnreadBytesForCurRec() > 0)
             {
                 m_sGroupPath = tslvReader.ReadString(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_sGroupName = tslvReader.ReadString(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_nDrillDownLevel = tslvReader.Read8_16(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_sReportName = tslvReader.ReadString(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_nContainingPageN = tslvReader.Read16_32(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_sContainingGroupPath = tslvReader.ReadString(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_sContainingGroupName = tslvReader.ReadString(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_nXOffset = tslvReader.Read16_32(ref err);
-                if (!err) return err;
+                if (err) return err;
                 m_nYOffset = tslvReader.Read16_32(ref err);
             }
             return err;
