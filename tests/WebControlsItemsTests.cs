@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -83,6 +84,32 @@ namespace AlraLios.Tests
 
             Assert.Equal(new[] { "Balance Sheet" }, Links(browser.Get("EnterpriseItems.aspx?folder=211")));
             Assert.Contains("Balance Sheet", Links(browser.Get("EnterpriseItems.aspx?folder=310&size=50")));
+        }
+
+        [Fact]
+        public void ScheduleAReportOnceForADateAndTimeAndItWaitsForThem()
+        {
+            // the fields that the date-time control's scripts write, as the calendar and the drop-downs set them
+            var once = new Dictionary<string, string> { { "schedule$ctl01", "Once" }, { "schedule$SubmitButton", "Submit" } };
+            foreach (var f in new[] { "Start", "End" })
+            {
+                once["schedule$" + f + "DTIDDTHidden"] = f == "Start" ? "Date(2031,5,17)" : "Date(2041,5,17)";
+                once["schedule$" + f + "DTIDHour"] = "10"; once["schedule$" + f + "DTIDMinute"] = "30"; once["schedule$" + f + "DTIDSecond"] = "0";
+            }
+            var browser = new WebControlsBrowser(_site);
+            browser.LogOn("alice", "secret");
+            browser.Get("EnterpriseReport.aspx?id=201");
+            browser.Post("EnterpriseReport.aspx?id=201", new Dictionary<string, string> { { "schedule$ctl01", "Once" }, { "__EVENTTARGET", "schedule$ctl01" } });
+            browser.Post("EnterpriseReport.aspx?id=201", once);
+
+            var other = new WebControlsBrowser(_site);
+            other.LogOn("alice", "secret");
+            Assert.DoesNotContain("World Sales Report", other.Get("EnterpriseItems.aspx?folder=311&size=50"));
+            string instance = Regex.Matches(other.Get("EnterpriseItems.aspx?folder=201&size=50"), "item=(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(int.Parse).Last();
+            other.Get("EnterpriseReport.aspx?id=" + instance);
+            other.Post("EnterpriseReport.aspx?id=" + instance, new Dictionary<string, string> { { "schedule$ctl01", "Once" }, { "__EVENTTARGET", "schedule$ctl01" } });
+            Assert.Contains("NeutralDT2Date(\"Date(2031,5,17)\")", other.Page);
+            Assert.Contains("CreateTimeEditables(\"schedule$StartDTID\", \"\", true, \"\", \"\", 10, 30, 0)", other.Page);
         }
     }
 }

@@ -113,6 +113,35 @@ namespace AlraLios.Enterprise.WebControls
 			return null;
 		}
 
+		[EditorBrowsable(EditorBrowsableState.Never)]
+		protected internal override bool PopulateDataModelFromPostData(System.Collections.Specialized.NameValueCollection postData)
+		{
+			// In post-data mode nothing is read here, and false is returned.
+			if (this.DataModelMode == DataModelMode.PostData)
+			{
+				return false;
+			}
+
+			bool bRet = base.PopulateDataModelFromPostData(postData);
+
+			// The date comes from the hidden field in its neutral form, e.g. Date(2024,3,5), and the
+			// time from the drop-downs that the client script's CreateTimeEditables names (hour 0 to
+			// 23); a part that is not posted keeps its value.
+			string date = postData[UniqueID+"DTHidden"];
+			if (ShowDate && date != null)
+			{
+				string[] ymd = date.Substring(5, date.Length-6).Split(',');
+				_dt = new DateTime(Int32.Parse(ymd[0]), Int32.Parse(ymd[1]), Int32.Parse(ymd[2])) + _dt.TimeOfDay;
+			}
+
+			if (ShowTime && postData[UniqueID+"Hour"] != null)
+			{
+				_dt = _dt.Date.AddHours(Int32.Parse(postData[UniqueID+"Hour"])).AddMinutes(Int32.Parse(postData[UniqueID+"Minute"])).AddSeconds(Int32.Parse(postData[UniqueID+"Second"]));
+			}
+
+			return bRet;
+		}
+
         private void CreateControlHierarchy()
 		{
 			// Clearing first keeps repeated design-time renders from stacking duplicate rows.
