@@ -126,6 +126,25 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AScheduledReportDeliversTheRowsOfItsSelectionFormulaWithItsSeparator()
+        {
+            InfoStore store = Logon();
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 201");
+            Report report = (Report)objects[1];
+            report.RecordFormula = "{Sales.Amount} > 1000";
+            report.GroupFormula = " ";
+            report.ReportFormatOptions.Format = CeReportFormat.ceFormatTextCharacterSeparated;
+            report.ReportFormatOptions.TextFormatCharacterSeparated.Separator = ";";
+            DiskUnmanaged disk = (DiskUnmanaged)ById(store, 303);
+            new DiskUnmanagedOptions(Options(disk)).DestinationFiles.Add("sales over 1000.csv");
+            report.SchedulingInfo.RightNow = true;
+            report.SchedulingInfo.Destinations.Add("WeltaRen.DiskUnmanaged").SetFromPlugin(disk);
+            store.Schedule(objects);
+
+            Assert.Equal("Country;Amount\r\nAustria;1250.00\r\nNorway;2140.00\r\n", System.IO.File.ReadAllText(Path.Combine(Output, "disk", "sales over 1000.csv")));
+        }
+
+        [Fact]
         public void AUserSeesTheDestinationPluginsAndSchedulesToThem()
         {
             EnterpriseSession session = new SessionMgr().Logon("alice", "secret", "localhost", "secEnterprise");

@@ -271,7 +271,7 @@ namespace AlraLios.Stubs.Enterprise
 		public object get_Picture(In.CePictureState RequestedPicture) { throw EnterpriseServer.Error("Object " + ID + " has no picture.", AE.CeErrorSession.ceErrorSessionNotFound); }
 		public void DoAction(int WindowHandle, int ActionID, object Argument) { throw NotSupported.Here(); }
 		public void QueryProperties(object Properties) { throw NotSupported.Here(); }
-		public virtual object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }
+		public virtual object get_PluginInterface(string InterfaceName) { throw Plugins.PictureStandIn.NoInterface(InterfaceName); }
 		public void DoHTMLAction(AE.Framework.IWASRequest Request, int IID, string SubmitData) { throw NotSupported.Here(); }
 		public void ReleaseLock() { }
 		public void ApplyDelta(string storedDelta) { throw NotSupported.Here(); }

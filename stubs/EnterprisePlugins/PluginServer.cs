@@ -186,12 +186,15 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			store.Server.Commit(new List<ObjectRecord> { instance }, new List<int>(), store.Session.UserId);
 		}
 
-		/// <summary>When a schedule first runs: now, at its begin date, or on the first calendar day from then.</summary>
-		static DateTime? NextRun(PluginInfoStoreStandIn store, In.ISSchedulingInfo info, DateTime now)
+		/// <summary>
+		/// When a schedule first runs: now, at its begin date, or on the first calendar day from then; after a run
+		/// due at last, its interval later, or on the first calendar day after that run's (none for a schedule that runs once).
+		/// </summary>
+		static DateTime? NextRun(PluginInfoStoreStandIn store, In.ISSchedulingInfo info, DateTime now, DateTime? last = null)
 		{
-			if (info.RightNow) return now;
-			DateTime begin = info.BeginDate == DateTime.MinValue ? now : info.BeginDate;
-			if (info.Type != CeScheduleType.ceScheduleTypeCalendar) return begin;
+			if (info.RightNow && last == null) return now;
+			DateTime begin = last != null ? last.Value.Date.AddDays(1) + last.Value.TimeOfDay : info.BeginDate == DateTime.MinValue ? now : info.BeginDate;
+			if (info.Type != CeScheduleType.ceScheduleTypeCalendar) return last == null ? begin : After(info, last.Value);
 			ObjectRecord calendar;
 			if (!store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
 			PluginList days = calendar["SI_DAYS"] as PluginList;
@@ -210,6 +213,23 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				}
 			}
 			return first;
+		}
+
+		/// <summary>A recurring schedule's run after the one due at last: its interval later, or its day of the next month.</summary>
+		static DateTime? After(In.ISSchedulingInfo info, DateTime last)
+		{
+			DateTime month = new DateTime(last.Year, last.Month, 1).AddMonths(1) + last.TimeOfDay;
+			switch (info.Type)
+			{
+				case CeScheduleType.ceScheduleTypeHourly: return last.AddHours(info.IntervalHours).AddMinutes(info.IntervalMinutes);
+				case CeScheduleType.ceScheduleTypeDaily: return last.AddDays(info.IntervalDays);
+				case CeScheduleType.ceScheduleTypeWeekly: return last.AddDays(7);
+				case CeScheduleType.ceScheduleTypeMonthly: return last.AddMonths(info.IntervalMonths);
+				case CeScheduleType.ceScheduleTypeNthDay: return month.AddDays(info.IntervalNthDay - 1);
+				case CeScheduleType.ceScheduleType1stMonday: return month.AddDays(((int)DayOfWeek.Monday - (int)month.DayOfWeek + 7) % 7);
+				case CeScheduleType.ceScheduleTypeLastDay: return month.AddMonths(1).AddDays(-1);
+			}
+			return null;
 		}
 
 		static DateTime Date(PluginBag day, string which)
@@ -251,6 +271,25 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				run.Values["SI_ERRORMESSAGE"] = e.Message;
 			}
 			instance["SI_ENDTIME"] = DateTime.Now;
+			Repeat(store, instance, run);
+		}
+
+		/// <summary>After a run of a recurring schedule, its next run: a pending instance due when NextRun works it out, up to the end date.</summary>
+		static void Repeat(PluginInfoStoreStandIn store, ObjectRecord instance, In.ISSchedulingInfo run)
+		{
+			DateTime? next = NextRun(store, run, DateTime.Now, (DateTime)instance["SI_NEXTRUNTIME"]);
+			if (next == null || run.EndDate != DateTime.MinValue && next > run.EndDate) return;
+			ObjectRecord again = instance.Clone();
+			again["SI_ID"] = store.Server.NextId();
+			again["SI_CUID"] = Guid.NewGuid().ToString("N");
+			again["SI_NEXTRUNTIME"] = next.Value;
+			again.Props.Remove("SI_STARTTIME");
+			again.Props.Remove("SI_ENDTIME");
+			InternalSchedulingInfoStandIn pending = (InternalSchedulingInfoStandIn)again["SI_SCHEDULEINFO"];
+			pending.Values["SI_STATUS"] = CeScheduleStatus.ceStatusPending;
+			pending.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomePending;
+			pending.Values.Remove("SI_ERRORMESSAGE");
+			store.Server.Commit(new List<ObjectRecord> { again }, new List<int>(), (int)instance["SI_OWNERID"]);
 		}
 
 		/// <summary>
@@ -263,10 +302,10 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			if (instance.Kind == "Report" && instance.Files.Count > 0)
 			{
 				ReportClientDocument report = Rendered(instance);
-				AlraLios.Enterprise.Desktop.CeReportFormat format = B.Get<AlraLios.Enterprise.Desktop.CeReportFormat>(B.Sub(instance.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()).Values, "SI_FORMAT");
+				D.ISReportFormatOptions options = B.Sub(instance.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn());
 				KeyValuePair<CrReportExportFormatEnum, string> export;
-				if (!s_exports.TryGetValue(format, out export)) throw new NotSupportedException("The stand-in report engine does not export to " + format + ".");
-				docs[Safe(instance.Name) + "." + export.Value] = report.PrintOutputController.Export(export.Key, 0).ByteArray;
+				if (!s_exports.TryGetValue(options.Format, out export)) throw new NotSupportedException("The stand-in report engine does not export to " + options.Format + ".");
+				docs[Safe(instance.Name) + "." + export.Value] = report.PrintOutputController.ExportEx(new ExportOptionsClass { ExportFormatType = export.Key, FormatOptions = FormatOptions(options) }).ByteArray;
 				report.Close();
 				return docs;
 			}
@@ -277,6 +316,37 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				if (p.Value is string || p.Value is int || p.Value is DateTime) text.Append(p.Key).Append('=').Append(Convert.ToString(p.Value, CultureInfo.InvariantCulture)).Append('\n');
 			docs[Safe(instance.Name) + ".txt"] = Encoding.UTF8.GetBytes(text.ToString());
 			return docs;
+		}
+
+		/// <summary>
+		/// The format options that the stand-in report engine honours: a character-separated text's separator and
+		/// delimiter, the page range of PDF and RTF; none where the report file's own options are used.
+		/// </summary>
+		static ExportFormatOptionsClass FormatOptions(D.ISReportFormatOptions options)
+		{
+			if (options.UseOptionsInReportFile) return null;
+			switch (options.Format)
+			{
+				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextCharacterSeparated:
+					return new CharacterSeparatedValuesExportFormatOptionsClass { Separator = options.TextFormatCharacterSeparated.Separator, Delimiter = options.TextFormatCharacterSeparated.Delimiter };
+				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatPDF:
+					return Pages(new PDFExportFormatOptionsClass(), options.PDFFormat.ExportAllPages, options.PDFFormat.StartPageNumber, options.PDFFormat.EndPageNumber);
+				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatRTF:
+					return Pages(new RTFWordExportFormatOptionsClass(), options.RichTextFormat.ExportAllPages, options.RichTextFormat.StartPageNumber, options.RichTextFormat.EndPageNumber);
+				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatRTFEditable:
+					return Pages(new EditableRTFExportFormatOptionsClass(), options.RichTextEditableFormat.ExportAllPages, options.RichTextEditableFormat.StartPageNumber, options.RichTextEditableFormat.EndPageNumber);
+			}
+			return null;
+		}
+
+		static ExportFormatOptionsClass Pages(ExportFormatOptionsClass options, bool all, int start, int end)
+		{
+			if (!all)
+			{
+				options.StartPageNumber = start;
+				options.EndPageNumber = end;
+			}
+			return options;
 		}
 
 		/// <summary>The report engine's export format and file extension of each report format that it can produce.</summary>
@@ -299,8 +369,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		}
 
 		/// <summary>
-		/// The report object's file opened by the stand-in report engine with the instance's parameter values
-		/// and database logons, as 002's Parameters and Database logon controls keep them.
+		/// The report object's file opened by the stand-in report engine with the instance's parameter values,
+		/// database logons and selection formulas, as 002's Parameters, Database logon and Filters controls keep them.
 		/// </summary>
 		static ReportClientDocument Rendered(ObjectRecord instance)
 		{
@@ -325,7 +395,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 					if (B.Get<string>(l.Values, from + "USERNAME") != null)
 						report.DatabaseController.LogonEx(B.Get<string>(l.Values, from + "SERVERNAME"), B.Get<string>(l.Values, from + "DATABASENAME"), B.Get<string>(l.Values, from + "USERNAME"), B.Get<string>(l.Values, from + "PASSWORD"));
 				}
-			return report;
+			return ReportFactoryStandIn.Selected(report, instance);
 		}
 
 		static string Safe(string name)

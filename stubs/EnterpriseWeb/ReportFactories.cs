@@ -2,7 +2,7 @@
 // application server) and "PSReportFactory" (page server), through which 002's EnterpriseItem, 010's
 // EnterpriseReportService and 051's ReportDocument (an enterprise:// address) open a report object: the object (by id or "cecuid:///<cuid>") is looked up on the stand-in server
 // (stubs/Enterprise) and its report file, taken from the file repository, is opened by the stand-in
-// report engine (stubs/ReportAppServer ReportAppFactoryClass).
+// report engine (stubs/ReportAppServer ReportAppFactoryClass) with the object's selection formulas.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,12 +31,29 @@ namespace AlraLios.Stubs.EnterpriseWeb
 			SessionStandIn.Services["PSReportFactory"] = s => new ReportFactoryStandIn();
 		}
 
-		public override ReportClientDocument OpenDocument(object DocID, int Options = 0) { return base.OpenDocument(FileOf(DocID), Options); }
+		/// <summary>The report object's file with the object's selection formulas.</summary>
+		public override ReportClientDocument OpenDocument(object DocID, int Options = 0)
+		{
+			ObjectRecord report = RecordOf(DocID);
+			return Selected(base.OpenDocument(FileOf(report), Options), report);
+		}
 
 		ISCRReportSource AlraLios.Enterprise.Viewing.PSReportFactory.OpenReportSource(object DocID) { return OpenReportSource(DocID); }
 
-		/// <summary>The report object that DocID names: its first file.</summary>
-		static string FileOf(object docId)
+		/// <summary>
+		/// The report with the report object's record and group selection formulas (SI_RECORDFORMULA,
+		/// SI_GROUPFORMULA, as 002's Filters control commits them) in place of its own; a blank one is none.
+		/// </summary>
+		internal static ReportClientDocument Selected(ReportClientDocument document, ObjectRecord report)
+		{
+			string record = report["SI_RECORDFORMULA"] as string, group = report["SI_GROUPFORMULA"] as string;
+			if (!string.IsNullOrWhiteSpace(record)) document.DataDefController.RecordFilterController.SetFormulaText(record);
+			if (!string.IsNullOrWhiteSpace(group)) document.DataDefController.GroupFilterController.SetFormulaText(group);
+			return document;
+		}
+
+		/// <summary>The report object that DocID names.</summary>
+		static ObjectRecord RecordOf(object docId)
 		{
 			EnterpriseServer server = EnterpriseServer.Instance;
 			ObjectRecord report = null;
@@ -52,7 +69,7 @@ namespace AlraLios.Stubs.EnterpriseWeb
 				else server.Objects.TryGetValue(Convert.ToInt32(docId), out report);
 			}
 			if (report == null) throw new ArgumentException("No report object " + docId + " on the server.", "DocID");
-			return FileOf(report);
+			return report;
 		}
 
 		/// <summary>The report object's first file, written to a temporary folder under its own name.</summary>
