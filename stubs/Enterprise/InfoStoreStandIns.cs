@@ -256,7 +256,7 @@ namespace AlraLios.Stubs.Enterprise
 		public string SpecificProgID { get { return ProgID; } }
 		public In.ISAlertNotification AlertNotification { get { throw NotSupported.Here(); } }
 		public virtual In.ISActions Actions { get { throw NotSupported.Here(); } }
-		public virtual In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
+		public virtual In.ISSchedulingInfo SchedulingInfo { get { return null; } } // none: the kinds that can be scheduled have their own
 		public virtual In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
 		public virtual int ObjectType { get { return Convert.ToInt32(Record["SI_OBJTYPE"] ?? 0, CultureInfo.InvariantCulture); } }
 		public virtual In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }

@@ -194,7 +194,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		{
 			if (info.RightNow && last == null) return now;
 			DateTime begin = last != null ? last.Value.Date.AddDays(1) + last.Value.TimeOfDay : info.BeginDate == DateTime.MinValue ? now : info.BeginDate;
-			if (info.Type != CeScheduleType.ceScheduleTypeCalendar) return last == null ? begin : After(info, last.Value);
+			if (info.Type != CeScheduleType.ceScheduleTypeCalendar && info.Type != CeScheduleType.ceScheduleTypeCalendarTemplate) return last == null ? begin : After(info, last.Value);
 			ObjectRecord calendar;
 			if (!store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
 			PluginList days = calendar["SI_DAYS"] as PluginList;
@@ -274,10 +274,16 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			Repeat(store, instance, run);
 		}
 
-		/// <summary>After a run of a recurring schedule, its next run: a pending instance due when NextRun works it out, up to the end date.</summary>
+		/// <summary>
+		/// After a run of a recurring schedule, its next run: a pending instance due when NextRun works it out from
+		/// this one's time, up to the end date; runs that fell due since, while the job server did not run, are skipped.
+		/// </summary>
 		static void Repeat(PluginInfoStoreStandIn store, ObjectRecord instance, In.ISSchedulingInfo run)
 		{
-			DateTime? next = NextRun(store, run, DateTime.Now, (DateTime)instance["SI_NEXTRUNTIME"]);
+			DateTime now = DateTime.Now;
+			DateTime? next = (DateTime)instance["SI_NEXTRUNTIME"], last;
+			do { last = next; next = NextRun(store, run, now, last); }
+			while (next != null && next <= now && next > last);
 			if (next == null || run.EndDate != DateTime.MinValue && next > run.EndDate) return;
 			ObjectRecord again = instance.Clone();
 			again["SI_ID"] = store.Server.NextId();

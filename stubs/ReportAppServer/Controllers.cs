@@ -271,6 +271,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 throw new ArgumentException("The selection formula is not valid: " + e.Message, e);
             }
             catch (InvalidOperationException) { }
+            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError) { }
         }
 
         public void Modify(Filter NewFilter) => SetFormulaText(NewFilter.FreeEditingText);
