@@ -62,12 +62,12 @@ namespace AlraLios.Tests
             var browser = Administrator();
             browser.Get("EnterpriseReport.aspx?id=202");
             browser.Post("EnterpriseReport.aspx?id=202", new Dictionary<string, string> {
-                { "filters$ctl02", "{Customer.Country} = 'France'" }, { "filters$ctl04", "" }, { "filters$SubmitButton", "Submit" } });
+                { "filters$ctl02", "{Customers.Country} = {?Country}" }, { "filters$ctl04", "" }, { "filters$SubmitButton", "Submit" } });
             browser.Post("EnterpriseReport.aspx?id=202", new Dictionary<string, string> {
                 { "format$ctl01", "AdobeAcrobat" }, { "format$SubmitButton", "Submit" } });
 
             string stored = Administrator().Get("EnterpriseReport.aspx?id=202");
-            Assert.Contains("{Customer.Country} = &#39;France&#39;</textarea>", Regex.Replace(stored, "\\s+</textarea>", "</textarea>"));
+            Assert.Contains("{Customers.Country} = {?Country}</textarea>", Regex.Replace(stored, "\\s+</textarea>", "</textarea>"));
             Assert.Contains("<option selected=\"selected\" value=\"AdobeAcrobat\">", stored);
         }
 
