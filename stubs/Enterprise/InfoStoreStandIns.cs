@@ -256,7 +256,7 @@ namespace AlraLios.Stubs.Enterprise
 		public string SpecificProgID { get { return ProgID; } }
 		public In.ISAlertNotification AlertNotification { get { throw NotSupported.Here(); } }
 		public virtual In.ISActions Actions { get { throw NotSupported.Here(); } }
-		public virtual In.ISSchedulingInfo SchedulingInfo { get { throw NotSupported.Here(); } }
+		public virtual In.ISSchedulingInfo SchedulingInfo { get { return null; } } // none: the kinds that can be scheduled have their own
 		public virtual In.ISProcessingInfo ProcessingInfo { get { throw NotSupported.Here(); } }
 		public virtual int ObjectType { get { return Convert.ToInt32(Record["SI_OBJTYPE"] ?? 0, CultureInfo.InvariantCulture); } }
 		public virtual In.ISDestination SendToDestination { get { throw NotSupported.Here(); } }
@@ -271,7 +271,7 @@ namespace AlraLios.Stubs.Enterprise
 		public object get_Picture(In.CePictureState RequestedPicture) { throw EnterpriseServer.Error("Object " + ID + " has no picture.", AE.CeErrorSession.ceErrorSessionNotFound); }
 		public void DoAction(int WindowHandle, int ActionID, object Argument) { throw NotSupported.Here(); }
 		public void QueryProperties(object Properties) { throw NotSupported.Here(); }
-		public virtual object get_PluginInterface(string InterfaceName) { throw NotSupported.Here(); }
+		public virtual object get_PluginInterface(string InterfaceName) { throw Plugins.PictureStandIn.NoInterface(InterfaceName); }
 		public void DoHTMLAction(AE.Framework.IWASRequest Request, int IID, string SubmitData) { throw NotSupported.Here(); }
 		public void ReleaseLock() { }
 		public void ApplyDelta(string storedDelta) { throw NotSupported.Here(); }
