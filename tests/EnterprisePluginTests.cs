@@ -88,6 +88,26 @@ namespace AlraLios.Tests
             Assert.Contains("Balance Sheet", Titles(store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 310")));
         }
 
+        [Fact]
+        public void AReportOnItsOwnRunDaysWaitsForTheFirstOfThem()
+        {
+            InfoStore store = Logon();
+            // 19 May 2031 is a Monday: Tuesday and Thursday run next on the 20th, the first Monday of the month on 2 June.
+            Assert.Equal(new DateTime(2031, 5, 20, 10, 0, 0), NextRunOnRunDays(store, 0, CeDayOfWeek.ceDayTuesday, CeDayOfWeek.ceDayThursday));
+            Assert.Equal(new DateTime(2031, 6, 2, 10, 0, 0), NextRunOnRunDays(store, 1, CeDayOfWeek.ceDayMonday));
+        }
+
+        static object NextRunOnRunDays(InfoStore store, int week, params CeDayOfWeek[] days)
+        {
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 201");
+            SchedulingInfo scheduling = ((Report)objects[1]).SchedulingInfo;
+            scheduling.Type = CeScheduleType.ceScheduleTypeCalendar;
+            scheduling.BeginDate = new DateTime(2031, 5, 19, 10, 0, 0);
+            foreach (CeDayOfWeek day in days) scheduling.CalendarRunDays.Add(0, 0, 0, 0, 0, 0, day, week);
+            store.Schedule(objects);
+            return store.Query("SELECT TOP 1 * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 201 ORDER BY SI_ID DESC")[1].Properties["SI_NEXTRUNTIME"].Value;
+        }
+
         /// <summary>Schedules Customer List for Norway in the format to the disk file; the instance that ran.</summary>
         static InfoObject CustomersOfNorwayToDisk(InfoStore store, CeReportFormat format, string file)
         {

@@ -195,18 +195,23 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			if (info.RightNow && last == null) return now;
 			DateTime begin = last != null ? last.Value.Date.AddDays(1) + last.Value.TimeOfDay : info.BeginDate == DateTime.MinValue ? now : info.BeginDate;
 			if (info.Type != CeScheduleType.ceScheduleTypeCalendar && info.Type != CeScheduleType.ceScheduleTypeCalendarTemplate) return last == null ? begin : After(info, last.Value);
-			ObjectRecord calendar;
-			if (!store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
-			PluginList days = calendar["SI_DAYS"] as PluginList;
+			// A schedule without a calendar template runs on its own run days (002's Weekly and Monthly weekday forms).
+			ObjectRecord calendar = null;
+			if (info.CalendarTemplate != 0 && !store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
+			PluginList days = calendar == null ? info.CalendarRunDays as PluginList : calendar["SI_DAYS"] as PluginList;
 			if (days == null) return null;
 			DateTime? first = null;
 			foreach (PluginBag day in days.Items)
 			{
-				DateTime from = Date(day, "START"), to = Date(day, "END");
+				// A run day without dates (year 0) is a weekday of every week, or of the week of the month it names.
+				bool undated = B.Get<int>(day.Values, "SI_STARTYEAR") == 0;
+				DateTime from = undated ? begin.Date : Date(day, "START"), to = undated ? begin.Date.AddYears(1) : Date(day, "END");
+				int week = B.Get<int>(day.Values, "SI_WEEKNUMBER");
 				for (DateTime d = from > begin.Date ? from : begin.Date; d <= to; d = d.AddDays(1))
 				{
 					CeDayOfWeek dow = B.Get<CeDayOfWeek>(day.Values, "SI_DAYOFWEEK");
 					if (dow != CeDayOfWeek.ceDayAll && (int)dow != (int)d.DayOfWeek + 1) continue;
+					if (week != 0 && (d.Day - 1) / 7 + 1 != week) continue;
 					DateTime at = d.Date + begin.TimeOfDay;
 					if (first == null || at < first) first = at;
 					break;
