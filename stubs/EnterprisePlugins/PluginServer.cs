@@ -111,6 +111,12 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 								default: r["SI_" + a.Name.ToUpperInvariant()] = a.Value; break;
 							}
 						}
+						// a calendar's days: each day from start to end, or those of the week of the month named
+						foreach (XmlElement d in o.SelectNodes("day"))
+						{
+							DateTime start = DateTime.Parse(d.GetAttribute("start"), CultureInfo.InvariantCulture), end = DateTime.Parse(d.GetAttribute("end"), CultureInfo.InvariantCulture);
+							((D.ISBusinessCalendarDays)B.Sub(r.Props, "SI_TEMPLATE_DAYS", () => new DesktopBusinessCalendarDaysStandIn())).Add(start.Day, start.Month, start.Year, end.Day, end.Month, end.Year, CeDayOfWeek.ceDayAll, int.Parse(d.GetAttribute("week"), CultureInfo.InvariantCulture), 0);
+						}
 						ObjectRecord existing;
 						if (server.Objects.TryGetValue(r.Id, out existing))
 						{
@@ -198,7 +204,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			// A schedule without a calendar template runs on its own run days (002's Weekly and Monthly weekday forms).
 			ObjectRecord calendar = null;
 			if (info.CalendarTemplate != 0 && !store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
-			PluginList days = calendar == null ? info.CalendarRunDays as PluginList : calendar["SI_DAYS"] as PluginList;
+			PluginList days = calendar == null ? info.CalendarRunDays as PluginList : calendar["SI_TEMPLATE_DAYS"] as PluginList;
 			if (days == null) return null;
 			DateTime? first = null;
 			foreach (PluginBag day in days.Items)
