@@ -17,7 +17,7 @@ using AlraLios.Enterprise.WebControls.Utils;
 
 namespace AlraLios.Enterprise.WebControls
 {
-	using Utilities = AlraLios.Enterprise.Utils.Utilities;
+    using Utilities = AlraLios.Enterprise.Utils.Utilities;
     [
 		ToolboxBitmap(typeof(AlraLios.Enterprise.WebControls.Logon), "images.Logon.bmp"),
         Designer(typeof(IdentityConsumerDesigner)),

@@ -7,7 +7,7 @@ namespace AlraLios.Enterprise
 
 	public partial class InfoObject : System.MarshalByRefObject, ISInfoObject, IDisposable
 	{
-		private AlraLios.Enterprise.Internal.ISInfoObject m_Impl;
+        private AlraLios.Enterprise.Internal.ISInfoObject m_Impl;
         /// <summary>
         /// Cache entry for one object kind. A null plgAssembly records that no plugin assembly
         /// could be loaded, so the lookup is not repeated for that kind.

@@ -21,7 +21,7 @@ namespace AlraLios.Enterprise
 		// This interface gives us enumeration
 		IEnumerable, ISInfoObjects, System.Runtime.Serialization.ISerializable
 	{
-		private AlraLios.Enterprise.Internal.ISInfoObjects m_Impl;
+        private AlraLios.Enterprise.Internal.ISInfoObjects m_Impl;
 
         /// <summary>
         /// Builds a second wrapper over a typed runtime callable wrapper obtained through the
