@@ -24,6 +24,8 @@
         destination.ItemSource = report;
         parameters.ItemSource = report;
         print.ItemSource = report;
+        format.AutoHandleEvents = false;
+        filters.AutoHandleEvents = false;
         print.AutoHandleEvents = false;
         logons.ItemSource = report;
         parameters.AutoHandleEvents = false; // their Submit buttons set the values and commit; they schedule nothing
