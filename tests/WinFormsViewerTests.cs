@@ -52,6 +52,9 @@ namespace AlraLios.Tests
   <Area Name='D' Kind='crAreaSectionKindDetail'><Sections><Section Name='D1' Kind='crAreaSectionKindDetail' Height='250'><ReportObjects>
     <FieldObject Name='Amount' DataSource='{Orders.Amount}' FieldValueType='crFieldValueTypeCurrencyField' Left='2000' Width='1500' Height='250' />
   </ReportObjects></Section></Sections></Area>
+  <Area Name='RF' Kind='crAreaSectionKindReportFooter'><Sections><Section Name='RF1' Kind='crAreaSectionKindReportFooter' Height='300'><ReportObjects>
+    <TextObject Name='End' Text='End of report' Width='4000' Height='300' />
+  </ReportObjects></Section></Sections></Area>
 </Areas></ReportDefinition>";
 
         /// <summary>
@@ -163,7 +166,7 @@ namespace AlraLios.Tests
             Assert.Equal(2, viewer.ViewCount);
             Assert.Equal(1, viewer.ActiveViewIndex);
             Assert.Equal("US", ActiveTab.Text);
-            // the US orders only: one, of 5
+            // the US orders only: one, of 5; the report's footer stays out of the group's view
             Assert.Equal("5", TextOf(ActivePage.PageObject.SectionInstances.Count - 1));
             Assert.Empty(errors);
         }
@@ -193,6 +196,17 @@ namespace AlraLios.Tests
             Assert.True(viewer.SearchForText("US"));
             Assert.Equal(2, viewer.GetCurrentPageNumber());
             Assert.False(ActivePage.GetHighLightTextRect().IsEmpty);
+        }
+
+        [Fact]
+        public void FindsTheNextHitOnThePageWhenSearchedAgain()
+        {
+            Open();
+            Assert.True(viewer.SearchForText("0"));
+            int first = ActivePage.GetHighLightTextRect().Top;
+            Assert.True(viewer.SearchForText("0"));
+            Assert.Equal(1, viewer.GetCurrentPageNumber());
+            Assert.True(ActivePage.GetHighLightTextRect().Top > first);
         }
 
         [Fact]
@@ -238,7 +252,7 @@ namespace AlraLios.Tests
 
                 string[] files = Directory.GetFiles(folder);
                 Assert.Equal(2, files.Length);
-                Assert.Equal("Orders by country\r\nUS\r\n5\r\n\f", File.ReadAllText(files[0]));
+                Assert.Equal("Orders by country\r\nUS\r\n5\r\nEnd of report\r\n\f", File.ReadAllText(files[0]));
                 Assert.Empty(errors);
             }
             finally
@@ -332,10 +346,23 @@ namespace AlraLios.Tests
             TotallerTree tree = ((DocumentControl)ActiveTab).Document.GetGroupTree();
             viewer.DrillDownOnGroup(tree.TreeRoot.getNthSubgroup(0).GetGroupInfo());
             Assert.Equal(2, viewer.ViewCount);
+            ActivePage.Focus();
             viewer.RefreshReport();
             Assert.Equal(1, viewer.ViewCount);
             Assert.Equal(1, viewer.GetCurrentPageNumber());
             Assert.Empty(errors);
+        }
+
+        [Fact]
+        public void ClosesTheDrillDownViewThatHasTheFocus()
+        {
+            Open();
+            TotallerTree tree = ((DocumentControl)ActiveTab).Document.GetGroupTree();
+            viewer.DrillDownOnGroup(tree.TreeRoot.getNthSubgroup(0).GetGroupInfo());
+            ActivePage.Focus();
+            viewer.CloseView(null);
+            Assert.Equal(1, viewer.ViewCount);
+            Assert.Equal(0, viewer.ActiveViewIndex);
         }
 
         [Fact]

@@ -742,7 +742,9 @@ namespace AlraLios.Windows.Forms
 			if (args.Handled)
 				return;
 
-			// drill-down and subreport views belong to the data that is being replaced
+			// drill-down and subreport views belong to the data that is being replaced; the main view is
+			// selected first, as Mono's TabControl fails to remove its selected page while that page has the focus
+			tabControl.SelectedIndex = 0;
 			while (tabControl.TabCount > 1)
 			{
 				TabPage page = tabControl.TabPages[tabControl.TabCount - 1];
@@ -786,6 +788,9 @@ namespace AlraLios.Windows.Forms
 			// the main report's view stays open
 			if (page == null || tabControl.TabPages.IndexOf(page) == 0)
 				return;
+			// Mono's TabControl fails to remove its selected page while that page has the focus
+			if (page == tabControl.SelectedTab)
+				tabControl.SelectedIndex = tabControl.TabPages.IndexOf(page) - 1;
 			tabControl.TabPages.Remove(page);
 			page.Dispose();
 			UpdateStatus();
