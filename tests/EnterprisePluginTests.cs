@@ -180,6 +180,17 @@ namespace AlraLios.Tests
             Assert.Contains("World Sales Report", System.IO.File.ReadAllText(Path.Combine(Output, "disk", "sales-alice.rptx")));
         }
 
+        [Fact]
+        public void AQueryTellsAnObjectFromItsInstances()
+        {
+            InfoStore store = Logon();
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 211");
+            objects[1].SchedulingInfo.RightNow = true;
+            store.Schedule(objects);
+            Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_ID = 211 AND SI_INSTANCE = 0").Count);
+            Assert.NotEqual(0, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_PARENTID = 211 AND SI_INSTANCE = 1").Count);
+        }
+
         static string Titles(InfoObjects objects)
         {
             string titles = "";

@@ -28,7 +28,8 @@ namespace AlraLios.Stubs.Enterprise
 
 		public object this[string name]
 		{
-			get { object v; return Props.TryGetValue(name, out v) ? v : null; }
+			// an object that is not a schedule's instance has SI_INSTANCE false, as the server answers it
+			get { object v; return Props.TryGetValue(name, out v) ? v : string.Equals(name, "SI_INSTANCE", StringComparison.OrdinalIgnoreCase) ? "false" : null; }
 			set { Props[name] = value; }
 		}
 
@@ -73,6 +74,8 @@ namespace AlraLios.Stubs.Enterprise
 		public const string DataSetting = "AlraLios.EnterpriseServer.Data";
 		static EnterpriseServer s_instance;
 		static readonly object s_lock = new object();
+		/// <summary>Called on the server as it is loaded, before it is handed out (the plug-in side adds its seed).</summary>
+		public static Action<EnterpriseServer> Loaded;
 
 		public readonly string Name;
 		public readonly string Cluster;
@@ -92,7 +95,7 @@ namespace AlraLios.Stubs.Enterprise
 			{
 				lock (s_lock)
 				{
-					if (s_instance == null) s_instance = Load();
+					if (s_instance == null) { s_instance = Load(); if (Loaded != null) Loaded(s_instance); }
 					return s_instance;
 				}
 			}

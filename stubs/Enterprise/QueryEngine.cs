@@ -247,6 +247,8 @@ namespace AlraLios.Stubs.Enterprise
 		public static int Compare(object a, object b)
 		{
 			if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
+			// flags ("true", "false") compare with a statement's 1 and 0
+			if ((a as string == "true" || a as string == "false") && IsNumber(b)) a = a as string == "true" ? 1 : 0;
 			if (IsNumber(a) && IsNumber(b))
 				return Convert.ToDouble(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDouble(b, CultureInfo.InvariantCulture));
 			// dates in statements are UTC strings in the server's form "yyyy/MM/dd,HH:mm:ss" (or a leading part of it)

@@ -66,7 +66,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			Kind("ObjectPackage", (c, r, n) => new ObjectPackageObject(c, r, n));
 			Kind("LicenseKey", (c, r, n) => new LicenseKeyObject(c, r, n));
 			Kind("Server", (c, r, n) => new ServerObject(c, r, n));
-			SessionStandIn.Services["InfoStore"] = s => { Seed(s.Server); return new PluginInfoStoreStandIn(s); };
+			SessionStandIn.Services["InfoStore"] = s => new PluginInfoStoreStandIn(s);
+			EnterpriseServer.Loaded = Seed; // the plug-in catalogue and objects are there from the first logon
 		}
 
 		static void Kind(string kind, Func<InfoObjectsStandIn, ObjectRecord, bool, InfoObjectStandIn> make)
@@ -124,6 +125,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 							foreach (KeyValuePair<string, object> prop in r.Props) if (prop.Key != "SI_ID") existing[prop.Key] = prop.Value;
 							continue;
 						}
+						if (r.Kind == null) continue; // more properties of an object that another seed lacks
 						PluginRecord plugin = server.PluginByKind(r.Kind);
 						if (plugin != null) r["SI_PROGID"] = plugin.ProgID;
 						if (r["SI_CUID"] == null) r["SI_CUID"] = InfoObjectsStandIn.NewCuid(); // every object of a server has one
