@@ -63,7 +63,13 @@ namespace EnterpriseConsole
             if (args.Length >= 8 && args[5] == "--schedule")
             {
                 InfoObjects toRun = infoStore.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = " + int.Parse(args[6]));
-                DestinationPlugin destination = (DestinationPlugin)infoStore.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_ID = " + int.Parse(args[7]))[1];
+                InfoObjects destinations = infoStore.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_ID = " + int.Parse(args[7]));
+                if (toRun.Count == 0 || destinations.Count == 0)
+                {
+                    Console.Error.WriteLine("No object {0} or destination {1} to schedule.", args[6], args[7]);
+                    return 1;
+                }
+                DestinationPlugin destination = (DestinationPlugin)destinations[1];
                 AlraLios.Enterprise.Dest.SmtpOptions mail = null;
                 if (destination.ProgID == "WeltaRen.Smtp")
                 {
