@@ -23,7 +23,7 @@ namespace AlraLios.DesignHost
         }
 
         private static readonly Regex Noise = new Regex(@"//.*|/\*[\s\S]*?\*/|@""(?:""""|[^""])*""|""(?:\\.|[^""\\\n])*""|'(?:\\.|[^'\\\n])*'");
-        private static readonly Regex Token = new Regex(@"\busing\s+([\w.]+)\s*;|\b(namespace|class)\s+([\w.]+)(?:\s*<[^>{]*>)?(?:\s*:\s*([\w.]+))?|[{}]");
+        private static readonly Regex Token = new Regex(@"\busing\s+([\w.]+)\s*;|\b(namespace|class)\s+@?([\w.]+)(?:\s*<[^>{]*>)?(?:\s*:\s*([\w.]+))?|[{}]");
 
         /// <summary>The code model of the given C# files.</summary>
         public static CodeModel Create(IEnumerable<string> codeFiles)
