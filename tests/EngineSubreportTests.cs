@@ -73,6 +73,19 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheWebViewersPageLinksASubreportToThePageItLiesOn()
+        {
+            using (IReportSource source = Open())
+            {
+                var agent = new AlraLios.Web.ReportAgent { ReportSource = source };
+                string html = agent.RenderPage("", "drill('", "", "", "", "", "", "viewer", true, 100, false).Body;
+
+                // "0:name:context:page:x-y:tab", page 1
+                Assert.Contains("subrpt=0%3aT3JkZXJz%3a%3a1%3a", html);
+            }
+        }
+
+        [Fact]
         public void ADrillIntoAnOnDemandSubreportGivesTheRowsOfItsRow()
         {
             using (IReportSource source = Open())

@@ -38,6 +38,18 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ADrillDownViewOfAGroupLeavesOutTheReportHeader()
+        {
+            using (var source = Open())
+            {
+                var request = new PageRequestContext { PageNumber = 1, ViewContext = new TotallerNodeID { GroupPath = new[] { 1 }, GroupLevel = 1 } };
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(request));
+
+                Assert.DoesNotContain(AreaSectionKind.ReportHeader, Enumerable.Range(0, page.SectionInstances.Count).Select(i => page.SectionInstances[i].Kind));
+            }
+        }
+
+        [Fact]
         public void GivesTheGroupTree()
         {
             using (var source = Open())

@@ -308,6 +308,7 @@ namespace AlraLios.Web
 
             ReportPageRender render = new ReportPageRender();
             render.PostBackControlID = controlID;
+            render.PageNumber = page.PageNumber;
             render.DrilldownPrefix = sDrilldownPostBackPrefix;
             render.DrilldownSuffix = POSTBACK_SUFFIX;
             render.SubreportDrilldownPrefix = sDrilldownPostBackPrefix;

@@ -73,7 +73,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
             var rows = ReportEngine.RowsOf(doc, main != null ? ((SubreportClientDocumentClass)doc).Linked(ReportEngine.Run(doc), main) : ReportEngine.Run(doc), view);
             var groups = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => ReportEngine.Column(g.ConditionField)).ToList();
-            int top = view?.Count ?? 0, n = groups.Count, first = System.Math.Max(top - 1, 0); // a drill-down view shows its group's header and footer
+            int top = view?.Count ?? 0, n = groups.Count, first = System.Math.Max(top - 1, 0); // a drill-down view shows its group's header and footer, not the report's
             var path = new int[n];
             for (int i = 0; i < top; i++) path[i] = view[i];
             var start = new int[n];
@@ -97,7 +97,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     if (l < footers.Count) Add(new[] { footers[l] }, rows[end - 1], rows.Skip(start[l]).Take(end - start[l]).ToArray(), l);
             }
 
-            Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportHeader), rows.FirstOrDefault(), rows);
+            if (top == 0) Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportHeader), rows.FirstOrDefault(), rows);
             for (int i = 0; i < rows.Length; i++)
             {
                 int changed = i == 0 ? first : Enumerable.Range(top, n - top).Where(l => !Equals(rows[i - 1][groups[l]], rows[i][groups[l]])).DefaultIfEmpty(n).First();
@@ -111,7 +111,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindDetail), rows[i], rows);
             }
             if (rows.Length > 0) CloseGroups(first, rows.Length);
-            Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportFooter), rows.LastOrDefault(), rows);
+            if (top == 0) Add(Areas(CrAreaSectionKindEnum.crAreaSectionKindReportFooter), rows.LastOrDefault(), rows);
 
             // Body sections fill the room between the page header and footer; a section that no longer fits starts a new page.
             var pageHeader = Areas(CrAreaSectionKindEnum.crAreaSectionKindPageHeader).SelectMany(a => a.Sections.Cast<ISCRSection>()).Where(s => !s.Format.EnableSuppress).ToList();
