@@ -178,6 +178,19 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheGroupSelectionFormulaKeepsOnlyTheGroupsItSelects()
+        {
+            var report = new ReportDocument();
+            report.Load(Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole/Orders.rptx")));
+            report.DataDefinition.GroupSelectionFormula = "Sum({Orders.Amount}, {Customers.Country}) > 300 and {Customers.Country} <> \"Canada\"";
+            var root = report.ReportClientDocument.RowsetController.GetTotallerNode(new GroupPathClass());
+
+            Assert.Equal(new[] { "Austria" }, root.Children.Cast<ISCRTotallerNode>().Select(c => c.Name).ToArray());
+            Assert.Equal(349.99m, root.SummaryValues.Cast<ISCRParameterFieldDiscreteValue>().Single().Value);
+            Assert.Throws<ArgumentException>(() => report.DataDefinition.GroupSelectionFormula = "Sum({Orders.Amount}, {Customers.Name}) > 1");
+        }
+
+        [Fact]
         public void AReportNotLoadedAndAFileThatIsNoReportEndInLoadErrors()
         {
             Assert.Throws<LoadSaveReportException>(() => new ReportDocument().VerifyDatabase());

@@ -48,7 +48,7 @@ namespace AlraLios.ReportAppServer.StandIn
         public FormulaFieldController FormulaFieldController => (FormulaFieldController)StandInProxy.Wrap(new FormulaFieldHandler(Doc));
         public ParameterFieldController ParameterFieldController => (ParameterFieldController)StandInProxy.Wrap(new ParameterFieldHandler(Doc));
         public FilterController RecordFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.RecordFilter, true));
-        public FilterController GroupFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.GroupFilter, false));
+        public FilterController GroupFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.GroupFilter, true));
         public FilterController SavedDataFilterController => (FilterController)StandInProxy.Wrap(new FilterHandler(Doc, d => d.SavedDataFilter, false));
         public ResultFieldController ResultFieldController => (ResultFieldController)StandInProxy.Wrap(new ResultFieldHandler(Doc));
 
@@ -247,14 +247,14 @@ namespace AlraLios.ReportAppServer.StandIn
     public class FilterHandler : Handler
     {
         readonly Func<DataDefinitionClass, Filter> which;
-        readonly bool selectsRecords;
-        public FilterHandler(ReportClientDocumentClass doc, Func<DataDefinitionClass, Filter> which, bool selectsRecords) : base(doc) { this.which = which; this.selectsRecords = selectsRecords; }
+        readonly bool selects;
+        public FilterHandler(ReportClientDocumentClass doc, Func<DataDefinitionClass, Filter> which, bool selects) : base(doc) { this.which = which; this.selects = selects; }
         Filter Current => which(Def);
 
         public string GetFormulaText() => Current?.FreeEditingText ?? "";
 
         /// <summary>
-        /// Sets the selection formula; a record selection formula that ADO.NET can't work out is
+        /// Sets the selection formula; a record or group selection formula that ADO.NET can't work out is
         /// refused and the old one kept. Missing rows or parameter values don't refuse it: they
         /// can come later.
         /// </summary>
@@ -263,7 +263,7 @@ namespace AlraLios.ReportAppServer.StandIn
             var filter = Current;
             var old = filter.FreeEditingText;
             filter.FreeEditingText = newText;
-            if (!selectsRecords || string.IsNullOrEmpty(newText)) return;
+            if (!selects || string.IsNullOrEmpty(newText)) return;
             try { ReportEngine.Run(Doc); }
             catch (InvalidExpressionException e)
             {

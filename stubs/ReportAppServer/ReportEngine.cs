@@ -1,7 +1,8 @@
 // Stand-in for the native report engine behind the report application server: runs a report
 // definition over its ADO.NET rows. Tables are joined along the table links, formula fields become
 // computed columns, the record selection formula (with parameter values) filters the rows, groups and
-// sorts order them, and summaries are worked out per group. Formulas use the report formula forms
+// sorts order them, the group selection formula keeps the groups for which it is true, and summaries are
+// worked out per group. Formulas use the report formula forms
 // {Table.Field}, {@Formula} and {?Parameter} with the operators of ADO.NET expressions
 // (=, <>, <, >, and, or, not, +, -, *, /, "text"). A database whose data names a user and password
 // (the DataSet's extended properties UserID and Password) gives its rows only to a report whose tables
@@ -94,7 +95,7 @@ namespace AlraLios.ReportAppServer.StandIn
             return result;
         }
 
-        /// <summary>The report's rows: joined, selected by the record selection formula, grouped and sorted.</summary>
+        /// <summary>The report's rows: joined, selected by the record selection formula, grouped and sorted, and selected by the group selection formula.</summary>
         public static DataRow[] Run(ReportClientDocumentClass doc)
         {
             var table = Join(doc);
@@ -105,7 +106,36 @@ namespace AlraLios.ReportAppServer.StandIn
             foreach (var s in doc.Definition.Sorts.Cast<ISCRSort>())
                 sort.Add("[" + Escape(Column(s.SortField)) + "]" + (s.Direction == CrSortDirectionEnum.crSortDirectionDescendingOrder ? " DESC" : " ASC"));
             sort.Add("[#] ASC");
-            return table.Select(string.IsNullOrEmpty(filter) ? "" : Translate(filter, doc), string.Join(", ", sort));
+            return SelectGroups(doc, table.Select(string.IsNullOrEmpty(filter) ? "" : Translate(filter, doc), string.Join(", ", sort)));
+        }
+
+        /// <summary>
+        /// The rows of the groups for which the group selection formula is true. The groups are those of the
+        /// group that its first summary names, or the innermost; each summary (Sum, Count, Average, Maximum,
+        /// Minimum of a field, at the group it names or at that one) becomes its value, and the rest is worked
+        /// out on the group's first row.
+        /// </summary>
+        static DataRow[] SelectGroups(ReportClientDocumentClass doc, DataRow[] rows)
+        {
+            var formula = doc.Definition.GroupFilter?.FreeEditingText;
+            if (string.IsNullOrWhiteSpace(formula)) return rows;
+            var expr = Translate(formula, doc);
+            var cols = doc.Definition.Groups.Cast<ISCRGroup>().Select(g => Column(g.ConditionField)).ToList();
+            int Level(string col) => cols.Contains(col) ? cols.IndexOf(col) + 1 : throw new EvaluateException("The report has no group on " + col + ".");
+            var summary = new Regex("\\b(Sum|Count|Average|Maximum|Minimum)\\s*\\(\\s*\\[([^\\]]+)\\]\\s*(?:,\\s*\\[([^\\]]+)\\]\\s*)?\\)", RegexOptions.IgnoreCase);
+            var named = summary.Matches(expr).Cast<Match>().FirstOrDefault(m => m.Groups[3].Success);
+            int level = named == null ? cols.Count : Level(named.Groups[3].Value);
+            var kept = new List<DataRow>();
+            foreach (var group in rows.GroupBy(r => string.Join("\n", cols.Take(level).Select(c => r[c]))))
+            {
+                var first = group.First();
+                var test = summary.Replace(expr, m => Literal(Summarize(
+                    rows.Where(r => cols.Take(m.Groups[3].Success ? Level(m.Groups[3].Value) : level).All(c => Equals(r[c], first[c])))
+                        .Select(r => r[first.Table.Columns[m.Groups[2].Value] ?? throw new EvaluateException("The report has no field " + m.Groups[2].Value + ".")]),
+                    (CrSummaryOperationEnum)Enum.Parse(typeof(CrSummaryOperationEnum), "crSummaryOperation" + m.Groups[1].Value, true))));
+                if (first.Table.Select("[#] = " + first["#"] + " AND (" + test + ")").Length > 0) kept.AddRange(group);
+            }
+            return kept.ToArray();
         }
 
         static string Escape(string column) => column.Replace("\\", "\\\\").Replace("]", "\\]");
