@@ -53,6 +53,7 @@ namespace AlraLios.Tests
 
             Assert.Equal(new[] { "ReportHeaderSection1", "DetailSection1" }, report.ReportDefinition.Sections.Cast<Section>().Select(s => s.Name));
             Assert.Equal("Title", report.ReportDefinition.Sections[0].ReportObjects[0].Name);
+            Assert.Equal(ReportObjectKind.TextObject, report.ReportDefinition.Sections[0].ReportObjects[0].Kind);
             Assert.Equal("Orders", report.Database.Tables[0].Name);
             Assert.Equal("Least", report.DataDefinition.ParameterFields[0].Name);
             Assert.NotNull(report.ParameterFields["Least", ""]);
@@ -81,6 +82,13 @@ namespace AlraLios.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
             report.ExportToDisk(ExportFormatType.PortableDocFormat, file);
             Assert.StartsWith("%PDF", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void CharacterSeparatedValuesWithTheirDefaultOptionsAreSeparatedByCommas()
+        {
+            var options = new ExportOptions { ExportFormatType = ExportFormatType.CharacterSeparatedValues, FormatOptions = new CharacterSeparatedValuesFormatOptions() };
+            Assert.StartsWith("Order,Amount", new StreamReader(Load().ExportToStream(options)).ReadToEnd());
         }
 
         [Fact]

@@ -95,6 +95,8 @@ namespace AlraLios.Tests
             {
                 Load().PrintToPrinter(2, true, 0, 0);
                 Assert.Equal(2, Directory.GetFiles(folder).Length);
+                Load().PrintToPrinter(1, false, 1, 1);
+                Assert.Equal(3, Directory.GetFiles(folder).Length);
             }
             finally
             {

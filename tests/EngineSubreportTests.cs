@@ -53,6 +53,38 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ARefreshKeepsTheRowsASubreportsTableWasGiven()
+        {
+            ReportDocument report = new ReportDocument();
+            report.Load(File);
+            var orders = new System.Data.DataTable("Orders");
+            orders.Columns.Add("OrderId", typeof(int));
+            orders.Columns.Add("CustomerId", typeof(int));
+            orders.Columns.Add("Amount", typeof(decimal));
+            orders.Rows.Add(999, 1, 5m);
+            report.OpenSubreport("Orders").Database.Tables[0].SetDataSource(orders);
+            report.Refresh();
+
+            Assert.Contains("999", new StreamReader(report.OpenSubreport("Orders").ExportToStream(ExportFormatType.Text)).ReadToEnd());
+        }
+
+        [Fact]
+        public void ASubreportsDocumentSetsItsOwnParameter()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "least-" + Guid.NewGuid().ToString("N") + ".rptx");
+            System.IO.File.WriteAllText(path, @"<ReportClientDocument><ReportDefinition><Areas><Area Name=""DetailArea1"" Kind=""crAreaSectionKindDetail""><Sections>
+  <Section Name=""DetailSection1"" Kind=""crAreaSectionKindDetail""><ReportObjects><SubreportObject Name=""Sub"" Kind=""crReportObjectKindSubreport"" SubreportName=""Least""><Subreport>
+    <Database><Tables><Table Name=""Orders"" Alias=""Orders"" /></Tables></Database>
+    <DataDefinition><ParameterFields><ParameterField Name=""Least"" Type=""crFieldValueTypeNumberField"" Usage=""1"" /></ParameterFields></DataDefinition>
+  </Subreport></SubreportObject></ReportObjects></Section></Sections></Area></Areas></ReportDefinition></ReportClientDocument>");
+            ReportDocument report = new ReportDocument();
+            report.Load(path);
+            report.OpenSubreport("Least").SetParameterValue("Least", 50m);
+
+            Assert.Equal(50m, ((ParameterDiscreteValue)report.DataDefinition.ParameterFields["Least", "Least"].CurrentValues[0]).Value);
+        }
+
+        [Fact]
         public void APageShowsAnInPlaceSubreportsRowsAndAnOnDemandSubreportsLinkAsHtml()
         {
             using (IReportSource source = Open())

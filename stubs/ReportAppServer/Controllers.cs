@@ -147,6 +147,7 @@ namespace AlraLios.ReportAppServer.StandIn
             copy.TableName = table.Name;
             if (Doc.Data.Tables.Contains(table.Name)) Doc.Data.Tables.Remove(table.Name);
             Doc.Data.Tables.Add(copy);
+            (Doc.Parent ?? Doc).DataFile = null; // the rows handed in stay (a refresh reads no data file over them)
             StandInServer.Register(Doc);
         }
 
@@ -569,12 +570,17 @@ namespace AlraLios.ReportAppServer.StandIn
             Doc.Print.PageMargins = new PageMarginsClass { Left = left, Right = right, Top = top, Bottom = bottom };
         }
 
-        /// <summary>Prints the report's pages on its printer.</summary>
+        /// <summary>Prints the report's pages (those of the options' page ranges) on its printer.</summary>
         public void PrintReport(PrintReportOptions options)
         {
             Doc.CheckOpen();
             var pages = new ReportPages(Doc, null);
-            Print(Doc.Print.PrinterName, pages, 1, pages.Pages.Count);
+            if (options == null || options.GetPrinterPageRangeCount() == 0) Print(Doc.Print.PrinterName, pages, 1, pages.Pages.Count);
+            for (int i = 0; options != null && i < options.GetPrinterPageRangeCount(); i++)
+            {
+                options.GetNthPrinterPageRange(i, out var from, out var to);
+                Print(Doc.Print.PrinterName, pages, from, to);
+            }
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     return Encoding.UTF8.GetBytes(x.OuterXml);
                 case CrReportExportFormatEnum.crReportExportFormatCharacterSeparatedValues:
                     var csv = options as ISCRCharacterSeparatedValuesExportFormatOptions;
-                    return Separated(doc, string.IsNullOrEmpty(csv?.Separator) ? "," : csv.Separator, string.IsNullOrEmpty(csv?.Delimiter) ? "\"" : csv.Delimiter);
+                    return Separated(doc, string.IsNullOrEmpty(csv?.Separator) || csv.Separator == "DEFAULT_NULL" ? "," : csv.Separator, string.IsNullOrEmpty(csv?.Delimiter) || csv.Delimiter == "DEFAULT_NULL" ? "\"" : csv.Delimiter);
                 case CrReportExportFormatEnum.crReportExportFormatTabSeparatedText: return Separated(doc, "\t", "\"");
                 case CrReportExportFormatEnum.crReportExportFormatText: return Encoding.UTF8.GetBytes(string.Join("\r\n", Lines(doc)) + "\r\n");
                 case CrReportExportFormatEnum.crReportExportFormatXML: return Xml(doc);

@@ -266,10 +266,10 @@ namespace AlraLios.FenraBex.Engine
 
 		#region Parameters, logons and data
 
-		/// <summary>Gives the parameter of the main report the value.</summary>
+		/// <summary>Gives the parameter of the report (of a subreport's document: of that subreport) the value.</summary>
 		public virtual void SetParameterValue(string name, object val)
 		{
-			SetParameterValue(name, val, string.Empty);
+			SetParameterValue(name, val, m_SubreportName == null ? string.Empty : m_SubreportName);
 		}
 
 		/// <summary>
