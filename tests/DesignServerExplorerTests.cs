@@ -134,6 +134,13 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheReportManagersTestMethodNamesTheReportServicesUrl()
+        {
+            string answer = new System.Net.WebClient().DownloadString(_site.BaseUrl + "EnterpriseReportManager.asmx/TestListChildObjectsEnterprise?server=localhost&parentID=200");
+            Assert.Contains("<ExtraDataItem Name=\"WEBSERVICEURL\" Value=\"" + _site.BaseUrl + "EnterpriseReportService.asmx\" />", answer);
+        }
+
+        [Fact]
         public void TheReportManagerListsAFoldersObjects()
         {
             var folder = new EnterpriseReport { CmsServer = "localhost", WebConnector = "localhost", Username = "alice", Password = "secret", AuthenticationType = "secEnterprise", ObjectID = "200" };

@@ -43,6 +43,15 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AFolderWithAnObjectTheUserMayNotSeeFillsItsPage()
+        {
+            // alice may not see Finance, which lies between Sales and Plug-in objects
+            var browser = new WebControlsBrowser(_site);
+            browser.LogOn("alice", "secret");
+            Assert.Equal(new[] { "Sales", "Plug-in objects" }, Links(browser.Get("EnterpriseItems.aspx?folder=23&size=2")));
+        }
+
+        [Fact]
         public void PageOnWhereTheFavoritesFolderJoinsTheListing()
         {
             // at the root the listing takes the favorites folder in with an OR, which the next page's condition keeps whole

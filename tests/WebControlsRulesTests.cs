@@ -31,6 +31,23 @@ namespace AlraLios.Tests
             Assert.DoesNotContain("SubmitButton", page);
         }
 
+        private sealed class SortingGrid : AlraLios.Enterprise.WebControls.ItemsGrid
+        {
+            public void Click(string field) { DoSortClicked(new System.Web.UI.WebControls.CommandEventArgs("SortColumn", field)); }
+        }
+
+        [Fact]
+        public void ANewSortColumnSortsAscending()
+        {
+            var items = new AlraLios.Enterprise.WebControls.EnterpriseItems();
+            var grid = new SortingGrid { ItemSource = items };
+            grid.Click("SI_NAME");
+            grid.Click("SI_NAME");
+            Assert.Equal(AlraLios.Enterprise.WebControls.SortDirection.Descending, items.SortBy.SortDirection);
+            grid.Click("SI_UPDATE_TS");
+            Assert.Equal(AlraLios.Enterprise.WebControls.SortDirection.Ascending, items.SortBy.SortDirection);
+        }
+
         [Fact]
         public void ImageHandlerServesOnlyIconsAndThumbnailsAndNeedsAToken()
         {

@@ -2848,7 +2848,10 @@ namespace AlraLios.Enterprise.WebControls
                     sort.SortDirection = SortDirection.Ascending;
             }
             else
+            {
                 sort.SortField = sortField;
+                sort.SortDirection = SortDirection.Ascending;
+            }
         }
 
         private void        OnSortClicked(CommandEventArgs e)

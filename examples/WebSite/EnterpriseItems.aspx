@@ -13,7 +13,7 @@
         ((System.ComponentModel.ISupportInitialize)identity).BeginInit();
         ((System.ComponentModel.ISupportInitialize)items).BeginInit();
         items.Identity = identity;
-        if (!IsPostBack && Request.QueryString["folder"] != null) items.ParentItemID = Request.QueryString["folder"];
+        if (Request.QueryString["folder"] != null) items.ParentItemID = Request.QueryString["folder"];
         items.Hierarchy = AlraLios.Enterprise.WebControls.Hierarchy.Folder;
         items.Paging.Enabled = true;
         items.Paging.PageSize = Request.QueryString["size"] != null ? int.Parse(Request.QueryString["size"]) : 1;

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
 
@@ -300,9 +301,9 @@ namespace AlraLios.Stubs.Enterprise
 			lock (this)
 			{
 				List<ObjectRecord> list = new List<ObjectRecord>();
-				foreach (ObjectRecord r in QueryEngine.Run(statement, Objects.Values, this))
+				// the server leaves out what the user may not view before it counts a query's TOP
+				foreach (ObjectRecord r in QueryEngine.Run(statement, Objects.Values.Where(o => HasRight(userId, o.Id, RightView)), this))
 				{
-					if (!HasRight(userId, r.Id, RightView)) continue;
 					ObjectRecord copy = r.Clone();
 					PluginRecord plugin = PluginByKind(r.Kind);
 					copy["SI_OBJECT_IS_CONTAINER"] = plugin != null && plugin.Container; // as the server works it out from the kind

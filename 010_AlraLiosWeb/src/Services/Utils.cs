@@ -16,7 +16,7 @@ namespace AlraLios.Web.Services
             HttpRequest request = httpContext.Request;
             
             Uri uri = request.Url;
-            String sUriPath = uri.AbsolutePath;
+            String sUriPath = request.FilePath; // without the path info of a call over HTTP GET or POST (X.asmx/Method)
 
             //Remove last part of url, i.e. remove everything after last '/'
             int iLastSlash = 0;
