@@ -33,10 +33,10 @@ namespace AlraLios.Tests
   <Data><Data><Orders><OrderId>1</OrderId><Amount>40</Amount></Orders><Orders><OrderId>2</OrderId><Amount>75</Amount></Orders></Data></Data>
 </ReportClientDocument>";
 
-        static ReportDocument Load()
+        static ReportDocument Load(string text = Report)
         {
             string path = Path.Combine(Path.GetTempPath(), "orders-" + Guid.NewGuid().ToString("N") + ".rptx");
-            File.WriteAllText(path, Report);
+            File.WriteAllText(path, text);
             var report = new ReportDocument();
             report.FileName = path;
             report.SetParameterValue("Least", 0m);
@@ -69,6 +69,18 @@ namespace AlraLios.Tests
             report.SetParameterValue("Least", 50m);
             report.Refresh();
 
+            Assert.Equal(new[] { 2 }, Orders(report));
+        }
+
+        [Fact]
+        public void AFieldEqualToAParameterMatchesAnyOfItsValuesAndRanges()
+        {
+            ReportDocument report = Load(Report.Replace("Usage=\"1\"", "Usage=\"1\" AllowMultiValue=\"true\"").Replace(">= {?Least}", "= {?Least}"));
+            report.SetParameterValue("Least", new[] { 40m, 75m });
+            Assert.Equal(new[] { 1, 2 }, Orders(report));
+
+            var range = new AlraLios.Shared.ParameterRangeValue { StartValue = 40m, LowerBoundType = AlraLios.Shared.RangeBoundType.BoundExclusive, EndValue = 75m, UpperBoundType = AlraLios.Shared.RangeBoundType.BoundInclusive };
+            report.DataDefinition.ParameterFields["Least"].ApplyCurrentValues(new AlraLios.Shared.ParameterValues { range });
             Assert.Equal(new[] { 2 }, Orders(report));
         }
 

@@ -140,12 +140,16 @@ namespace AlraLios.ReportAppServer.StandIn
 
         static string Escape(string column) => column.Replace("\\", "\\\\").Replace("]", "\\]");
 
-        /// <summary>A report formula as an ADO.NET expression; parameters become their current values.</summary>
+        /// <summary>
+        /// A report formula as an ADO.NET expression; parameters become their current values, and
+        /// {x} = {?P} is true when x equals one of P's discrete values or lies in one of its ranges.
+        /// </summary>
         public static string Translate(string formula, ReportClientDocumentClass doc)
         {
-            return Regex.Replace(formula, "\"([^\"]*)\"|\\{\\?([^}]+)\\}|\\{@([^}]+)\\}|\\{([^}]+)\\}", m =>
+            return Regex.Replace(formula, "\"([^\"]*)\"|(?<x>\\{[^}]+\\})\\s*=\\s*\\{\\?(?<p>[^}]+)\\}|\\{\\?([^}]+)\\}|\\{@([^}]+)\\}|\\{([^}]+)\\}", m =>
             {
                 if (m.Groups[1].Success) return "'" + m.Groups[1].Value.Replace("'", "''") + "'";
+                if (m.Groups["p"].Success) return AnyValue(doc, Translate(m.Groups["x"].Value, doc), m.Groups["p"].Value);
                 if (m.Groups[2].Success) return Literal(ParameterValue(doc, m.Groups[2].Value));
                 if (m.Groups[3].Success) return "[@" + Escape(m.Groups[3].Value) + "]";
                 return "[" + Escape(m.Groups[4].Value) + "]";
@@ -159,6 +163,19 @@ namespace AlraLios.ReportAppServer.StandIn
             var v = p.CurrentValues == null || p.CurrentValues.Count == 0 ? null : p.CurrentValues[0] as ISCRParameterFieldDiscreteValue;
             if (v == null) throw new COMException("The parameter " + name + " has no current value.", (int)CrErrorCodeEnum.crErrMissingParameterValueError);
             return v.Value;
+        }
+
+        /// <summary>The operand equal to one of the parameter's discrete values or in one of its ranges (one discrete value: equal to it).</summary>
+        static string AnyValue(ReportClientDocumentClass doc, string x, string name)
+        {
+            var values = doc.Definition.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>().FirstOrDefault(f => f.Name == name)?.CurrentValues?.Cast<object>().ToList();
+            if (values == null || values.Count < 2 && !(values.FirstOrDefault() is ISCRParameterFieldRangeValue)) return x + " = " + Literal(ParameterValue(doc, name));
+            string Bound(CrRangeValueBoundTypeEnum t, string op, object v) =>
+                t == CrRangeValueBoundTypeEnum.crRangeValueBoundTypeNoBound ? "true" : x + " " + op + (t == CrRangeValueBoundTypeEnum.crRangeValueBoundTypeInclusive ? "= " : " ") + Literal(v);
+            var tests = values.OfType<ISCRParameterFieldRangeValue>().Select(r => "(" + Bound(r.LowerBoundType, ">", r.BeginValue) + " AND " + Bound(r.UpperBoundType, "<", r.EndValue) + ")").ToList();
+            var discrete = values.OfType<ISCRParameterFieldDiscreteValue>().Select(v => Literal(v.Value)).ToList();
+            if (discrete.Count > 0) tests.Insert(0, x + " IN (" + string.Join(", ", discrete) + ")");
+            return "(" + string.Join(" OR ", tests) + ")";
         }
 
         /// <summary>Whether the report's database asks for a user and password.</summary>
