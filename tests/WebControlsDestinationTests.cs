@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using AlraLios.Stubs.Enterprise.Plugins;
 using Xunit;
 
@@ -52,6 +53,26 @@ namespace AlraLios.Tests
                 .Select(File.ReadAllText).Single(m => m.Contains("Subject: " + subject));
             Assert.Contains("To: alice@example.test, bob@example.test", mail);
             Assert.Contains("filename=\"World Sales Report.rptx\"", mail);
+        }
+
+        [Fact]
+        public void ScheduleAReportNowAsACopyIntoAnotherUsersInbox()
+        {
+            var alice = new WebControlsBrowser(_site);
+            alice.LogOn("alice", "secret");
+            int before = Regex.Matches(alice.Get("EnterpriseItems.aspx?folder=311"), "World Sales Report").Count;
+            var browser = new WebControlsBrowser(_site);
+            browser.LogOn("Administrator", "");
+            string url = "EnterpriseReport.aspx?id=201";
+            browser.Get(url);
+            browser.Post(url, new Dictionary<string, string> { { "destination$ctl01", "SpecificInbox" }, { "__EVENTTARGET", "destination$ctl01" } });
+            browser.Post(url, new Dictionary<string, string> { { "destination$Available", "102" }, { "destination$Add", ">" } });
+            var fields = new Dictionary<string, string> { { "destination$SendOptionGroup", "ctl11" }, { "schedule$ctl01", "Now" } };
+            browser.Post(url, new Dictionary<string, string>(fields) { { "__EVENTTARGET", "schedule$ctl01" } });
+            browser.Post(url, new Dictionary<string, string>(fields) { { "schedule$SubmitButton", "Submit" } });
+            Assert.Equal(200, browser.Status);
+            Assert.Contains("value=\"ctl11\" checked=\"checked\"", browser.Page);
+            Assert.Equal(before + 1, Regex.Matches(alice.Get("EnterpriseItems.aspx?folder=311"), "World Sales Report").Count);
         }
     }
 }

@@ -614,10 +614,10 @@ namespace AlraLios.Enterprise.WebControls
 		  // Shortcut radio button
 		  ShortcutRadioButton = new RadioButton();
 		  // Shortcut and Copy share a group name, so the browser allows only one of them to be
-		  // checked.
+		  // checked; Shortcut stands for any option but Copy, so the group always posts a value.
 		  ShortcutRadioButton.GroupName = SEND_OPTION_GROUP_NAME;
 		  ShortcutRadioButton.Text = control.GetLocalizedString("IDS_SHORTCUT");
-		  ShortcutRadioButton.Checked = inboxControlOption.SendOption == BOE.CeManagedSendOption.Shortcut;
+		  ShortcutRadioButton.Checked = inboxControlOption.SendOption != BOE.CeManagedSendOption.Copy;
 		  ShortcutRadioButton.CheckedChanged += new EventHandler(control.ShortcutRadioButton_CheckChanged);
 		  cell.Controls.Add(ShortcutRadioButton);
 
