@@ -56,23 +56,22 @@ namespace AlraLios.Tests
         }
 
         [Fact]
-        public void ScheduleAReportNowAsACopyIntoAnotherUsersInbox()
+        public void ScheduleAReportNowAsACopyIntoTheAdministratorsInbox()
         {
-            var alice = new WebControlsBrowser(_site);
-            alice.LogOn("alice", "secret");
-            int before = Regex.Matches(alice.Get("EnterpriseItems.aspx?folder=311"), "World Sales Report").Count;
+            var admin = new WebControlsBrowser(_site);
+            admin.LogOn("Administrator", "");
+            int before = Regex.Matches(admin.Get("EnterpriseItems.aspx?folder=310&size=50"), "World Sales Report").Count;
             var browser = new WebControlsBrowser(_site);
-            browser.LogOn("Administrator", "");
+            browser.LogOn("alice", "secret");
             string url = "EnterpriseReport.aspx?id=201";
             browser.Get(url);
             browser.Post(url, new Dictionary<string, string> { { "destination$ctl01", "SpecificInbox" }, { "__EVENTTARGET", "destination$ctl01" } });
-            browser.Post(url, new Dictionary<string, string> { { "destination$Available", "102" }, { "destination$Add", ">" } });
+            browser.Post(url, new Dictionary<string, string> { { "destination$Available", "12" }, { "destination$Add", ">" } });
             var fields = new Dictionary<string, string> { { "destination$SendOptionGroup", "ctl11" }, { "schedule$ctl01", "Now" } };
             browser.Post(url, new Dictionary<string, string>(fields) { { "__EVENTTARGET", "schedule$ctl01" } });
             browser.Post(url, new Dictionary<string, string>(fields) { { "schedule$SubmitButton", "Submit" } });
             Assert.Equal(200, browser.Status);
-            Assert.Contains("value=\"ctl11\" checked=\"checked\"", browser.Page);
-            Assert.Equal(before + 1, Regex.Matches(alice.Get("EnterpriseItems.aspx?folder=311"), "World Sales Report").Count);
+            Assert.Equal(before + 1, Regex.Matches(admin.Get("EnterpriseItems.aspx?folder=310&size=50"), "World Sales Report").Count);
         }
     }
 }

@@ -576,6 +576,11 @@ namespace AlraLios.Enterprise.WebControls
                             ui.TargetNameControl.PopulateDataModelFromPostData(postData);
                             inbox.TargetName = ui.TargetNameControl.SpecificName;
                         }
+                        // the radio group posts under "<UniqueID>$SendOptionGroup" with the checked button's ID
+                        string sendOption = postData[UniqueID + IdSeparator + ui.CopyRadioButton.GroupName];
+                        if (sendOption != null)
+                            inbox.SendOption = UniqueID + IdSeparator + sendOption == ui.CopyRadioButton.UniqueID
+                                ? BusinessObjects.Enterprise.Dest.CeManagedSendOption.Copy : BusinessObjects.Enterprise.Dest.CeManagedSendOption.Shortcut;
                         break;
                     case DestinationType.SpecificFile:
                         DiskUnmanagedControlOption file = (DiskUnmanagedControlOption)option;
