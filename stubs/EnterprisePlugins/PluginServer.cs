@@ -214,12 +214,9 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				// A run day without dates (year 0) is a weekday of every week, or of the week of the month it names.
 				bool undated = B.Get<int>(day.Values, "SI_STARTYEAR") == 0;
 				DateTime from = undated ? begin.Date : Date(day, "START"), to = undated ? begin.Date.AddYears(1) : Date(day, "END");
-				int week = B.Get<int>(day.Values, "SI_WEEKNUMBER");
 				for (DateTime d = from > begin.Date ? from : begin.Date; d <= to; d = d.AddDays(1))
 				{
-					CeDayOfWeek dow = B.Get<CeDayOfWeek>(day.Values, "SI_DAYOFWEEK");
-					if (dow != CeDayOfWeek.ceDayAll && (int)dow != (int)d.DayOfWeek + 1) continue;
-					if (week != 0 && (d.Day - 1) / 7 + 1 != week) continue;
+					if (!RunsOn(day, d)) continue;
 					DateTime at = d.Date + begin.TimeOfDay;
 					if (first == null || at < first) first = at;
 					break;
@@ -245,9 +242,17 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			return null;
 		}
 
-		static DateTime Date(PluginBag day, string which)
+		internal static DateTime Date(PluginBag day, string which)
 		{
 			return new DateTime(B.Get<int>(day.Values, "SI_" + which + "YEAR"), B.Get<int>(day.Values, "SI_" + which + "MONTH"), B.Get<int>(day.Values, "SI_" + which + "DAY"));
+		}
+
+		/// <summary>Whether a calendar day runs on the date: on its weekday (or every day), in its week of the month (or any).</summary>
+		internal static bool RunsOn(PluginBag day, DateTime d)
+		{
+			CeDayOfWeek dow = B.Get<CeDayOfWeek>(day.Values, "SI_DAYOFWEEK");
+			int week = B.Get<int>(day.Values, "SI_WEEKNUMBER");
+			return (dow == CeDayOfWeek.ceDayAll || (int)dow == (int)d.DayOfWeek + 1) && (week == 0 || (d.Day - 1) / 7 + 1 == week);
 		}
 
 		/// <summary>Runs every pending instance whose time has come.</summary>
