@@ -29,6 +29,9 @@ namespace AlraLios.ReportAppServer.StandIn
             CrReportExportFormatEnum.crReportExportFormatCharacterSeparatedValues, CrReportExportFormatEnum.crReportExportFormatTabSeparatedText,
             CrReportExportFormatEnum.crReportExportFormatXML };
 
+        /// <summary>The option's text, or the fallback where it is unset (empty, or "DEFAULT_NULL" as new options start).</summary>
+        static string Given(string option, string fallback) => string.IsNullOrEmpty(option) || option == "DEFAULT_NULL" ? fallback : option;
+
         public static byte[] Export(ReportClientDocumentClass doc, CrReportExportFormatEnum format, object options)
         {
             switch (format)
@@ -40,7 +43,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     return Encoding.UTF8.GetBytes(x.OuterXml);
                 case CrReportExportFormatEnum.crReportExportFormatCharacterSeparatedValues:
                     var csv = options as ISCRCharacterSeparatedValuesExportFormatOptions;
-                    return Separated(doc, string.IsNullOrEmpty(csv?.Separator) || csv.Separator == "DEFAULT_NULL" ? "," : csv.Separator, string.IsNullOrEmpty(csv?.Delimiter) || csv.Delimiter == "DEFAULT_NULL" ? "\"" : csv.Delimiter);
+                    return Separated(doc, Given(csv?.Separator, ","), Given(csv?.Delimiter, "\""));
                 case CrReportExportFormatEnum.crReportExportFormatTabSeparatedText: return Separated(doc, "\t", "\"");
                 case CrReportExportFormatEnum.crReportExportFormatText: return Encoding.UTF8.GetBytes(string.Join("\r\n", Lines(doc)) + "\r\n");
                 case CrReportExportFormatEnum.crReportExportFormatXML: return Xml(doc);
