@@ -109,7 +109,7 @@ namespace AlraLios.Tests
         }
 
         /// <summary>Schedules Customer List for Norway in the format to the disk file; the instance that ran.</summary>
-        static InfoObject CustomersOfNorwayToDisk(InfoStore store, CeReportFormat format, string file)
+        static InfoObject CustomersOfNorwayToDisk(InfoStore store, CeReportFormat format, string file, int linesPerPage = 0)
         {
             InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 202");
             Report report = (Report)objects[1];
@@ -118,6 +118,7 @@ namespace AlraLios.Tests
             norway.Value = "Norway";
             country.CurrentValues.Add(norway);
             report.ReportFormatOptions.Format = format;
+            if (linesPerPage > 0) report.ReportFormatOptions.TextFormatPaginated.LinesPerPage = linesPerPage;
             DiskUnmanaged disk = (DiskUnmanaged)ById(store, 303);
             new DiskUnmanagedOptions(Options(disk)).DestinationFiles.Add(file);
             report.SchedulingInfo.RightNow = true;
@@ -143,6 +144,15 @@ namespace AlraLios.Tests
             SchedulingInfo excel = CustomersOfNorwayToDisk(store, CeReportFormat.ceFormatExcel, "norway.xls").SchedulingInfo;
             Assert.Equal(CeScheduleStatus.ceStatusFailure, excel.Status);
             Assert.Contains("does not export", excel.ErrorMessage);
+        }
+
+        [Fact]
+        public void AScheduledPaginatedTextHasAFormFeedAfterEachPageOfItsLines()
+        {
+            CustomersOfNorwayToDisk(Logon(), CeReportFormat.ceFormatTextPaginated, "paged.txt", 3);
+            string[] pages = System.IO.File.ReadAllText(Path.Combine(Output, "disk", "paged.txt")).Split('\f');
+            Assert.True(pages.Length > 2);
+            for (int i = 0; i < pages.Length - 1; i++) Assert.Equal(3, pages[i].Split('\n').Length - 1);
         }
 
         [Fact]

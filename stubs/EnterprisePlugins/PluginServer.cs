@@ -344,7 +344,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		/// <summary>
 		/// The format options that the stand-in report engine honours: a character-separated text's separator and
-		/// delimiter, the page range of PDF and RTF; none where the report file's own options are used.
+		/// delimiter, a paginated text's lines per page and characters per inch, the page range of PDF and RTF; none
+		/// where the report file's own options are used.
 		/// </summary>
 		static ExportFormatOptionsClass FormatOptions(D.ISReportFormatOptions options)
 		{
@@ -353,6 +354,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			{
 				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextCharacterSeparated:
 					return new CharacterSeparatedValuesExportFormatOptionsClass { Separator = options.TextFormatCharacterSeparated.Separator, Delimiter = options.TextFormatCharacterSeparated.Delimiter };
+				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatTextPaginated:
+					return new TextExportFormatOptionsClass { LinesPerPage = options.TextFormatPaginated.LinesPerPage, CharactersPerInch = options.TextFormatPaginated.CharactersPerInch };
 				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatPDF:
 					return Pages(new PDFExportFormatOptionsClass(), options.PDFFormat.ExportAllPages, options.PDFFormat.StartPageNumber, options.PDFFormat.EndPageNumber);
 				case AlraLios.Enterprise.Desktop.CeReportFormat.ceFormatRTF:

@@ -5,6 +5,7 @@
 // as the pages show them: under each row of the section that holds them (report header: the first row,
 // report footer: the last), over the subreport's rows that its links keep for that row; text, PDF and
 // RTF under a group's header line too. Separated values hold the main report's rows alone.
+// Text breaks into pages of the options' lines per page (if set), a form feed between them.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -45,7 +46,9 @@ namespace AlraLios.ReportAppServer.StandIn
                     var csv = options as ISCRCharacterSeparatedValuesExportFormatOptions;
                     return Separated(doc, Given(csv?.Separator, ","), Given(csv?.Delimiter, "\""));
                 case CrReportExportFormatEnum.crReportExportFormatTabSeparatedText: return Separated(doc, "\t", "\"");
-                case CrReportExportFormatEnum.crReportExportFormatText: return Encoding.UTF8.GetBytes(string.Join("\r\n", Lines(doc)) + "\r\n");
+                case CrReportExportFormatEnum.crReportExportFormatText:
+                    var perPage = (options as ISCRTextExportFormatOptions)?.LinesPerPage ?? 0;
+                    return Encoding.UTF8.GetBytes(string.Join("\r\n", Lines(doc).Select((l, i) => perPage > 0 && i > 0 && i % perPage == 0 ? "\f" + l : l)) + "\r\n");
                 case CrReportExportFormatEnum.crReportExportFormatXML: return Xml(doc);
                 case CrReportExportFormatEnum.crReportExportFormatHTML: return Html(doc);
                 case CrReportExportFormatEnum.crReportExportFormatRTF:
