@@ -120,5 +120,16 @@ namespace AlraLios.Tests
             Assert.Contains("NeutralDT2Date(\"Date(2031,5,17)\")", other.Page);
             Assert.Contains("CreateTimeEditables(\"schedule$StartDTID\", \"\", true, \"\", \"\", 10, 30, 0)", other.Page);
         }
+
+        [Fact]
+        public void ScheduleANeverScheduledReportOnceSettingOnlyItsStart()
+        {
+            // a report never scheduled opens on Once with its scheduling info's dates; its end is left as shown
+            var browser = Administrator();
+            browser.Get("EnterpriseReport.aspx?id=202");
+            browser.Post("EnterpriseReport.aspx?id=202", new Dictionary<string, string> { { "schedule$StartDTIDDTHidden", "Date(2031,5,17)" }, { "schedule$SubmitButton", "Submit" } });
+            string instance = Regex.Matches(browser.Get("EnterpriseItems.aspx?folder=202&size=50"), "item=(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(int.Parse).Last();
+            Assert.Contains("NeutralDT2Date(\"Date(2031,5,17)\")", browser.Get("EnterpriseReport.aspx?id=" + instance));
+        }
     }
 }

@@ -702,6 +702,12 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		}
 	}
 
+	public partial class InternalSchedulingInfoStandIn
+	{
+		/// <summary>An object not yet scheduled begins now and ends ten years later, the dates 002's Schedule shows and commits.</summary>
+		public InternalSchedulingInfoStandIn() { Values["SI_BEGINDATE"] = DateTime.Now; Values["SI_ENDDATE"] = ((DateTime)Values["SI_BEGINDATE"]).AddYears(10); }
+	}
+
 	public partial class UserGroupObject
 	{
 		D.ISGroupAssociates D.ISUserGroup.Users { get { return new GroupMembersStandIn(this); } }
