@@ -191,6 +191,20 @@ namespace AlraLios.Tests
             Assert.NotEqual(0, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_PARENTID = 211 AND SI_INSTANCE = 1").Count);
         }
 
+        [Fact]
+        public void AScheduleForLaterRunsByItselfWhenItsTimeComes()
+        {
+            InfoStore store = Logon();
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 211");
+            objects[1].SchedulingInfo.Type = CeScheduleType.ceScheduleTypeOnce;
+            objects[1].SchedulingInfo.BeginDate = DateTime.Now.AddSeconds(2);
+            store.Schedule(objects);
+            string last = "SELECT TOP 1 * FROM CI_INFOOBJECTS WHERE SI_PARENTID = 211 ORDER BY SI_ID DESC";
+            Assert.Equal(CeScheduleStatus.ceStatusPending, store.Query(last)[1].SchedulingInfo.Status);
+            for (int i = 0; i < 50 && store.Query(last)[1].SchedulingInfo.Status == CeScheduleStatus.ceStatusPending; i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(CeScheduleStatus.ceStatusSuccess, store.Query(last)[1].SchedulingInfo.Status);
+        }
+
         static string Titles(InfoObjects objects)
         {
             string titles = "";

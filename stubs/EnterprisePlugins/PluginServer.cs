@@ -37,6 +37,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	{
 		public const string OutputSetting = "AlraLios.EnterpriseServer.Output";
 		static readonly List<EnterpriseServer> s_seeded = new List<EnterpriseServer>();
+		static readonly List<System.Threading.Timer> s_jobServers = new List<System.Threading.Timer>(); // kept, so that no timer is collected
 
 		[ModuleInitializer]
 		internal static void Register()
@@ -133,6 +134,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 						while (server.NextId() < r.Id) { } // new ids come after the seeded ones
 					}
 				}
+				// the job server runs what falls due by itself, every second while the server is loaded
+				s_jobServers.Add(new System.Threading.Timer(_ => JobServer.RunDue(server, DateTime.Now), null, 1000, 1000));
 			}
 		}
 	}
@@ -145,7 +148,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		public override void Schedule(In.InfoObjects InfoObjects)
 		{
 			foreach (InfoObjectStandIn o in ((InfoObjectsStandIn)InfoObjects).Items) JobServer.Schedule(this, o);
-			JobServer.RunDue(this, DateTime.Now);
+			JobServer.RunDue(Server, DateTime.Now);
 		}
 
 		public override void SendTo(In.InfoObjects InfoObjects)
@@ -156,7 +159,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				o.SchedulingInfo.RightNow = true;
 				JobServer.Schedule(this, o);
 			}
-			JobServer.RunDue(this, DateTime.Now);
+			JobServer.RunDue(Server, DateTime.Now);
 		}
 
 		public override void DeliverToInbox(In.InfoObjects InfoObjects)
@@ -183,7 +186,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusPending;
 			run.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomePending;
 			instance["SI_SCHEDULEINFO"] = run;
-			DateTime? next = NextRun(store, info, DateTime.Now);
+			DateTime? next = NextRun(store.Server, info, DateTime.Now);
 			if (next == null)
 			{
 				run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusFailure;
@@ -198,14 +201,14 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		/// When a schedule first runs: now, at its begin date, or on the first calendar day from then; after a run
 		/// due at last, its interval later, or on the first calendar day after that run's (none for a schedule that runs once).
 		/// </summary>
-		static DateTime? NextRun(PluginInfoStoreStandIn store, In.ISSchedulingInfo info, DateTime now, DateTime? last = null)
+		static DateTime? NextRun(EnterpriseServer server, In.ISSchedulingInfo info, DateTime now, DateTime? last = null)
 		{
 			if (info.RightNow && last == null) return now;
 			DateTime begin = last != null ? last.Value.Date.AddDays(1) + last.Value.TimeOfDay : info.BeginDate == DateTime.MinValue ? now : info.BeginDate;
 			if (info.Type != CeScheduleType.ceScheduleTypeCalendar && info.Type != CeScheduleType.ceScheduleTypeCalendarTemplate) return last == null ? begin : After(info, last.Value);
 			// A schedule without a calendar template runs on its own run days (002's Weekly and Monthly weekday forms).
 			ObjectRecord calendar = null;
-			if (info.CalendarTemplate != 0 && !store.Server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
+			if (info.CalendarTemplate != 0 && !server.Objects.TryGetValue(info.CalendarTemplate, out calendar)) return null;
 			PluginList days = calendar == null ? info.CalendarRunDays as PluginList : calendar["SI_TEMPLATE_DAYS"] as PluginList;
 			if (days == null) return null;
 			DateTime? first = null;
@@ -255,21 +258,22 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			return (dow == CeDayOfWeek.ceDayAll || (int)dow == (int)d.DayOfWeek + 1) && (week == 0 || (d.Day - 1) / 7 + 1 == week);
 		}
 
-		/// <summary>Runs every pending instance whose time has come.</summary>
-		public static void RunDue(PluginInfoStoreStandIn store, DateTime now)
+		/// <summary>Runs every pending instance whose time has come; one call at a time (the timer's and a Schedule's), so none runs twice.</summary>
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		public static void RunDue(EnterpriseServer server, DateTime now)
 		{
 			List<ObjectRecord> due = new List<ObjectRecord>();
-			lock (store.Server)
-				foreach (ObjectRecord r in store.Server.Objects.Values)
+			lock (server)
+				foreach (ObjectRecord r in server.Objects.Values)
 				{
 					InternalSchedulingInfoStandIn run = r["SI_SCHEDULEINFO"] as InternalSchedulingInfoStandIn;
 					if ((string)r["SI_INSTANCE"] == "true" && run != null && (CeScheduleStatus)run.Values["SI_STATUS"] == CeScheduleStatus.ceStatusPending
 						&& r["SI_NEXTRUNTIME"] is DateTime && (DateTime)r["SI_NEXTRUNTIME"] <= now) due.Add(r);
 				}
-			foreach (ObjectRecord r in due) Run(store, r);
+			foreach (ObjectRecord r in due) Run(server, r);
 		}
 
-		static void Run(PluginInfoStoreStandIn store, ObjectRecord instance)
+		static void Run(EnterpriseServer server, ObjectRecord instance)
 		{
 			InternalSchedulingInfoStandIn run = (InternalSchedulingInfoStandIn)instance["SI_SCHEDULEINFO"];
 			instance["SI_STARTTIME"] = DateTime.Now;
@@ -277,8 +281,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			{
 				Dictionary<string, byte[]> documents = Documents(instance);
 				PluginList destinations = run.Values.ContainsKey("SI_DESTINATIONS") ? run.Values["SI_DESTINATIONS"] as PluginList : null;
-				if (destinations == null || destinations.Items.Count == 0) ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
-				else foreach (InternalDestinationStandIn d in destinations.Items) Deliver(store, instance, d, documents);
+				if (destinations == null || destinations.Items.Count == 0) ToInbox(server, instance, (int)instance["SI_OWNERID"]);
+				else foreach (InternalDestinationStandIn d in destinations.Items) Deliver(server, instance, d, documents);
 				run.Values["SI_STATUS"] = CeScheduleStatus.ceStatusSuccess;
 				run.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomeSuccess;
 			}
@@ -289,22 +293,22 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				run.Values["SI_ERRORMESSAGE"] = e.Message;
 			}
 			instance["SI_ENDTIME"] = DateTime.Now;
-			Repeat(store, instance, run);
+			Repeat(server, instance, run);
 		}
 
 		/// <summary>
 		/// After a run of a recurring schedule, its next run: a pending instance due when NextRun works it out from
 		/// this one's time, up to the end date; runs that fell due since, while the job server did not run, are skipped.
 		/// </summary>
-		static void Repeat(PluginInfoStoreStandIn store, ObjectRecord instance, In.ISSchedulingInfo run)
+		static void Repeat(EnterpriseServer server, ObjectRecord instance, In.ISSchedulingInfo run)
 		{
 			DateTime now = DateTime.Now;
 			DateTime? next = (DateTime)instance["SI_NEXTRUNTIME"], last;
-			do { last = next; next = NextRun(store, run, now, last); }
+			do { last = next; next = NextRun(server, run, now, last); }
 			while (next != null && next <= now && next > last);
 			if (next == null || run.EndDate != DateTime.MinValue && next > run.EndDate) return;
 			ObjectRecord again = instance.Clone();
-			again["SI_ID"] = store.Server.NextId();
+			again["SI_ID"] = server.NextId();
 			again["SI_CUID"] = Guid.NewGuid().ToString("N");
 			again["SI_NEXTRUNTIME"] = next.Value;
 			again.Props.Remove("SI_STARTTIME");
@@ -313,7 +317,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			pending.Values["SI_STATUS"] = CeScheduleStatus.ceStatusPending;
 			pending.Values["SI_OUTCOME"] = CeScheduleOutcome.ceOutcomePending;
 			pending.Values.Remove("SI_ERRORMESSAGE");
-			store.Server.Commit(new List<ObjectRecord> { again }, new List<int>(), (int)instance["SI_OWNERID"]);
+			server.Commit(new List<ObjectRecord> { again }, new List<int>(), (int)instance["SI_OWNERID"]);
 		}
 
 		/// <summary>
@@ -428,10 +432,10 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			return name;
 		}
 
-		static void Deliver(PluginInfoStoreStandIn store, ObjectRecord instance, InternalDestinationStandIn destination, Dictionary<string, byte[]> documents)
+		static void Deliver(EnterpriseServer server, ObjectRecord instance, InternalDestinationStandIn destination, Dictionary<string, byte[]> documents)
 		{
 			string name = B.Get<string>(destination.Values, "SI_PROGID") ?? B.Get<string>(destination.Values, "SI_NAME");
-			PluginRecord plugin = store.Server.PluginByKind(name ?? "");
+			PluginRecord plugin = server.PluginByKind(name ?? "");
 			string kind = plugin != null ? plugin.Kind : name;
 			object options = destination.Values.ContainsKey("SI_OPTIONS") ? destination.Values["SI_OPTIONS"] : null;
 			string root = PluginServer.OutputFolder;
@@ -441,23 +445,23 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				{
 					List<string> attachments = new List<string>();
 					foreach (PluginBag a in ((PluginList)((Dest.ISSmtpOptions)options).Attachments).Items) attachments.Add(B.Get<string>(a.Values, "SI_EMBEDNAME"));
-					Mail((Dest.ISSmtpOptions)options, Path.Combine(root, "mail"), Names(attachments, store.Server, instance), documents);
+					Mail((Dest.ISSmtpOptions)options, Path.Combine(root, "mail"), Names(attachments, server, instance), documents);
 					break;
 				}
 				case "Ftp":
 				{
 					Dest.ISFtpOptions ftp = (Dest.ISFtpOptions)options;
-					WriteAll(Path.Combine(Path.Combine(root, "ftp"), Safe(ftp.ServerName ?? "")), Names(((PluginList)ftp.DestinationFiles).Items, store.Server, instance), documents);
+					WriteAll(Path.Combine(Path.Combine(root, "ftp"), Safe(ftp.ServerName ?? "")), Names(((PluginList)ftp.DestinationFiles).Items, server, instance), documents);
 					break;
 				}
 				case "DiskUnmanaged":
-					WriteAll(Path.Combine(root, "disk"), Names(((PluginList)((Dest.ISDiskUnmanagedOptions)options).DestinationFiles).Items, store.Server, instance), documents);
+					WriteAll(Path.Combine(root, "disk"), Names(((PluginList)((Dest.ISDiskUnmanagedOptions)options).DestinationFiles).Items, server, instance), documents);
 					break;
 				case "Inbox":
-					ToInbox(store.Server, instance, (int)instance["SI_OWNERID"]);
+					ToInbox(server, instance, (int)instance["SI_OWNERID"]);
 					break;
 				case "Managed":
-					foreach (int user in Recipients(store.Server, options as PluginBag, (int)instance["SI_OWNERID"])) ToInbox(store.Server, instance, user);
+					foreach (int user in Recipients(server, options as PluginBag, (int)instance["SI_OWNERID"])) ToInbox(server, instance, user);
 					break;
 				default:
 					throw EnterpriseServer.Error("The destination " + name + " is not installed.", CeErrorSession.ceErrorSessionPlugin);
