@@ -39,6 +39,30 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void PagesByDateDescendingIntoObjectsWithoutADate()
+        {
+            // the plug-in objects have no SI_UPDATE_TS: their page's query asks for dates before the SDK's least date "1970 01 01 00 00 00 000" or none
+            Identity identity = new Identity();
+            identity.Logon("Administrator", "", "localhost", "secEnterprise");
+            EnterpriseQuery query = new EnterpriseQuery("CI_INFOOBJECTS", "SI_ID", -1, false, "SI_PARENTID IN (200, 349)", "SI_UPDATE_TS DESC");
+            query.InfoStore = identity.InfoStore;
+            query.EnablePaging = true;
+            query.ItemsPerPage = 2;
+
+            List<int> seen = new List<int>();
+            for (int page = 0; page < 9; page++)
+            {
+                InfoObjects items = query.Execute();
+                if (items != null) foreach (InfoObject item in items) seen.Add(item.ID);
+                if (!query.HasNextPage) break;
+                query.MoveNextPage();
+            }
+            List<int> all = new List<int>();
+            foreach (InfoObject item in identity.InfoStore.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_PARENTID IN (200, 349) ORDER BY SI_UPDATE_TS DESC, SI_ID")) all.Add(item.ID);
+            Assert.Equal(all, seen);
+        }
+
+        [Fact]
         public void QueriesObjectsChangedSinceALocalDate()
         {
             Identity identity = new Identity();

@@ -251,14 +251,14 @@ namespace AlraLios.Stubs.Enterprise
 			if ((a as string == "true" || a as string == "false") && IsNumber(b)) a = a as string == "true" ? 1 : 0;
 			if (IsNumber(a) && IsNumber(b))
 				return Convert.ToDouble(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDouble(b, CultureInfo.InvariantCulture));
-			// dates in statements are UTC strings in the server's form "yyyy/MM/dd,HH:mm:ss" (or a leading part of it)
+			// dates in statements are UTC strings in the server's form "yyyy/MM/dd,HH:mm:ss" (or a leading part of it), or "yyyy MM dd HH mm ss fff" as the SDK's paging writes its least date
 			if (a is DateTime && b is string) b = ParseDate((string)b);
 			if (b is DateTime && a is string) a = ParseDate((string)a);
 			if (a is DateTime && b is DateTime) return ((DateTime)a).CompareTo((DateTime)b);
 			return string.Compare(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
 		}
 
-		static readonly string[] s_dateForms = { "yyyy/M/d,H:m:s", "yyyy/M/d,H:m", "yyyy/M/d,H", "yyyy/M/d", "yyyy/M", "yyyy" };
+		static readonly string[] s_dateForms = { "yyyy M d H m s fff", "yyyy/M/d,H:m:s", "yyyy/M/d,H:m", "yyyy/M/d,H", "yyyy/M/d", "yyyy/M", "yyyy" };
 
 		static object ParseDate(string text)
 		{
