@@ -63,6 +63,25 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void SearchesForTextWithLikeWildcards()
+        {
+            // the SDK writes %, _, [ and ] of a search text in brackets, so that they match themselves
+            Identity identity = new Identity();
+            identity.Logon("Administrator", "", "localhost", "secEnterprise");
+            InfoObjects objects = identity.InfoStore.NewInfoObjectCollection();
+            InfoObject folder = objects.Add("WeltaRen.Folder");
+            folder.Title = "Q3_Plan [100%]";
+            folder.ParentID = 210;
+            identity.InfoStore.Commit(objects);
+
+            InfoObjects found = new EnterpriseQuery("CI_INFOOBJECTS", "SI_ID", -1, false, "SI_NAME LIKE '%" + EnterpriseQuery.ValueEscape("3_Plan [100%]", true) + "%'", "SI_ID").Execute(identity.InfoStore, null);
+            objects.Delete(folder);
+            identity.InfoStore.Commit(objects);
+            Assert.Equal(1, found.Count);
+            Assert.Equal(folder.ID, found[1].ID);
+        }
+
+        [Fact]
         public void QueriesObjectsChangedSinceALocalDate()
         {
             Identity identity = new Identity();

@@ -1,6 +1,6 @@
 // Stand-in for the enterprise server's query processor: answers the statements the SDK sends,
 // SELECT [TOP n] props|* FROM CI_INFOOBJECTS|CI_SYSTEMOBJECTS|CI_APPOBJECTS [WHERE ...] [ORDER BY ...],
-// with comparisons (= != <> < <= > >=), AND, OR, NOT, parentheses, IN (...), LIKE (% and _), IS [NOT] NULL.
+// with comparisons (= != <> < <= > >=), AND, OR, NOT, parentheses, IN (...), LIKE (% and _; [x] is x), IS [NOT] NULL.
 // Every result carries the object's id, CUID, name, kind and ProgID, whatever the statement selects;
 // SI_PATH, when selected, is computed: the folders above the object.
 using System;
@@ -210,7 +210,8 @@ namespace AlraLios.Stubs.Enterprise
 			{
 				Next();
 				string pattern = (string)Literal(Next());
-				Regex re = new Regex("^" + Regex.Escape(pattern).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+				// a character in brackets stands for itself, as the SDK escapes %, _, [ and ] ("[%]")
+				Regex re = new Regex("^" + Regex.Replace(pattern, "\\[(.)\\]|.", c => c.Groups[1].Success ? Regex.Escape(c.Groups[1].Value) : c.Value == "%" ? ".*" : c.Value == "_" ? "." : Regex.Escape(c.Value), RegexOptions.Singleline) + "$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 				return o => (o[prop] != null && re.IsMatch(Convert.ToString(o[prop], CultureInfo.InvariantCulture))) != negate;
 			}
 			if (IsWord("IS"))
