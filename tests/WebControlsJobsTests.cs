@@ -47,7 +47,7 @@ namespace AlraLios.Tests
             browser.Post(url, new Dictionary<string, string> { { "print$ctl01", "RaltaNix" }, { "__EVENTTARGET", "print$ctl01" } });
             browser.Post(url, new Dictionary<string, string> {
                 { "print$ctl01", "RaltaNix" }, { "print$PrintGroup", "ctl05" }, { "print$PrinterTextBox", "Office" },
-                { "print$ctl08$PageGroup", "ctl01" }, { "print$CopiesTextBox", "2" }, { "print$ctl12", "cePrintCollateTypeDefault" },
+                { "print$ctl08$PageGroup", "ctl01" }, { "print$CopiesTextBox", "2" }, { "print$ctl12", "cePrintCollateTypeCollated" },
                 { "print$SubmitButton", "Submit" } });
             Assert.Equal(200, browser.Status);
 
@@ -55,6 +55,7 @@ namespace AlraLios.Tests
             Assert.Contains("<option selected=\"selected\" value=\"RaltaNix\">", print);
             Assert.Contains("value=\"Office\" name=\"print$PrinterTextBox\"", print);
             Assert.Contains("value=\"2\" name=\"print$CopiesTextBox\"", print);
+            Assert.Contains("<option selected=\"selected\" value=\"cePrintCollateTypeCollated\">", print);
         }
 
         [Fact]

@@ -1014,9 +1014,7 @@ namespace AlraLios.Enterprise.WebControls
                         CePrintCollateType.cePrintCollateTypeCollated.ToString()));
                     _collateDropDownList.Items.Add(new ListItem(GetLocalizedString("IDS_UNCOLLATED"),
                         CePrintCollateType.cePrintCollateTypeUncollated.ToString()));
-                    // The collate list always starts at the default collation, so a loaded
-                    // PrintCollateType is not shown.
-                    _collateDropDownList.SelectedIndex = 0;
+                    _collateDropDownList.SelectedValue = PrintCollateType.ToString();
 
 
                     TableCell collateDropDownListCell = new TableCell();
