@@ -15,7 +15,7 @@ namespace AlraLios.Tests
 {
     public class RasClientDocumentTests
     {
-        internal static System.Data.DataSet Shop()
+        internal static System.Data.DataSet Shop(Type customerId = null)
         {
             var ds = new System.Data.DataSet("Shop");
             var c = ds.Tables.Add("Customers");
@@ -23,7 +23,7 @@ namespace AlraLios.Tests
             c.Columns.Add("Country", typeof(string));
             c.Rows.Add(1, "UK"); c.Rows.Add(2, "US"); c.Rows.Add(3, "UK"); c.Rows.Add(4, "FR");
             var o = ds.Tables.Add("Orders");
-            o.Columns.Add("CustomerId", typeof(int));
+            o.Columns.Add("CustomerId", customerId ?? typeof(int));
             o.Columns.Add("Amount", typeof(decimal));
             o.Rows.Add(1, 10m); o.Rows.Add(1, 30m); o.Rows.Add(2, 5m); o.Rows.Add(3, 7m);
             return ds;
@@ -106,6 +106,14 @@ namespace AlraLios.Tests
             var uk = new GroupPathClass();
             uk.Add(0);
             Assert.Equal(3, doc.RowsetController.GetRowset(uk, null).Records.Count);
+        }
+
+        [Fact]
+        public void JoinsLinkedNumberFieldsOfOtherTypes()
+        {
+            var doc = NewReport();
+            doc.DatabaseController.SetDataSource(new AdoNetDataSetWrapper { DotNetDataSet = Shop(typeof(long)) }, "", "");
+            Assert.Equal(new[] { "UK", "UK", "US", "UK" }, Rows(doc).Select(r => r[0]).ToArray());
         }
 
         [Fact]

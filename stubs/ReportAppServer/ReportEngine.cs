@@ -76,7 +76,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     bool any = false;
                     foreach (DataRow right in src.Rows)
                     {
-                        if (!pairs.All(p => Equals(left[p.Item1], right[p.Item2]))) continue;
+                        if (!pairs.All(p => Same(left[p.Item1], right[p.Item2]))) continue;
                         any = true;
                         next.Rows.Add(left.ItemArray.Concat(right.ItemArray).ToArray());
                     }
@@ -137,6 +137,11 @@ namespace AlraLios.ReportAppServer.StandIn
             }
             return kept.ToArray();
         }
+
+        /// <summary>Whether two linked fields hold the same value: numbers of any type by their value.</summary>
+        internal static bool Same(object a, object b) => Equals(a, b) || Number(a) && Number(b) && Convert.ToDecimal(a, CultureInfo.InvariantCulture) == Convert.ToDecimal(b, CultureInfo.InvariantCulture);
+
+        static bool Number(object v) => Type.GetTypeCode(v?.GetType()) >= TypeCode.SByte && Type.GetTypeCode(v?.GetType()) <= TypeCode.Decimal;
 
         static string Escape(string column) => column.Replace("\\", "\\\\").Replace("]", "\\]");
 
