@@ -69,6 +69,21 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ASubreportLinksOnANumberFieldOfAnotherType()
+        {
+            ReportDocument report = new ReportDocument();
+            report.Load(File);
+            var orders = new System.Data.DataTable("Orders");
+            orders.Columns.Add("OrderId", typeof(int));
+            orders.Columns.Add("CustomerId", typeof(long));
+            orders.Columns.Add("Amount", typeof(decimal));
+            orders.Rows.Add(999, 1L, 5m);
+            report.OpenSubreport("Orders").Database.Tables[0].SetDataSource(orders);
+
+            Assert.Contains("    999", new StreamReader(report.ExportToStream(ExportFormatType.Text)).ReadToEnd());
+        }
+
+        [Fact]
         public void ASubreportsDocumentSetsItsOwnParameter()
         {
             string path = Path.Combine(Path.GetTempPath(), "least-" + Guid.NewGuid().ToString("N") + ".rptx");

@@ -308,7 +308,7 @@ namespace AlraLios.ReportAppServer.ClientDoc
             foreach (var link in Links)
             {
                 var value = main[link.Key.Trim('{', '}')];
-                rows = rows.Where(r => Equals(r[link.Value.Trim('{', '}')], value)).ToArray();
+                rows = rows.Where(r => ReportEngine.Same(r[link.Value.Trim('{', '}')], value)).ToArray();
             }
             return rows;
         }
