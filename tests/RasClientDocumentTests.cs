@@ -117,6 +117,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void KeepsTheUnmatchedRowsOfAnOuterJoinsTableListedSecond()
+        {
+            // Customers left outer join Orders, with Orders listed first: FR, without orders, stays.
+            var doc = NewReport(CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin);
+            doc.Database.Tables.Insert(0, doc.Database.Tables[1]);
+            doc.Database.Tables.Remove(2);
+            Assert.Equal(new[] { "UK", "UK", "US", "UK", "FR" }, Rows(doc).Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
         public void BrowsesTheDistinctValuesOfAField()
         {
             var doc = NewReport();

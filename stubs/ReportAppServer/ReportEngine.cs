@@ -60,7 +60,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 var next = result.Clone();
                 foreach (DataColumn c in src.Columns) next.Columns.Add(alias + "." + c.ColumnName, c.DataType);
                 var pairs = new List<Tuple<string, string>>();
-                bool keepLeft = false;
+                bool keepLeft = false, keepRight = false;
                 if (link != null)
                 {
                     bool forward = link.TargetTableAlias == alias;
@@ -70,7 +70,9 @@ namespace AlraLios.ReportAppServer.StandIn
                     for (int i = 0; i < mine.Count; i++)
                         pairs.Add(Tuple.Create(other + "." + theirs[i].Name, mine[i].Name));
                     keepLeft = forward ? link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin : link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeRightOuterJoin;
+                    keepRight = forward ? link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeRightOuterJoin : link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin;
                 }
+                var matched = new HashSet<DataRow>();
                 foreach (DataRow left in result.Rows)
                 {
                     bool any = false;
@@ -78,11 +80,15 @@ namespace AlraLios.ReportAppServer.StandIn
                     {
                         if (!pairs.All(p => Same(left[p.Item1], right[p.Item2]))) continue;
                         any = true;
+                        matched.Add(right);
                         next.Rows.Add(left.ItemArray.Concat(right.ItemArray).ToArray());
                     }
                     if (!any && keepLeft)
                         next.Rows.Add(left.ItemArray.Concat(new object[src.Columns.Count]).ToArray());
                 }
+                foreach (DataRow right in src.Rows)
+                    if (keepRight && !matched.Contains(right))
+                        next.Rows.Add(new object[result.Columns.Count].Concat(right.ItemArray).ToArray());
                 result = next;
                 joined.Add(alias);
             }
