@@ -93,6 +93,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void GivesAParameterFieldsValueInTheRecords()
+        {
+            var doc = NewReport();
+            doc.DataDefController.ParameterFieldController.Add(new ParameterFieldClass { Name = "Seller", Type = CrFieldValueTypeEnum.crFieldValueTypeStringField });
+            doc.DataDefController.ParameterFieldController.SetCurrentValue("", "Seller", "Jörg");
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{?Seller}"));
+            Assert.Equal("Jörg", Rows(doc)[0][2]);
+        }
+
+        [Fact]
         public void RowsetControllerReadsRowsAndGroupTotals()
         {
             var doc = NewReport();

@@ -1,8 +1,9 @@
 // Stand-in for the native report engine behind the report application server: runs a report
 // definition over its ADO.NET rows. Tables are joined along the table links, formula fields become
-// computed columns, the record selection formula (with parameter values) filters the rows, groups and
-// sorts order them, the group selection formula keeps the groups for which it is true, and summaries are
-// worked out per group. Formulas use the report formula forms
+// computed columns (parameter fields, columns of their current value), the record selection formula
+// (with parameter values) filters the rows, groups and sorts order them, the group selection formula
+// keeps the groups for which it is true, and summaries are worked out per group. Formulas use the
+// report formula forms
 // {Table.Field}, {@Formula} and {?Parameter} with the operators of ADO.NET expressions
 // (=, <>, <, >, and, or, not, +, -, *, /, "text"). A database whose data names a user and password
 // (the DataSet's extended properties UserID and Password) gives its rows only to a report whose tables
@@ -98,6 +99,8 @@ namespace AlraLios.ReportAppServer.StandIn
             for (int i = 0; i < result.Rows.Count; i++) result.Rows[i]["#"] = i;
             foreach (var f in doc.Definition.FormulaFields.Cast<ISCRFormulaField>())
                 result.Columns.Add("@" + f.Name, NetType(f.Type), Translate(f.Text, doc));
+            foreach (var p in doc.Definition.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>())
+                result.Columns.Add("?" + p.Name, NetType(p.Type), Literal((p.CurrentValues?.Count > 0 ? p.CurrentValues[0] as ISCRParameterFieldDiscreteValue : null)?.Value));
             return result;
         }
 
