@@ -1,8 +1,9 @@
 // Stand-in for the native report engine behind the report application server: runs a report
 // definition over its ADO.NET rows. Tables are joined along the table links, formula fields become
-// computed columns, the record selection formula (with parameter values) filters the rows, groups and
-// sorts order them, the group selection formula keeps the groups for which it is true, and summaries are
-// worked out per group. Formulas use the report formula forms
+// computed columns (parameter fields, columns of their current value), the record selection formula
+// (with parameter values) filters the rows, groups and sorts order them, the group selection formula
+// keeps the groups for which it is true, and summaries are worked out per group. Formulas use the
+// report formula forms
 // {Table.Field}, {@Formula} and {?Parameter} with the operators of ADO.NET expressions
 // (=, <>, <, >, and, or, not, +, -, *, /, "text"). A database whose data names a user and password
 // (the DataSet's extended properties UserID and Password) gives its rows only to a report whose tables
@@ -60,7 +61,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 var next = result.Clone();
                 foreach (DataColumn c in src.Columns) next.Columns.Add(alias + "." + c.ColumnName, c.DataType);
                 var pairs = new List<Tuple<string, string>>();
-                bool keepLeft = false;
+                bool keepLeft = false, keepRight = false;
                 if (link != null)
                 {
                     bool forward = link.TargetTableAlias == alias;
@@ -70,19 +71,25 @@ namespace AlraLios.ReportAppServer.StandIn
                     for (int i = 0; i < mine.Count; i++)
                         pairs.Add(Tuple.Create(other + "." + theirs[i].Name, mine[i].Name));
                     keepLeft = forward ? link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin : link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeRightOuterJoin;
+                    keepRight = forward ? link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeRightOuterJoin : link.JoinType == CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin;
                 }
+                var matched = new HashSet<DataRow>();
                 foreach (DataRow left in result.Rows)
                 {
                     bool any = false;
                     foreach (DataRow right in src.Rows)
                     {
-                        if (!pairs.All(p => Equals(left[p.Item1], right[p.Item2]))) continue;
+                        if (!pairs.All(p => Same(left[p.Item1], right[p.Item2]))) continue;
                         any = true;
+                        matched.Add(right);
                         next.Rows.Add(left.ItemArray.Concat(right.ItemArray).ToArray());
                     }
                     if (!any && keepLeft)
                         next.Rows.Add(left.ItemArray.Concat(new object[src.Columns.Count]).ToArray());
                 }
+                foreach (DataRow right in src.Rows)
+                    if (keepRight && !matched.Contains(right))
+                        next.Rows.Add(new object[result.Columns.Count].Concat(right.ItemArray).ToArray());
                 result = next;
                 joined.Add(alias);
             }
@@ -92,6 +99,8 @@ namespace AlraLios.ReportAppServer.StandIn
             for (int i = 0; i < result.Rows.Count; i++) result.Rows[i]["#"] = i;
             foreach (var f in doc.Definition.FormulaFields.Cast<ISCRFormulaField>())
                 result.Columns.Add("@" + f.Name, NetType(f.Type), Translate(f.Text, doc));
+            foreach (var p in doc.Definition.ParameterFields.Cast<ISCRField>().OfType<ISCRParameterField>())
+                result.Columns.Add("?" + p.Name, NetType(p.Type), Literal((p.CurrentValues?.Count > 0 ? p.CurrentValues[0] as ISCRParameterFieldDiscreteValue : null)?.Value));
             return result;
         }
 
@@ -137,6 +146,11 @@ namespace AlraLios.ReportAppServer.StandIn
             }
             return kept.ToArray();
         }
+
+        /// <summary>Whether two linked fields hold the same value: numbers of any type by their value.</summary>
+        internal static bool Same(object a, object b) => Equals(a, b) || Number(a) && Number(b) && Convert.ToDecimal(a, CultureInfo.InvariantCulture) == Convert.ToDecimal(b, CultureInfo.InvariantCulture);
+
+        static bool Number(object v) => Type.GetTypeCode(v?.GetType()) >= TypeCode.SByte && Type.GetTypeCode(v?.GetType()) <= TypeCode.Decimal;
 
         static string Escape(string column) => column.Replace("\\", "\\\\").Replace("]", "\\]");
 
