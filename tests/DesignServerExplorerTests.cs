@@ -56,6 +56,19 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ARefreshAfterFindShowsTheSamePage()
+        {
+            var site = new NodeSite(new WeltaRenNode(), "localhost", null);
+            Answer("");
+            NodeSite sales = Child(Child(site, "Root Folder"), "Sales");
+            Answer("W");
+            sales.Node.GetContextMenuItems()[4].Click(sales.Node); // Find
+            sales.StartRefresh();
+            sales.WaitForRefreshCompletion();
+            Assert.Equal(new[] { "World Sales Report" }, Labels(sales));
+        }
+
+        [Fact]
         public void AReportDraggedOntoAFormOpensFromTheServer()
         {
             var site = new NodeSite(new WeltaRenNode(), "localhost", null);

@@ -326,7 +326,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			//
 			// Paging housekeeping
 			//
-			if (CurrentPagingState == PagingState.CurrentBatch)
+			if (CurrentPagingState == PagingState.FirstBatch)
 			{
 				UpBookmark = string.Empty;
 				DownBookmark = string.Empty;
