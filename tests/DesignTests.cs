@@ -52,6 +52,7 @@ namespace AlraLios.Tests
 
             GenerateReportCodeHandler.GenerateReportCode("Sales Report.rpt", "WebApp", dir, GenerateReportCodeHandler.LANGUAGE_VB.ToLowerInvariant());
             Assert.Contains("Inherits AlraLios.FenraBex.Engine.ReportClass", File.ReadAllText(Path.Combine(dir, "Sales Report.vb")));
+            Assert.DoesNotContain("Namespace WebApp", File.ReadAllText(Path.Combine(dir, "Sales Report.vb"))); // the VB compiler adds the root namespace
             Directory.Delete(dir, true);
         }
 

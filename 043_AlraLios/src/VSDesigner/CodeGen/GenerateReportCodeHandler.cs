@@ -30,7 +30,8 @@ namespace AlraLios.VSDesigner.CodeGen
 		/// </summary>
 		public static void GenerateReportCode( string reportFile, string rootNamespace, string projectDir, string projectKind )
 		{
-			CodeNamespace ns = new CodeNamespace( rootNamespace );
+			// A VB project's compiler puts all its code in the root namespace itself.
+			CodeNamespace ns = new CodeNamespace( GetLanguage( projectKind ) == ReportClassWriterLanguage.VB ? string.Empty : rootNamespace );
 			ns.Imports.Add( new CodeNamespaceImport( "System" ) );
 			ns.Imports.Add( new CodeNamespaceImport( "System.ComponentModel" ) );
 			ns.Imports.Add( new CodeNamespaceImport( "AlraLios.Shared" ) );
