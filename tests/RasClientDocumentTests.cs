@@ -15,7 +15,7 @@ namespace AlraLios.Tests
 {
     public class RasClientDocumentTests
     {
-        internal static System.Data.DataSet Shop()
+        internal static System.Data.DataSet Shop(Type customerId = null)
         {
             var ds = new System.Data.DataSet("Shop");
             var c = ds.Tables.Add("Customers");
@@ -23,7 +23,7 @@ namespace AlraLios.Tests
             c.Columns.Add("Country", typeof(string));
             c.Rows.Add(1, "UK"); c.Rows.Add(2, "US"); c.Rows.Add(3, "UK"); c.Rows.Add(4, "FR");
             var o = ds.Tables.Add("Orders");
-            o.Columns.Add("CustomerId", typeof(int));
+            o.Columns.Add("CustomerId", customerId ?? typeof(int));
             o.Columns.Add("Amount", typeof(decimal));
             o.Rows.Add(1, 10m); o.Rows.Add(1, 30m); o.Rows.Add(2, 5m); o.Rows.Add(3, 7m);
             return ds;
@@ -93,6 +93,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void GivesAParameterFieldsValueInTheRecords()
+        {
+            var doc = NewReport();
+            doc.DataDefController.ParameterFieldController.Add(new ParameterFieldClass { Name = "Seller", Type = CrFieldValueTypeEnum.crFieldValueTypeStringField });
+            doc.DataDefController.ParameterFieldController.SetCurrentValue("", "Seller", "Jörg");
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{?Seller}"));
+            Assert.Equal("Jörg", Rows(doc)[0][2]);
+        }
+
+        [Fact]
         public void RowsetControllerReadsRowsAndGroupTotals()
         {
             var doc = NewReport();
@@ -106,6 +116,24 @@ namespace AlraLios.Tests
             var uk = new GroupPathClass();
             uk.Add(0);
             Assert.Equal(3, doc.RowsetController.GetRowset(uk, null).Records.Count);
+        }
+
+        [Fact]
+        public void JoinsLinkedNumberFieldsOfOtherTypes()
+        {
+            var doc = NewReport();
+            doc.DatabaseController.SetDataSource(new AdoNetDataSetWrapper { DotNetDataSet = Shop(typeof(long)) }, "", "");
+            Assert.Equal(new[] { "UK", "UK", "US", "UK" }, Rows(doc).Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
+        public void KeepsTheUnmatchedRowsOfAnOuterJoinsTableListedSecond()
+        {
+            // Customers left outer join Orders, with Orders listed first: FR, without orders, stays.
+            var doc = NewReport(CrTableJoinTypeEnum.crTableJoinTypeLeftOuterJoin);
+            doc.Database.Tables.Insert(0, doc.Database.Tables[1]);
+            doc.Database.Tables.Remove(2);
+            Assert.Equal(new[] { "UK", "UK", "US", "UK", "FR" }, Rows(doc).Select(r => r[0]).ToArray());
         }
 
         [Fact]
