@@ -1,6 +1,6 @@
 // Stand-in for the enterprise server's query processor: answers the statements the SDK sends,
 // SELECT [TOP n] props|* FROM CI_INFOOBJECTS|CI_SYSTEMOBJECTS|CI_APPOBJECTS [WHERE ...] [ORDER BY ...],
-// with comparisons (= != <> < <= > >=), AND, OR, NOT, parentheses, IN (...), LIKE (% and _), IS [NOT] NULL.
+// with comparisons (= != <> < <= > >=), AND, OR, NOT, parentheses, IN (...), LIKE (% and _; [x] is x), IS [NOT] NULL.
 // Every result carries the object's id, CUID, name, kind and ProgID, whatever the statement selects;
 // SI_PATH, when selected, is computed: the folders above the object.
 using System;
@@ -210,7 +210,8 @@ namespace AlraLios.Stubs.Enterprise
 			{
 				Next();
 				string pattern = (string)Literal(Next());
-				Regex re = new Regex("^" + Regex.Escape(pattern).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+				// a character in brackets stands for itself, as the SDK escapes %, _, [ and ] ("[%]")
+				Regex re = new Regex("^" + Regex.Replace(pattern, "\\[(.)\\]|.", c => c.Groups[1].Success ? Regex.Escape(c.Groups[1].Value) : c.Value == "%" ? ".*" : c.Value == "_" ? "." : Regex.Escape(c.Value), RegexOptions.Singleline) + "$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 				return o => (o[prop] != null && re.IsMatch(Convert.ToString(o[prop], CultureInfo.InvariantCulture))) != negate;
 			}
 			if (IsWord("IS"))
@@ -251,14 +252,14 @@ namespace AlraLios.Stubs.Enterprise
 			if ((a as string == "true" || a as string == "false") && IsNumber(b)) a = a as string == "true" ? 1 : 0;
 			if (IsNumber(a) && IsNumber(b))
 				return Convert.ToDouble(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDouble(b, CultureInfo.InvariantCulture));
-			// dates in statements are UTC strings in the server's form "yyyy/MM/dd,HH:mm:ss" (or a leading part of it)
+			// dates in statements are UTC strings in the server's form "yyyy/MM/dd,HH:mm:ss" (or a leading part of it), or "yyyy MM dd HH mm ss fff" as the SDK's paging writes its least date
 			if (a is DateTime && b is string) b = ParseDate((string)b);
 			if (b is DateTime && a is string) a = ParseDate((string)a);
 			if (a is DateTime && b is DateTime) return ((DateTime)a).CompareTo((DateTime)b);
 			return string.Compare(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase);
 		}
 
-		static readonly string[] s_dateForms = { "yyyy/M/d,H:m:s", "yyyy/M/d,H:m", "yyyy/M/d,H", "yyyy/M/d", "yyyy/M", "yyyy" };
+		static readonly string[] s_dateForms = { "yyyy M d H m s fff", "yyyy/M/d,H:m:s", "yyyy/M/d,H:m", "yyyy/M/d,H", "yyyy/M/d", "yyyy/M", "yyyy" };
 
 		static object ParseDate(string text)
 		{
