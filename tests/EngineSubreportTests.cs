@@ -104,6 +104,36 @@ namespace AlraLios.Tests
             }
         }
 
+        /// <summary>Orders of a database that asks for a logon (Sales.data.xml), each with its amount in place.</summary>
+        [Fact]
+        public void AnInPlaceSubreportOfASecuredDatabaseShowsItsRowsOnceTheRequestLogsOn()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "secured-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            System.IO.File.Copy(Path.Combine(Path.GetDirectoryName(File), "../WebSite/Reports/Sales.data.xml"), Path.Combine(dir, "Sales.data.xml"));
+            System.IO.File.WriteAllText(Path.Combine(dir, "Secured.rptx"), @"<ReportClientDocument><Database><Tables><Table Name=""Orders"" Alias=""Orders"" /></Tables></Database>
+<ReportDefinition><Areas><Area Name=""D"" Kind=""crAreaSectionKindDetail""><Sections><Section Name=""D1"" Kind=""crAreaSectionKindDetail"" Height=""300""><ReportObjects>
+  <SubreportObject Name=""Sub"" SubreportName=""Amount"" Width=""2000"" Height=""300""><Subreport><Link Field=""{Orders.OrderId}"" SubreportField=""{Orders.OrderId}"" />
+    <Database><Tables><Table Name=""Orders"" Alias=""Orders"" /></Tables></Database>
+    <DataDefinition><ResultFields><DBField Name=""Amount"" TableAlias=""Orders"" FormulaForm=""{Orders.Amount}"" Type=""crFieldValueTypeCurrencyField"" /></ResultFields></DataDefinition>
+    <ReportDefinition><Areas><Area Name=""D"" Kind=""crAreaSectionKindDetail""><Sections><Section Name=""D1"" Kind=""crAreaSectionKindDetail"" Height=""250""><ReportObjects>
+      <FieldObject Name=""A"" DataSource=""{Orders.Amount}"" FieldValueType=""crFieldValueTypeCurrencyField"" Width=""1500"" Height=""250"" />
+    </ReportObjects></Section></Sections></Area></Areas></ReportDefinition>
+  </Subreport></SubreportObject>
+</ReportObjects></Section></Sections></Area></Areas></ReportDefinition><Data File=""Sales.data.xml"" /></ReportClientDocument>");
+            PageRequestContext request = new PageRequestContext { PageNumber = 1 };
+            request.ReportState.LogOnInfo.Add(new TableLogOnInfo { ConnectionInfo = new ConnectionInfo { UserID = "sales", Password = "secret" } });
+
+            using (IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource("Secured.rptx", null, false, false))
+            {
+                source.ProjectDirectory = dir;
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(request));
+
+                Assert.Equal(new[] { "250.00" }, Texts(((SubreportObjectInstance)page.SectionInstances[0].ReportObjectInstances[0]).SubreportPage));
+            }
+            Directory.Delete(dir, true);
+        }
+
         [Fact]
         public void TheWebViewersPageLinksASubreportToThePageItLiesOn()
         {

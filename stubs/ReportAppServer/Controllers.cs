@@ -768,11 +768,11 @@ namespace AlraLios.ReportAppServer.StandIn
             SetParameterFieldCurrentValues(state.ParameterFields);
         }
 
-        /// <summary>Logs the report's tables on as the first logon that names a user (the tables share the report's database).</summary>
+        /// <summary>Logs the tables of the report and its subreports on as the first logon that names a user (the tables share the report's database).</summary>
         public void LogOnDatabases(ConnectionInfos pDatabaseLogOnInfos)
         {
             var logon = pDatabaseLogOnInfos?.Cast<ConnectionInfo>().FirstOrDefault(c => !string.IsNullOrEmpty(c?.UserName));
-            if (logon != null) new DatabaseHandler(Doc).logon(logon.UserName, logon.Password);
+            if (logon != null) foreach (var d in new[] { Doc }.Concat(Doc.Subreports)) new DatabaseHandler(d).logon(logon.UserName, logon.Password);
         }
 
         /// <summary>Gives the report's parameters the current values of those fields that carry some.</summary>
