@@ -157,6 +157,14 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheStatusBarNamesTheWholePageZoom()
+        {
+            Open();
+            viewer.Zoom(2);
+            Assert.Equal("IDS_ZOOM_FACTOR IDS_ZOOMMENU_ITEM2OF11", ((StatusStrip)Find(viewer, typeof(StatusStrip))).Items[2].Text);
+        }
+
+        [Fact]
         public void DrillsIntoAGroupOfTheGroupTreeInANewView()
         {
             Open();

@@ -1040,7 +1040,7 @@ namespace AlraLios.Windows.Forms
 			lblPageCount.Text = CRViewerSys.GetString(locale, CRViewerSys.ID_OF) + " " + total;
 			lblCurrentPage.Text = CRViewerSys.GetString(locale, CRViewerSys.IDS_CURRENT_PAGENUMBER) + " " + (current > 0 ? current.ToString() : String.Empty);
 			lblTotalPage.Text = CRViewerSys.GetString(locale, CRViewerSys.IDS_TOTAL_PAGENUMBER) + " " + total;
-			lblZoomFactor.Text = CRViewerSys.GetString(locale, CRViewerSys.IDS_ZOOM_FACTOR) + " " + zoomLevel + "%";
+			lblZoomFactor.Text = CRViewerSys.GetString(locale, CRViewerSys.IDS_ZOOM_FACTOR) + " " + (zoomLevel == 1 || zoomLevel == 2 ? btnZoom.DropDownItems[zoomLevel - 1].Text : zoomLevel + "%");
 			bool hasView = dc != null;
 			btnExport.Enabled = btnPrint.Enabled = hasView;
 			btnRefresh.Enabled = hasView && enableRefresh;
