@@ -84,5 +84,24 @@ namespace AlraLios.Tests
             Assert.Contains("\"logons\"", Handler(set.Replace("{0}", Convert.ToBase64String(Encoding.UTF8.GetBytes("wrong")))));
             Assert.Contains("\"reportStateInfo\"", Handler(set.Replace("{0}", Convert.ToBase64String(Encoding.UTF8.GetBytes("secret")))));
         }
+
+        [Fact]
+        public void NewParameterValuesAskForThePageCountAgain()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N") + ".rptx");
+            System.IO.File.WriteAllText(path, System.IO.File.ReadAllText(WebSiteFixture.Root + "/examples/WebSite/Reports/OrdersOver.rptx")
+                .Replace("Height=\"250\"><ReportObjects>", "Height=\"14000\"><ReportObjects>")
+                .Replace("Sales.data.xml", WebSiteFixture.Root + "/examples/WebSite/Reports/Orders.data.xml"));
+            var agent = new AlraLios.Web.ReportAgent { ReportSource = new AlraLios.ReportSource.ReportSourceFactory().CreateReportSource(path, null, false, false) };
+            foreach (decimal least in new[] { 0m, 200m })
+            {
+                AlraLios.Shared.ParameterValues values = new AlraLios.Shared.ParameterValues();
+                values.Add(new AlraLios.Shared.ParameterDiscreteValue { Value = least });
+                agent.FetchParameterFields()[0].CurrentValues = values;
+                agent.ApplyParameterFields();
+                // a page for each order of at least that amount (six, then 250.00 and 610.00)
+                Assert.Equal(least == 0m ? 6 : 2, agent.LastPageNumber);
+            }
+        }
     }
 }

@@ -278,6 +278,7 @@ namespace AlraLios.Web
         internal override void ResetCachedPage()
         {
             m_HtmlContent = null;
+            ResetLastPageNumber();
         }
 
         internal virtual void ResetCachedTotaller()
