@@ -135,5 +135,25 @@ namespace AlraLios.Tests
             string tree = Text(_site.Get("ReportService.asmx/TestGetTotaller?sReportPath=Orders.rptx"));
             Assert.Contains("ReturnedString", tree);
         }
+
+        private class Viewer : AlraLios.Web.RaltaNixViewer
+        {
+            public string Html()
+            {
+                OnInit(System.EventArgs.Empty);
+                OnPreRender(System.EventArgs.Empty);
+                var html = new System.IO.StringWriter();
+                Render(new System.Web.UI.HtmlTextWriter(html));
+                return html.ToString();
+            }
+        }
+
+        [Fact]
+        public void AViewerWithoutItsStatusbarLeavesItOut()
+        {
+            string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");
+            Assert.Contains("bobj.crv.newStatusbar", new Viewer { ID = "viewer", ReportSource = orders }.Html());
+            Assert.DoesNotContain("bobj.crv.newStatusbar", new Viewer { ID = "viewer", ReportSource = orders, DisplayStatusbar = false }.Html());
+        }
     }
 }

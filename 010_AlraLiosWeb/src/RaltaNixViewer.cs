@@ -763,7 +763,7 @@ namespace AlraLios.Web
                 if (Toolbar.NeedsRendering) viewer.AddChild(Toolbar.GetJSONObject());
                 if (LeftPanel.NeedsRendering) viewer.AddChild(LeftPanel.GetJSONObject());
                 if (ReportAlbum.NeedsRendering) viewer.AddChild(ReportAlbum.GetJSONObject());
-                if (Statusbar.NeedsRendering) viewer.AddChild(Statusbar.GetJSONObject());
+                if (Statusbar.NeedsRendering && Statusbar.Display) viewer.AddChild(Statusbar.GetJSONObject());
                 viewer.AddChild(ExportDialog.GetJSONObject());
                 widget = viewer.toJSON();
             }
