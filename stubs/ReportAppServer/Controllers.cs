@@ -759,13 +759,14 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public void Refresh() => Doc.RefreshReportDocument();
 
-        /// <summary>Takes the database logons and parameter values that the request's report state carries.</summary>
+        /// <summary>Takes the database logons, parameter values and record selection formula that the request's report state carries.</summary>
         void Apply(ISCRRequestContext context)
         {
             var state = ((context as ISCRPageRequestContext)?.RequestContext ?? context)?.ReportStateInfo;
             if (state == null) return;
             LogOnDatabases(state.DatabaseLogOnInfos);
             SetParameterFieldCurrentValues(state.ParameterFields);
+            if (!string.IsNullOrEmpty(state.SelectionFormula)) Def.RecordFilter.FreeEditingText = state.SelectionFormula;
         }
 
         /// <summary>Logs the report's tables on as the first logon that names a user (the tables share the report's database).</summary>
