@@ -136,11 +136,13 @@ namespace AlraLios.Tests
             Assert.Contains("ReturnedString", tree);
         }
 
+        /// <summary>The viewer driven by hand through its life cycle: initialized as it is made, as a page does before it sets the viewer's properties.</summary>
         private class Viewer : AlraLios.Web.RaltaNixViewer
         {
+            public Viewer() { OnInit(System.EventArgs.Empty); }
+
             public string Html()
             {
-                OnInit(System.EventArgs.Empty);
                 OnPreRender(System.EventArgs.Empty);
                 var html = new System.IO.StringWriter();
                 Render(new System.Web.UI.HtmlTextWriter(html));
@@ -154,6 +156,15 @@ namespace AlraLios.Tests
             string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");
             Assert.Contains("bobj.crv.newStatusbar", new Viewer { ID = "viewer", ReportSource = orders }.Html());
             Assert.DoesNotContain("bobj.crv.newStatusbar", new Viewer { ID = "viewer", ReportSource = orders, DisplayStatusbar = false }.Html());
+        }
+
+        [Fact]
+        public void ASelectionFormulaSetByThePageCountsTheSelectedPages()
+        {
+            string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");
+            string html = new Viewer { ID = "viewer", SelectionFormula = "{Customers.Country} = \"UK\"", ReportSource = orders }.Html();
+            Assert.Contains("\"numPages\":\"1\"", html);
+            Assert.DoesNotContain("Alpine", html);
         }
     }
 }

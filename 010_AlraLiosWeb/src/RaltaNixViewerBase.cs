@@ -228,6 +228,7 @@ namespace AlraLios.Web
                 state.RecordSelectionFormula = (string)formula;
             if (m_ViewTimeSelectionFormula != null)
                 state.ViewTimeSelectionFormula = m_ViewTimeSelectionFormula;
+            ReportAgent.ResetCachedPage();
         }
         #endregion
 
