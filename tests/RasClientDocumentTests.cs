@@ -103,6 +103,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void FindsTheFieldsOfAReportFilesTables()
+        {
+            ReportClientDocument doc = new ReportClientDocumentClass();
+            object path = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole/Orders.rptx"));
+            doc.Open(ref path, 0);
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{Orders.CustomerId}"));
+            Assert.Equal(1, Rows(doc)[0][4]);
+        }
+
+        [Fact]
         public void RowsetControllerReadsRowsAndGroupTotals()
         {
             var doc = NewReport();

@@ -57,8 +57,9 @@ namespace AlraLios.ReportAppServer.StandIn
             foreach (var fields in new[] { Def.ResultFields, Def.FormulaFields, Def.ParameterFields, Def.SummaryFields })
                 foreach (ISCRField f in fields)
                     if (string.Equals(f.FormulaForm, bsFormulaForm, StringComparison.OrdinalIgnoreCase)) return f;
+            // A table that names no fields (as a report file's) has those of its rows, as AddTable gives it.
             foreach (ISCRTable t in Doc.Db.Tables)
-                foreach (ISCRField f in t.DataFields ?? new FieldsClass())
+                foreach (ISCRField f in t.DataFields?.Count > 0 || Doc.Data.Tables[t.Name] == null ? t.DataFields ?? new FieldsClass() : DatabaseHandler.FieldsOf(Doc.Data.Tables[t.Name], t.Alias ?? t.Name))
                     if (string.Equals(f.FormulaForm, bsFormulaForm, StringComparison.OrdinalIgnoreCase)) return f;
             return null;
         }
