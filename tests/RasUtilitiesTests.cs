@@ -29,6 +29,19 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void SerializesAConnectionsNestedPropertyBag()
+        {
+            var doc = RasClientDocumentTests.NewReport();
+            var logon = new PropertyBagClass();
+            logon["Data Source"] = "Lager";
+            var info = new ConnectionInfoClass();
+            info.Attributes["QE_LogonProperties"] = logon;
+            doc.DatabaseController.ModifyTableConnectionInfo("Orders", info);
+            var copy = new Conversion().ToReportClientDocument(new Conversion().ToString(doc));
+            Assert.Equal("Lager", ((PropertyBag)copy.Database.Tables[1].ConnectionInfo.Attributes["QE_LogonProperties"])["Data Source"]);
+        }
+
+        [Fact]
         public void ConvertsPrinterSettingsToTheServersAndBack()
         {
             Assert.Equal(CrPaperSizeEnum.crPaperSizePaperA4, PrintingConverter.PaperKindToPaperSize(PaperKind.A4));

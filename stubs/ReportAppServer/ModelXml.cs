@@ -155,7 +155,8 @@ namespace AlraLios.ReportAppServer.StandIn
                 {
                     var inner = c.ChildNodes.OfType<XmlElement>().ToList();
                     var own = DeclaredClass(p);
-                    if (inner.Count == 1 && c.Attributes.Count == 0 && (inner[0].Name == "Value" || (FindType(inner[0].Name) is Type it && p.PropertyType.IsAssignableFrom(it))))
+                    // (a property bag written into the element has entries, each with its id: a bag among them is no value of the property)
+                    if (inner.Count == 1 && c.Attributes.Count == 0 && (inner[0].Name == "Value" || (FindType(inner[0].Name) is Type it && p.PropertyType.IsAssignableFrom(it) && !inner[0].HasAttribute("id"))))
                         p.SetValue(o, Load(inner[0]), null);
                     else if (own != null)
                     {
@@ -166,7 +167,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     else
                         p.SetValue(o, null, null);
                 }
-                else if (o is DataDefModel.PropertyBagClass bag && c.Name == "Property")
+                else if (o is DataDefModel.PropertyBagClass bag)
                     bag.Add(c.GetAttribute("id"), Load(c));
                 else if (o is IEnumerable)
                     t.GetMethods().First(m => m.Name == "Add" && m.GetParameters().Length == 1).Invoke(o, new[] { Load(c) });
