@@ -113,6 +113,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void RemovesTheResultFieldOfItsOwnTable()
+        {
+            var doc = NewReport();
+            doc.DatabaseController.AddTable(new TableClass { Name = "Customers", Alias = "Again" }, null);
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{Again.Country}"));
+            doc.DataDefController.ResultFieldController.Remove(Field(doc, "{Again.Country}"));
+            Assert.Equal("{Customers.Country}", doc.DataDefinition.ResultFields[0].FormulaForm);
+        }
+
+        [Fact]
         public void RowsetControllerReadsRowsAndGroupTotals()
         {
             var doc = NewReport();

@@ -383,7 +383,10 @@ namespace AlraLios.ReportAppServer.StandIn
             Def.ResultFields.Insert(IndexToAdd, Field.Clone(true));
             return IndexToAdd;
         }
-        public void Remove(object Field) => Def.ResultFields.Remove(IndexOf(Def.ResultFields, Field is ISCRField f ? f.Name : Field, x => ((ISCRField)x).Name));
+        // A field by its formula form, which names its table too (two tables' fields may share a name); else by name or index.
+        public void Remove(object Field) => Def.ResultFields.Remove(Field is ISCRField f
+            ? IndexOf(Def.ResultFields, f.FormulaForm, x => ((ISCRField)x).FormulaForm)
+            : IndexOf(Def.ResultFields, Field, x => ((ISCRField)x).Name));
     }
 
     public class RowsetHandler : Handler
