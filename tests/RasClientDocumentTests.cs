@@ -157,6 +157,21 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void JoinsATableListedBeforeTheTableItLinksTo()
+        {
+            // Customers, Buyer, Orders: Buyer links to Orders only, which comes after it.
+            var doc = NewReport();
+            doc.DatabaseController.AddTable(new TableClass { Name = "Customers", Alias = "Buyer" }, null);
+            var link = new TableLinkClass { SourceTableAlias = "Orders", TargetTableAlias = "Buyer" };
+            link.SourceFields.Add(Field(doc, "{Orders.CustomerId}"));
+            link.TargetFields.Add(Field(doc, "{Buyer.Id}"));
+            doc.DatabaseController.AddTableLink(link);
+            doc.Database.Tables.Insert(1, doc.Database.Tables[2]);
+            doc.Database.Tables.Remove(3);
+            Assert.Equal(4, Rows(doc).Length);
+        }
+
+        [Fact]
         public void BrowsesTheDistinctValuesOfAField()
         {
             var doc = NewReport();

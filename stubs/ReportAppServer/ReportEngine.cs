@@ -43,8 +43,13 @@ namespace AlraLios.ReportAppServer.StandIn
             DataTable result = null;
             var joined = new List<string>();
             var tables = doc.Db.Tables.Cast<ISCRTable>().ToList();
-            foreach (var t in tables)
+            bool Linked(ISCRTable t) => doc.Db.TableLinks.Cast<TableLink>().Any(l =>
+                (l.TargetTableAlias == (t.Alias ?? t.Name) && joined.Contains(l.SourceTableAlias)) || (l.SourceTableAlias == (t.Alias ?? t.Name) && joined.Contains(l.TargetTableAlias)));
+            while (tables.Count > 0)
             {
+                // Next comes a table linked to those joined already (else the next listed): the links, not the tables' order, join them.
+                var t = tables.FirstOrDefault(Linked) ?? tables[0];
+                tables.Remove(t);
                 var alias = t.Alias ?? t.Name;
                 var src = doc.Data.Tables[t.Name] ?? doc.Data.Tables[alias]
                     ?? throw new InvalidOperationException("The report's data has no rows for table " + t.Name + ".");
