@@ -93,6 +93,19 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TakesASelectionFormulaBeforeTheLogon()
+        {
+            var doc = NewReport();
+            var shop = Shop();
+            shop.ExtendedProperties["UserID"] = "sales";
+            shop.ExtendedProperties["Password"] = "secret";
+            doc.DatabaseController.SetDataSource(new AdoNetDataSetWrapper { DotNetDataSet = shop }, "", "");
+            doc.DataDefController.RecordFilterController.SetFormulaText("{Orders.Amount} > 6");
+            doc.DatabaseController.logon("sales", "secret");
+            Assert.Equal(3, Rows(doc).Length);
+        }
+
+        [Fact]
         public void GivesAParameterFieldsValueInTheRecords()
         {
             var doc = NewReport();

@@ -257,7 +257,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
         /// <summary>
         /// Sets the selection formula; a record or group selection formula that ADO.NET can't work out is
-        /// refused and the old one kept. Missing rows or parameter values don't refuse it: they
+        /// refused and the old one kept. Missing rows, logons or parameter values don't refuse it: they
         /// can come later.
         /// </summary>
         public void SetFormulaText(string newText)
@@ -273,7 +273,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 throw new ArgumentException("The selection formula is not valid: " + e.Message, e);
             }
             catch (InvalidOperationException) { }
-            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError) { }
+            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed) { }
         }
 
         public void Modify(Filter NewFilter) => SetFormulaText(NewFilter.FreeEditingText);
