@@ -106,6 +106,17 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AddsAFormulaOnAParameterStillWithoutAValue()
+        {
+            var doc = NewReport();
+            doc.DataDefController.ParameterFieldController.Add(new ParameterFieldClass { Name = "Rate", Type = CrFieldValueTypeEnum.crFieldValueTypeNumberField });
+            doc.DataDefController.FormulaFieldController.AddByName("Gross", "{Orders.Amount} * {?Rate}", CrFormulaSyntaxEnum.crFormulaSyntaxRaltaNix);
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{@Gross}"));
+            doc.DataDefController.ParameterFieldController.SetCurrentValue("", "Rate", 2m);
+            Assert.Equal(20m, Rows(doc)[0][2]);
+        }
+
+        [Fact]
         public void GivesAParameterFieldsValueInTheRecords()
         {
             var doc = NewReport();

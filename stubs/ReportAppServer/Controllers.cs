@@ -358,7 +358,8 @@ namespace AlraLios.ReportAppServer.StandIn
             if (error != "") throw new ArgumentException(error);
         }
 
-        /// <summary>An empty string when the formula works out over the report's rows, else the reason it doesn't.</summary>
+        /// <summary>An empty string when the formula works out over the report's rows, else the reason it doesn't
+        /// (a logon or parameter values still to come are none, as for a selection formula).</summary>
         public string Check(FormulaField FormulaField)
         {
             try
@@ -368,6 +369,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     t.Columns.Add("@" + FormulaField.Name, ReportEngine.NetType(FormulaField.Type), ReportEngine.Translate(FormulaField.Text, Doc));
                 return "";
             }
+            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed) { return ""; }
             catch (Exception e) { return e.Message; }
         }
 
