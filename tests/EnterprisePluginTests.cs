@@ -89,6 +89,23 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ADestinationClearedToTheServersDefaultsDeliversWithThePluginsOwnOptions()
+        {
+            InfoStore store = Logon();
+            Ftp ftp = (Ftp)ById(store, 302);
+            string host = "default-" + Guid.NewGuid().ToString("N") + ".localhost";
+            new FtpOptions(Options(ftp)).ServerName = host;
+            ftp.Save();
+            InfoObjects objects = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 211");
+            SchedulingInfo scheduling = ((Report)objects[1]).SchedulingInfo;
+            scheduling.RightNow = true;
+            scheduling.Destinations.Add("WeltaRen.Ftp").Clear(); // as 002's Destination writes "Default FTP server"
+            store.Schedule(objects);
+
+            Assert.True(System.IO.File.Exists(Path.Combine(Output, "ftp", host, "Balance Sheet.txt")));
+        }
+
+        [Fact]
         public void AReportOnItsOwnRunDaysWaitsForTheFirstOfThem()
         {
             InfoStore store = Logon();

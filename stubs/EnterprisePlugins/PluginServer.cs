@@ -441,6 +441,14 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			PluginRecord plugin = server.PluginByKind(name ?? "");
 			string kind = plugin != null ? plugin.Kind : name;
 			object options = destination.Values.ContainsKey("SI_OPTIONS") ? destination.Values["SI_OPTIONS"] : null;
+			// a destination cleared to the server's defaults delivers with the options kept on its plug-in object
+			if (options == null)
+				lock (server)
+					foreach (ObjectRecord r in server.Objects.Values)
+					{
+						In.ISDestinationPlugin own = r.Kind == kind ? InfoObjectStandIn.Create(null, r.Clone(), false) as In.ISDestinationPlugin : null;
+						if (own != null) options = own.ScheduleOptions;
+					}
 			string root = PluginServer.OutputFolder;
 			switch (kind)
 			{
@@ -703,9 +711,12 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			target.MarkDirty();
 		}
 
+		/// <summary>Drops the settings: the destination stays its plug-in's, which delivers with its own (the server's default) options.</summary>
 		void In.ISDestination.Clear()
 		{
+			object name = B.Get<string>(Values, "SI_NAME");
 			Values.Clear();
+			Values["SI_NAME"] = name;
 		}
 	}
 
