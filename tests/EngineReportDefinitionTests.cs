@@ -60,6 +60,12 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AFieldOfTheReportFileKnowsItsKind()
+        {
+            Assert.Equal(FieldKind.ParameterField, Load().DataDefinition.ParameterFields[0].Kind);
+        }
+
+        [Fact]
         public void ParameterValuesAndLogonsApplyToTheReport()
         {
             ReportDocument report = Load();

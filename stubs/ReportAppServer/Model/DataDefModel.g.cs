@@ -15,7 +15,7 @@ namespace AlraLios.ReportAppServer.DataDefModel
     public enum CrDirectoryItemTypeEnum { CrDirectoryItemTypeFolder = 2, CrDirectoryItemTypeReport = 4, CrDirectoryItemTypeDatabaseServer = 8, CrDirectoryItemTypeDatabase = 16 }
     public enum CrFieldDisplayNameTypeEnum { crFieldDisplayNameName = 0 }
     public enum CeLocale { ceLocaleLangNeutral = 0, ceLocaleUserDefault = 1024, eImplicitLocale = -1 }
-    public enum CrFieldKindEnum { crFieldKindDatabase = 1, crFieldKindFormula = 2, crFieldKindParameter = 3, crFieldKindSpecial = 4, crFieldKindSummary = 5, crFieldKindGroupName = 6, crFieldKindRunningTotal = 7, crFieldKindSQLExpression = 8 }
+    public enum CrFieldKindEnum { crFieldKindDatabase = 1, crFieldKindFormula = 2, crFieldKindSummary = 3, crFieldKindRunningTotal = 4, crFieldKindParameter = 5, crFieldKindSpecial = 6, crFieldKindSQLExpression = 7, crFieldKindGroupName = 8 }
     public enum CrParameterDefaultValueDisplayTypeEnum { crParameterDefaultValueDisplayTypeDescription = 0, crParameterDefaultValueDisplayTypeValue = 1 }
     public enum CrParameterFieldTypeEnum { crParameterFieldTypeString = 0, crParameterFieldTypeNumber = 1, crParameterFieldTypeCurrency = 2, crParameterFieldTypeBoolean = 3, crParameterFieldTypeDateTime = 4 }
     public enum CrParameterFieldUsageEnum { crParameterFieldUsageOutput = 0, crParameterFieldUsageInput = 1, crParameterFieldUsageImbedded = 2 }

@@ -62,6 +62,16 @@ namespace AlraLios.ReportAppServer.DataDefModel
         public virtual string get_LongName(int Locale) => FormulaForm ?? Name;
         public virtual string get_ShortName(int Locale) => Name;
     }
+
+    // A field's kind is that of its class, as the server's fields have it; a report file need not write it.
+    public partial class DBFieldClass { public DBFieldClass() { Kind = CrFieldKindEnum.crFieldKindDatabase; } }
+    public partial class FormulaFieldClass { public FormulaFieldClass() { Kind = CrFieldKindEnum.crFieldKindFormula; } }
+    public partial class ParameterFieldClass { public ParameterFieldClass() { Kind = CrFieldKindEnum.crFieldKindParameter; } }
+    public partial class SpecialFieldClass { public SpecialFieldClass() { Kind = CrFieldKindEnum.crFieldKindSpecial; } }
+    public partial class SummaryFieldClass { public SummaryFieldClass() { Kind = CrFieldKindEnum.crFieldKindSummary; } }
+    public partial class GroupNameFieldClass { public GroupNameFieldClass() { Kind = CrFieldKindEnum.crFieldKindGroupName; } }
+    public partial class RunningTotalFieldClass { public RunningTotalFieldClass() { Kind = CrFieldKindEnum.crFieldKindRunningTotal; } }
+    public partial class SQLExpressionFieldClass { public SQLExpressionFieldClass() { Kind = CrFieldKindEnum.crFieldKindSQLExpression; } }
 }
 
 namespace AlraLios.ReportAppServer.DataDefModel
