@@ -85,6 +85,14 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ARangeValueIsGivenAsTheParameterValue()
+        {
+            ReportDocument report = Load(Report.Replace(">= {?Least}", "= {?Least}"));
+            report.SetParameterValue("Least", new AlraLios.Shared.ParameterRangeValue { StartValue = 50m, EndValue = 80m });
+            Assert.Equal(new[] { 2 }, Orders(report));
+        }
+
+        [Fact]
         public void ADataSetGivesTheTablesTheirRows()
         {
             ReportDocument report = Load();

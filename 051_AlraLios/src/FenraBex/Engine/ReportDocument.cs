@@ -273,8 +273,8 @@ namespace AlraLios.FenraBex.Engine
 		}
 
 		/// <summary>
-		/// Gives the parameter of the named subreport (empty: the main report) the value: a value, or
-		/// a list of values for a parameter that takes several.
+		/// Gives the parameter of the named subreport (empty: the main report) the value: a value (a
+		/// discrete or range value among them), or a list of values for a parameter that takes several.
 		/// </summary>
 		public virtual void SetParameterValue(string name, object val, string subreport)
 		{
@@ -298,8 +298,10 @@ namespace AlraLios.FenraBex.Engine
 			((ISCRParameterFieldController)ClientDocument.DataDefController.ParameterFieldController).SetCurrentValues(subreport, field.Name, values);
 		}
 
-		private static D.ParameterFieldDiscreteValue NewDiscreteValue(object val)
+		private static D.ISCRValue NewDiscreteValue(object val)
 		{
+			if (val is ParameterValue)
+				return Migration.ReportSourceConverter.DotNetParamValueToEromParamValue((ParameterValue)val);
 			D.ParameterFieldDiscreteValue value = new D.ParameterFieldDiscreteValueClass();
 			value.Value = val;
 			return value;
