@@ -107,6 +107,22 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AListOfObjectsOrADataViewGivesTheTableItsRows()
+        {
+            ReportDocument report = Load();
+            report.SetDataSource(new[] { new { OrderId = 7, Amount = 80m } });
+            Assert.Equal(new[] { 7 }, Orders(report));
+
+            var orders = new DataTable();
+            orders.Columns.Add("OrderId", typeof(int));
+            orders.Columns.Add("Amount", typeof(decimal));
+            orders.Rows.Add(8, 1m);
+            orders.Rows.Add(9, 1m);
+            report.Database.Tables[0].SetDataSource(new DataView(orders, "OrderId > 8", "", DataViewRowState.CurrentRows));
+            Assert.Equal(new[] { 9 }, Orders(report));
+        }
+
+        [Fact]
         public void PrintsToTheStandInPrinter()
         {
             string folder = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid().ToString("N"));

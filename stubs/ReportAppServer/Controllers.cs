@@ -122,8 +122,9 @@ namespace AlraLios.ReportAppServer.StandIn
         static string Alias(object t) => t is ISCRTable table ? table.Alias : Convert.ToString(t);
 
         /// <summary>
-        /// Hands the report the rows of an ADO.NET DataSet (also wrapped by 032's AdoNetDataSetWrapper)
-        /// or DataTable; with a table alias only that table's rows change.
+        /// Hands the report the rows of an ADO.NET DataSet (also wrapped by 032's AdoNetDataSetWrapper),
+        /// DataTable, DataView or list of objects (a column per public property, as 032's DataSetConverter
+        /// turns them into a table); with a table alias only that table's rows change.
         /// </summary>
         public void SetDataSource(object DataSource, string OldTableAlias, string NewTableName)
         {
@@ -140,6 +141,8 @@ namespace AlraLios.ReportAppServer.StandIn
                 }
                 DataSource = ds.Tables[string.IsNullOrEmpty(NewTableName) ? OldTableAlias : NewTableName] ?? ds.Tables[0];
             }
+            if (DataSource is DataView dv) DataSource = dv.ToTable();
+            else if (DataSource is System.Collections.IEnumerable list) DataSource = ObjectRows(list);
             if (!(DataSource is DataTable dt)) throw new ArgumentException("The stand-in report engine takes its rows from an ADO.NET DataSet or DataTable.");
             var table = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault(t => t.Alias == OldTableAlias)
                 ?? throw new ArgumentException("The report has no table " + OldTableAlias + ".");
@@ -152,6 +155,18 @@ namespace AlraLios.ReportAppServer.StandIn
         }
 
         public void AddDataSource(object DataSource) => SetDataSource(DataSource, "", "");
+
+        /// <summary>A table of the objects of a list: a column per public property of its item type.</summary>
+        static DataTable ObjectRows(System.Collections.IEnumerable list)
+        {
+            var items = list.Cast<object>().ToList();
+            var type = list.GetType().GetInterfaces().Concat(new[] { list.GetType() }).FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0] ?? items.FirstOrDefault()?.GetType() ?? typeof(object);
+            var properties = type.GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
+            var table = new DataTable();
+            foreach (var p in properties) table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (var o in items) table.Rows.Add(properties.Select(p => p.GetValue(o, null) ?? DBNull.Value).ToArray());
+            return table;
+        }
 
         /// <summary>The user and password every table of the report logs on to its database with.</summary>
         public void logon(string UserName, string Password)
