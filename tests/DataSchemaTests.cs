@@ -34,6 +34,18 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ReadsTheTablesOfADataSetSchemaWithoutANamespace()
+        {
+            var data = new System.Data.DataSet("Lager");
+            data.Tables.Add("Artikel").Columns.Add("Bezeichnung");
+            var reader = new XMLSchemaReader();
+            reader.Initialize(data.GetXmlSchema());
+
+            Assert.Equal(1, reader.GetNumOfTables());
+            Assert.Equal("Bezeichnung", reader.GetField(reader.GetTable(0), 0).GetName());
+        }
+
+        [Fact]
         public void SchemaThatIsNoXmlGivesNoTables()
         {
             var reader = new XMLSchemaReader();

@@ -358,7 +358,7 @@ namespace AlraLios.Data.AdoDotNetInterop
                 {
                     // If no schema has this namespace, rootSchema stays null and the merge below
                     // throws, which the outer catch turns into a null return.
-                    if (string.Equals(sRootNamespace,schmea.TargetNamespace))
+                    if (string.Equals(sRootNamespace,schmea.TargetNamespace == null ? string.Empty : schmea.TargetNamespace))
                     {
                         rootSchema = schmea;
                         break;
@@ -445,7 +445,8 @@ namespace AlraLios.Data.AdoDotNetInterop
             {
                 // The root schema is the first in since we are taking advantage of the ReadXmlSchema's technque of using
                 // the first schema in a set of schemas as the root node.
-                sTargetNamespace = xmlSchema.TargetNamespace;
+                // A schema without a target namespace (a plain DataSet's) is in the empty namespace.
+                sTargetNamespace = xmlSchema.TargetNamespace == null ? string.Empty : xmlSchema.TargetNamespace;
 
                 if (!bFirstSchema)
                 {
