@@ -158,11 +158,14 @@ bobj.crv.builders = {
     newParameterPanel: function (a, c, id) {
         var state = document.getElementById(id + '__state'), fields = [];
         try { fields = ((JSON.parse(state.value).vs || {}).common || {}).parameterFields || []; } catch (e) { fields = []; }
+        try { bobj.crv.params._opts = JSON.parse(state.value).vs.common.paramOpts || {}; } catch (e) { bobj.crv.params._opts = {}; }
         var h = '<div class="crvParamPanel"><div class="crvPanelLabel">' + bobj.crv.esc(a.label) + '</div>';
         for (var i = 0; i < fields.length; i++) {
-            var v = fields[i].value && fields[i].value.length ? fields[i].value[0] : '';
+            // a discrete value comes as {value, desc}; a date, time or date-time value as {y, m, d, h, min, s, ms}
+            var v = fields[i].value && fields[i].value.length ? fields[i].value[0] : '', fmt = bobj.crv.params.format(fields[i]);
+            v = v !== null && typeof v === 'object' && 'value' in v ? v.value : v;
             h += '<div>' + bobj.crv.esc(fields[i].description || fields[i].paramName) + ' <input type="text" class="crvParam" data-i="' + i + '" value="' +
-                bobj.crv.esc(typeof v === 'object' ? '' : v) + '" /></div>';
+                bobj.crv.esc(v !== null && typeof v === 'object' ? (fmt ? bobj.crv.params.toText(v, fmt) : '') : v) + '" /></div>';
         }
         bobj.crv.params._fields = fields;
         return h + '<button type="button" onclick="bobj.crv.params.apply(\'' + id + '\');return false;">OK</button></div>';
@@ -201,8 +204,35 @@ bobj.crv.params.apply = function (id) {
     var inputs = document.getElementsByClassName('crvParam'), list = [];
     for (var i = 0; i < inputs.length; i++) {
         var f = bobj.crv.params._fields[inputs[i].getAttribute('data-i')];
-        f.value = inputs[i].value.length ? [inputs[i].value] : [];
+        var fmt = bobj.crv.params.format(f), typed = inputs[i].value;
+        f.value = typed.length ? [fmt && /\d/.test(typed) ? bobj.crv.params.toValue(typed, fmt) : typed] : [];
         list.push(f);
     }
     bobj.crv.post(id, { crprompt: 'paramPanel', paramList: list });
+};
+
+/** The format (paramOpts: the viewing culture's) in which a date (d), date-time (dt) or time (t) parameter is typed; none for other types. */
+bobj.crv.params.format = function (f) {
+    var o = bobj.crv.params._opts || {};
+    return { d: o.dateFormat, dt: o.dateTimeFormat, t: o.timeFormat }[f.valueDataType];
+};
+
+/** The value's key of each letter of a format; the month runs from 0 (January) as the server sends it. */
+bobj.crv.params._keys = { y: 'y', M: 'm', d: 'd', H: 'h', m: 'min', s: 's' };
+
+/** A value {y, m, d, h, min, s} written in the format ("dd.MM.yyyy" gives "15.06.2021"). */
+bobj.crv.params.toText = function (v, fmt) {
+    return fmt.replace(/y+|M+|d+|H+|m+|s+/g, function (t) {
+        var n = String((v[bobj.crv.params._keys[t.charAt(0)]] || 0) + (t.charAt(0) === 'M' ? 1 : 0));
+        while (n.length < t.length) n = '0' + n;
+        return n;
+    });
+};
+
+/** The numbers typed, in the order of the format (or year, month, day when the text begins with a year: 2021-06-15), as a value {y, m, d, h, min, s}. */
+bobj.crv.params.toValue = function (text, fmt) {
+    var nums = text.match(/\d+/g), order = nums[0].length === 4 ? ['y', 'M', 'd', 'H', 'm', 's'] : fmt.match(/y+|M+|d+|H+|m+|s+/g), v = {};
+    for (var i = 0; i < order.length && i < nums.length; i++)
+        v[bobj.crv.params._keys[order[i].charAt(0)]] = parseInt(nums[i], 10) - (order[i].charAt(0) === 'M' ? 1 : 0);
+    return v;
 };
