@@ -168,6 +168,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AViewTimeSelectionFormulaSelectsWithTheSelectionFormula()
+        {
+            string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");
+            string html = new Viewer { ID = "viewer", SelectionFormula = "{Customers.Country} = \"UK\"", ViewTimeSelectionFormula = "{Orders.Amount} > 50", ReportSource = orders }.Html();
+            Assert.Contains("180.00", html);
+            Assert.DoesNotContain("42.25", html);
+            Assert.DoesNotContain("Alpine", html);
+        }
+
+        [Fact]
         public void ADateTypedInTheParameterPanelApplies()
         {
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "since-" + System.Guid.NewGuid().ToString("N") + ".rptx");

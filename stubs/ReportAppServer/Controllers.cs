@@ -759,7 +759,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
         public void Refresh() => Doc.RefreshReportDocument();
 
-        /// <summary>Takes the database logons, parameter values and record selection formula that the request's report state carries.</summary>
+        /// <summary>Takes the database logons, parameter values and record selection formula that the request's report state carries, and its view-time selection formula.</summary>
         void Apply(ISCRRequestContext context)
         {
             var state = ((context as ISCRPageRequestContext)?.RequestContext ?? context)?.ReportStateInfo;
@@ -767,6 +767,7 @@ namespace AlraLios.ReportAppServer.StandIn
             LogOnDatabases(state.DatabaseLogOnInfos);
             SetParameterFieldCurrentValues(state.ParameterFields);
             if (!string.IsNullOrEmpty(state.SelectionFormula)) Def.RecordFilter.FreeEditingText = state.SelectionFormula;
+            Doc.ViewTimeFilter = state.ViewTimeSelectionFormula;
         }
 
         /// <summary>Logs the tables of the report and its subreports on as the first logon that names a user (the tables share the report's database).</summary>
