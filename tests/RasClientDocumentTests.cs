@@ -93,6 +93,30 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TakesASelectionFormulaBeforeTheLogon()
+        {
+            var doc = NewReport();
+            var shop = Shop();
+            shop.ExtendedProperties["UserID"] = "sales";
+            shop.ExtendedProperties["Password"] = "secret";
+            doc.DatabaseController.SetDataSource(new AdoNetDataSetWrapper { DotNetDataSet = shop }, "", "");
+            doc.DataDefController.RecordFilterController.SetFormulaText("{Orders.Amount} > 6");
+            doc.DatabaseController.logon("sales", "secret");
+            Assert.Equal(3, Rows(doc).Length);
+        }
+
+        [Fact]
+        public void AddsAFormulaOnAParameterStillWithoutAValue()
+        {
+            var doc = NewReport();
+            doc.DataDefController.ParameterFieldController.Add(new ParameterFieldClass { Name = "Rate", Type = CrFieldValueTypeEnum.crFieldValueTypeNumberField });
+            doc.DataDefController.FormulaFieldController.AddByName("Gross", "{Orders.Amount} * {?Rate}", CrFormulaSyntaxEnum.crFormulaSyntaxRaltaNix);
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{@Gross}"));
+            doc.DataDefController.ParameterFieldController.SetCurrentValue("", "Rate", 2m);
+            Assert.Equal(20m, Rows(doc)[0][2]);
+        }
+
+        [Fact]
         public void GivesAParameterFieldsValueInTheRecords()
         {
             var doc = NewReport();
@@ -100,6 +124,26 @@ namespace AlraLios.Tests
             doc.DataDefController.ParameterFieldController.SetCurrentValue("", "Seller", "Jörg");
             doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{?Seller}"));
             Assert.Equal("Jörg", Rows(doc)[0][2]);
+        }
+
+        [Fact]
+        public void FindsTheFieldsOfAReportFilesTables()
+        {
+            ReportClientDocument doc = new ReportClientDocumentClass();
+            object path = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole/Orders.rptx"));
+            doc.Open(ref path, 0);
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{Orders.CustomerId}"));
+            Assert.Equal(1, Rows(doc)[0][4]);
+        }
+
+        [Fact]
+        public void RemovesTheResultFieldOfItsOwnTable()
+        {
+            var doc = NewReport();
+            doc.DatabaseController.AddTable(new TableClass { Name = "Customers", Alias = "Again" }, null);
+            doc.DataDefController.ResultFieldController.Add(-1, Field(doc, "{Again.Country}"));
+            doc.DataDefController.ResultFieldController.Remove(Field(doc, "{Again.Country}"));
+            Assert.Equal("{Customers.Country}", doc.DataDefinition.ResultFields[0].FormulaForm);
         }
 
         [Fact]
@@ -134,6 +178,21 @@ namespace AlraLios.Tests
             doc.Database.Tables.Insert(0, doc.Database.Tables[1]);
             doc.Database.Tables.Remove(2);
             Assert.Equal(new[] { "UK", "UK", "US", "UK", "FR" }, Rows(doc).Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
+        public void JoinsATableListedBeforeTheTableItLinksTo()
+        {
+            // Customers, Buyer, Orders: Buyer links to Orders only, which comes after it.
+            var doc = NewReport();
+            doc.DatabaseController.AddTable(new TableClass { Name = "Customers", Alias = "Buyer" }, null);
+            var link = new TableLinkClass { SourceTableAlias = "Orders", TargetTableAlias = "Buyer" };
+            link.SourceFields.Add(Field(doc, "{Orders.CustomerId}"));
+            link.TargetFields.Add(Field(doc, "{Buyer.Id}"));
+            doc.DatabaseController.AddTableLink(link);
+            doc.Database.Tables.Insert(1, doc.Database.Tables[2]);
+            doc.Database.Tables.Remove(3);
+            Assert.Equal(4, Rows(doc).Length);
         }
 
         [Fact]

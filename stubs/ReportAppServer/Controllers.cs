@@ -57,8 +57,9 @@ namespace AlraLios.ReportAppServer.StandIn
             foreach (var fields in new[] { Def.ResultFields, Def.FormulaFields, Def.ParameterFields, Def.SummaryFields })
                 foreach (ISCRField f in fields)
                     if (string.Equals(f.FormulaForm, bsFormulaForm, StringComparison.OrdinalIgnoreCase)) return f;
+            // A table that names no fields (as a report file's) has those of its rows, as AddTable gives it.
             foreach (ISCRTable t in Doc.Db.Tables)
-                foreach (ISCRField f in t.DataFields ?? new FieldsClass())
+                foreach (ISCRField f in t.DataFields?.Count > 0 || Doc.Data.Tables[t.Name] == null ? t.DataFields ?? new FieldsClass() : DatabaseHandler.FieldsOf(Doc.Data.Tables[t.Name], t.Alias ?? t.Name))
                     if (string.Equals(f.FormulaForm, bsFormulaForm, StringComparison.OrdinalIgnoreCase)) return f;
             return null;
         }
@@ -271,7 +272,7 @@ namespace AlraLios.ReportAppServer.StandIn
 
         /// <summary>
         /// Sets the selection formula; a record or group selection formula that ADO.NET can't work out is
-        /// refused and the old one kept. Missing rows or parameter values don't refuse it: they
+        /// refused and the old one kept. Missing rows, logons or parameter values don't refuse it: they
         /// can come later.
         /// </summary>
         public void SetFormulaText(string newText)
@@ -287,7 +288,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 throw new ArgumentException("The selection formula is not valid: " + e.Message, e);
             }
             catch (InvalidOperationException) { }
-            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError) { }
+            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed) { }
         }
 
         public void Modify(Filter NewFilter) => SetFormulaText(NewFilter.FreeEditingText);
@@ -372,7 +373,8 @@ namespace AlraLios.ReportAppServer.StandIn
             if (error != "") throw new ArgumentException(error);
         }
 
-        /// <summary>An empty string when the formula works out over the report's rows, else the reason it doesn't.</summary>
+        /// <summary>An empty string when the formula works out over the report's rows, else the reason it doesn't
+        /// (a logon or parameter values still to come are none, as for a selection formula).</summary>
         public string Check(FormulaField FormulaField)
         {
             try
@@ -382,6 +384,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     t.Columns.Add("@" + FormulaField.Name, ReportEngine.NetType(FormulaField.Type), ReportEngine.Translate(FormulaField.Text, Doc));
                 return "";
             }
+            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed) { return ""; }
             catch (Exception e) { return e.Message; }
         }
 
@@ -397,7 +400,10 @@ namespace AlraLios.ReportAppServer.StandIn
             Def.ResultFields.Insert(IndexToAdd, Field.Clone(true));
             return IndexToAdd;
         }
-        public void Remove(object Field) => Def.ResultFields.Remove(IndexOf(Def.ResultFields, Field is ISCRField f ? f.Name : Field, x => ((ISCRField)x).Name));
+        // A field by its formula form, which names its table too (two tables' fields may share a name); else by name or index.
+        public void Remove(object Field) => Def.ResultFields.Remove(Field is ISCRField f
+            ? IndexOf(Def.ResultFields, f.FormulaForm, x => ((ISCRField)x).FormulaForm)
+            : IndexOf(Def.ResultFields, Field, x => ((ISCRField)x).Name));
     }
 
     public class RowsetHandler : Handler
