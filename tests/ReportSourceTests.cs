@@ -168,5 +168,18 @@ namespace AlraLios.Tests
                 Assert.Equal(1, source.GetLastPageNumber(request));
             }
         }
+
+        [Fact]
+        public void GivesTheGroupTreeOfTheRequestsReportState()
+        {
+            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
+            {
+                // the group tree first, as a viewer's postback asks a new report source for it
+                var request = new TotallerRequestContext { ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
+                TotallerTree tree = new TotallerTreeFactory().GetTotallerTree(source.GetTotaller(request));
+                Assert.Equal("UK", tree.TreeRoot.getNthSubgroup(0).GroupName);
+                Assert.Equal(1, tree.TreeRoot.getNumberOfLoadedSubgroups());
+            }
+        }
     }
 }

@@ -762,6 +762,7 @@ namespace AlraLios.ReportAppServer.StandIn
         public object GetTotaller(TotallerRequestContext pTotallerRequestContext)
         {
             Doc.CheckOpen();
+            Apply(pTotallerRequestContext);
             return new ByteArrayClass { ByteArray = TslvWriter.GroupTree(ReportEngine.Totaller(Doc, new GroupPathClass()), Doc.Definition.Groups.Count) };
         }
 

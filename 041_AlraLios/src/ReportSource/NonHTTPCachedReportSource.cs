@@ -143,6 +143,7 @@ namespace AlraLios.ReportSource
         {
             R.TotallerRequestContextClass totaller = new R.TotallerRequestContextClass();
             totaller.TotallerNodeID = ToEngineNode(request.ViewContext);
+            totaller.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
             return ToStream(Engine(() => Source.GetTotaller(totaller)));
         }
 
