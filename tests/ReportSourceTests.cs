@@ -181,5 +181,18 @@ namespace AlraLios.Tests
                 Assert.Equal(1, tree.TreeRoot.getNumberOfLoadedSubgroups());
             }
         }
+
+        [Fact]
+        public void ExportsTheRowsOfTheRequestsReportState()
+        {
+            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
+            {
+                var request = new ExportRequestContext { ExportInfo = new ExportOptions { ExportFormatType = ExportFormatType.CharacterSeparatedValues },
+                    ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
+                string csv = new StreamReader(source.ExportToStream(request)).ReadToEnd();
+                Assert.Contains("UK,", csv);
+                Assert.DoesNotContain("Austria", csv);
+            }
+        }
     }
 }

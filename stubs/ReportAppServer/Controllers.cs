@@ -769,6 +769,7 @@ namespace AlraLios.ReportAppServer.StandIn
         public object Export(ExportOptions pExportOptions, RequestContext pRequestContext)
         {
             Doc.CheckOpen();
+            Apply(pRequestContext);
             return new ByteArrayClass { ByteArray = ReportExport.Export(Doc, pExportOptions.ExportFormatType, pExportOptions.FormatOptions) };
         }
 
