@@ -194,5 +194,16 @@ namespace AlraLios.Tests
                 Assert.DoesNotContain("Austria", csv);
             }
         }
+
+        [Fact]
+        public void FindsTextInTheRowsOfTheRequestsReportState()
+        {
+            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
+            {
+                var request = new FindTextRequestContext { Text = "Harbour", PageNumber = 1, ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
+                // UK's page is the only one under the formula
+                Assert.Equal(1, source.FindText(request));
+            }
+        }
     }
 }

@@ -161,6 +161,7 @@ namespace AlraLios.ReportSource
             // Forward is 1, backward 0 (as 051's converter gives them).
             find.SearchMode = (R.CrSearchModeEnum)(request.Direction == SearchDirection.Backward ? 0 : 1);
             find.TotallerNodeID = ToEngineNode(request.ViewContext);
+            find.ReportStateInfo = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
             return Engine(() => Source.FindText(find));
         }
 
