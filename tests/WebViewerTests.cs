@@ -168,6 +168,17 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void WhatThePageSetsOnAPostbackGoesOverTheKeptState()
+        {
+            string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");
+            string kept = (string)new Viewer { ID = "viewer", ReportSource = orders }.SaveViewStateInternal();
+            // the page's Page_Load on the postback, then the viewer's Load with the state of the last response
+            var viewer = new Viewer { ID = "viewer", ReportSource = orders, SelectionFormula = "{Customers.Country} = \"UK\"" };
+            viewer.LoadViewStateInternal(kept);
+            Assert.Contains("\"numPages\":\"1\"", viewer.Html());
+        }
+
+        [Fact]
         public void AViewTimeSelectionFormulaSelectsWithTheSelectionFormula()
         {
             string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");

@@ -355,6 +355,8 @@ namespace AlraLios.Web
             InitProperties();
             ReportAgent.RequestContext.ReportState = (ReportStateInfo)ViewerGlobal.DeserializeObjectFromXML(xml, typeof(ReportStateInfo));
             ProtectPasswords(ReportAgent.RequestContext.ReportState, false);
+            // What the page set in this request goes over the state kept from the last one.
+            ApplyReportState();
         }
 
         private static void ProtectPasswords(ReportStateInfo state, bool protect)
