@@ -179,6 +179,14 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void WithoutSeparatePagesThePagesRunOnAsOne()
+        {
+            string html = new Viewer { ID = "viewer", ReportSource = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx"), SeparatePages = false }.Html();
+            Assert.Contains("Alpine", html);
+            Assert.Contains("Harbour", html);
+        }
+
+        [Fact]
         public void AViewTimeSelectionFormulaSelectsWithTheSelectionFormula()
         {
             string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");

@@ -300,6 +300,9 @@ namespace AlraLios.Web
                 return new HtmlContent();
 
             PageRequestContext request = (PageRequestContext)PageRequestContext.Clone();
+            // Without separate pages, the pages from the first to the last run on as one.
+            if (!bSeparatePages)
+                request.PageNumber = 1;
             PageObject page;
             using (Stream epf = m_ReportSource.GetPage(request))
             {
@@ -325,6 +328,15 @@ namespace AlraLios.Web
 
             m_HtmlContent = new HtmlContent();
             m_HtmlContent.Body = render.Render(page);
+            while (!bSeparatePages && !page.LastPage)
+            {
+                render.PageYOffset += page.Size.Height;
+                request.PageNumber = page.PageNumber + 1;
+                using (Stream epf = m_ReportSource.GetPage(request))
+                    page = new PageObjectFactory().GetPage(epf);
+                render.PageNumber = page.PageNumber;
+                m_HtmlContent.Body += render.Render(page);
+            }
             return m_HtmlContent;
         }
 
