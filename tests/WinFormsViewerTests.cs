@@ -374,6 +374,14 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AReportFileNotFoundIsReportedAsSuch()
+        {
+            viewer.ReportSource = Path.Combine(Path.GetTempPath(), "no-such-report.rptx");
+            Assert.NotEmpty(errors);
+            Assert.All(errors, e => Assert.IsType<LoadSaveReportException>(e));
+        }
+
+        [Fact]
         public void DrawsTheTextOfATextObject()
         {
             PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());

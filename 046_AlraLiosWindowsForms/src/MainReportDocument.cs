@@ -867,9 +867,7 @@ namespace AlraLios.Windows.Forms
             try
             {
                 TotallerTreeFactory totallerTreeFactory = new TotallerTreeFactory();
-                // This uses the field directly, so it fails until something has read ReportSource
-                // and created the source.
-                Stream steam = reportSource.GetTotaller(context);
+                Stream steam = ReportSource.GetTotaller(context);
                 TotallerTree totallerTree = totallerTreeFactory.GetTotallerTree(steam);
                 if ((context.ViewContext != null) && (context.ViewContext.GroupPath != null))
                 {

@@ -576,7 +576,8 @@ namespace AlraLios.Windows.Forms
 				// The tree member is replaced only on success. Drill-down flags are then set on
 				// every loaded node.
 				tree = reportDoc.GetGroupTree(request);
-				setDrillDownFlag(tree.TreeRoot, reportDoc);
+				if (tree != null)
+					setDrillDownFlag(tree.TreeRoot, reportDoc);
 			}
 				// catch known user-level CLS exceptions here, 
 			catch (Exception ex)
