@@ -39,6 +39,28 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AnEnterpriseQueryPagesOnPastItsFirstRangeOfPages()
+        {
+            // a range's query takes its TOP; the server's result count says that more objects follow
+            Identity identity = new Identity();
+            identity.Logon("Administrator", "", "localhost", "secEnterprise");
+            EnterpriseQuery query = new EnterpriseQuery("CI_INFOOBJECTS", "SI_ID", -1, false, "SI_PARENTID IN (200, 210)", "SI_NAME");
+            query.InfoStore = identity.InfoStore;
+            query.EnablePaging = true;
+            query.ItemsPerPage = 1;
+            query.PagesPerRange = 2;
+
+            List<int> seen = new List<int>();
+            for (int page = 0; page < 5; page++)
+            {
+                foreach (InfoObject item in query.Execute()) seen.Add(item.ID);
+                if (!query.HasNextPage) break;
+                query.MoveNextPage();
+            }
+            Assert.Equal(new[] { 211, 202, 201 }, seen);
+        }
+
+        [Fact]
         public void PagesByDateDescendingIntoObjectsWithoutADate()
         {
             // the plug-in objects have no SI_UPDATE_TS: their page's query asks for dates before the SDK's least date "1970 01 01 00 00 00 000" or none

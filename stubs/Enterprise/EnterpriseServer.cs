@@ -298,11 +298,18 @@ namespace AlraLios.Stubs.Enterprise
 		/// <summary>Runs a query; returns copies so that changes stay local until committed.</summary>
 		public List<ObjectRecord> Query(string statement, int userId)
 		{
+			int matched;
+			return Query(statement, userId, out matched);
+		}
+
+		/// <summary>Runs a query, telling also how many objects matched before its TOP (the result count).</summary>
+		public List<ObjectRecord> Query(string statement, int userId, out int matched)
+		{
 			lock (this)
 			{
 				List<ObjectRecord> list = new List<ObjectRecord>();
 				// the server leaves out what the user may not view before it counts a query's TOP
-				foreach (ObjectRecord r in QueryEngine.Run(statement, Objects.Values.Where(o => HasRight(userId, o.Id, RightView)), this))
+				foreach (ObjectRecord r in QueryEngine.Run(statement, Objects.Values.Where(o => HasRight(userId, o.Id, RightView)), this, out matched))
 				{
 					ObjectRecord copy = r.Clone();
 					PluginRecord plugin = PluginByKind(r.Kind);

@@ -44,7 +44,7 @@ namespace AlraLios.Stubs.Enterprise
 		public In.InfoObjects Query(string Query)
 		{
 			InfoObjectsStandIn result = new InfoObjectsStandIn(this);
-			foreach (ObjectRecord r in Server.Query(Query, Session.UserId)) result.Items.Add(InfoObjectStandIn.Create(result, r, false));
+			foreach (ObjectRecord r in Server.Query(Query, Session.UserId, out result.Matched)) result.Items.Add(InfoObjectStandIn.Create(result, r, false));
 			return result;
 		}
 
@@ -68,6 +68,7 @@ namespace AlraLios.Stubs.Enterprise
 		internal readonly InfoStoreStandIn Store;
 		internal readonly List<InfoObjectStandIn> Items = new List<InfoObjectStandIn>();
 		internal readonly List<int> Deleted = new List<int>();
+		internal int Matched; // the query's matches before its TOP; objects added later are not counted
 		int m_pos;
 
 		public InfoObjectsStandIn(InfoStoreStandIn store) { Store = store; }
@@ -85,7 +86,7 @@ namespace AlraLios.Stubs.Enterprise
 		public In.ISInfoStore InfoStore { get { return Store; } }
 		public In.ISInfoObject this[object p0] { get { return Items[NotSupported.Index(p0) - 1]; } }
 		public int Count { get { return Items.Count; } }
-		public int ResultCount { get { return Items.Count; } }
+		public int ResultCount { get { return Matched; } }
 		public In.ISBatchSecurityItems BatchSecurityItems { get { throw NotSupported.Here(); } }
 		public void Next(int InfoObjectsRequested, out In.InfoObject InfoObjects, out int InfoObjectsReturned)
 		{
@@ -98,6 +99,7 @@ namespace AlraLios.Stubs.Enterprise
 		{
 			InfoObjectsStandIn c = new InfoObjectsStandIn(Store);
 			c.Items.AddRange(Items);
+			c.Matched = Matched;
 			return c;
 		}
 		public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }

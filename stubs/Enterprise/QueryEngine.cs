@@ -75,8 +75,8 @@ namespace AlraLios.Stubs.Enterprise
 			if (!string.Equals(t, w, StringComparison.OrdinalIgnoreCase)) throw Error("Expected " + w + " but found " + t + ".");
 		}
 
-		/// <summary>Runs statement over the objects; hands back the matching ones (stored records, selected order).</summary>
-		public static List<ObjectRecord> Run(string statement, IEnumerable<ObjectRecord> objects, EnterpriseServer server)
+		/// <summary>Runs statement over the objects; hands back the matching ones (stored records, selected order) and how many matched before TOP.</summary>
+		public static List<ObjectRecord> Run(string statement, IEnumerable<ObjectRecord> objects, EnterpriseServer server, out int matched)
 		{
 			QueryEngine q = new QueryEngine(statement ?? "");
 			q.Expect("SELECT");
@@ -125,6 +125,7 @@ namespace AlraLios.Stubs.Enterprise
 					return a.Id.CompareTo(b.Id);
 				});
 			}
+			matched = result.Count;
 			if (top >= 0 && result.Count > top) result.RemoveRange(top, result.Count - top);
 			if (!select.Contains("*"))
 			{
