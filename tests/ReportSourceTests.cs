@@ -166,6 +166,8 @@ namespace AlraLios.Tests
                 var request = new ReportPageRequestContext { ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
                 // a page for the one country of three that it selects
                 Assert.Equal(1, source.GetLastPageNumber(request));
+                // none: the report's own again
+                Assert.Equal(3, source.GetLastPageNumber(new ReportPageRequestContext { ReportState = new ReportStateInfo() }));
             }
         }
     }

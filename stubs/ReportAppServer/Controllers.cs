@@ -787,7 +787,7 @@ namespace AlraLios.ReportAppServer.StandIn
             if (state == null) return;
             LogOnDatabases(state.DatabaseLogOnInfos);
             SetParameterFieldCurrentValues(state.ParameterFields);
-            if (!string.IsNullOrEmpty(state.SelectionFormula)) Def.RecordFilter.FreeEditingText = state.SelectionFormula;
+            Doc.SelectionFilter = state.SelectionFormula;
             Doc.ViewTimeFilter = state.ViewTimeSelectionFormula;
         }
 

@@ -35,8 +35,8 @@ namespace AlraLios.ReportAppServer.ClientDoc
         /// <summary>The name of the report's database, as the logon prompt and LogonEx give it: its data file, else its DataSet.</summary>
         internal string DatabaseName => DataFile ?? Data.DataSetName;
         internal bool IsOpen;
-        /// <summary>The view-time selection formula of the last request's report state: it selects with the record selection formula, and is not saved.</summary>
-        internal string ViewTimeFilter;
+        /// <summary>The selection formula of the last request's report state (none: the report's own), and its view-time selection formula, which selects with it; neither is saved.</summary>
+        internal string SelectionFilter, ViewTimeFilter;
         internal DataDefinitionClass Definition = new DataDefinitionClass();
         internal DatabaseClass Db = new DatabaseClass();
         internal ReportDefinitionClass Layout = new ReportDefinitionClass();

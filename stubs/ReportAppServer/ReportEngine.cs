@@ -109,11 +109,11 @@ namespace AlraLios.ReportAppServer.StandIn
             return result;
         }
 
-        /// <summary>The report's rows: joined, selected by the record selection formula (and the view-time one), grouped and sorted, and selected by the group selection formula.</summary>
+        /// <summary>The report's rows: joined, selected by the record selection formula (the request's, else the report's; and the view-time one), grouped and sorted, and selected by the group selection formula.</summary>
         public static DataRow[] Run(ReportClientDocumentClass doc)
         {
             var table = Join(doc);
-            var filter = doc.Definition.RecordFilter?.FreeEditingText;
+            var filter = string.IsNullOrEmpty(doc.SelectionFilter) ? doc.Definition.RecordFilter?.FreeEditingText : doc.SelectionFilter;
             if (!string.IsNullOrEmpty(doc.ViewTimeFilter)) filter = string.IsNullOrEmpty(filter) ? doc.ViewTimeFilter : "(" + filter + ") AND (" + doc.ViewTimeFilter + ")";
             var sort = new List<string>();
             foreach (var g in doc.Definition.Groups.Cast<ISCRGroup>())
