@@ -170,5 +170,42 @@ namespace AlraLios.Tests
                 Assert.Equal(3, source.GetLastPageNumber(new ReportPageRequestContext { ReportState = new ReportStateInfo() }));
             }
         }
+
+        [Fact]
+        public void GivesTheGroupTreeOfTheRequestsReportState()
+        {
+            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
+            {
+                // the group tree first, as a viewer's postback asks a new report source for it
+                var request = new TotallerRequestContext { ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
+                TotallerTree tree = new TotallerTreeFactory().GetTotallerTree(source.GetTotaller(request));
+                Assert.Equal("UK", tree.TreeRoot.getNthSubgroup(0).GroupName);
+                Assert.Equal(1, tree.TreeRoot.getNumberOfLoadedSubgroups());
+            }
+        }
+
+        [Fact]
+        public void ExportsTheRowsOfTheRequestsReportState()
+        {
+            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
+            {
+                var request = new ExportRequestContext { ExportInfo = new ExportOptions { ExportFormatType = ExportFormatType.CharacterSeparatedValues },
+                    ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
+                string csv = new StreamReader(source.ExportToStream(request)).ReadToEnd();
+                Assert.Contains("UK,", csv);
+                Assert.DoesNotContain("Austria", csv);
+            }
+        }
+
+        [Fact]
+        public void FindsTextInTheRowsOfTheRequestsReportState()
+        {
+            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
+            {
+                var request = new FindTextRequestContext { Text = "Harbour", PageNumber = 1, ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
+                // UK's page is the only one under the formula
+                Assert.Equal(1, source.FindText(request));
+            }
+        }
     }
 }

@@ -762,12 +762,14 @@ namespace AlraLios.ReportAppServer.StandIn
         public object GetTotaller(TotallerRequestContext pTotallerRequestContext)
         {
             Doc.CheckOpen();
+            Apply(pTotallerRequestContext);
             return new ByteArrayClass { ByteArray = TslvWriter.GroupTree(ReportEngine.Totaller(Doc, new GroupPathClass()), Doc.Definition.Groups.Count) };
         }
 
         public object Export(ExportOptions pExportOptions, RequestContext pRequestContext)
         {
             Doc.CheckOpen();
+            Apply(pRequestContext);
             return new ByteArrayClass { ByteArray = ReportExport.Export(Doc, pExportOptions.ExportFormatType, pExportOptions.FormatOptions) };
         }
 
