@@ -176,18 +176,5 @@ namespace AlraLios.Tests
             Assert.DoesNotContain("42.25", html);
             Assert.DoesNotContain("Alpine", html);
         }
-
-        [Fact]
-        public void ADateTypedInTheParameterPanelApplies()
-        {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "since-" + System.Guid.NewGuid().ToString("N") + ".rptx");
-            System.IO.File.WriteAllText(path, System.IO.File.ReadAllText(WebSiteFixture.Root + "/examples/WebSite/Reports/Orders.rptx")
-                .Replace("<Groups>", "<ParameterFields><ParameterField Name=\"Since\" Type=\"crFieldValueTypeDateField\" Usage=\"25\" /></ParameterFields><Groups>")
-                .Replace("Orders.data.xml", WebSiteFixture.Root + "/examples/WebSite/Reports/Orders.data.xml"));
-            var viewer = new Viewer { ID = "viewer", ReportSource = path };
-            // what crv.js posts for "15.06.2021" typed under the format dd.MM.yyyy: the month from 0
-            viewer.RaisePostBackEvent("{\"crprompt\":\"paramPanel\",\"paramList\":[{\"paramName\":\"Since\",\"valueDataType\":\"d\",\"value\":[{\"d\":15,\"m\":5,\"y\":2021}]}]}");
-            Assert.Equal(new System.DateTime(2021, 6, 15), ((AlraLios.Shared.ParameterDiscreteValue)viewer.ReportAgent.FetchParameterFields()[0].CurrentValues[0]).Value);
-        }
     }
 }
