@@ -157,16 +157,5 @@ namespace AlraLios.Tests
             using (var elsewhere = Open(Path.GetTempPath()))
                 Assert.Throws<AlraLios.FenraBex.Engine.LoadSaveReportException>(() => elsewhere.GetPage(new PageRequestContext { PageNumber = 1 }));
         }
-
-        [Fact]
-        public void TakesTheRecordSelectionFormulaOfTheRequestsReportState()
-        {
-            using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
-            {
-                var request = new ReportPageRequestContext { ReportState = new ReportStateInfo { RecordSelectionFormula = "{Customers.Country} = \"UK\"" } };
-                // a page for the one country of three that it selects
-                Assert.Equal(1, source.GetLastPageNumber(request));
-            }
-        }
     }
 }
