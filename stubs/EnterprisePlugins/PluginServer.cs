@@ -348,8 +348,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		/// <summary>
 		/// The format options that the stand-in report engine honours: a character-separated text's separator and
-		/// delimiter, a paginated text's lines per page and characters per inch, the page range of PDF and RTF; none
-		/// where the report file's own options are used.
+		/// delimiter, a paginated text's lines per page, the page range of PDF and RTF; none where the report file's
+		/// own options are used.
 		/// </summary>
 		static ExportFormatOptionsClass FormatOptions(D.ISReportFormatOptions options)
 		{
