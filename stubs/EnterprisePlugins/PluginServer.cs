@@ -6,6 +6,7 @@
 // documents for real into a folder on this machine: mail as a message file, FTP and disk as files,
 // inbox as a new object. The folder is the setting AlraLios.EnterpriseServer.Output
 // (environment variable or appSettings); by default <temp>/AlraLiosEnterpriseOutput.
+// The job server runs what falls due by itself: it looks every second while the server is loaded.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
