@@ -1,9 +1,9 @@
 // Stand-in for the native report engine behind the report application server: runs a report
 // definition over its ADO.NET rows. Tables are joined along the table links, formula fields become
 // computed columns (parameter fields, columns of their current value), the record selection formula
-// (with parameter values) filters the rows, groups and sorts order them, the group selection formula
-// keeps the groups for which it is true, and summaries are worked out per group. Formulas use the
-// report formula forms
+// (with parameter values), and the view-time one of a request, filter the rows, groups and sorts order
+// them, the group selection formula keeps the groups for which it is true, and summaries are worked out
+// per group. Formulas use the report formula forms
 // {Table.Field}, {@Formula} and {?Parameter} with the operators of ADO.NET expressions
 // (=, <>, <, >, and, or, not, +, -, *, /, "text"). A database whose data names a user and password
 // (the DataSet's extended properties UserID and Password) gives its rows only to a report whose tables
