@@ -144,7 +144,7 @@ namespace AlraLios.ReportAppServer.StandIn
             }
             if (DataSource is DataView dv) DataSource = dv.ToTable();
             else if (DataSource is System.Collections.IEnumerable list) DataSource = ObjectRows(list);
-            if (!(DataSource is DataTable dt)) throw new ArgumentException("The stand-in report engine takes its rows from an ADO.NET DataSet or DataTable.");
+            if (!(DataSource is DataTable dt)) throw new ArgumentException("The stand-in report engine takes its rows from an ADO.NET DataSet, DataTable or DataView, or a list of objects.");
             var table = Doc.Db.Tables.Cast<ISCRTable>().FirstOrDefault(t => t.Alias == OldTableAlias)
                 ?? throw new ArgumentException("The report has no table " + OldTableAlias + ".");
             var copy = dt.Copy();
