@@ -291,14 +291,14 @@ namespace AlraLios.FenraBex.Engine
 			if (val is IEnumerable && !(val is string))
 			{
 				foreach (object v in (IEnumerable)val)
-					values.Add(NewDiscreteValue(v));
+					values.Add(NewValue(v));
 			}
 			else
-				values.Add(NewDiscreteValue(val));
+				values.Add(NewValue(val));
 			((ISCRParameterFieldController)ClientDocument.DataDefController.ParameterFieldController).SetCurrentValues(subreport, field.Name, values);
 		}
 
-		private static D.ISCRValue NewDiscreteValue(object val)
+		private static D.ISCRValue NewValue(object val)
 		{
 			if (val is ParameterValue)
 				return Migration.ReportSourceConverter.DotNetParamValueToEromParamValue((ParameterValue)val);
