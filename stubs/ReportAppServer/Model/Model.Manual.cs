@@ -1,5 +1,6 @@
 // Stand-in for the report application server's type library: the members of the model that are more
-// than get/set properties (property bags, long names, result info). See gen.py for the rest.
+// than get/set properties (property bags, long names, result info, the kind each field class starts with).
+// See gen.py for the rest.
 using System;
 using System.Collections;
 using System.Collections.Generic;
