@@ -6,6 +6,7 @@
 // documents for real into a folder on this machine: mail as a message file, FTP and disk as files,
 // inbox as a new object. The folder is the setting AlraLios.EnterpriseServer.Output
 // (environment variable or appSettings); by default <temp>/AlraLiosEnterpriseOutput.
+// The job server runs what falls due by itself: it looks every second while the server is loaded.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -348,8 +349,8 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		/// <summary>
 		/// The format options that the stand-in report engine honours: a character-separated text's separator and
-		/// delimiter, a paginated text's lines per page and characters per inch, the page range of PDF and RTF; none
-		/// where the report file's own options are used.
+		/// delimiter, a paginated text's lines per page, the page range of PDF and RTF; none where the report file's
+		/// own options are used.
 		/// </summary>
 		static ExportFormatOptionsClass FormatOptions(D.ISReportFormatOptions options)
 		{
