@@ -130,6 +130,18 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheEditorsOpenOverAReportThatFailsToLoad()
+        {
+            var host = new EditorHost { User = form => Find<Button>(form, "btnOK").PerformClick() };
+            var web = new Report();
+            web.FileName = Path.Combine(Folder(), "Unread.rptx");
+            File.WriteAllText(web.FileName, "<ReportClientDocument><Data File=\"Gone.xml\" /></ReportClientDocument>");
+            host.Instance = web;
+            foreach (string property in new[] { "Parameters", "DataSources" })
+                ((System.Drawing.Design.UITypeEditor)TypeDescriptor.GetProperties(web)[property].GetEditor(typeof(System.Drawing.Design.UITypeEditor))).EditValue(host, host, null);
+        }
+
+        [Fact]
         public void TheDataSourcesEditorOffersTheReportsTablesAndKeepsTheDataSourceSet()
         {
             string dir = Folder();

@@ -153,19 +153,19 @@ namespace AlraLios.Web.Design.Microsoft
         {
             get
             {
-                // The report is loaded once and cached; later calls reuse it even if loading
-                // failed.
+                // The report is loaded once and cached.
                 if (m_rpt != null) return m_rpt;
                 if (m_rptPath == null || m_rptPath.Length == 0) return null;
                 this.m_rpt = new ReportDocument();
                 // Load failures are swallowed so a missing or unreadable report file still lets
-                // the dialog open; the unloaded document is returned and cached anyway.
+                // the dialog open, without a report.
                 try
                 {
                     m_rpt.Load(m_rptPath);
                 }
                 catch
                 {
+                    m_rpt = null;
                 }
                 return m_rpt;
                

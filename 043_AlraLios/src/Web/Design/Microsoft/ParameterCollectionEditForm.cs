@@ -337,7 +337,7 @@ namespace AlraLios.Web.Design.Microsoft
                     m_rpt.Load(m_rptPath);
                 }               
                 catch
-                {}
+                { m_rpt = null; }
 
                 return m_rpt;
             }
