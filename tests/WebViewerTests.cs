@@ -151,6 +151,14 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AnErrorThePageHandlesShowsItsMessageInsteadOfFailing()
+        {
+            var viewer = new Viewer { ID = "viewer", ReportSource = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/OrdersOver.rptx"), EnableDatabaseLogonPrompt = false };
+            viewer.Error += (s, e) => e.Handled = true;
+            Assert.Contains("Logon failed", viewer.Html());
+        }
+
+        [Fact]
         public void AViewerWithoutItsStatusbarLeavesItOut()
         {
             string orders = System.IO.Path.Combine(WebSiteFixture.Root, "examples/WebSite/Reports/Orders.rptx");

@@ -42,6 +42,7 @@ namespace AlraLios.Web
         private RaltaNixPageViewer m_PageViewer = null;
         private PromptComponentManager m_PromptComponentManager = new PromptComponentManager();
         private IPromptComponent m_ActivePrompt = null;
+        private ErrorEventArgs m_Error = null;
         private const string VS_LOGON_PROMPT = "LogonPrompt";
 
         private bool m_DisplayPage = true;
@@ -453,6 +454,7 @@ namespace AlraLios.Web
                 return false;
             ErrorEventArgs e = new ErrorEventArgs(ex, stage);
             handler(this, e);
+            m_Error = e;
             return e.Handled;
         }
         #endregion
@@ -746,6 +748,12 @@ namespace AlraLios.Web
             if (ReportAgent == null || ReportAgent.ReportSource == null)
             {
                 writer.Write(HttpUtility.HtmlEncode(ViewerSys.GetString(ViewerSys.ID_NoReportSource)));
+                return;
+            }
+            // The page handled the error that left no page to show: its message stands in the viewer's place.
+            if (m_Error != null && m_Error.AspNetLifeCycleStage == EnumAspNetLifeCycleStage.OnPreRenderStage)
+            {
+                writer.Write(HttpUtility.HtmlEncode(m_Error.ErrorMessage));
                 return;
             }
 
