@@ -198,6 +198,22 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void RefreshesWithTheLogonAndValuesOfTheRequestsReportState()
+        {
+            using (IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource("OrdersOver.rptx", null, false, false))
+            {
+                source.ProjectDirectory = Path.Combine(Folder, "../WebSite/Reports");
+                // a viewer's refresh on a postback: the report opened anew, the logon and value only in the request
+                var request = new PageRequestContext { PageNumber = 1 };
+                request.ReportState.LogOnInfo.Add(new TableLogOnInfo { ConnectionInfo = new ConnectionInfo { UserID = "sales", Password = "secret" } });
+                ParameterField least = new ParameterField { Name = "Least" };
+                least.CurrentValues.Add(new ParameterDiscreteValue { Value = 200m });
+                request.ReportState.ParameterFieldInfo.Add(least);
+                Assert.Null(Record.Exception(() => source.Refresh(request)));
+            }
+        }
+
+        [Fact]
         public void FindsTextInTheRowsOfTheRequestsReportState()
         {
             using (var source = Open(Path.Combine(Folder, "../WebSite/Reports")))
