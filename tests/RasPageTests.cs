@@ -95,6 +95,24 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void NamesADateGroupInTheTreeAsThePagesShowIt()
+        {
+            var data = new System.Data.DataSet("Visits");
+            data.Tables.Add("Visits").Columns.Add("Arrived", typeof(DateTime));
+            data.Tables[0].Rows.Add(new DateTime(2024, 1, 15, 8, 30, 0));
+            ReportClientDocument doc = new ReportClientDocumentClass();
+            doc.New();
+            doc.DatabaseController.SetDataSource(new AlraLios.ReportAppServer.DataSetConversion.AdoNetDataSetWrapper { DotNetDataSet = data }, "", "");
+            doc.DatabaseController.AddTable(new TableClass { Name = "Visits" }, null);
+            doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = RasClientDocumentTests.Field(doc, "{Visits.Arrived}") });
+            ((IReportClientDocumentInternal)doc).GetInternalReportSource(out var source);
+
+            TotallerTree tree = new TotallerTreeFactory().GetTotallerTree(Bytes(source.GetTotaller(new TotallerRequestContextClass())));
+
+            Assert.Equal("2024-01-15", tree.TreeRoot.getNthSubgroup(0).GroupName);
+        }
+
+        [Fact]
         public void FindsTextOnTheReportsPages()
         {
             var source = Source();

@@ -262,7 +262,7 @@ namespace AlraLios.ReportAppServer.StandIn
             var groups = doc.Definition.Groups.Cast<ISCRGroup>().ToList();
             var node = new TotallerNodeClass { RecordCount = rows.Length };
             for (int i = 0; i < level; i++) node.GroupPath.Add(path[i]);
-            node.Name = level == 0 ? "" : Convert.ToString(rows.Length > 0 ? rows[0][Column(groups[level - 1].ConditionField)] : null, CultureInfo.InvariantCulture);
+            node.Name = level == 0 ? "" : ReportExport.Text(rows.Length > 0 ? rows[0][Column(groups[level - 1].ConditionField)] : null);
             foreach (var s in doc.Definition.SummaryFields.Cast<ISCRField>().OfType<ISCRSummaryField>())
             {
                 // A summary counts at its own group's level; one without a group, at the report's (the root).
