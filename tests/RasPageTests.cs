@@ -76,8 +76,9 @@ namespace AlraLios.Tests
             PageObject page = new PageObjectFactory().GetPage(Bytes(source.GetPage(new PageRequestContextClass { PageNumber = 1 })));
 
             Assert.Equal(1, page.LastPageNumber);
-            Assert.Equal(new[] { AreaSectionKind.PageHeader, AreaSectionKind.ReportHeader, AreaSectionKind.ReportFooter, AreaSectionKind.PageFooter },
+            Assert.Equal(new[] { AreaSectionKind.ReportHeader, AreaSectionKind.PageHeader, AreaSectionKind.ReportFooter, AreaSectionKind.PageFooter },
                 Enumerable.Range(0, page.SectionInstances.Count).Select(i => page.SectionInstances[i].Kind).ToArray());
+            Assert.Equal(400, page.SectionInstances[1].OffsetInPage.Y);
         }
 
         [Fact]

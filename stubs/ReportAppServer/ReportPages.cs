@@ -136,6 +136,12 @@ namespace AlraLios.ReportAppServer.StandIn
                 hasBody = true;
                 breakAfter = b.Section.Format.EnableNewPageAfter;
             }
+            // The report header opens the first page, above the page header, as the definition's areas come.
+            var opening = Pages[0].Skip(pageHeader.Count).TakeWhile(b => b.Section.Kind == CrAreaSectionKindEnum.crAreaSectionKindReportHeader).ToList();
+            Pages[0].RemoveRange(pageHeader.Count, opening.Count);
+            Pages[0].InsertRange(0, opening);
+            y = 0;
+            foreach (var b in Pages[0].Take(opening.Count + pageHeader.Count)) { b.Y = y; y += b.Section.Height; }
             foreach (var p in Pages)
             {
                 y = footerTop;
