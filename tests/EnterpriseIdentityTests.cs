@@ -19,6 +19,15 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void LogsOnWithItsDefaultAuthentication()
+        {
+            // "Enterprise" is the name that the server gives the prog id secEnterprise
+            Identity identity = new Identity();
+            Assert.True(identity.Logon("alice", "secret", "localhost"));
+            Assert.Equal("Enterprise", AlraLios.Enterprise.Utils.Utilities.GetSortedAuthList(null)[0]);
+        }
+
+        [Fact]
         public void AnEnterpriseQueryPagesThroughResults()
         {
             Identity identity = new Identity();

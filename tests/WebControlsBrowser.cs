@@ -114,7 +114,7 @@ namespace AlraLios.Tests
             Get("EnterpriseLogon.aspx");
             return Post("EnterpriseLogon.aspx", new Dictionary<string, string> {
                 { "logon$ctl02", "localhost" }, { "logon$ctl04", user }, { "logon$ctl06", password },
-                { "logon$ctl08", "secEnterprise" }, { "logon$LogonButton", "Log on" } });
+                { "logon$ctl08", "Enterprise" }, { "logon$LogonButton", "Log on" } });
         }
     }
 }

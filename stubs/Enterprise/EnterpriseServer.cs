@@ -65,6 +65,7 @@ namespace AlraLios.Stubs.Enterprise
 	public class PluginRecord
 	{
 		public string Kind, ProgID, Category;
+		public string Name; // an authentication plug-in's name (NameFromProgId): a logon takes it as well as the prog id
 		public int ObjectType;
 		public bool Container; // objects of the kind hold others (SI_OBJECT_IS_CONTAINER)
 	}
@@ -120,7 +121,7 @@ namespace AlraLios.Stubs.Enterprise
 			m_sharedSecret = root.GetAttribute("sharedSecret");
 			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
-				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture), Container = p.GetAttribute("container") == "true" });
+				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), Name = p.GetAttribute("name"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture), Container = p.GetAttribute("container") == "true" });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
 			{
 				ObjectRecord r = new ObjectRecord();
@@ -191,7 +192,7 @@ namespace AlraLios.Stubs.Enterprise
 			lock (this)
 			{
 				CheckServer(cmsName);
-				if (!string.IsNullOrEmpty(authentication) && PluginByKind(authentication) == null)
+				if (!string.IsNullOrEmpty(authentication) && PluginByKind(authentication) == null && !Plugins.Exists(p => string.Equals(p.Name, authentication, StringComparison.OrdinalIgnoreCase)))
 					throw Error("The authentication plug-in " + authentication + " is not installed.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPlugin);
 				ObjectRecord user = FindUser(userName);
 				if (user == null || (string)user["SI_PASSWORD"] != (password ?? ""))

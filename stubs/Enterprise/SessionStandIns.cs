@@ -56,7 +56,7 @@ namespace AlraLios.Stubs.Enterprise
 		public string NameFromProgId(string progid)
 		{
 			PluginRecord p = Server.PluginByKind(progid);
-			return p == null ? null : p.Kind;
+			return p == null ? null : string.IsNullOrEmpty(p.Name) ? p.Kind : p.Name;
 		}
 		public In.ISLanguageMgr LanguageMgr { get { return new LanguageMgrStandIn(); } }
 		// The native client unpacks its own packed strings; this stand-in has no such strings to unpack.
