@@ -291,6 +291,25 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void DeliversIntoTheInboxOfANewUserAndOfGuest()
+        {
+            InfoObjects users = Logon().NewInfoObjectCollection();
+            User erin = (User)users.Add("WeltaRen.User");
+            erin.Title = "erin";
+            erin.ParentID = 1;
+            erin.NewPassword = "pw";
+            Logon().Commit(users);
+            foreach (string name in new[] { "erin", "Guest" })
+            {
+                InfoStore store = new InfoStore(new SessionMgr().Logon(name, name == "erin" ? "pw" : "", "localhost", "secEnterprise").GetService("", "InfoStore"));
+                InfoObjects objects = store.NewInfoObjectCollection();
+                objects.Add("WeltaRen.Folder").Title = "Note for " + name;
+                store.DeliverToInbox(objects);
+                Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_NAME = 'Note for " + name + "'").Count);
+            }
+        }
+
+        [Fact]
         public void ReadsAndChangesAuthenticationPluginSettings()
         {
             InfoStore store = Logon();

@@ -347,7 +347,16 @@ namespace AlraLios.Stubs.Enterprise
 				{
 					// a queried object carries only the properties selected: merge them into the stored one
 					ObjectRecord stored;
-					if (!Objects.TryGetValue(r.Id, out stored)) Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
+					if (!Objects.TryGetValue(r.Id, out stored))
+					{
+						Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
+						// the server gives a new user an inbox, as the seed's users have theirs
+						if (r.Kind == "User")
+						{
+							int inbox = NextId();
+							Objects[inbox] = new ObjectRecord { Table = "CI_SYSTEMOBJECTS", Props = { { "SI_ID", inbox }, { "SI_CUID", InfoObjectsStandIn.NewCuid() }, { "SI_NAME", r.Name }, { "SI_KIND", "Inbox" }, { "SI_PROGID", "WeltaRen.Inbox" }, { "SI_PARENTID", 0 }, { "SI_OWNERID", r.Id } } };
+						}
+					}
 					foreach (KeyValuePair<string, object> prop in r.Props) stored[prop.Key] = prop.Value;
 					Dictionary<int, List<int>> grants = stored[GrantsProperty] as Dictionary<int, List<int>>;
 					if (grants != null)
