@@ -65,6 +65,7 @@ namespace AlraLios.Stubs.Enterprise
 	public class PluginRecord
 	{
 		public string Kind, ProgID, Category;
+		public string Name; // an authentication plug-in's name (NameFromProgId): a logon takes it as well as the prog id
 		public int ObjectType;
 		public bool Container; // objects of the kind hold others (SI_OBJECT_IS_CONTAINER)
 	}
@@ -120,7 +121,7 @@ namespace AlraLios.Stubs.Enterprise
 			m_sharedSecret = root.GetAttribute("sharedSecret");
 			Version = (int)(double.Parse(root.GetAttribute("version"), CultureInfo.InvariantCulture) * 100);
 			foreach (XmlElement p in root.SelectNodes("plugins/plugin"))
-				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture), Container = p.GetAttribute("container") == "true" });
+				Plugins.Add(new PluginRecord { Kind = p.GetAttribute("kind"), ProgID = p.GetAttribute("progid"), Category = p.GetAttribute("category"), Name = p.GetAttribute("name"), ObjectType = int.Parse(p.GetAttribute("objtype"), CultureInfo.InvariantCulture), Container = p.GetAttribute("container") == "true" });
 			foreach (XmlElement o in root.SelectNodes("objects/object"))
 			{
 				ObjectRecord r = new ObjectRecord();
@@ -191,7 +192,7 @@ namespace AlraLios.Stubs.Enterprise
 			lock (this)
 			{
 				CheckServer(cmsName);
-				if (!string.IsNullOrEmpty(authentication) && PluginByKind(authentication) == null)
+				if (!string.IsNullOrEmpty(authentication) && PluginByKind(authentication) == null && !Plugins.Exists(p => string.Equals(p.Name, authentication, StringComparison.OrdinalIgnoreCase)))
 					throw Error("The authentication plug-in " + authentication + " is not installed.", AlraLios.Enterprise.CeErrorSession.ceErrorSessionPlugin);
 				ObjectRecord user = FindUser(userName);
 				if (user == null || (string)user["SI_PASSWORD"] != (password ?? ""))
@@ -346,7 +347,16 @@ namespace AlraLios.Stubs.Enterprise
 				{
 					// a queried object carries only the properties selected: merge them into the stored one
 					ObjectRecord stored;
-					if (!Objects.TryGetValue(r.Id, out stored)) Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
+					if (!Objects.TryGetValue(r.Id, out stored))
+					{
+						Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
+						// the server gives a new user an inbox, as the seed's users have theirs
+						if (r.Kind == "User")
+						{
+							int inbox = NextId();
+							Objects[inbox] = new ObjectRecord { Table = "CI_SYSTEMOBJECTS", Props = { { "SI_ID", inbox }, { "SI_CUID", InfoObjectsStandIn.NewCuid() }, { "SI_NAME", r.Name }, { "SI_KIND", "Inbox" }, { "SI_PROGID", "WeltaRen.Inbox" }, { "SI_PARENTID", 0 }, { "SI_OWNERID", r.Id } } };
+						}
+					}
 					foreach (KeyValuePair<string, object> prop in r.Props) stored[prop.Key] = prop.Value;
 					Dictionary<int, List<int>> grants = stored[GrantsProperty] as Dictionary<int, List<int>>;
 					if (grants != null)
