@@ -76,8 +76,9 @@ namespace AlraLios.Tests
             PageObject page = new PageObjectFactory().GetPage(Bytes(source.GetPage(new PageRequestContextClass { PageNumber = 1 })));
 
             Assert.Equal(1, page.LastPageNumber);
-            Assert.Equal(new[] { AreaSectionKind.PageHeader, AreaSectionKind.ReportHeader, AreaSectionKind.ReportFooter, AreaSectionKind.PageFooter },
+            Assert.Equal(new[] { AreaSectionKind.ReportHeader, AreaSectionKind.PageHeader, AreaSectionKind.ReportFooter, AreaSectionKind.PageFooter },
                 Enumerable.Range(0, page.SectionInstances.Count).Select(i => page.SectionInstances[i].Kind).ToArray());
+            Assert.Equal(400, page.SectionInstances[1].OffsetInPage.Y);
         }
 
         [Fact]
@@ -92,6 +93,24 @@ namespace AlraLios.Tests
             var us = new TotallerNodeIDClass { GroupPath = new GroupPathClass { 1 } };
             Assert.Equal(2, source.FindGroup(new FindGroupRequestContextClass { TotallerNodeID = us }));
             Assert.Equal(1, source.GetLastPageNumber(new RequestContextClass { TotallerNodeID = us }));
+        }
+
+        [Fact]
+        public void NamesADateGroupInTheTreeAsThePagesShowIt()
+        {
+            var data = new System.Data.DataSet("Visits");
+            data.Tables.Add("Visits").Columns.Add("Arrived", typeof(DateTime));
+            data.Tables[0].Rows.Add(new DateTime(2024, 1, 15, 8, 30, 0));
+            ReportClientDocument doc = new ReportClientDocumentClass();
+            doc.New();
+            doc.DatabaseController.SetDataSource(new AlraLios.ReportAppServer.DataSetConversion.AdoNetDataSetWrapper { DotNetDataSet = data }, "", "");
+            doc.DatabaseController.AddTable(new TableClass { Name = "Visits" }, null);
+            doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = RasClientDocumentTests.Field(doc, "{Visits.Arrived}") });
+            ((IReportClientDocumentInternal)doc).GetInternalReportSource(out var source);
+
+            TotallerTree tree = new TotallerTreeFactory().GetTotallerTree(Bytes(source.GetTotaller(new TotallerRequestContextClass())));
+
+            Assert.Equal("2024-01-15", tree.TreeRoot.getNthSubgroup(0).GroupName);
         }
 
         [Fact]
