@@ -310,6 +310,21 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ANewUserIsInEveryoneAndViewsWhatEveryoneMay()
+        {
+            InfoObjects users = Logon().NewInfoObjectCollection();
+            User gina = (User)users.Add("WeltaRen.User");
+            gina.Title = "gina";
+            gina.ParentID = 1;
+            gina.NewPassword = "pw";
+            Logon().Commit(users);
+            InfoStore store = new InfoStore(new SessionMgr().Logon("gina", "pw", "localhost", "secEnterprise").GetService("", "InfoStore"));
+            Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_NAME = 'World Sales Report'").Count);
+            UserGroup everyone = (UserGroup)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'Everyone'")[1];
+            Assert.Contains(gina.ID, System.Linq.Enumerable.Cast<int>(everyone.Users));
+        }
+
+        [Fact]
         public void ReadsAndChangesAuthenticationPluginSettings()
         {
             InfoStore store = Logon();

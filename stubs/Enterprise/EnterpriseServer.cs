@@ -350,11 +350,12 @@ namespace AlraLios.Stubs.Enterprise
 					if (!Objects.TryGetValue(r.Id, out stored))
 					{
 						Objects[r.Id] = stored = new ObjectRecord { Table = r.Table };
-						// the server gives a new user an inbox, as the seed's users have theirs
+						// the server gives a new user an inbox and makes him a member of Everyone, as the seed's users are
 						if (r.Kind == "User")
 						{
 							int inbox = NextId();
 							Objects[inbox] = new ObjectRecord { Table = "CI_SYSTEMOBJECTS", Props = { { "SI_ID", inbox }, { "SI_CUID", InfoObjectsStandIn.NewCuid() }, { "SI_NAME", r.Name }, { "SI_KIND", "Inbox" }, { "SI_PROGID", "WeltaRen.Inbox" }, { "SI_PARENTID", 0 }, { "SI_OWNERID", r.Id } } };
+							foreach (ObjectRecord g in Objects.Values) if (g.Kind == "UserGroup" && g.Name == "Everyone") g["SI_MEMBERS"] = g["SI_MEMBERS"] + "," + r.Id.ToString(CultureInfo.InvariantCulture);
 						}
 					}
 					foreach (KeyValuePair<string, object> prop in r.Props) stored[prop.Key] = prop.Value;
