@@ -319,7 +319,7 @@ namespace AlraLios.Tests
             gina.NewPassword = "pw";
             Logon().Commit(users);
             InfoStore store = new InfoStore(new SessionMgr().Logon("gina", "pw", "localhost", "secEnterprise").GetService("", "InfoStore"));
-            Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_NAME = 'World Sales Report'").Count);
+            Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_ID = 201").Count);
             UserGroup everyone = (UserGroup)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'Everyone'")[1];
             Assert.Contains(gina.ID, System.Linq.Enumerable.Cast<int>(everyone.Users));
         }
