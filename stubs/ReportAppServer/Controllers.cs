@@ -33,6 +33,10 @@ namespace AlraLios.ReportAppServer.StandIn
             throw new ArgumentException("The report has no " + item + ".");
         }
 
+        /// <summary>Whether the engine's error is a logon or a parameter value still to come, which a formula waits for.</summary>
+        protected static bool StillToCome(System.Runtime.InteropServices.COMException e) =>
+            e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed;
+
         public void Advise(object pVal) { }
         public void Unadvise(object pVal) { }
         public void BeginTransaction() { }
@@ -288,7 +292,7 @@ namespace AlraLios.ReportAppServer.StandIn
                 throw new ArgumentException("The selection formula is not valid: " + e.Message, e);
             }
             catch (InvalidOperationException) { }
-            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed) { }
+            catch (System.Runtime.InteropServices.COMException e) when (StillToCome(e)) { }
         }
 
         public void Modify(Filter NewFilter) => SetFormulaText(NewFilter.FreeEditingText);
@@ -384,7 +388,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     t.Columns.Add("@" + FormulaField.Name, ReportEngine.NetType(FormulaField.Type), ReportEngine.Translate(FormulaField.Text, Doc));
                 return "";
             }
-            catch (System.Runtime.InteropServices.COMException e) when (e.ErrorCode == (int)CrErrorCodeEnum.crErrMissingParameterValueError || e.ErrorCode == (int)CrErrorCodeEnum.crErrDBLogonFailed) { return ""; }
+            catch (System.Runtime.InteropServices.COMException e) when (StillToCome(e)) { return ""; }
             catch (Exception e) { return e.Message; }
         }
 
