@@ -52,17 +52,23 @@ namespace AlraLios.Tests
             Assert.Contains("106", new StreamReader(orders.ExportToStream(ExportFormatType.Text)).ReadToEnd());
         }
 
+        /// <summary>The subreport's table with one order, 999, of customer 1 (an id of the given value's type).</summary>
+        static System.Data.DataTable OneOrder(object customerId)
+        {
+            var orders = new System.Data.DataTable("Orders");
+            orders.Columns.Add("OrderId", typeof(int));
+            orders.Columns.Add("CustomerId", customerId.GetType());
+            orders.Columns.Add("Amount", typeof(decimal));
+            orders.Rows.Add(999, customerId, 5m);
+            return orders;
+        }
+
         [Fact]
         public void ARefreshKeepsTheRowsASubreportsTableWasGiven()
         {
             ReportDocument report = new ReportDocument();
             report.Load(File);
-            var orders = new System.Data.DataTable("Orders");
-            orders.Columns.Add("OrderId", typeof(int));
-            orders.Columns.Add("CustomerId", typeof(int));
-            orders.Columns.Add("Amount", typeof(decimal));
-            orders.Rows.Add(999, 1, 5m);
-            report.OpenSubreport("Orders").Database.Tables[0].SetDataSource(orders);
+            report.OpenSubreport("Orders").Database.Tables[0].SetDataSource(OneOrder(1));
             report.Refresh();
 
             Assert.Contains("999", new StreamReader(report.OpenSubreport("Orders").ExportToStream(ExportFormatType.Text)).ReadToEnd());
@@ -73,12 +79,7 @@ namespace AlraLios.Tests
         {
             ReportDocument report = new ReportDocument();
             report.Load(File);
-            var orders = new System.Data.DataTable("Orders");
-            orders.Columns.Add("OrderId", typeof(int));
-            orders.Columns.Add("CustomerId", typeof(long));
-            orders.Columns.Add("Amount", typeof(decimal));
-            orders.Rows.Add(999, 1L, 5m);
-            report.OpenSubreport("Orders").Database.Tables[0].SetDataSource(orders);
+            report.OpenSubreport("Orders").Database.Tables[0].SetDataSource(OneOrder(1L));
 
             Assert.Contains("    999", new StreamReader(report.ExportToStream(ExportFormatType.Text)).ReadToEnd());
         }

@@ -27,6 +27,20 @@ namespace AlraLios.Tests
             Assert.Equal("Enterprise", AlraLios.Enterprise.Utils.Utilities.GetSortedAuthList(null)[0]);
         }
 
+        /// <summary>The ids of the query's objects, page after page (at most nine pages).</summary>
+        static List<int> Pages(EnterpriseQuery query)
+        {
+            List<int> seen = new List<int>();
+            for (int page = 0; page < 9; page++)
+            {
+                InfoObjects items = query.Execute();
+                if (items != null) foreach (InfoObject item in items) seen.Add(item.ID);
+                if (!query.HasNextPage) break;
+                query.MoveNextPage();
+            }
+            return seen;
+        }
+
         [Fact]
         public void AnEnterpriseQueryPagesThroughResults()
         {
@@ -37,14 +51,7 @@ namespace AlraLios.Tests
             query.EnablePaging = true;
             query.ItemsPerPage = 2;
 
-            List<int> seen = new List<int>();
-            while (true)
-            {
-                foreach (InfoObject item in query.Execute()) seen.Add(item.ID);
-                if (!query.HasNextPage) break;
-                query.MoveNextPage();
-            }
-            Assert.Equal(new[] { 211, 202, 201 }, seen);
+            Assert.Equal(new[] { 211, 202, 201 }, Pages(query));
         }
 
         [Fact]
@@ -59,14 +66,7 @@ namespace AlraLios.Tests
             query.ItemsPerPage = 1;
             query.PagesPerRange = 2;
 
-            List<int> seen = new List<int>();
-            for (int page = 0; page < 5; page++)
-            {
-                foreach (InfoObject item in query.Execute()) seen.Add(item.ID);
-                if (!query.HasNextPage) break;
-                query.MoveNextPage();
-            }
-            Assert.Equal(new[] { 211, 202, 201 }, seen);
+            Assert.Equal(new[] { 211, 202, 201 }, Pages(query));
         }
 
         [Fact]
@@ -80,17 +80,9 @@ namespace AlraLios.Tests
             query.EnablePaging = true;
             query.ItemsPerPage = 2;
 
-            List<int> seen = new List<int>();
-            for (int page = 0; page < 9; page++)
-            {
-                InfoObjects items = query.Execute();
-                if (items != null) foreach (InfoObject item in items) seen.Add(item.ID);
-                if (!query.HasNextPage) break;
-                query.MoveNextPage();
-            }
             List<int> all = new List<int>();
             foreach (InfoObject item in identity.InfoStore.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_PARENTID IN (200, 349) ORDER BY SI_UPDATE_TS DESC, SI_ID")) all.Add(item.ID);
-            Assert.Equal(all, seen);
+            Assert.Equal(all, Pages(query));
         }
 
         [Fact]

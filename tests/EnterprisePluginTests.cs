@@ -290,15 +290,22 @@ namespace AlraLios.Tests
             Assert.Equal("bob", new SessionMgr().Logon("bob", "pw", "localhost", "secEnterprise").UserInfo.UserName);
         }
 
+        /// <summary>A user with the password "pw", created and committed by the Administrator.</summary>
+        static User NewUser(string name)
+        {
+            InfoObjects users = Logon().NewInfoObjectCollection();
+            User user = (User)users.Add("WeltaRen.User");
+            user.Title = name;
+            user.ParentID = 1;
+            user.NewPassword = "pw";
+            Logon().Commit(users);
+            return user;
+        }
+
         [Fact]
         public void DeliversIntoTheInboxOfANewUserAndOfGuest()
         {
-            InfoObjects users = Logon().NewInfoObjectCollection();
-            User erin = (User)users.Add("WeltaRen.User");
-            erin.Title = "erin";
-            erin.ParentID = 1;
-            erin.NewPassword = "pw";
-            Logon().Commit(users);
+            NewUser("erin");
             foreach (string name in new[] { "erin", "Guest" })
             {
                 InfoStore store = new InfoStore(new SessionMgr().Logon(name, name == "erin" ? "pw" : "", "localhost", "secEnterprise").GetService("", "InfoStore"));
@@ -312,12 +319,7 @@ namespace AlraLios.Tests
         [Fact]
         public void ANewUserIsInEveryoneAndViewsWhatEveryoneMay()
         {
-            InfoObjects users = Logon().NewInfoObjectCollection();
-            User gina = (User)users.Add("WeltaRen.User");
-            gina.Title = "gina";
-            gina.ParentID = 1;
-            gina.NewPassword = "pw";
-            Logon().Commit(users);
+            User gina = NewUser("gina");
             InfoStore store = new InfoStore(new SessionMgr().Logon("gina", "pw", "localhost", "secEnterprise").GetService("", "InfoStore"));
             Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_ID = 201").Count);
             UserGroup everyone = (UserGroup)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'Everyone'")[1];
