@@ -576,7 +576,9 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
       
       try
       {
-         m_Impl = sessionMgr.GetSession(info.GetString("a")).COM_INTERFACE;
+         EnterpriseSession session = sessionMgr.GetSession(info.GetString("a"));
+         m_Impl = session.COM_INTERFACE;
+         GC.SuppressFinalize(session);
       }
       catch(System.Runtime.InteropServices.COMException ex)
       {
@@ -587,7 +589,9 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
             string[] strings = info.GetString("a").Split(new char[]{','});
             // The string needs at least three comma-separated fields. With fewer, indexing
             // strings[2] throws IndexOutOfRangeException.
-            m_Impl = sessionMgr.LogonWithToken(strings[2]).COM_INTERFACE;
+            EnterpriseSession tokenSession = sessionMgr.LogonWithToken(strings[2]);
+            m_Impl = tokenSession.COM_INTERFACE;
+            GC.SuppressFinalize(tokenSession);
          }
       }
       finally
