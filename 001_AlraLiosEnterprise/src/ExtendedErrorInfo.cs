@@ -46,12 +46,15 @@ namespace AlraLios.Enterprise
 		}
 		
 		/// <summary>
-		/// impl must be an ExtendedErrorInfo wrapper, otherwise the cast throws; both wrappers then
-		/// release the same native object.
+		/// impl must be an ExtendedErrorInfo wrapper, otherwise the cast throws; the new wrapper
+		/// holds its own proxy reference.
 		/// </summary>
 		public ExtendedErrorInfo(ISExtendedErrorInfo impl)
 		{
-			this.m_Impl = ((ExtendedErrorInfo)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExtendedErrorInfo source = ((ExtendedErrorInfo)impl).COM_INTERFACE;
+			IntPtr iUnknown = Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISExtendedErrorInfo)(Marshal.IsComObject(source) ? Marshal.GetTypedObjectForIUnknown(iUnknown, source.GetType()) : source);
+			Marshal.Release(iUnknown);
 		}
 
 		/// <summary>
