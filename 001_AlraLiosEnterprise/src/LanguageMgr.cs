@@ -44,7 +44,19 @@ namespace AlraLios.Enterprise
 		
 		public LanguageMgr(ISLanguageMgr impl)
 		{
-			this.m_Impl = ((LanguageMgr)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISLanguageMgr src = ((LanguageMgr)impl).COM_INTERFACE;
+			if (src != null)
+			{
+				IntPtr iUnknown = Marshal.GetIUnknownForObject(src);
+				try
+				{
+					this.m_Impl = (AlraLios.Enterprise.Internal.ISLanguageMgr)(Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(iUnknown, src.GetType()) : src);
+				}
+				finally
+				{
+					Marshal.Release(iUnknown);
+				}
+			}
 		}
 
 		/// <summary>
