@@ -50,12 +50,15 @@ public partial class LogonTokenMgr: MarshalByRefObject, IDisposable, ISLogonToke
       }
 
       /// <summary>
-      /// The argument must be a LogonTokenMgr wrapper, or the cast throws. The new wrapper shares
-      /// its COM interface.
+      /// The argument must be a LogonTokenMgr wrapper, or the cast throws. The new wrapper holds
+      /// its own reference to the same COM object.
       /// </summary>
       public LogonTokenMgr(ISLogonTokenMgr impl)
       {
-         m_Impl = ((LogonTokenMgr)impl).COM_INTERFACE;
+         AlraLios.Enterprise.Internal.ISLogonTokenMgr src = ((LogonTokenMgr)impl).COM_INTERFACE;
+         IntPtr pUnk = Marshal.GetIUnknownForObject(src);
+         m_Impl = (AlraLios.Enterprise.Internal.ISLogonTokenMgr)(Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(pUnk, src.GetType()) : src);
+         Marshal.Release(pUnk);
       }
    
       /// <summary>
