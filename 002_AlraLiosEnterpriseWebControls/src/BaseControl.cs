@@ -1309,7 +1309,7 @@ namespace AlraLios.Enterprise.WebControls
 					case DataModelMode.PostData:
 						// view state and post data are populated
 						// at LoadView and Load event handler respectively
-						_isControlHierarchyStale = false;
+						_isControlHierarchyStale = true;
 						break;
 
 					case DataModelMode.DataSource:
