@@ -156,7 +156,7 @@ namespace AlraLios.Enterprise.WebControls.Design
 			// The header text is written only when it overrides the default, which keeps the
 			// markup minimal.
 			if (column.UseDefaultHeaderText == false)
-				writer.WriteAttribute("HeaderText", column.HeaderText);
+				writer.WriteAttribute("HeaderText", column.HeaderText, true);
 		}
 
 		private void persistTextColumn(HtmlTextWriter writer, ItemsGridTextColumn textColumn)
