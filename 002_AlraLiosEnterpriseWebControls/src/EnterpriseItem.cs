@@ -93,13 +93,16 @@ namespace AlraLios.Enterprise.WebControls
                 {
                     TryEstablishSession();
                     // The ID is written before the item is cached so ItemID and InfoObject
-                    // describe the same object; a null value clears only the ID, leaving any
-                    // cached item in place.
+                    // describe the same object; a null value clears both the ID and any
+                    // cached item.
                     _enterpriseItemState.QuerySettings.ItemID = value.ID.ToString();
                     _enterpriseItemState.Item = value;
                 }
                 else
+                {
+                    _enterpriseItemState.Item = null;
                     _enterpriseItemState.QuerySettings.ItemID = null;
+                }
             }
         }
 
@@ -123,6 +126,8 @@ namespace AlraLios.Enterprise.WebControls
             set
             {
                 TryEstablishSession();
+                if (value != ItemID)
+                    _enterpriseItemState.Item = null;
                 _enterpriseItemState.QuerySettings.ItemID = value;
             }
         }
