@@ -344,7 +344,7 @@ namespace AlraLios.Enterprise.WebControls {
 					StoredLogonToken = null;
 					if (EnableAutoLogon) return false;
 					if (throwLogonExceptions) {
-						string message = String.Format("Failed to log user on with Enterprise token \"{0}\".", token);
+						string message = "Failed to log user on with Enterprise token.";
 						TokenLogonFailedException tokenLogonFailedException = new TokenLogonFailedException(message, exception, token);
 						throw tokenLogonFailedException;
 					}
