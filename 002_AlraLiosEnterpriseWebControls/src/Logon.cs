@@ -433,7 +433,7 @@ namespace AlraLios.Enterprise.WebControls
 				// The password is held only in a field for the current request, never in view
 				// state. A postback that does not post it leaves Password empty.
 				if (_passwordTextBox != null) Password = postData[_passwordTextBox.UniqueID];
-				if (_systemNameTextBox != null) SystemName = postData[_systemNameTextBox.UniqueID];
+				if (_systemNameTextBox != null && _systemNameTextBox.Enabled) SystemName = postData[_systemNameTextBox.UniqueID];
                 if (_authDropDownList != null) AuthenticationType = postData[_authDropDownList.UniqueID];
 
 				return hasChanged;
