@@ -88,8 +88,10 @@ internal sealed class PagingQuerySettings : QuerySettings, ISerializable
 				}
 				else
 				{
-					// Turning paging off drops the live query instead of clearing its paging flag.
-					QueryInternal = null;
+					// Turning paging off clears the paging flag on the live query and discards its
+					// loaded paging state.
+					QueryInternal.EnablePaging = _allowPaging;
+					QueryInternal.ResetLoadedPagingState ();
 				}
 			}
 
