@@ -893,11 +893,10 @@ namespace AlraLios.Enterprise.WebControls
 								string itemType = Utilities.ItemTypeFromObjectType(folderObjectType, pluginManager);
 
 								// Folder "23" is skipped unless the initial parent is "4". When
-								// there is no EnterpriseItems, every folder in this loop is
-								// skipped.
-								if (EnterpriseItems == null ||
-									(EnterpriseItems.InitialParentItemID != "4" &&
-									(folderID == "23")))
+								// there is no EnterpriseItems, folder "23" is skipped.
+								if ((EnterpriseItems == null ||
+									EnterpriseItems.InitialParentItemID != "4") &&
+									(folderID == "23"))
 								{
 									continue;
 								}
