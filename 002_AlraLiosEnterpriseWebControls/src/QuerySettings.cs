@@ -1411,6 +1411,33 @@ namespace AlraLios.Enterprise.WebControls
 			}
 		}
 
+		private static bool IsWrappedInParens(string s)
+		{
+			if (s.Length < 2 || s[0] != '(' || s[s.Length - 1] != ')')
+				return false;
+
+			int depth = 0;
+			bool inQuote = false;
+			for (int i = 0; i < s.Length; i++)
+			{
+				char c = s[i];
+				if (c == '\'')
+					inQuote = !inQuote;
+				else if (!inQuote)
+				{
+					if (c == '(')
+						depth++;
+					else if (c == ')')
+					{
+						depth--;
+						if (depth == 0 && i < s.Length - 1)
+							return false;
+					}
+				}
+			}
+			return true;
+		}
+
 		private EnterpriseQuery AssembleQuery()
 		{
 			try
@@ -1582,7 +1609,7 @@ namespace AlraLios.Enterprise.WebControls
 							// An extra constraint already wrapped in parentheses or starting with
 							// a known relation name is appended unchanged; anything else is
 							// wrapped so its own ORs cannot escape the AND.
-							if (extraConstraint[0] == '(' && extraConstraint[extraConstraint.Length - 1] == ')')
+							if (IsWrappedInParens(extraConstraint))
 								doParens = false;
 							else
 							{
