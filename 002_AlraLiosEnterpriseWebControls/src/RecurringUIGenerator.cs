@@ -503,7 +503,7 @@ namespace AlraLios.Enterprise.WebControls
 					controlHierarchy.Add(ExpiryDateTimeControl);
 				}
 
-				if(control.ShowCalendars)
+				if(control.ShowCalendars && control.ItemSource != null && control.ItemSource.Identity != null && control.ItemSource.Identity.InfoStore != null)
 				{
 					TableRow r1 = new TableRow();
 					controlHierarchy.Add(r1);
