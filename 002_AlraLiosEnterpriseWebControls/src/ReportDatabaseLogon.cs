@@ -471,6 +471,7 @@ namespace AlraLios.Enterprise.WebControls
 						_databaseLogOnList.LabelInlineStyle = Renderer.LabelStyleToHtml(this);
 			           
 						//Sets the event subscription
+						_databaseLogOnList.LogOnSubmit -= new EventHandler(DatabaseLogOn_LogOnSubmit);
 						_databaseLogOnList.LogOnSubmit += new EventHandler(DatabaseLogOn_LogOnSubmit);
 						//Disable the default database logon control
 						noDatabaseLogonControls.Visible = false;
