@@ -553,6 +553,7 @@ namespace AlraLios.Enterprise.WebControls
                         // The submit handler is attached each time the hierarchy is built with
                         // parameters, because the list only raises ParameterSubmit to whoever is
                         // subscribed when the postback event fires.
+                        _parameterList.ParameterSubmit -= new EventHandler(ParameterList_ParameterSubmit);
                         _parameterList.ParameterSubmit += new EventHandler(ParameterList_ParameterSubmit);
 
                         // Only one of the parameter list and the empty table is visible at a time.
@@ -742,11 +743,11 @@ namespace AlraLios.Enterprise.WebControls
 
                 // dont propagate to the source report, in case the user added it manually to the propagation list
                 if (d == item)
-                    return;
+                    continue;
 
                 // make sure its a report
                 if (!(d is Report))
-                    return;
+                    continue;
 
                 Report destRpt = (Report)d;
 
