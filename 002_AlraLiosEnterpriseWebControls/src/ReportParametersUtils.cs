@@ -311,7 +311,7 @@ namespace AlraLios.Enterprise.WebControls
                     }
                     // Example: "Date(2004,3,7)" parses to 7 March 2004; M and d accept one or two
                     // digits.
-                    return DateTime.ParseExact(sTrim, "'Date'(yyyy,M,d)", null, DateTimeStyles.AllowWhiteSpaces);
+                    return DateTime.ParseExact(sTrim, "'Date'(yyyy,M,d)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces);
                 }
                 case CeReportVariableValueType.ceRVDateTime:
                 {
@@ -322,7 +322,7 @@ namespace AlraLios.Enterprise.WebControls
                     {
                         return sIn;
                     }
-                    return DateTime.ParseExact(str2, "'DateTime'(yyyy,M,d,H,m,s)", null, DateTimeStyles.AllowWhiteSpaces);
+                    return DateTime.ParseExact(str2, "'DateTime'(yyyy,M,d,H,m,s)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces);
                 }
                 case CeReportVariableValueType.ceRVTime:
                 {
@@ -333,7 +333,7 @@ namespace AlraLios.Enterprise.WebControls
                     }
                     // NoCurrentDateDefault keeps the date part at its minimum instead of today, so
                     // only the time of day carries meaning.
-                    return DateTime.ParseExact(str3, "'Time'(H,m,s)", null, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault);
+                    return DateTime.ParseExact(str3, "'Time'(H,m,s)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault);
                 }
             }
             return sIn;
@@ -413,12 +413,12 @@ namespace AlraLios.Enterprise.WebControls
                 {
                     DateTime dtDate = (DateTime) paramValue;
                     // Example: 7 March 2004 becomes "Date(2004,3,7)".
-                    return dtDate.ToString("'Date'(yyyy,M,d)");
+                    return dtDate.ToString("'Date'(yyyy,M,d)", CultureInfo.InvariantCulture);
                 }
                 case ParameterValueKind.DateTimeParameter:
                 {
                     DateTime dt = (DateTime) paramValue;
-                    return dt.ToString("'DateTime'(yyyy,M,d,H,m,s)");
+                    return dt.ToString("'DateTime'(yyyy,M,d,H,m,s)", CultureInfo.InvariantCulture);
                 }
                 case ParameterValueKind.TimeParameter:
                 {
