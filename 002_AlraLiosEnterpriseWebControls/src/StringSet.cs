@@ -110,7 +110,7 @@ namespace AlraLios.Enterprise.WebControls
 		{
 			// SetChanged fires even when the item was not in the set.
 			if (this.Contains(obj))
-				base.Remove(obj);
+				base.RemoveAt(base.IndexOf(obj));
 
 			// fire notification message...
 			OnSetChanged(EventArgs.Empty);
