@@ -398,8 +398,10 @@ namespace AlraLios.Enterprise.WebControls.Utils
 		{
 			if (control == null) throw new ArgumentNullException("control");
 
-			// The text is HTML-encoded once, here, for every control type. Callers must pass raw
-			// text, not markup. For example, "a<b" is stored as "a&lt;b".
+			// The text is HTML-encoded once, here, for controls that render it as markup. Text
+			// boxes and buttons encode their attribute text themselves, so they get the raw text.
+			// Callers must pass raw text, not markup. For example, "a<b" is stored as "a&lt;b".
+			string rawText = text;
 			text = HttpUtility.HtmlEncode(text);
 
 			if (control is System.Web.UI.WebControls.Literal)
@@ -419,12 +421,12 @@ namespace AlraLios.Enterprise.WebControls.Utils
 			}
 			if (control is TextBox)
 			{
-				((TextBox) control).Text = text;
+				((TextBox) control).Text = rawText;
 				return true;
 			}
 			if (control is System.Web.UI.WebControls.Button)
 			{
-				((System.Web.UI.WebControls.Button) control).Text = text;
+				((System.Web.UI.WebControls.Button) control).Text = rawText;
 				return true;
 			}
 			if (control is LinkButton)
@@ -434,7 +436,7 @@ namespace AlraLios.Enterprise.WebControls.Utils
 			}
 			if (control is System.Web.UI.WebControls.ImageButton)
 			{
-				((System.Web.UI.WebControls.ImageButton) control).AlternateText = text;
+				((System.Web.UI.WebControls.ImageButton) control).AlternateText = rawText;
 				return true;
 			}
 			if (control is System.Web.UI.WebControls.HyperLink)
