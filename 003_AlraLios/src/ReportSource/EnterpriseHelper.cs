@@ -283,7 +283,8 @@ namespace AlraLios.ReportSource
 									if (exp.ErrorCode == ENTERR_ITEM_NOT_FOUND_INT_COLLECTION)
 									{
 										// if we got the exception go to the original logic.
-										return uriWithoutLatest;
+										newURI = uriWithoutLatest;
+										return (docID is ISCRPropertyBag) ? docID : uriWithoutLatest;
 									}
 									throw;
 								}
