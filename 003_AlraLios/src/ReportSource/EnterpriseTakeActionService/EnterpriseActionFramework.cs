@@ -374,6 +374,7 @@ namespace AlraLios.ReportSource.EnterpriseTakeActionService
           // Only 303 See Other yields a location; any other success status returns null.
           if (redirectedResponse.StatusCode == HttpStatusCode.SeeOther)
             nextLocation = redirectedResponse.Headers["Location"];
+          redirectedResponse.Close();
         }
       }
       catch (Exception ex)
@@ -558,9 +559,9 @@ namespace AlraLios.ReportSource.EnterpriseTakeActionService
      
       XElement requestBody = new XElement("content");
       requestBody.SetAttributeValue("type", "application/xml");
-      XElement context = new XElement("context");
-      // The namespace is set as a plain attribute, so child elements keep an empty namespace in
-      // the XElement model.
+      XElement context = new XElement(XName.Get("context", "http://www.sap.com/2011/rri-rs"));
+      // The namespace attribute matches the element's own namespace, and child elements are built
+      // in the same namespace.
       context.SetAttributeValue("xmlns", "http://www.sap.com/2011/rri-rs");
       // Wrap the generated document in an atom content element and return that
       requestBody.Add(context);
@@ -580,36 +581,37 @@ namespace AlraLios.ReportSource.EnterpriseTakeActionService
     
     private void buildFilter(XElement parent, IActionParameter actionParameter)
     {
-        XElement filter = new XElement("filter");
+        XNamespace ns = parent.Name.Namespace;
+        XElement filter = new XElement(ns + "filter");
 
-        XElement element = new XElement("field_name");
+        XElement element = new XElement(ns + "field_name");
         if (actionParameter != null && actionParameter.getName() != null)
           element.Value = actionParameter.getName();
         filter.Add(element);
 
-        element = new XElement("operation");
+        element = new XElement(ns + "operation");
         if (actionParameter != null)
           element.Value = actionParameter.getFilterOperator().ToString();
         filter.Add(element);
 
-        element = new XElement("low_value");
+        element = new XElement(ns + "low_value");
         if (actionParameter != null && actionParameter.getLowValue() != null)
           element.Value = actionParameter.getLowValue();
         filter.Add(element);
 
-        element = new XElement("high_value");
+        element = new XElement(ns + "high_value");
         if (actionParameter != null && actionParameter.getHighValue() != null)
           element.Value = actionParameter.getHighValue();
         filter.Add(element);
 
         // Every filter element is always emitted. A null parameter or value leaves it empty rather
         // than omitting it.
-        element = new XElement("hienm");
+        element = new XElement(ns + "hienm");
         if (actionParameter != null && actionParameter.getHierarchicalName() != null)
           element.Value = actionParameter.getHierarchicalName();
         filter.Add(element);
 
-        element = new XElement("inclusive");
+        element = new XElement(ns + "inclusive");
         if (actionParameter != null)
           element.Value = (actionParameter.isInclusive()) ? "true" : "false";
         filter.Add(element);
