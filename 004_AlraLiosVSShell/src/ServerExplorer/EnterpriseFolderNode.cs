@@ -136,6 +136,7 @@ public class EnterpriseFolderNode : Node, ISerializable{
             Node node = null;
             string reportUri = null;
             int cnt = res.ReportUris.Count;
+            int added = 0;
             nodes = new Node[cnt];
             for (int i = 0; i < cnt; i++) {
                 reportUri = (string)res.ReportUris[i];
@@ -144,8 +145,8 @@ public class EnterpriseFolderNode : Node, ISerializable{
                 // session.
                 erptInfo.SetExtraData(res.ExtraData);
 
-                // An object type that is neither folder nor report reuses the previous iteration's
-                // node, or null on the first item.
+                // An object type that is neither folder nor report adds no node.
+                node = null;
                 switch(erptInfo.ObjectType) {
                 case EnumEnterpriseObjectType.Folder:
                     node = new EnterpriseFolderNode(erptInfo);
@@ -154,7 +155,12 @@ public class EnterpriseFolderNode : Node, ISerializable{
                     node = new EnterpriseReportNode(erptInfo);
                     break;
                 }
-                nodes[i] = node;
+                if (node != null) nodes[added++] = node;
+            }
+            if (added < cnt) {
+                Node[] found = new Node[added];
+                Array.Copy(nodes, found, added);
+                nodes = found;
             }
         }
         catch (Exception ) {
