@@ -465,8 +465,8 @@ namespace AlraLios.VSShell
 					CodeNamespace codeNamespace = element as CodeNamespace;
 					if (codeNamespace != null)
 					{
-						// Only external namespaces are searched further.
-						if (element.InfoLocation == vsCMInfoLocation.vsCMInfoLocationExternal)
+						// Only project namespaces are searched further.
+						if (element.InfoLocation == vsCMInfoLocation.vsCMInfoLocationProject)
 							CollectDerivedTypes( codeNamespace.Members, names );
 					}
 					else
