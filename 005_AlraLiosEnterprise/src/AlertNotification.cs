@@ -36,7 +36,12 @@ namespace AlraLios.Enterprise
         /// </summary>
         public AlertNotification(AlraLios.Enterprise.ISAlertNotification impl)
         {
-            m_Impl = ((AlraLios.Enterprise.AlertNotification)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISAlertNotification _Source = ((AlraLios.Enterprise.AlertNotification)impl).COM_INTERFACE;
+            System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(_Source);
+            object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(_Source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, _Source.GetType()) : _Source);
+            // Releases the reference added by GetIUnknownForObject.
+            System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
+            m_Impl = (AlraLios.Enterprise.Internal.ISAlertNotification)_TypedInterface;
         }
         ~AlertNotification()
         {
