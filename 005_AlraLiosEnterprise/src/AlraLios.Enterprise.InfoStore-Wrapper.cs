@@ -54,8 +54,12 @@ namespace AlraLios.Enterprise
         {
             // Only a DynamicRecipientProfileValueMappings wrapper is accepted. Any other
             // implementation of the interface throws InvalidCastException, and null throws
-            // NullReferenceException. Both wrappers then hold the same underlying COM reference.
-            this.m_Impl = ((AlraLios.Enterprise.DynamicRecipientProfileValueMappings)impl).COM_INTERFACE;
+            // NullReferenceException. The new wrapper takes its own reference to the same COM object.
+            AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings src = ((AlraLios.Enterprise.DynamicRecipientProfileValueMappings)impl).COM_INTERFACE;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+            System.Runtime.InteropServices.Marshal.Release(ptr);
+            System.GC.KeepAlive(impl);
         }
 
         // Summary:
