@@ -47,12 +47,16 @@ namespace AlraLios.Enterprise
 			}
 		}
 		/// <summary>
-		/// Shares the COM reference of another BatchSecurityItem; disposing either releases it for
-		/// both.
+		/// Takes its own COM reference to the object of another BatchSecurityItem; each wrapper is
+		/// disposed separately.
 		/// </summary>
 		public BatchSecurityItem (ISBatchSecurityItem impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.BatchSecurityItem) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISBatchSecurityItem src = ((AlraLios.Enterprise.BatchSecurityItem) impl).COM_INTERFACE;
+			IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			m_Impl = (AlraLios.Enterprise.Internal.ISBatchSecurityItem)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
+				src.GetType()) : src);
+			System.Runtime.InteropServices.Marshal.Release(p);
 		}
 
 		~BatchSecurityItem(){Dispose();}
