@@ -61,7 +61,14 @@ namespace AlraLios.Enterprise
 		{
 			// Only another instance of this class is accepted; any other ISBatchSecurityItems
 			// implementation fails the cast.
-			this.m_Impl = ((AlraLios.Enterprise.BatchSecurityItems)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISBatchSecurityItems src = ((AlraLios.Enterprise.BatchSecurityItems)impl).COM_INTERFACE;
+			if (src == null)
+			    return;
+			// The copy takes its own reference on the native object, so releasing it leaves the
+			// source's reference intact.
+			IntPtr rawPtr = Marshal.GetIUnknownForObject(src);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISBatchSecurityItems)(Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(rawPtr, src.GetType()) : src);
+			Marshal.Release(rawPtr);
 		}
 
 		///<summary>
