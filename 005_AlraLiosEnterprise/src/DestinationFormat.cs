@@ -22,7 +22,7 @@ namespace AlraLios.Enterprise
 		/// <summary>
 		/// Requires a DestinationFormat instance, otherwise the cast throws.
 		/// </summary>
-		public DestinationFormat(ISDestinationFormat impl) { m_Impl=((DestinationFormat)impl).COM_INTERFACE; }
+		public DestinationFormat(ISDestinationFormat impl) { AlraLios.Enterprise.Internal.ISDestinationFormat __source__ = ((DestinationFormat)impl).COM_INTERFACE; if ( __source__ == null ) return; System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(__source__); m_Impl = (AlraLios.Enterprise.Internal.ISDestinationFormat)(System.Runtime.InteropServices.Marshal.IsComObject(__source__) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, __source__.GetType()) : __source__); System.Runtime.InteropServices.Marshal.Release(__unknown__); }
 		~DestinationFormat() { Dispose(); }
 		/// <summary>
 		/// The null check makes a second call, such as from the finalizer, do nothing.
