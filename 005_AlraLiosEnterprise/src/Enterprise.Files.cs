@@ -158,10 +158,9 @@ namespace AlraLios.Enterprise
 			if (this.m_Impl == null)
 				throw new System.ObjectDisposedException(this.GetType().ToString());
             // optionalInfo must be a FileOpOptionalInfo or null. Any other type throws
-            // InvalidCastException at the cast. When it is null, the property access throws
-            // NullReferenceException, so callers without optional info should use the two-argument
-            // overload instead.
-            Internal.ISFile ret = this.m_Impl.Add(localData,nthFile,((FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
+            // InvalidCastException at the cast. When it is null, null is forwarded as the
+            // optional info, as the two-argument overload does.
+            Internal.ISFile ret = this.m_Impl.Add(localData,nthFile,optionalInfo == null ? null : ((FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
             System.GC.KeepAlive(this.m_Impl);
             if (ret==null)
                 return null;
