@@ -62,9 +62,23 @@ namespace AlraLios.Enterprise
         /// <param name="impl">Object to wrap</param>
         public Properties(ISProperties impl)
         {
-            // impl must be a Properties instance, or the cast throws. The two wrappers then share
-            // one COM object, and disposing either releases it.
-            this.m_Impl = ((Properties)impl).COM_INTERFACE;
+            // impl must be a Properties instance, or the cast throws. The new wrapper holds its own
+            // runtime callable wrapper, so disposing either one leaves the other usable.
+            Internal.ISProperties source = ((Properties)impl).COM_INTERFACE;
+            if (source == null)
+            {
+                this.m_Impl = null;
+                return;
+            }
+            IntPtr pIUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            try
+            {
+                this.m_Impl = (Internal.ISProperties)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(pIUnk) : source);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.Release(pIUnk);
+            }
         }
         /// <summary>
         /// Destructor
