@@ -52,12 +52,17 @@ namespace AlraLios.Enterprise
 			}
 		}
 		/// <summary>
-		/// Casts to the concrete wrapper and shares its COM reference; a foreign implementation
+		/// Casts to the concrete wrapper and takes its own COM reference; a foreign implementation
 		/// throws InvalidCastException.
 		/// </summary>
 		public ExplicitLimit (ISExplicitLimit impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.ExplicitLimit) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitLimit other = ((AlraLios.Enterprise.ExplicitLimit) impl).COM_INTERFACE;
+			IntPtr p = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(other);
+			object obj = (System.Runtime.InteropServices.Marshal.IsComObject(other) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(p,
+				other.GetType()) : other);
+			System.Runtime.InteropServices.Marshal.Release(p);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitLimit)obj;
 		}
 
 		~ExplicitLimit(){Dispose();}
