@@ -118,14 +118,14 @@ namespace AlraLios.Enterprise
             return new AlraLios.Enterprise.StreamingUploadFile(result);
         }
         /// <summary>
-        /// Unlike Overwrite, optionalInfo goes to COM as given, not unwrapped, so a wrapper passed
-        /// here reaches COM still wrapped.
+        /// A FileOpOptionalInfo wrapper is unwrapped to its COM interface; any other value,
+        /// including null, goes to COM as given.
         /// </summary>
         public void OverwriteML(string bstrLocale, object localData, object optionalInfo)
         {
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(GetType().ToString());
-            m_Impl.OverwriteML(bstrLocale, localData, optionalInfo);
+            m_Impl.OverwriteML(bstrLocale, localData, optionalInfo is AlraLios.Enterprise.FileOpOptionalInfo ? (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE : optionalInfo);
             System.GC.KeepAlive(m_Impl);
         }
         public void OverwriteML(string bstrLocale, object localData)
