@@ -40,9 +40,9 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		internal FormatInfo(AlraLios.Enterprise.Internal.ISFormatInfo impl) { m_Impl = impl; }
 		/// <summary>
-		/// Requires a FormatInfo instance; the result shares this instance's COM interface.
+		/// Requires a FormatInfo instance; the result holds its own reference to that instance's COM object.
 		/// </summary>
-		public FormatInfo(ISFormatInfo impl) { m_Impl=((FormatInfo)impl).COM_INTERFACE; }
+		public FormatInfo(ISFormatInfo impl) { AlraLios.Enterprise.Internal.ISFormatInfo __source__ = ((FormatInfo)impl).COM_INTERFACE; System.IntPtr __unknown__ = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(__source__); object __typedObject__ = (System.Runtime.InteropServices.Marshal.IsComObject(__source__) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(__unknown__, __source__.GetType()) : __source__); System.Runtime.InteropServices.Marshal.Release(__unknown__); m_Impl = (AlraLios.Enterprise.Internal.ISFormatInfo)__typedObject__; }
 		~FormatInfo() { Dispose(); }
 		/// <summary>
 		/// The null guard stops the finalizer from releasing again after an explicit Dispose.
