@@ -1253,7 +1253,7 @@ namespace AlraLios.Enterprise
                 // fetched.
                 if (m_buffer != null)
                 {
-                    int bufferSize = m_buffer.Length;
+                    int bufferSize = m_buffer.Length - m_bufferOffset;
                     int readThis = bufferSize > leftToRead ? leftToRead : bufferSize;
                     int start = 0;
 
@@ -1278,7 +1278,7 @@ namespace AlraLios.Enterprise
                     if (bytesRead >= bufferSize)
                         m_buffer = null;
                     else
-                        m_bufferOffset = bytesRead;
+                        m_bufferOffset += bytesRead;
                 }
 
                 int blockSize = 0;
@@ -1307,6 +1307,7 @@ namespace AlraLios.Enterprise
                             if (m_buffer == null)
                                 m_buffer = new byte[leftover];
                             Array.Copy(block, readThis, m_buffer, 0, leftover);
+                            m_bufferOffset = 0;
                         }
                         else	// Everything has been read from this block
                             m_buffer = null;
@@ -1317,7 +1318,7 @@ namespace AlraLios.Enterprise
                 }
                 // The end of the content was reached during this call, so the file is closed and
                 // no leftover bytes are kept.
-                if (blockSize == 0)
+                if (blockSize == 0 && leftToRead > 0)
                 {
                     m_sfile.CloseFile();
                     m_buffer = null;
