@@ -58,9 +58,12 @@ namespace AlraLios.Enterprise
         // Factory function
         public InfoObjects(ISInfoObjects impl)
         {
-            // Throws InvalidCastException unless impl is an InfoObjects instance; the COM object
-            // is then shared, so disposing either wrapper releases it for both.
-            m_Impl = ((InfoObjects)impl).COM_INTERFACE;
+            // Throws InvalidCastException unless impl is an InfoObjects instance; this wrapper
+            // then holds its own reference, so disposing one wrapper leaves the other usable.
+            Internal.ISInfoObjects source = ((InfoObjects)impl).COM_INTERFACE;
+            IntPtr iunknown = Marshal.GetIUnknownForObject((object) source);
+            m_Impl = (Internal.ISInfoObjects)(Marshal.IsComObject(source) ? Marshal.GetTypedObjectForIUnknown(iunknown, source.GetType()) : source);
+            Marshal.Release(iunknown);
         }
 
 		/// <summary>
@@ -396,15 +399,20 @@ namespace AlraLios.Enterprise
 				InfoStore infostore = (InfoStore)session.GetService("","InfoStore");
 				InfoObjects newify = infostore.NewInfoObjectCollection();
 				m_Impl = newify.COM_INTERFACE;
+				GC.SuppressFinalize(newify);
 				m_Impl.Deserialize(info.GetString("serialstring"));
 			}
 			catch(System.Runtime.InteropServices.COMException e)
 			{
 				// Any COM error with this code is swallowed, leaving m_Impl either null or a fresh
 				// collection holding none of the serialized objects; every other COM error is
-				// swallowed too, because the if block is empty and nothing rethrows.
+				// rethrown.
 				if (e.ErrorCode == unchecked((int)0x80040817))
 				{   // This error is ignored.
+				}
+				else
+				{
+					throw;
 				}
 			}
 			finally
