@@ -74,10 +74,14 @@ namespace AlraLios.Enterprise
 		public InfoStore( ISInfoStore impl )
 		{
 			// Only an InfoStore of this class is accepted. Any other ISInfoStore implementation
-			// throws InvalidCastException, and null throws NullReferenceException. Both wrappers
-			// then hold the same m_Impl object, and Dispose on either one calls ReleaseComObject
-			// on it.
-			m_Impl = (AlraLios.Enterprise.Internal.ISInfoStore)((InfoStore)impl).COM_INTERFACE;
+			// throws InvalidCastException, and null throws NullReferenceException. This wrapper
+			// takes its own reference to the COM object, so Dispose on either wrapper releases
+			// only that wrapper's reference.
+			AlraLios.Enterprise.Internal.ISInfoStore source = (AlraLios.Enterprise.Internal.ISInfoStore)((InfoStore)impl).COM_INTERFACE;
+			IntPtr pObj = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( source );
+			object CSObj = ( System.Runtime.InteropServices.Marshal.IsComObject( source ) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( pObj, source.GetType() ) : source );
+			System.Runtime.InteropServices.Marshal.Release( pObj );
+			m_Impl = (AlraLios.Enterprise.Internal.ISInfoStore) CSObj;
 		}
 		/// <summary>
 		/// Runs on the finalizer thread only when Dispose was never called. Dispose then releases
