@@ -59,7 +59,13 @@ namespace AlraLios.Enterprise
 		/// <param name="impl"><see cref="AlraLios.Enterprise.ISSecurityInfo"/> to use for implementation</param>
 		public SecurityInfo(ISSecurityInfo impl)
 		{ 
-			this.m_Impl = ((SecurityInfo)impl).COM_INTERFACE; 
+			AlraLios.Enterprise.Internal.ISSecurityInfo src = ((SecurityInfo)impl).COM_INTERFACE;
+			if (src != null)
+			{
+				IntPtr ptr = Marshal.GetIUnknownForObject(src);
+				this.m_Impl = (AlraLios.Enterprise.Internal.ISSecurityInfo)(Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+				Marshal.Release(ptr);
+			}
 		}
 		
 		~SecurityInfo(){ 
