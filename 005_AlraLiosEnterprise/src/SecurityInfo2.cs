@@ -37,7 +37,11 @@ namespace AlraLios.Enterprise
         /// </summary>
         public SecurityInfo2(AlraLios.Enterprise.ISSecurityInfo2 impl)
         {
-            m_Impl = ((AlraLios.Enterprise.SecurityInfo2)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISSecurityInfo2 _Source = ((AlraLios.Enterprise.SecurityInfo2)impl).COM_INTERFACE;
+            System.IntPtr _InterfacePointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(_Source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISSecurityInfo2)(System.Runtime.InteropServices.Marshal.IsComObject(_Source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, _Source.GetType()) : _Source);
+            // Balances the reference added by GetIUnknownForObject.
+            System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
         }
         ~SecurityInfo2()
         {
