@@ -55,7 +55,18 @@ namespace AlraLios.Enterprise
 		{
 			// Only accepts a SecurityLimit. Any other implementation of the interface throws
 			// InvalidCastException.
-			m_Impl = ((SecurityLimit)impl).COM_INTERFACE;
+			Internal.ISSecurityLimit source = ((SecurityLimit)impl).COM_INTERFACE;
+			// Takes a separate runtime wrapper so each SecurityLimit releases only its own.
+			IntPtr pComInt = Marshal.GetIUnknownForObject(source);
+			try
+			{
+				m_Impl = (Internal.ISSecurityLimit) (Marshal.IsComObject(source) ? Marshal.GetUniqueObjectForIUnknown(pComInt) : source);
+			}
+			finally
+			{
+				Marshal.Release(pComInt);
+			}
+			System.GC.KeepAlive(impl);
 		}
 
 		~SecurityLimit()
