@@ -57,7 +57,12 @@ namespace AlraLios.Enterprise
 		{
 			// Only accepts an instance of this class. Any other ISSecurityRight implementation
 			// throws InvalidCastException here.
-			m_Impl = ((SecurityRight)impl).COM_INTERFACE;
+			Internal.ISSecurityRight src = ((SecurityRight)impl).COM_INTERFACE;
+			// Maps the interface pointer back to its runtime wrapper, which adds one count that
+			// this instance's Dispose balances.
+			IntPtr pComInt = Marshal.GetIUnknownForObject(src);
+			m_Impl = (Internal.ISSecurityRight) (Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(pComInt, src.GetType()) : src);
+			Marshal.Release(pComInt);
 		}
 
 		~SecurityRight()
