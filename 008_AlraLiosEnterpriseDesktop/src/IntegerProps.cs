@@ -47,7 +47,19 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public IntegerProps(AlraLios.Enterprise.Desktop.IIntegerProps impl)
     {
-      this.m_Impl = ((AlraLios.Enterprise.Desktop.IntegerProps) impl).COM_INTERFACE;
+      AlraLios.Enterprise.Desktop.Internal.IIntegerProps other = ((AlraLios.Enterprise.Desktop.IntegerProps) impl).COM_INTERFACE;
+      if (other != null)
+      {
+        IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(other);
+        try
+        {
+          this.m_Impl = (AlraLios.Enterprise.Desktop.Internal.IIntegerProps)(System.Runtime.InteropServices.Marshal.IsComObject(other) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, other.GetType()) : other);
+        }
+        finally
+        {
+          System.Runtime.InteropServices.Marshal.Release(unk);
+        }
+      }
     }
 
     ~IntegerProps()
