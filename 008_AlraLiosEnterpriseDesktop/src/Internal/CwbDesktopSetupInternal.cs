@@ -40,7 +40,7 @@ namespace AlraLios.Enterprise.Desktop.Internal {
 		/// The ref parameter lets the callee replace the Properties reference, so callers must read
 		/// the variable back after the call.
 		/// </summary>
-		[DispId(unchecked((int)0x60020000))] void CopyTo([In, MarshalAs(UnmanagedType.Interface)] ref AlraLios.Enterprise.Internal.Properties ppIProperties);
+		[DispId(unchecked((int)0x60020000))] void CopyTo([In, Out, MarshalAs(UnmanagedType.Interface)] ref AlraLios.Enterprise.Internal.Properties ppIProperties);
 	}
 
 	[ComImport, Guid("C6137842-7C37-44A9-B8D3-4913C85506ED"), InterfaceType(ComInterfaceType.InterfaceIsDual)]
