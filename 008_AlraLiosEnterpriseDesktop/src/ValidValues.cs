@@ -47,11 +47,14 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// Accepts only another ValidValues; both wrappers share and release one native object.
+		/// Accepts only another ValidValues; each wrapper holds and releases its own reference to the native object.
 		/// </summary>
 		public ValidValues(IValidValues impl)
 		{
-			m_Impl=((ValidValues)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IValidValues other=((ValidValues)impl).COM_INTERFACE;
+			IntPtr ptr = Marshal.GetIUnknownForObject(other);
+			m_Impl=(AlraLios.Enterprise.Desktop.Internal.IValidValues)(Marshal.IsComObject(other) ? Marshal.GetTypedObjectForIUnknown(ptr, other.GetType()) : other);
+			Marshal.Release(ptr);
 		}
 
 		~ValidValues()
