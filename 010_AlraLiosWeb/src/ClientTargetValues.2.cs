@@ -35,9 +35,9 @@ using System;
 				return true;
 			if (0 == String.Compare(sClientTargetProp, IE4, true))
 				return true;
-			if (0 == String.Compare(sClientTargetProp, IE5, false))
+			if (0 == String.Compare(sClientTargetProp, IE5, true))
 				return true;
-			if(0 == String.Compare(sClientTargetProp, AUTO, false))
+			if(0 == String.Compare(sClientTargetProp, AUTO, true))
 				return true;
 
 			return false;
