@@ -88,7 +88,7 @@ namespace AlraLios.Web.Components
                     completionObj.Set("result", result);
 
                     String token = jsonEventArgs.GetStringOptional("token");
-                    if (token.Length > 0)
+                    if (!String.IsNullOrEmpty(token))
                         completionObj.Set("token", token);
 
                     // The reply is a client script call with the viewer's UI ID and a result
