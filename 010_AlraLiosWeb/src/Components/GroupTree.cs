@@ -159,7 +159,7 @@ namespace AlraLios.Web.Components
         internal void PrepareTotaller()
         {
             ReportAgent ra = ViewerContainer.ReportAgentBase as ReportAgent;
-            if (ra.DrilldownNodes != null)
+            if (ra != null && ra.DrilldownNodes != null)
             {
                 string selectedPath = string.Empty;
                 // Joins the GroupLevel of each drilldown node with dashes, in order; levels 0, 2
@@ -336,12 +336,12 @@ namespace AlraLios.Web.Components
             hc.Value = drillname;
             ra.Highlight = hc;
             ViewerContainer.ReportAlbum.Highlight = ra.Highlight;
-            NavigateEventArgs e = new NavigateEventArgs(ra.PageRequestContext.PageNumber, pageNum, newPath);
+            NavigateEventArgs e = new NavigateEventArgs(ra.PageRequestContext != null ? ra.PageRequestContext.PageNumber : pageNum, pageNum, newPath);
             FireNavigateEvent(e);
 
             // A Navigate subscriber that marks the event handled owns the page change. Otherwise
             // the group's page is applied.
-            if (!e.Handled)
+            if (!e.Handled && ra.PageRequestContext != null)
             {
                 ra.PageRequestContext.PageNumber = e.NewPageNumber;
             }
