@@ -780,7 +780,8 @@ namespace AlraLios.Web.Components
                     ReportAgent.PageRequestContext.ViewContext.GroupPath = SharedUtils.ConvertStringToIntArray(e.NewGroupPath);
                     ReportAgent.PageRequestContext.ViewContext.GroupNamePath = e.NewGroupNamePath;
                 }
-                this.ViewerContainer.LeftPanel.GroupTreeSelectedPath = e.NewGroupPath;
+                if (this.ViewerContainer.LeftPanel != null)
+                    this.ViewerContainer.LeftPanel.GroupTreeSelectedPath = e.NewGroupPath;
                 ReportAgent.PageRequestContext.PageNumber = 1;
                 ReportAgent.ResetLastPageNumber();
             }
@@ -1175,7 +1176,8 @@ namespace AlraLios.Web.Components
                 agent.SetIsLastPageNumberKnown(isLastPageNumberKnown);
                 if (isLastPageNumberKnown)
                     agent.LastPageNumber = lastPageNumber;
-                ViewerContainer.LeftPanel.GroupTreeSelectedPath = currentGroupTreeSelectedPath;
+                if (ViewerContainer.LeftPanel != null)
+                    ViewerContainer.LeftPanel.GroupTreeSelectedPath = currentGroupTreeSelectedPath;
                 // Now corporate the reqContext information.
                 JsonObject prcObject = state.GetJsonObjectOptional("prc");
                 if (prcObject != null)
@@ -1277,11 +1279,13 @@ namespace AlraLios.Web.Components
             int cachedMaxLastPageNumberKnown = (_lastPageNumbers.ContainsKey(key))? (int)_lastPageNumbers[key]:-1;
             bool cachedIsLastPageNumberKnown = (_lastPageNumberKnowns.ContainsKey(key))?(bool)_lastPageNumberKnowns[key]:false;
 
-            // Either the cache is empty for this key or the agent has seen further, so the agent's
-            // values are stored. Otherwise, if the values differ, the cached ones are pushed back
+            // Either the cache is empty for this key, the agent has seen further, or the agent
+            // knows the same page is the last, so the agent's values are stored. Otherwise, if the
+            // values differ, the cached ones are pushed back
             // into the agent. Example: cached 12/known, agent 4/unknown after a drill back: the
             // agent is set to 12/known. Cached 4, agent 9: the cache becomes 9.
-            if (cachedMaxLastPageNumberKnown == -1 || agentMaxLastPageNumberKnown > cachedMaxLastPageNumberKnown)
+            if (cachedMaxLastPageNumberKnown == -1 || agentMaxLastPageNumberKnown > cachedMaxLastPageNumberKnown
+                || (agentMaxLastPageNumberKnown == cachedMaxLastPageNumberKnown && agentIsLastPageNumberKnown))
             {
                 // If there's no last known page number for this view before, there
                 // shouldn't be a reason for the cached "is known" to be true 
