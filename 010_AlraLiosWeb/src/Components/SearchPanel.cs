@@ -384,7 +384,7 @@ namespace AlraLios.Web.Components
                     // tagged with page 4 and this node's group.
                     do
                     {
-                        result = pageObject.GetSearchStrategy().SearchForString(pathIds, options, SearchText);
+                        result = pageObject == null ? null : pageObject.GetSearchStrategy().SearchForString(pathIds, options, SearchText);
 
                         if (result != null)
                         {
@@ -495,9 +495,9 @@ namespace AlraLios.Web.Components
             if (agent != null)
             {
                 TotallerTree totallerTree = agent.FetchTotaller(TotallerOp.FetchAll, null);
-                TotallerTreeNode currentGroup = totallerTree.TreeRoot;
                 if (totallerTree != null)
                 {
+                    TotallerTreeNode currentGroup = totallerTree.TreeRoot;
                     TotallerNodeID viewContext = null;
                     if (agent.PageRequestContext != null)
                         viewContext = agent.PageRequestContext.ViewContext;
