@@ -66,8 +66,10 @@ namespace AlraLios.Web.Components
         private void AddGroupBreadCrumbInfo()
         {
             ReportAgent agent = ViewerContainer.ReportAgentBase as ReportAgent;
+            if (agent.PageRequestContext == null)
+                return;
             TotallerNodeID viewContext = agent.PageRequestContext.ViewContext;
-            if (agent.PageRequestContext == null || viewContext == null)
+            if (viewContext == null)
                 return;
 
             if (viewContext.GroupPath != null && viewContext.GroupNamePath == null && agent.TotallerTree != null)
