@@ -556,10 +556,11 @@ namespace AlraLios.Web.Components
                     String value = evtArgs.GetString("value");
 
                     // Don't respond to event if a non numeric value was supplied.
-                    if (value == null || !isNumericValue(value))
+                    int zoomFactorValue;
+                    if (value == null || !isNumericValue(value) || !Int32.TryParse(value, out zoomFactorValue))
                         break;
 
-                    ZoomPage( Int32.Parse(value) );
+                    ZoomPage( zoomFactorValue );
                     break;
                 case CMD_DRILLUP:
                     FireDrillUpEventInternal(new DrillEventArgs());
@@ -585,10 +586,11 @@ namespace AlraLios.Web.Components
                 case CMD_GOTOTEXT:
                     String gotoPageNumber = evtArgs.GetStringOptional("text");
                     // Don't respond to event if not text was supplied or if invalid page is supplied.
-                    if (gotoPageNumber == null || !isNumericValue(gotoPageNumber))
+                    int gotoPageValue;
+                    if (gotoPageNumber == null || !isNumericValue(gotoPageNumber) || !Int32.TryParse(gotoPageNumber, out gotoPageValue))
                         break;
 
-                    ShowNthPage( Int32.Parse(gotoPageNumber) );
+                    ShowNthPage( gotoPageValue );
                     break;
                 case CMD_PDFPRINT:
                     // PDF printing exports only the page on screen; the trailing true and the page
