@@ -609,7 +609,8 @@ namespace AlraLios.Web.Components
 		public override void SaveJsonViewState(JsonViewState jsonViewState)
 		{
 			String currentViewID = jsonViewState.GetCurrentViewID();
-			jsonViewState.SetPageNumber(currentViewID, this.ReportAgent.PageRequestContext.PageNumber);
+			if (this.ReportAgent != null)
+				jsonViewState.SetPageNumber(currentViewID, this.ReportAgent.PageRequestContext.PageNumber);
 			jsonViewState.SetZoomLevel(this.ViewerContainer.PageZoomFactor);
 			jsonViewState.SetZoomFromUI(false);
 			// _searching is set only by HandleSearch in this request, so the text is saved only
