@@ -257,14 +257,15 @@ namespace AlraLios.Web
                 JsonObject promptAttribute = new JsonObject();
                 promptAttribute.Set(ID, id.ToString());
 
+                bool promptUseSavedData = useSavedData;
                 if (prompt.LOVMetadata.LOVType == ILOVInfo_Constants.Type.STATIC_LOV)  // Static lists are always read from saved data
                 {
-                    useSavedData = true;
+                    promptUseSavedData = true;
                 }
 
                 try
                 {
-                    JsonListOfValues jList = JsonListOfValues.Create(prompt, start, end, contentLocale, useSavedData, pathValues);
+                    JsonListOfValues jList = JsonListOfValues.Create(prompt, start, end, contentLocale, promptUseSavedData, pathValues);
                     promptAttribute.Set(LOV, jList);
 
                     // Remember the current values so they can be restored afterwards
@@ -284,7 +285,7 @@ namespace AlraLios.Web
                     prompt.CurrentValues = jPromptValue.ToPromptValueList(prompt);
 
                     // Retrieve the selected values that are not in the LOV as custom values.
-                    IPromptValue_Constants.IPromptValueList customValues = GetCustomValues(promptingInfo, prompt, useSavedData);
+                    IPromptValue_Constants.IPromptValueList customValues = GetCustomValues(promptingInfo, prompt, promptUseSavedData);
                     JsonPromptValues jPromptListValues = JsonPromptValues.Create(customValues, prompt.LOVMetadata, contentLocale);
                     promptAttribute.Set(CUSTOM_VALUES, jPromptListValues);
                 }
