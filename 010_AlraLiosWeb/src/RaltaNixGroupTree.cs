@@ -251,7 +251,7 @@ namespace AlraLios.Web
 				Hashtable stateTable = (Hashtable)viewState;
 
 				if (stateTable.ContainsKey(VS_DISPLAY_GROUP_PATH))
-					DisplayGroupPath = (string)stateTable[VS_DISPLAY_GROUP_PATH];
+					DisplayGroupPath = (string)SharedUtils.Decode((string)stateTable[VS_DISPLAY_GROUP_PATH]);
 			}
 		}
 
