@@ -138,8 +138,8 @@ namespace AlraLios.Web.Services.Enterprise
                 if (ceEnd != null)
                     ((AlraLios.Enterprise.Desktop.ReportParameterValue)
                                 ceEnd).Dispose();
-                inclusiveValue.UpperBoundType = RangeBoundType.NoBound;
-                inclusiveValue.LowerBoundType = RangeBoundType.NoBound;
+                inclusiveValue.UpperBoundType = RangeBoundType.BoundExclusive;
+                inclusiveValue.LowerBoundType = RangeBoundType.BoundExclusive;
                 if (ceInclusiveValue.IncludesUpperBound)
                     inclusiveValue.UpperBoundType = RangeBoundType.BoundInclusive;
                 if (ceInclusiveValue.IncludesLowerBound)
