@@ -52,9 +52,13 @@ namespace AlraLios.Web.Services
             }
             else
             {
-                // If the section exists but has no rootDirectory key, this is null, and callers
-                // that read RootDirectory.Length will throw.
+                // If the section exists but has no rootDirectory key, the default reports dir
+                // is used instead.
                 config.RootDirectory = section[CONFIG_ROOT_DIR];
+                if (config.RootDirectory == null)
+                {
+                    config.RootDirectory = GetDefaultReportsDir();
+                }
             }
 
             return config;
