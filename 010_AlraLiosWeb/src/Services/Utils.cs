@@ -58,7 +58,7 @@ namespace AlraLios.Web.Services
             //Make sure path is withing ReportDir, and in that case, if it doesn't already start with a '\',
             //add it to make sure the path is relative from the root. If it's not within
             //reportDir, return that seperately
-            if (!sPath.StartsWith(sRootDir))
+            if (!sPath.StartsWith(sRootDir) || (sPath.Length > sRootDir.Length && !sRootDir.EndsWith(Path.DirectorySeparatorChar.ToString()) && sPath[sRootDir.Length] != Path.DirectorySeparatorChar))
             {
                 return String.Empty;
             }
@@ -68,7 +68,7 @@ namespace AlraLios.Web.Services
                 sPath = sPath.Substring(sRootDir.Length).Replace(Path.DirectorySeparatorChar, '\\');
                 //Make sure it starts with a '\' so code can distinguish between 
                 //Windows paths and UNIX paths.
-                if(sPath[0] != '\\')
+                if(sPath.Length == 0 || sPath[0] != '\\')
                 {
                     StringBuilder sb = new StringBuilder();
                     sb.Append('\\');
