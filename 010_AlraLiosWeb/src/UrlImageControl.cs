@@ -39,7 +39,8 @@ namespace AlraLios.Web
 			"    <script language=\"javascript\">\r\n" +
 			"        <!--\r\n" +
 			"        function getUrl(htmlPageUrl, controlID, formName) {\r\n" +
-			"            window.open(htmlPageUrl + '?' + controlID + '&' + formName);\r\n" +
+			"            htmlPageUrl = decodeURIComponent(htmlPageUrl);\r\n" +
+			"            window.open(htmlPageUrl + (htmlPageUrl.indexOf('?') < 0 ? '?' : '&') + controlID + '&' + formName);\r\n" +
 			"        }\r\n" +
 			"        // -->\r\n" +
 			"    </script>\r\n";
@@ -64,7 +65,7 @@ namespace AlraLios.Web
 
 			StringBuilder sb = new StringBuilder();
 			sb.Append("javascript:getUrl('");
-			sb.Append(getRequestUrl());
+			sb.Append(SharedUtils.Encode(getRequestUrl()));
 			sb.Append("', '");
 			// The ID and form name are encoded because they are placed inside single-quoted
 			// JavaScript strings.
