@@ -60,13 +60,14 @@ namespace AlraLios.Enterprise
         /// </summary>
         private static void EnsureResourceManagers()
         {
-            // If loading the dev-only or category set throws, _resourceMgr is already assigned, so
-            // later calls skip this block and leave those fields null.
+            // _resourceMgr is assigned last, so if loading the dev-only or category set throws it
+            // stays null and later calls run this block again.
             if (_resourceMgr == null)
             {
-                _resourceMgr = GetResourceManager(STRING_RESOURCE_NAME);
                 _resourceMgrDevOnly = GetResourceManager(STRING_RESOURCE_DEV_ONLY_RESOURCE_NAME);
                 _resourceMgrCategory = GetResourceManager(STRING_RESOURCE_CATEGORY_NAME);
+                Thread.MemoryBarrier();
+                _resourceMgr = GetResourceManager(STRING_RESOURCE_NAME);
             }
         }
 
