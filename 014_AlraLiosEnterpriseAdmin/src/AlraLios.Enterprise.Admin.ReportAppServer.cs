@@ -91,9 +91,13 @@ namespace AlraLios.Enterprise.Admin {
         /// object</param>
         public ReportAppServerAdmin(ISReportAppServerAdmin impl) {
             // Only a ReportAppServerAdmin wrapper can be passed here; any other implementation of
-            // the managed interface throws InvalidCastException. Both wrappers then hold the same
-            // COM reference, so disposing either one releases it for both.
-            m_Impl = ((ReportAppServerAdmin)(impl)).COM_INTERFACE;
+            // the managed interface throws InvalidCastException. This wrapper takes its own
+            // reference, so each wrapper's Dispose releases only its own.
+            AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin existing = ((ReportAppServerAdmin)(impl)).COM_INTERFACE;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existing);
+            System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existing) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, existing.GetType()) : existing);
+            System.Runtime.InteropServices.Marshal.Release(ptr);
+            m_Impl = ((AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin)(obj));
         }
         
         
