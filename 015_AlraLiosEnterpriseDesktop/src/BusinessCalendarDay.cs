@@ -42,12 +42,14 @@ namespace AlraLios.Enterprise.Desktop
 
 		/// <summary>
 		/// impl must be a BusinessCalendarDay; any other ISBusinessCalendarDay implementation makes
-		/// the cast throw. Both wrappers then share one COM reference, so disposing either one
-		/// leaves the other disposed in effect.
+		/// the cast throw. The new wrapper holds its own runtime-callable wrapper for the same COM
+		/// object, so disposing either one leaves the other usable.
 		/// </summary>
 		public BusinessCalendarDay(ISBusinessCalendarDay impl) 
 		{
-			m_Impl = ((BusinessCalendarDay)impl).COM_INTERFACE;
+			IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(((BusinessCalendarDay)impl).COM_INTERFACE);
+			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay)(System.Runtime.InteropServices.Marshal.IsComObject(((BusinessCalendarDay)impl).COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(iUnknown) : ((BusinessCalendarDay)impl).COM_INTERFACE);
+			System.Runtime.InteropServices.Marshal.Release(iUnknown);
 		}
 
 		/// <summary>
