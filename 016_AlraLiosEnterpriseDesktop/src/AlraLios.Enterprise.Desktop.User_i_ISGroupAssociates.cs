@@ -27,12 +27,20 @@ namespace AlraLios.Enterprise.Desktop
             m_Impl = impl;
         }
         /// <summary>
-        /// Works only with a Groups instance; other implementations throw on the cast. The native
-        /// object ends up shared between the two wrappers.
+        /// Works only with a Groups instance; other implementations throw on the cast. The new
+        /// wrapper holds its own reference to the native object.
         /// </summary>
         public Groups(AlraLios.Enterprise.Desktop.ISGroupAssociates impl)
         {
-            m_Impl = ((Groups)impl).COM_INTERFACE;
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(((Groups)impl).COM_INTERFACE);
+            try
+            {
+                m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)(System.Runtime.InteropServices.Marshal.IsComObject(((Groups)impl).COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(unk) : ((Groups)impl).COM_INTERFACE);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
         }
 
         ~Groups()
