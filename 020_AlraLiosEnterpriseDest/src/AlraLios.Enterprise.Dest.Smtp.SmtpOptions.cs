@@ -54,12 +54,16 @@ namespace AlraLios.Enterprise.Dest
       this.m_Impl = impl;
     }
     /// <summary>
-    /// Only works for an SmtpOptions instance; both wrappers then share one COM object and one
-    /// release.
+    /// Only works for an SmtpOptions instance; the new wrapper holds its own reference to the COM
+    /// object and is released separately.
     /// </summary>
     public SmtpOptions( ISSmtpOptions impl )
     {
-      this.m_Impl = ((SmtpOptions)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Dest.Internal.ISSmtpOptions src = ((SmtpOptions)impl).COM_INTERFACE;
+      System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( src );
+      System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+      System.Runtime.InteropServices.Marshal.Release( ptr );
+      this.m_Impl = ( AlraLios.Enterprise.Dest.Internal.ISSmtpOptions ) obj;
     }
 
     /// <summary>
