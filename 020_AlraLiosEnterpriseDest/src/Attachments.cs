@@ -45,7 +45,15 @@ namespace AlraLios.Enterprise.Dest
 		{
 			// Only an Attachments instance is accepted here; any other ISAttachments
 			// implementation throws InvalidCastException on this cast.
-			m_Impl = ((Attachments)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Dest.Internal.ISAttachments src = ((Attachments)impl).COM_INTERFACE;
+			if (src != null)
+			{
+				// Takes a reference of its own, so each wrapper releases only its own.
+				IntPtr p = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Dest.Internal.ISAttachments) (Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(p, src.GetType()) : src);
+				Marshal.Release(p);
+			}
+			m_Impl = src;
 		}
 				
 		~Attachments()
