@@ -433,6 +433,16 @@ namespace AlraLios.ReportAppServer.ClientDoc {
         }
         
         public void Dispose() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    for (int tempki = 0; (tempki < this.m_aEventSinkHelpers.Count); tempki = (tempki + 1)) {
+                        this.m_ConnectionPoint.Unadvise(((_ISCDClientDocumentEvents_SinkHelper)(this.m_aEventSinkHelpers[tempki])).m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
