@@ -543,11 +543,31 @@ namespace AlraLios.ReportAppServer.Controllers
 		#region IDisposable Members
 
 		/// <summary>
-		/// This only suppresses finalization. Sinks are unadvised one by one as their handlers are
-		/// removed.
+		/// Unadvises every remaining sink, releases the connection point and suppresses
+		/// finalization.
 		/// </summary>
 		public void Dispose()
 		{
+			Monitor.Enter(this);
+			try
+			{
+				if( null != m_ConnectionPoint )
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int index = 0; index < count; ++index )
+					{
+						_ISCRCubeDefControllerEvents_SinkHelper eventSink = (_ISCRCubeDefControllerEvents_SinkHelper)m_aEventSinkHelpers[index];
+						m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
+					}
+					Marshal.ReleaseComObject( m_ConnectionPoint );
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 
