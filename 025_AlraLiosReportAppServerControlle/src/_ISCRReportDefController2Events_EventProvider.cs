@@ -427,11 +427,24 @@ internal sealed class _ISCRReportDefController2Events_EventProvider : _ISCRRepor
     }
 
     /// <summary>
-    /// This only suppresses finalization. Advised connections are ended only by removing each
-    /// handler.
+    /// Ends every advised connection, releases the connection point and suppresses finalization.
     /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void Dispose()
     {
+        if (this.m_ConnectionPoint != null)
+        {
+            if (this.m_aEventSinkHelpers != null)
+            {
+                foreach (_ISCRReportDefController2Events_SinkHelper helper in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers = null;
+            }
+            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+            this.m_ConnectionPoint = null;
+        }
         GC.SuppressFinalize(this);
     }
 }
