@@ -246,11 +246,24 @@ internal sealed class _ISCRReportDefControllerEvents_EventProvider : _ISCRReport
     }
 
     /// <summary>
-    /// This only suppresses finalization. Connections opened by add are closed only through the
-    /// remove accessors.
+    /// Closes every connection still opened by add, releases the connection point, and then
+    /// suppresses finalization.
     /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public void Dispose()
     {
+        if (this.m_ConnectionPoint != null)
+        {
+            int count = this.m_aEventSinkHelpers.Count;
+            for (int i = 0; i < count; i++)
+            {
+                _ISCRReportDefControllerEvents_SinkHelper helper = (_ISCRReportDefControllerEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            }
+            if (Marshal.IsComObject(this.m_ConnectionPoint)) Marshal.ReleaseComObject(this.m_ConnectionPoint);
+            this.m_ConnectionPoint = null;
+            this.m_aEventSinkHelpers = null;
+        }
         GC.SuppressFinalize(this);
     }
 }
