@@ -32,7 +32,10 @@ namespace AlraLios.Enterprise.Desktop
 
      public DocumentReader(AlraLios.Enterprise.Desktop.IDocumentReader impl)
        {
-       m_Impl = ((DocumentReader) impl).COM_INTERFACE;
+       Internal.IDocumentReader src = ((DocumentReader) impl).COM_INTERFACE;
+       IntPtr p = Marshal.GetIUnknownForObject(src);
+       m_Impl = (Internal.IDocumentReader) (Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(p, src.GetType()) : src);
+       Marshal.Release(p);
        }
 
      ~DocumentReader()
