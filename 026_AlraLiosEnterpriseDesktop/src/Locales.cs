@@ -40,9 +40,18 @@ namespace AlraLios.Enterprise.Desktop
         }
         public Locales(ISLocales impl)
         {
-            // Requires a Locales wrapper, otherwise InvalidCastException; both instances then
-            // share the COM reference.
-            m_Impl = ((Locales)impl).COM_INTERFACE;
+            // Requires a Locales wrapper, otherwise InvalidCastException; this instance then
+            // holds its own reference to the same locale list.
+            AlraLios.Enterprise.Desktop.Internal.ISLocales src = ((Locales)impl).COM_INTERFACE;
+            System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            try
+            {
+                m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISLocales)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, src.GetType()) : src);
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.Release(iit);
+            }
         }
         ~Locales()
         {
