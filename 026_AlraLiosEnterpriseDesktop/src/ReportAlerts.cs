@@ -40,8 +40,12 @@ namespace AlraLios.Enterprise.Desktop
         }
         public ReportAlerts(ISReportAlerts impl)
         {
-            // Only a ReportAlerts wrapper is accepted; both instances share m_Impl afterwards.
-            m_Impl = ((ReportAlerts)impl).COM_INTERFACE;
+            // Only a ReportAlerts wrapper is accepted; this instance takes its own reference to the collection.
+            AlraLios.Enterprise.Desktop.Internal.ISReportAlerts src = ((ReportAlerts)impl).COM_INTERFACE;
+            System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISReportAlerts)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, src.GetType()) : src);
+            System.Runtime.InteropServices.Marshal.Release(iit);
+            System.GC.KeepAlive(src);
         }
         ~ReportAlerts()
         {
