@@ -32,7 +32,13 @@ public ReportParameterValue(ISReportParameterValue impl)
 {
 // Unwraps an existing ReportParameterValue. The cast fails for any other implementation of the
 // interface.
-m_Impl = ((ReportParameterValue) impl).COM_INTERFACE;
+AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue src = ((ReportParameterValue) impl).COM_INTERFACE;
+if (src != null)
+{
+IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue) (System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, src.GetType()) : src);
+System.Runtime.InteropServices.Marshal.Release(unk_ptr);
+}
 }
 ~ReportParameterValue()
 {
