@@ -50,7 +50,14 @@ namespace AlraLios.Enterprise.Dest
 			/// Only accepts this managed wrapper type; any other implementation of the interface
 			/// throws InvalidCastException at the cast.
 			/// </summary>
-			public FtpOptions(AlraLios.Enterprise.Dest.ISFtpOptions impl) {m_Impl = ((AlraLios.Enterprise.Dest.FtpOptions)impl).COM_INTERFACE;}
+			public FtpOptions(AlraLios.Enterprise.Dest.ISFtpOptions impl)
+			{
+					AlraLios.Enterprise.Dest.Internal.ISFtpOptions source = ((AlraLios.Enterprise.Dest.FtpOptions)impl).COM_INTERFACE;
+					System.IntPtr pIUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+					object unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown, source.GetType()) : source);
+					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
+					m_Impl = (AlraLios.Enterprise.Dest.Internal.ISFtpOptions)unknownObject;
+			}
 			#endregion
 
 			#region Destructor
