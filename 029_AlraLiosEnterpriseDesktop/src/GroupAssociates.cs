@@ -58,12 +58,18 @@ public partial class GroupAssociates : System.MarshalByRefObject, System.IDispos
         }
 
     /// <summary>
-    /// Throws InvalidCastException unless the argument is a GroupAssociates, and shares its COM
-    /// reference.
+    /// Throws InvalidCastException unless the argument is a GroupAssociates, and takes its own
+    /// reference to the same COM object.
     /// </summary>
     public GroupAssociates(AlraLios.Enterprise.Desktop.ISGroupAssociates impl)
         {
-        m_Impl = ((GroupAssociates)impl).COM_INTERFACE;
+        AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates src = ((GroupAssociates)impl).COM_INTERFACE;
+        if (src != null)
+            {
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+            System.Runtime.InteropServices.Marshal.Release(ptr);
+            }
         }
 
     ~GroupAssociates()
