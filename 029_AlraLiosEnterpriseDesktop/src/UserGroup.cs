@@ -103,9 +103,12 @@ namespace AlraLios.Enterprise.Desktop
 		public UserGroup(ISUserGroup impl): base((ISInfoObject)impl) //constructor
 		{
 			// The incoming impl must actually be a UserGroup, because any other implementation of
-			// ISUserGroup fails this cast. The COM interface is shared with that object, not
-			// duplicated, so disposing either one releases it for both.
-			m_Impl = ((UserGroup)impl).COM_INTERFACE;
+			// ISUserGroup fails this cast. m_Impl gets its own wrapper obtained through IUnknown,
+			// so disposing either one leaves the other usable.
+			Internal.ISUserGroup source = ((UserGroup)impl).COM_INTERFACE;
+			IntPtr iunk = Marshal.GetIUnknownForObject(source);
+			m_Impl = (Internal.ISUserGroup)(Marshal.IsComObject(source) ? Marshal.GetTypedObjectForIUnknown(iunk, source.GetType()) : source);
+			Marshal.Release(iunk);
 		}
 		/// <summary>
 		/// The finalizer goes through the same Dispose path, so a group that is never disposed
@@ -495,7 +498,7 @@ namespace AlraLios.Enterprise.Desktop.Internal
 	/// Only the formula methods are declared here. They sit at DispIds 3 to 5, and that numbering
 	/// must be kept when more members are added.
 	/// </summary>
-	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("557C170C-EB8D-4C6C-8D20-2BBAE888A54C")]
+	[ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("557C170C-EB8D-4C6C-8D20-2BBAE888A54C")]
 	public interface ISProfileValue
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(3)]
