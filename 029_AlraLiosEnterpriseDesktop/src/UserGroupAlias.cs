@@ -64,12 +64,19 @@ public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposa
 
     /// <summary>
     /// Only accepts another UserGroupAlias; any other implementation of the interface throws
-    /// InvalidCastException. Both wrappers then hold the same COM reference, so disposing either
-    /// one breaks the other.
+    /// InvalidCastException. The new wrapper takes its own reference to the same COM object, so
+    /// disposing either one leaves the other usable.
     /// </summary>
     public UserGroupAlias(AlraLios.Enterprise.Desktop.ISAlias impl)
         {
-        m_Impl = ((UserGroupAlias)impl).COM_INTERFACE;
+        object source = ((UserGroupAlias)impl).COM_INTERFACE;
+        if (source != null)
+            {
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(ptr);
+            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISAlias)obj;
+            }
         }
 
     /// <summary>
