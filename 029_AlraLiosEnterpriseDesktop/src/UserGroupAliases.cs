@@ -107,7 +107,16 @@ public partial class UserGroupAliases : System.MarshalByRefObject, System.IDispo
     /// </summary>
     public UserGroupAliases(AlraLios.Enterprise.Desktop.ISGroupAliases impl)
         {
-        m_Impl = ((UserGroupAliases)impl).COM_INTERFACE;
+        AlraLios.Enterprise.Desktop.Internal.ISGroupAliases src = ((UserGroupAliases)impl).COM_INTERFACE;
+        System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        try
+            {
+            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupAliases)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+            }
+        finally
+            {
+            System.Runtime.InteropServices.Marshal.Release(ptr);
+            }
         }
 
     ~UserGroupAliases()
