@@ -100,12 +100,21 @@ public partial class UserGroupProfileValues : System.MarshalByRefObject, System.
         }
 
     /// <summary>
-    /// Throws InvalidCastException unless the argument is a UserGroupProfileValues, and shares its
-    /// COM reference.
+    /// Throws InvalidCastException unless the argument is a UserGroupProfileValues, and takes its
+    /// own reference to the same COM object.
     /// </summary>
     public UserGroupProfileValues(AlraLios.Enterprise.Desktop.ISProfileValues impl)
         {
-        m_Impl = ((UserGroupProfileValues)impl).COM_INTERFACE;
+        AlraLios.Enterprise.Desktop.Internal.ISProfileValues src = ((UserGroupProfileValues)impl).COM_INTERFACE;
+        if (src == null)
+            {
+            m_Impl = null;
+            return;
+            }
+        System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+        System.Runtime.InteropServices.Marshal.Release(ptr);
+        m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISProfileValues)obj;
         }
 
     ~UserGroupProfileValues()
