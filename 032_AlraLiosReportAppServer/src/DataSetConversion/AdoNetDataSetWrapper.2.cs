@@ -117,9 +117,8 @@ namespace AlraLios.ReportAppServer.DataSetConversion
         }
         public virtual bool Equals(ISCRAdoNetDataSetWrapper other)
         {
-            // Compares the other wrapper against the held DataSet, not against this wrapper or its
-            // DataSet.
-            return (Object.Equals(other, m_DataSet));   
+            // Compares the DataSet held by the other wrapper against the held DataSet.
+            return (other != null && Object.Equals(other.DotNetDataSet, m_DataSet));   
         }
     } 
 }
