@@ -42,7 +42,15 @@ namespace AlraLios.Enterprise.Desktop {
 			{ 
 				// Only accepts a GroupServers wrapper; any other ISGroupServers implementation
 				// fails the cast with InvalidCastException.
-				m_Impl = ((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE; 
+				System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE);
+				try
+				{
+					m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupServers)(System.Runtime.InteropServices.Marshal.IsComObject(((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(ip) : ((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE);
+				}
+				finally
+				{
+					System.Runtime.InteropServices.Marshal.Release(ip);
+				}
 			}
 		/// <summary>
 		/// The finalizer reuses Dispose, so the COM object is still released if the caller never
