@@ -82,12 +82,16 @@ namespace AlraLios.Enterprise.Admin
 
     /// <summary>
     /// Accepts only a CmsAdmin (or subclass) as impl; any other ISInfoAdmin throws
-    /// InvalidCastException. The new wrapper shares the other wrapper's interface, so disposing
-    /// either one releases the object for both.
+    /// InvalidCastException. The new wrapper holds its own reference to the other wrapper's
+    /// interface, so each one is disposed separately.
     /// </summary>
     public CmsAdmin(AlraLios.Enterprise.Admin.ISInfoAdmin impl)
     {
-      m_Impl = ((AlraLios.Enterprise.Admin.CmsAdmin)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Admin.Internal.ISInfoAdmin other = ((AlraLios.Enterprise.Admin.CmsAdmin)impl).COM_INTERFACE;
+      System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(other);
+      object obj = (System.Runtime.InteropServices.Marshal.IsComObject(other) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, other.GetType()) : other);
+      System.Runtime.InteropServices.Marshal.Release(unk);
+      m_Impl = (AlraLios.Enterprise.Admin.Internal.ISInfoAdmin)obj;
     }
 
     /// <summary>
