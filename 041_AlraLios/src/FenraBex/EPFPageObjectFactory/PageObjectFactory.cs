@@ -2188,6 +2188,8 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
                     case 73:
                         EPFImage jpegImage = new EPFImage();
                         foundRecord = jpegImage.load(tslvReader, header, ImageFormat.JPEGImage);
+                        if (!foundRecord)
+                            getNthReport(m_CurrentImageReportIndex).addImage(jpegImage.Index, jpegImage);
                         break;
                     // 74 - Unknown
                     // 75 - Unknown
