@@ -320,7 +320,7 @@ namespace AlraLios.FenraBex.ETFTotallerTreeFactory
 
         private TotallerTreeNode getTreeRoot()
         {
-            updateTreeStructure(m_TreeRoot);
+            if (m_TreeRoot != null) updateTreeStructure(m_TreeRoot);
             return m_TreeRoot;
         }
 
