@@ -24,8 +24,9 @@ namespace AlraLios.FenraBex.ViewerObjectModel
 
 		public override object  Clone()
 		{
-			// The bookmark type is not copied, so a clone always reports Bookmark.
+			// The bookmark type is copied, so a clone reports the same type as the original.
 			ReportPartBookmark newInstance = new ReportPartBookmark();
+			newInstance.m_BookmarkType = m_BookmarkType;
 			newInstance.DataContext = DataContext;
 			newInstance.ObjectName = ObjectName;
 			newInstance.ReportUri = ReportUri;
