@@ -189,7 +189,7 @@ namespace AlraLios.Shared
                     case LineStyle.DotLine:
                         // use pen only for line width up to 20 twips
                         if ( adornment.LineWidth > 20 )
-                            drawSingle(new Rectangle(paddedRect.X , innerRect.Bottom - penSize.Height,
+                            drawSingle(new Rectangle(paddedRect.X , paddedRect.Bottom - penSize.Height,
                                 paddedRect.Width, penSize.Height), adornment.ForeColor, g);
                         else
                             drawWithPen(adornment.BottomEdgeStyle,
