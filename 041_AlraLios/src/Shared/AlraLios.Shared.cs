@@ -532,7 +532,7 @@ namespace AlraLios.Shared
             
             // We iterate through the base ArrayList rather than through
             // the indexer property.
-            for (int Index=0; Index < Count; ++Index)
+            for (int Index=0; Index < base.Count; ++Index)
             {
                 // This reads the base list directly because it runs only on the local path. Going
                 // through the indexer would reach the wrapped parameters instead.
@@ -680,7 +680,7 @@ namespace AlraLios.Shared
             }
             else
             {
-                return LastIndexOf(value, startIndex, m_Parameters.Count);
+                return LastIndexOf(value, startIndex, startIndex + 1);
             }
         }
 
@@ -1177,9 +1177,8 @@ namespace AlraLios.Shared
             m_EndValue = value.EndValue;
             m_DisplayStartValue = value.DisplayStartValue;
             m_DisplayEndValue = value.DisplayEndValue;
-            // Bound kinds are copied through the int forms, which read the local fields directly.
-            // A wrapping source therefore passes on its local defaults rather than the report's
-            // bound kinds.
+            // Bound kinds are copied through the int forms, which read through the enum properties.
+            // A wrapping source therefore passes on the report's bound kinds.
             UUpperBoundType = value.UUpperBoundType;
             ULowerBoundType = value.ULowerBoundType;
         }
@@ -1396,9 +1395,9 @@ namespace AlraLios.Shared
         {
             get
             {
-                // The int form always reads the local field, even on a wrapping instance, because
-                // XML serialization reads this getter.
-                return (int)m_UpperBoundType;
+                // The int form reads through the enum property, so a wrapping instance reports the
+                // report value's bound kind. XML serialization reads this getter.
+                return (int)UpperBoundType;
             }
             set
             {
@@ -1450,8 +1449,8 @@ namespace AlraLios.Shared
         {
             get
             {
-                // The int form reads the local field only, just like UUpperBoundType.
-                return (int)m_LowerBoundType;
+                // The int form reads through the enum property, just like UUpperBoundType.
+                return (int)LowerBoundType;
             }
             set
             {
