@@ -39,7 +39,9 @@ namespace AlraLios.Shared
       }
       set
       {
+        RemoveItemFromHashtable(base[i]);
         base[i] = value;
+        AddItemToHashtable(value);
       }
     }
 
