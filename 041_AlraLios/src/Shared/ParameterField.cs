@@ -83,8 +83,8 @@ namespace AlraLios.Shared
 			// again with ConvertToDecimal rather than copied as is.
 			this.MinimumValue = field.MinimumValue;
 			this.MaximumValue = field.MaximumValue;
-			this.DefaultValues  = (ParameterValues) field.DefaultValues.Clone();
-			this.CurrentValues = (ParameterValues) field.CurrentValues.Clone();
+			this.DefaultValues  = field.DefaultValues == null ? null : (ParameterValues) field.DefaultValues.Clone();
+			this.CurrentValues = field.CurrentValues == null ? null : (ParameterValues) field.CurrentValues.Clone();
 			this.DefaultValueDisplayType =  field.DefaultValueDisplayType;
             this.ParameterFieldUsage2 = field.ParameterFieldUsage2;
             // This reads the source's Attributes getter, which may return null when the source has
