@@ -192,7 +192,7 @@ namespace AlraLios.Shared
         [EditorBrowsable(EditorBrowsableState.Never)]
         public int UUpperBoundType
         {
-            get { return (int)m_UpperBoundType; }
+            get { return (int)UpperBoundType; }
             set { UpperBoundType = (RangeBoundType)value; }
         }
 
@@ -226,7 +226,7 @@ namespace AlraLios.Shared
         [Browsable(false)]
         public int ULowerBoundType
         {
-            get { return (int)m_LowerBoundType; }
+            get { return (int)LowerBoundType; }
             set { LowerBoundType = (RangeBoundType)value; }
         }
 
