@@ -36,6 +36,7 @@ namespace AlraLios.Shared
 				// A copy of a forwarding list shares the same store rather than copying it, so
 				// changes through either list reach the same values.
 				this.m_ParameterValues = ((ParameterValues)values).m_ParameterValues;
+				this.m_IsNoValue = ((ParameterValues)values).m_IsNoValue;
 			}
 		}
 
@@ -538,8 +539,8 @@ namespace AlraLios.Shared
 				}
 				else
 				{
-					// The loop runs from count - 1 down to 0 and does not read startIndex.
-					for(int i = count - 1; i >= 0; i--)
+					// The loop runs from startIndex down over count items.
+					for(int i = startIndex; i > startIndex - count; i--)
 					{
 						if(m_ParameterValues[i].Equals(value))
 							return i;
@@ -557,8 +558,8 @@ namespace AlraLios.Shared
 			}
 			else
 			{
-				// Searches the full store size, ignoring startIndex.
-				return LastIndexOf(value, startIndex, m_ParameterValues.Count);
+				// Searches from startIndex back to the start of the store.
+				return LastIndexOf(value, startIndex, startIndex + 1);
 					
 			}
 		}
@@ -571,7 +572,7 @@ namespace AlraLios.Shared
 			}
 			else
 			{
-				return LastIndexOf(value, 0, m_ParameterValues.Count);
+				return LastIndexOf(value, m_ParameterValues.Count - 1, m_ParameterValues.Count);
 			}
 		}
 		
