@@ -44,6 +44,12 @@ namespace AlraLios.Shared
 			ReportTitle = reportInfo.ReportTitle;
 			ReportFileName = reportInfo.ReportFileName;
 			PrinterName = reportInfo.PrinterName;
+			DataFetchDateTime = reportInfo.DataFetchDateTime;
+			DataFetchTimeZone = reportInfo.DataFetchTimeZone;
+			RecordSelectionFormula = reportInfo.RecordSelectionFormula;
+			ViewTimeSelectionFormula = reportInfo.ViewTimeSelectionFormula;
+			if (reportInfo.InteractiveSortInfos != null)
+				InteractiveSortInfos = (SortInfos)reportInfo.InteractiveSortInfos.Clone();
 			if (reportInfo.ParameterFieldInfo != null)
 				ParameterFieldInfo = (ParameterFields)reportInfo.ParameterFieldInfo.Clone();
 
