@@ -514,6 +514,7 @@ namespace AlraLios.Shared
                 // The copy turns a null path into an empty array, so the copy never holds null.
                 m_groupPath = new int[0];
             }
+            m_iNumChildren = request.m_iNumChildren;
         }
 
         public override Object Clone()
