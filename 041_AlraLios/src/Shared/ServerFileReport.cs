@@ -183,7 +183,7 @@ namespace AlraLios.Shared
 			// The path is URL-decoded as UTF-8 before the delimiters are swapped, so escaped
 			// characters such as %20 become real characters in ReportPath.
 			string sPath = uri.AbsolutePath;
-			sPath = HttpUtility.UrlDecode(sPath, Encoding.UTF8);
+			sPath = Uri.UnescapeDataString(sPath);
 			component.ReportPath = sPath.Replace(ReportComponentFactory.URI_PATHDELIMITER, PATH_DELIMITER);
 
 			//
