@@ -140,7 +140,15 @@ namespace AlraLios.Shared
                     // If no '[' follows, the qualifier is empty.
                     int pos2 = this.GroupNamePath.IndexOf('[', i + 1);
                     if (pos2 < 0)
+                    {
                         str[0] = string.Empty;
+                        int end = this.GroupNamePath.IndexOf('/', i + 1);
+                        if (end < 0) end = this.GroupNamePath.Length;
+                        str[1] = this.GroupNamePath.Substring(i + 1, end - (i + 1));
+                        items.Add(str);
+                        i = end - 1;
+                        continue;
+                    }
                     else
                         str[0] = this.GroupNamePath.Substring(i + 1, pos2 - (i + 1));
                     //Search for the sequence "]/"
