@@ -33,6 +33,7 @@ namespace AlraLios.Shared
         {
             m_iStartingChildNumber = reqContext.m_iStartingChildNumber;
             m_nNumLevelsPastRoot = reqContext.m_nNumLevelsPastRoot;
+            m_RootGroupPath = reqContext.m_RootGroupPath == null ? null : (int[])reqContext.m_RootGroupPath.Clone();
             if(reqContext.m_MaxNodeCounts != null) 
             {
                 m_MaxNodeCounts = (int[])reqContext.m_MaxNodeCounts.Clone();
