@@ -716,7 +716,7 @@ namespace AlraLios.Shared
             //URI.  If we get a new logontoken, then we update the URI.
             bUriUpdated = false;
             NameValuePair token = response.ExtraData.Lookup(EnterpriseReport.TAG_LOGONTOKEN);
-            string tokenVal = token.Value;
+            string tokenVal = (token != null) ? token.Value : null;
             if (tokenVal != null && tokenVal.Length > 0)
             {
                 LogonToken = tokenVal;
