@@ -634,7 +634,7 @@ namespace AlraLios.Web.HtmlReportRender
                         {
                             this.getColumn(i).Render(topRender, writer);
                         }
-                        else if ((this.Parent.ColumnGroupIndentationEnabled && (this.RowNumber < this.Parent.NRowGroups)) && !this.isColumnSpannedByLeftCell(i))
+                        else if ((this.Parent.ColumnGroupIndentationEnabled && (this.RowNumber < this.Parent.NColumnGroups)) && !this.isColumnSpannedByLeftCell(i))
                         {
                             this.addNewColumn(i);
                             this.getColumn(i).Render(topRender, writer);
