@@ -228,9 +228,9 @@ namespace AlraLios.Web.HtmlReportRender
 				{
 					for(int rown=0; rown < m_Table.Rows.Count; rown++)
 					{
-						// The column number is not checked against the cell count, so an area
-						// beyond the table throws.
-						m_Table.Rows[rown].Cells[areas[i].RowOrColumnNumber].BackGroundColor = areas[i].BackColor;
+						// An area whose column number lies beyond the table is skipped.
+						if (areas[i].RowOrColumnNumber < m_Table.Rows[rown].Cells.Count)
+							m_Table.Rows[rown].Cells[areas[i].RowOrColumnNumber].BackGroundColor = areas[i].BackColor;
 					}
 				}
 			}
