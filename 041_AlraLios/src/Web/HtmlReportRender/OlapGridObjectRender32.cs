@@ -131,9 +131,9 @@ namespace AlraLios.Web.HtmlReportRender
 				columns.Add(col2);
 
 				PageTableRow32 row1 = new PageTableRow32();
-				// The start row is taken relative to the head's Y offset while the end row is not,
-				// and cells are looked up by the absolute Offset.Y.
-				row1.Offset = roi.Offset.Y - oghead.Offset.Y;
+				// The start and end rows both use the absolute Offset.Y, which is what cells are
+				// looked up by.
+				row1.Offset = roi.Offset.Y;
 				row1.BackGroundColor = oghead.Adornment.BackColor;
 				rows.Add(row1);
 
