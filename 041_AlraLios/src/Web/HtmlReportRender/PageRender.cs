@@ -223,10 +223,10 @@ namespace AlraLios.Web.HtmlReportRender
 
         #region protected methods
         /// <summary>
-        /// Maps a line's Y into the kept band [topMargin, bottomMargin]. A horizontal line outside
-        /// or on the band edge is skipped. A sloped or vertical line is clamped, so its top becomes
-        /// 0 and its bottom becomes bottomMargin - topMargin. Example: with band 500..3000, a line
-        /// from 200 to 4000 becomes 0..2500.
+        /// Maps a line's Y into the kept band [topMargin, bottomMargin]. A line wholly outside or
+        /// on the band edge is skipped. A sloped or vertical line reaching into it is clamped, so
+        /// its top becomes 0 and its bottom becomes bottomMargin - topMargin. Example: with band
+        /// 500..3000, a line from 200 to 4000 becomes 0..2500.
         /// </summary>
         protected virtual void getAdjustLineY(LineObjectInstance line, int topMargin, int bottomMargin, ref int newTopY, ref int newBottomY, ref bool bSkip)
         {
@@ -249,7 +249,8 @@ namespace AlraLios.Web.HtmlReportRender
             }
             else
             {
-                bSkip = false;
+                bSkip = (line.TopLeft.Y <= topMargin && line.BottomRight.Y <= topMargin) ||
+                        (line.TopLeft.Y >= bottomMargin && line.BottomRight.Y >= bottomMargin);
                 if (!(line.TopLeft.Y > topMargin))
                 {
                     newTopY = 0;
