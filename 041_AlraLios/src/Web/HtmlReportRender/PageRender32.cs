@@ -249,7 +249,7 @@ namespace AlraLios.Web.HtmlReportRender
                         // The last column is actually inclusive offset to the last report object, so we ignore it
                         i++)
                     {
-                        writer.AddAttribute(HtmlTextWriterAttribute.Width, String.Format("{0:f3}", table.Columns[i].Percent) +
+                        writer.AddAttribute(HtmlTextWriterAttribute.Width, String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:f3}", table.Columns[i].Percent) +
                                             PERCENT);
                         writer.RenderBeginTag(HtmlTextWriterTag.Td);
                         writer.RenderEndTag(); // </td>
