@@ -40,8 +40,8 @@ namespace AlraLios.Web.HtmlReportRender
         static int SEPARATOR_LEN = PARAM_RANGE_SEPARATOR.Length;
 
         /// <summary>
-        /// Accepts only "Date(y,m,d)". Any other shape throws FormatException, and so do numbers
-        /// that DateTime rejects, such as month 13.
+        /// Accepts only "Date(y,m,d)". Any other shape throws FormatException, and numbers that
+        /// DateTime rejects, such as month 13, throw ArgumentOutOfRangeException.
         /// </summary>
         private static object ConvertDate(string val)
         {
@@ -407,6 +407,11 @@ namespace AlraLios.Web.HtmlReportRender
             catch (FormatException fe)
             {
                 log.Error("Error occurred while parsing parameter value", fe);
+                return null;
+            }
+            catch (ArgumentOutOfRangeException aoore)
+            {
+                log.Error("Error occurred while parsing parameter value", aoore);
                 return null;
             }
         }
