@@ -36,7 +36,7 @@ namespace AlraLios.Web.HtmlReportRender
         #region defination of private member
         /// <summary>
         /// These flags record whether the begin tags were opened during the current render. They
-        /// are set to true when a tag is opened and are never cleared in this class.
+        /// are set to true when a tag is opened and cleared when its end tag is rendered.
         /// </summary>
         private bool				m_bNeedRenderHTMLTag			= false;
 		private bool				m_bNeedRenderBodyTag			= false;
@@ -470,7 +470,10 @@ namespace AlraLios.Web.HtmlReportRender
 			// recently opened tag, so any body tag must already be closed. That is why
 			// OnAfterRenderContent runs before OnAfterRender in Render.
 			if(m_bNeedRenderHTMLTag)
+			{
+				m_bNeedRenderHTMLTag = false;
 				writer.RenderEndTag();
+			}
 		}
 
 		/// <summary>
@@ -580,7 +583,10 @@ namespace AlraLios.Web.HtmlReportRender
 			}
 
 			if(m_bNeedRenderBodyTag)
+			{
+				m_bNeedRenderBodyTag = false;
 				writer.RenderEndTag();
+			}
 		}
 
 		/// <summary>
