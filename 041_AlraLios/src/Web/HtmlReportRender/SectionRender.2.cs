@@ -108,10 +108,10 @@ namespace AlraLios.Web.HtmlReportRender{
 				overridden = options.IsOverridden(SectionOptionsProperty.BackColor);
 			}
 
-			// The section background colour is written only when a valid style sheet is set, the
-			// back colour was not overridden in the options, and the colour is a real colour.
+			// The section background colour is written when there is no valid style sheet or the
+			// back colour was overridden in the options, and the colour is a real colour.
 			// Otherwise the colour comes from the class attribute or is left unset.
-			if(validStyleSheet && !overridden && specifyBgColor)
+			if((!validStyleSheet || overridden) && specifyBgColor)
 			{
 				writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, System.Drawing.ColorTranslator.ToHtml(section.BackColor));
 				writer.AddStyleAttribute(AlraLios.Shared.HtmlTextWriterStyle2.CD_CanvasBackgroundColor, System.Drawing.ColorTranslator.ToHtml(section.BackColor));
