@@ -124,7 +124,7 @@ namespace AlraLios.Web.HtmlReportRender
 				}
 				// Spaces become non-breaking so the browser neither collapses them nor wraps the
 				// text.
-				displayText = displayText.Replace(" ", "&nbsp;");
+				displayText = HttpUtility.HtmlEncode(displayText).Replace(" ", "&nbsp;");
 
 				writer.Write(displayText);
 
