@@ -63,7 +63,7 @@ namespace AlraLios.Web.HtmlReportRender
 			
 				if ( hasTableTag) writer.RenderBeginTag(HtmlTextWriterTag.Tr);
 
-				for(int nObjN = 0, nObjNs = reportObjects.Count; nObjN < nObjNs; nObjN++)
+				for(int nObjN = 0, nObjNs = (reportObjects != null) ? reportObjects.Count : 0; nObjN < nObjNs; nObjN++)
 				{
 					if ( hasTableTag) writer.RenderBeginTag(HtmlTextWriterTag.Td);
 
