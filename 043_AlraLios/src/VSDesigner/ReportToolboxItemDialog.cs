@@ -876,7 +876,7 @@ namespace AlraLios.VSDesigner
 			{
 				string fullName = proj.FullName;
 				int i = fullName.LastIndexOf('\\');
-				projPath = fullName.Substring(0, i);
+				projPath = i >= 0 ? fullName.Substring(0, i) : fullName;
 			}
 			return projPath;
 		}
