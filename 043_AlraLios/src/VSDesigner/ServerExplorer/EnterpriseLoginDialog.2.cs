@@ -29,7 +29,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 		public EnterpriseLoginDialog()
 		{
 			// Must run before InitializeComponent, which fills the combo box from authTypeNames
-			// and reads authTypeArray[0].
+			// and reads authTypeNames[0].
 			InitializeAuthTypes();
 			InitializeComponent();
 		}
@@ -102,7 +102,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
             this.m_comboAuthType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.m_comboAuthType.Items.AddRange((object[])authTypeNames);
             this.m_comboAuthType.Location = new System.Drawing.Point(126, 112);
-            this.m_comboAuthType.Text = authTypeArray[0];
+            this.m_comboAuthType.Text = authTypeNames[0];
             this.m_comboAuthType.Size = new System.Drawing.Size(210, 21);
             this.m_comboAuthType.TabIndex = 7;
             // 
@@ -208,7 +208,8 @@ namespace AlraLios.VSDesigner.ServerExplorer
 
 			// The combo and authTypeArray share one order, so the selected index also indexes the
 			// prog id.
-			info.AuthenticationType = authTypeArray[m_comboAuthType.SelectedIndex];
+			if (m_comboAuthType.SelectedIndex >= 0)
+				info.AuthenticationType = authTypeArray[m_comboAuthType.SelectedIndex];
 			info.Password = m_textPassword.Text;
 			info.Username = m_textUsername.Text;
 			info.CmsServer = m_textAPS.Text;
