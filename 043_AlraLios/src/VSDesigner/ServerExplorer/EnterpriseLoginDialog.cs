@@ -37,7 +37,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			// Required for the Windows Form Designer
 			InitializeAuthTypes();
 			// Auth types must be loaded first, because InitializeComponent fills the combo from
-			// authTypeNames and reads authTypeArray[0].
+			// authTypeNames and reads authTypeNames[0].
 			InitializeComponent();
 
 		}
@@ -105,7 +105,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			this.m_comboAuthType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.m_comboAuthType.Items.AddRange((Object[])authTypeNames);
 			this.m_comboAuthType.Location = new System.Drawing.Point(126, 112);
-			this.m_comboAuthType.Text = authTypeArray[0];
+			this.m_comboAuthType.Text = authTypeNames[0];
 			this.m_comboAuthType.Size = new System.Drawing.Size(210, 21);
 			this.m_comboAuthType.TabIndex = 7;
 			this.m_labelUsername.Location = new System.Drawing.Point(10, 52);
@@ -173,7 +173,10 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			EnterpriseReport rptInfo = ReportInfo;
 			// This relies on the combo's items following the order of authTypeArray, since both
 			// come from the same loop.
-			rptInfo.AuthenticationType = authTypeArray[m_comboAuthType.SelectedIndex];
+			if(m_comboAuthType.SelectedIndex >= 0)
+			{
+				rptInfo.AuthenticationType = authTypeArray[m_comboAuthType.SelectedIndex];
+			}
 			rptInfo.Password = m_textPassword.Text;
 			rptInfo.Username = m_textUsername.Text;
 			rptInfo.CmsServer = m_textAPS.Text;
