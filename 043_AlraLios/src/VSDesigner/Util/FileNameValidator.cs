@@ -168,7 +168,7 @@ namespace AlraLios.VSDesigner.Util
 
 				// Only the directory part is checked; the name part was already checked by
 				// ValidateFileName.
-				if (directoryPath.IndexOfAny(System.IO.Path.GetInvalidPathChars()) >=0)
+				if (directoryPath != null && directoryPath.IndexOfAny(System.IO.Path.GetInvalidPathChars()) >=0)
 				{
 					if (bShowMessage)
 					{
