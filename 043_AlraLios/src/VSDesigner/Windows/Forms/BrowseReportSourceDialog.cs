@@ -386,7 +386,10 @@ namespace AlraLios.VSDesigner.Windows.Forms
 			string reportName = cmbReportList.Text;
 
 			if ( string.IsNullOrEmpty(reportName) )
+			{
+				btnOK.Enabled = false;
 				return;
+			}
 
 			btnOK.Enabled = reportName.Length > 0;
 
