@@ -395,7 +395,15 @@ namespace AlraLios.VSDesigner.Wizard
 			// checking the checkbox.
 			if (tbBackupLocation.Text.Length > 0)
 			{
-                backupFolder = System.IO.Path.GetFullPath(tbBackupLocation.Text);
+				try
+				{
+					backupFolder = System.IO.Path.GetFullPath(tbBackupLocation.Text);
+				}
+				catch (System.Exception)
+				{
+					// Unvalidated text that does not parse leaves no backup folder.
+					backupFolder = string.Empty;
+				}
 			}
 
 			// Yes rather than OK, because RunWizard treats Yes as "accepted" and turns it into No
