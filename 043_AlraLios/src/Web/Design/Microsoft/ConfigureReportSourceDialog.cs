@@ -261,8 +261,8 @@ namespace AlraLios.Web.Design.Microsoft
             if (this.Site != null)
             {
                 EnvDTE.ProjectItem projectItem = this.Site.GetService(typeof(EnvDTE.ProjectItem)) as EnvDTE.ProjectItem;
-                EnvDTE.Project project = projectItem.ContainingProject;
-                System.Collections.ArrayList reportFilesInProject = DesignerUtils.GetReportFilesInProject(project);
+                EnvDTE.Project project = projectItem != null ? projectItem.ContainingProject : null;
+                System.Collections.ArrayList reportFilesInProject = project != null ? DesignerUtils.GetReportFilesInProject(project) : null;
                 if (reportFilesInProject != null && reportFilesInProject.Count > 0)
                 {
                     foreach(object report in reportFilesInProject)
