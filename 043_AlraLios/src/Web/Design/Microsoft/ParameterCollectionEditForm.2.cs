@@ -34,6 +34,7 @@ namespace AlraLios.Web.Design.Microsoft
         private ComboBox cmbParameterName;
         private string m_rptPath = null;
         private ReportDocument m_rpt = null;
+        private bool m_updatingDisplay = false;
         private static string MAIN_REPORT_NAME =  VSShellSys.GetString("ID_MAIN_REPORT_LISTITEM");
         private static string NEW_PARAM_NAME = VSShellSys.GetString("ID_NEWPARAMETER1");
         
@@ -327,7 +328,7 @@ namespace AlraLios.Web.Design.Microsoft
         private void chkBxControlID_CheckedChanged(object sender, EventArgs e)
         {
             this.cmbParameterSourceID.Enabled = chkBxControlID.Checked;
-            if (ParameterListView.SelectedItems.Count > 0)
+            if (ParameterListView.SelectedItems.Count > 0 && !m_updatingDisplay)
             {
                 Parameter param = ParameterListView.SelectedItems[0].Tag as Parameter;
                 Parameter newParam = null;
@@ -451,6 +452,7 @@ namespace AlraLios.Web.Design.Microsoft
                 txtDefaultValue.Text = param.DefaultValue;
             }
             ControlParameter controlParam = item.Tag as ControlParameter;
+            m_updatingDisplay = true;
             if (controlParam != null && controlParam.ControlID != null && controlParam.ControlID.Length > 0)
             {
                 chkBxControlID.Checked = true;
@@ -461,6 +463,7 @@ namespace AlraLios.Web.Design.Microsoft
             {
                 chkBxControlID.Checked = false;
             }
+            m_updatingDisplay = false;
         }
 
         private void ParameterCollectionEditForm_Load(object sender, EventArgs e)
