@@ -146,7 +146,7 @@ namespace AlraLios.Windows.Forms {
                     case AlraLios.Shared.LineStyle.DashLine:
                     case AlraLios.Shared.LineStyle.DotLine:
                         if (adornment.LineWidth > 20) {
-                            drawSingle(new System.Drawing.Rectangle((outerRect.X), (innerRect.Bottom - thinPenSize.Height), (outerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
+                            drawSingle(new System.Drawing.Rectangle((outerRect.X), (outerRect.Bottom - thinPenSize.Height), (outerRect.Width), (thinPenSize.Height)), adornment.ForeColor, g);
                         } else {
                             // The bottom dashed or dotted line runs from right to left, nc above
                             // the outer bottom.
