@@ -216,7 +216,12 @@ namespace AlraLios.Windows.Forms
             // into this panel.
             if (panel.Controls.Count > 0)
                 RemoveParameterUnit();
+            List<Control> removed = new List<Control>();
+            foreach (Control c in panel.Controls)
+                removed.Add(c);
             panel.Controls.Clear();
+            foreach (Control c in removed)
+                c.Dispose();
         }
 
         private void RemoveParameterUnit()
