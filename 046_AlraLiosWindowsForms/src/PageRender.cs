@@ -1276,7 +1276,7 @@ namespace AlraLios.Windows.Forms
             // This skips the leading tab elements, so firstRunN is the index of the first text
             // run. The text runs follow contiguously, and VisualToLogical indexes them relative to
             // firstRunN.
-            for (elemCount = aTabUnit.ParagraphElements.Count; (aTabUnit.ParagraphElements[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = aTabUnit.ParagraphElements.Count; (firstRunN < elemCount) && (aTabUnit.ParagraphElements[firstRunN] is TabElement); firstRunN++) { }
             int num_of_runs = aTabUnit.RunCount;
             aOffset = 0;
 
@@ -1385,7 +1385,7 @@ namespace AlraLios.Windows.Forms
 
             int firstRunN = 0;
             int elemCount;
-            for (elemCount = tabUnit.ParagraphElements.Count; (tabUnit.ParagraphElements[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = tabUnit.ParagraphElements.Count; (firstRunN < elemCount) && (tabUnit.ParagraphElements[firstRunN] is TabElement); firstRunN++) { }
 
             int numOfRuns = tabUnit.RunCount;
             bool isLeftToRight = true;
@@ -1500,7 +1500,7 @@ namespace AlraLios.Windows.Forms
         {
             int firstRunN = 0;
             int elemCount;
-            for (elemCount = tabUnit.ParagraphElements.Count; (tabUnit.ParagraphElements[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = tabUnit.ParagraphElements.Count; (firstRunN < elemCount) && (tabUnit.ParagraphElements[firstRunN] is TabElement); firstRunN++) { }
             int numOfRuns = tabUnit.RunCount;
             bool isLeftToRight = true;
             if (paragraph.RightToLeftReading)
@@ -1956,7 +1956,7 @@ namespace AlraLios.Windows.Forms
             int firstRunN = 0;
             ParagraphElements elems = tabUnit.ParagraphElements;
             int elemCount;
-            for (elemCount = elems.Count; (elems[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = elems.Count; (firstRunN < elemCount) && (elems[firstRunN] is TabElement); firstRunN++) { }
             int runCount = tabUnit.RunCount;
             for (int i = firstRunN; i < firstRunN + runCount; i++)
             {
@@ -1975,7 +1975,7 @@ namespace AlraLios.Windows.Forms
             int firstRunN = 0;
             ParagraphElements elems = tabUnit.ParagraphElements;
             int elemCount;
-            for (elemCount = elems.Count; (elems[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = elems.Count; (firstRunN < elemCount) && (elems[firstRunN] is TabElement); firstRunN++) { }
             int alignRunIndex = tabUnit.AlignRunIndex;
             int alignElemN = firstRunN + alignRunIndex;
             for (int i = firstRunN; i < alignElemN; i++)
@@ -2154,7 +2154,7 @@ namespace AlraLios.Windows.Forms
         {
             int firstRunN = 0;
             int elemCount;
-            for (elemCount = tabUnit.ParagraphElements.Count; (tabUnit.ParagraphElements[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = tabUnit.ParagraphElements.Count; (firstRunN < elemCount) && (tabUnit.ParagraphElements[firstRunN] is TabElement); firstRunN++) { }
             int numOfRuns = tabUnit.RunCount;
             if (numOfRuns <= 0)
                 return VerticalFontDrawMode.NoRuns;
@@ -2211,7 +2211,7 @@ namespace AlraLios.Windows.Forms
         {
             int firstRunN = 0;
             int elemCount;
-            for (elemCount = tabUnit.ParagraphElements.Count; (tabUnit.ParagraphElements[firstRunN] is TabElement) && (firstRunN < elemCount); firstRunN++) { }
+            for (elemCount = tabUnit.ParagraphElements.Count; (firstRunN < elemCount) && (tabUnit.ParagraphElements[firstRunN] is TabElement); firstRunN++) { }
             int numOfRuns = tabUnit.RunCount;
             bool isLeftToRight = true;
             int position = xOffset;
