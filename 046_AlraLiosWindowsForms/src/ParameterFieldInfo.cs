@@ -816,8 +816,8 @@ namespace AlraLios.Windows.Forms
         {
             get
             {
-                // Unlike isDCP, this reads Attributes without a null check.
-                if (Attributes.Contains("PGURI"))
+                // Like isDCP, this checks Attributes for null before reading it.
+                if (Attributes != null && Attributes.Contains("PGURI"))
                 {
                     return (string)Attributes["PGURI"];
                 }
