@@ -115,11 +115,11 @@ namespace AlraLios.Windows.Forms
 
             for ( int i = 0; i < reports.Count; i++ )
             {
-                // Each main report searches its own subreports, so a match inside a subreport is
-                // cast to MainReportDocument and fails if the found document is not a main report.
+                // Each main report searches its own subreports, so the main report containing the
+                // match is returned.
                 ReportDocumentBase subDoc = (ReportDocumentBase) reports[i].FindDocument ( reportURI );
                 if ( subDoc != null )
-                    return (MainReportDocument) subDoc;
+                    return (MainReportDocument) reports[i];
             }
             return null;
         }
