@@ -199,9 +199,8 @@ namespace AlraLios.Windows.Forms
 				intSetBits = source.GetAvailableExportFormats((ExportRequestContext) context);
 				if(!source.IsRPTR)
 				{
-					// XOR flips the 256 bit rather than clearing it, so the outcome depends on
-					// what the engine returned.
-					intSetBits = intSetBits ^ 256;
+					// The 256 bit is cleared whatever the engine returned.
+					intSetBits = intSetBits & ~256;
 				}
 			}
 			
