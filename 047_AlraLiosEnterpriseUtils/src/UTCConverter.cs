@@ -99,9 +99,15 @@ public partial class UTCConverter : System.MarshalByRefObject, System.IDisposabl
     /// <param name="impl">Interface to copy</param>
     public UTCConverter (ISUTCConverter impl)
     {
-        // Only accepts another UTCConverter; any other ISUTCConverter fails the cast. Both
-        // wrappers then share one RCW, so disposing either releases it for both.
-        m_Impl = ((UTCConverter)impl).COM_INTERFACE;
+        // Only accepts another UTCConverter; any other ISUTCConverter fails the cast. The copy
+        // takes its own RCW reference, so disposing either leaves the other usable.
+        AlraLios.Enterprise.Utils.Internal.ISUTCConverter source = ((UTCConverter)impl).COM_INTERFACE;
+        if( source != null )
+        {
+            System.IntPtr pUnknow = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Utils.Internal.ISUTCConverter) (System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnknow, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(pUnknow);
+        }
     }
     #endregion
         
