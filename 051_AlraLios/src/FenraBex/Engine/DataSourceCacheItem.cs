@@ -24,10 +24,13 @@ namespace AlraLios.FenraBex.Engine
                 if (this.m_DataSet is IDisposable)
                     ((IDisposable)this.m_DataSet).Dispose();
 
-            // Releases the one COM reference held through PUnknown. The pointer is not reset to
-            // zero afterwards, so calling Dispose a second time would release it again.
+            // Releases the one COM reference held through PUnknown. The pointer is reset to
+            // zero afterwards, so calling Dispose a second time does not release it again.
             if (this.m_PUnknown != IntPtr.Zero)
+            {
                 Marshal.Release(this.m_PUnknown);
+                this.m_PUnknown = IntPtr.Zero;
+            }
 
             // The references are dropped even when nothing was disposed, so the cache no longer
             // keeps them alive.
