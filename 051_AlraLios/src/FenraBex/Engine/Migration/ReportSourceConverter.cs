@@ -1536,9 +1536,12 @@ namespace AlraLios.FenraBex.Engine.Migration
                 column.MaxLength = intMaxBytesInField;
             }
             column.Caption = crField.Description;
-            // HeadingText is stored as the column Expression, which DataColumn evaluates as an
-            // expression; it is not used as a label.
-            column.Expression = crField.HeadingText;
+            // HeadingText is a plain label, so it is used as the caption when the field has no
+            // description.
+            if (String.IsNullOrEmpty(column.Caption))
+            {
+                column.Caption = crField.HeadingText;
+            }
             return column;
         }
         #endregion
