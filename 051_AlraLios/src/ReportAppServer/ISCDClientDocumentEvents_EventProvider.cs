@@ -386,7 +386,7 @@ namespace AlraLios.ReportAppServer
 			{
 				// The count is read before removal; the loop returns right after RemoveAt, so the
 				// shifted indices are never visited.
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -407,8 +407,8 @@ namespace AlraLios.ReportAppServer
 						continue;
 					}
 				
-					// Called without a prior Add or after Term, the list is null and this method
-					// throws NullReferenceException at the count read above.
+					// Called without a prior Add or after Term, the list is null and the count read
+					// above is taken as zero, so the loop never runs.
 					m_aEventSinkHelpers.RemoveAt(i);
 					m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
 					// nSinks is the count before removal, so 1 means the list has just become
@@ -431,7 +431,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -471,7 +471,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -507,7 +507,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -543,7 +543,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -579,7 +579,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -615,7 +615,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
@@ -651,7 +651,7 @@ namespace AlraLios.ReportAppServer
 		{
 			lock (this)
 			{
-				int nSinks = m_aEventSinkHelpers.Count;
+				int nSinks = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				ISCDClientDocumentEvents_SinkHelper eventSinkHelper = null;
 
 				for (int i = 0; i < nSinks; i += 1)
