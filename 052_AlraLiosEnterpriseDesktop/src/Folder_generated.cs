@@ -66,8 +66,13 @@ namespace AlraLios.Enterprise.Desktop
 			: base((ISInfoObject)impl)
 		{
 			// Only works when impl is a Folder; any other ISFolder implementation throws
-			// InvalidCastException.
-			m_Impl = ((Folder)impl).COM_INTERFACE;
+			// InvalidCastException. A fresh wrapper is made so that releasing it in Dispose does
+			// not tear down the wrapper still held by impl.
+			Internal.ISFolder existing = ((Folder)impl).COM_INTERFACE;
+			IntPtr ppv = Marshal.GetIUnknownForObject(existing);
+			object oNew = (Internal.ISFolder)(Marshal.IsComObject(existing) ? Marshal.GetTypedObjectForIUnknown(ppv, existing.GetType()) : existing);
+			Marshal.Release(ppv);
+			m_Impl = (Internal.ISFolder)oNew;
 		}
 
 		~Folder()
