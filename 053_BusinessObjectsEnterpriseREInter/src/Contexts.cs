@@ -54,10 +54,15 @@ internal class Contexts : System.MarshalByRefObject, BusinessObjects.Enterprise.
  
   public IEnumerator GetEnumerator() 
   {
-    // The COM enumerator is returned unwrapped; its items are raw COM contexts, not Context
-    // wrappers.
+    // Each raw COM context from the COM enumerator is wrapped in a Context before it is
+    // returned.
     IEnumerator enumerator = m_Impl.GetEnumerator();
-    return enumerator;
+    ArrayList items = new ArrayList();
+    while (enumerator.MoveNext())
+    {
+      items.Add(new Context((ICDZContext)enumerator.Current));
+    }
+    return items.GetEnumerator();
   }
   
   /// <summary>
