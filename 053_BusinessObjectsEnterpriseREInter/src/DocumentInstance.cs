@@ -24,8 +24,24 @@ internal class DocumentInstance : System.MarshalByRefObject, BusinessObjects.Ent
   
   public DocumentInstance(DocumentInstance existingObject)
   {
-    // Both wrappers share one COM reference; disposing either one releases it for both.
-    m_Impl = existingObject.Interface;
+    // Both wrappers share one COM object; each holds its own reference, so either may be disposed alone.
+    IDocumentInstance impl = existingObject.Interface;
+    if (impl != null && Marshal.IsComObject(impl))
+    {
+      IntPtr unk = Marshal.GetIUnknownForObject(impl);
+      try
+      {
+        m_Impl = (IDocumentInstance) Marshal.GetObjectForIUnknown(unk);
+      }
+      finally
+      {
+        Marshal.Release(unk);
+      }
+    }
+    else
+    {
+      m_Impl = impl;
+    }
   }
   
   
