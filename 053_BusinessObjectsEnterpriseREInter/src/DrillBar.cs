@@ -128,7 +128,9 @@ using System;
         {
             try
             {
-                return Remove( index );
+                IDrillBarObject item = m_Impl . Item( index );
+                Remove( (Object) index );
+                return item;
             }
             catch ( COMException x )
             {
@@ -139,7 +141,9 @@ using System;
         {
             try
             {
-                return Remove( objectID );
+                IDrillBarObject item = m_Impl . Item( objectID );
+                Remove( (Object) objectID );
+                return item;
             }
             catch ( COMException x )
             {
