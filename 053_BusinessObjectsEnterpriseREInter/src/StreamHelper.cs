@@ -103,20 +103,26 @@ namespace BusinessObjects.Enterprise.RE.Internal
         {
             get
             {
-                IntPtr ip = new IntPtr(0);
+                IntPtr ip = Marshal.AllocHGlobal(8);
+                try
+                {
+                    // Get Current Position
+                    m_stream.Seek(0,CURRENT_POS, ip);
 
-                // Get Current Position
-                m_stream.Seek(0,CURRENT_POS, ip);
-
-                long lReturn = ip.ToInt64();
-                return lReturn;
+                    long lReturn = Marshal.ReadInt64(ip);
+                    return lReturn;
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(ip);
+                }
             }
             set
             {
                 IntPtr ip = new IntPtr(0);
 
                 // Seek
-                m_stream.Seek(value,CURRENT_POS, ip);
+                m_stream.Seek(value,BEGIN_POS, ip);
             }
         }
 
@@ -135,7 +141,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
                     break;
 
                 case SeekOrigin.End:
-                    position = Position-offset;
+                    position = this.Length+offset;
                     break;
             }
 
@@ -149,14 +155,18 @@ namespace BusinessObjects.Enterprise.RE.Internal
                 position = this.Length - 1;
             }
 
-            IntPtr ip = new IntPtr(0);
-            if (origin == SeekOrigin.Begin)
+            IntPtr ip = Marshal.AllocHGlobal(8);
+            try
             {
                 m_stream.Seek(position, BEGIN_POS, ip);
-            }
 
-            long lReturn = ip.ToInt64();
-            return lReturn ;
+                long lReturn = Marshal.ReadInt64(ip);
+                return lReturn ;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(ip);
+            }
         }
 
         public override long Length
@@ -233,7 +243,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
                     break;
 
                 case SeekOrigin.End:
-                    m_position = m_position-offset;
+                    m_position = this.Length+offset;
                     break;
             }
 
