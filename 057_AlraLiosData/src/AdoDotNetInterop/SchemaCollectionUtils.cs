@@ -469,18 +469,22 @@ namespace AlraLios.Data.AdoDotNetInterop
         
         private static void BuildSchemaInfoFromSchema(XmlSchema xmlSchema, string sTargetNamespace, InternalXmlSchemaInfo schemaInfo)
         {
-            BuildSchemaInfoFromElements(xmlSchema, sTargetNamespace, schemaInfo);
-            BuildSchemaInfoFromSchemaTypes(xmlSchema.SchemaTypes, sTargetNamespace, schemaInfo);
-
-            
             // Have to add the schema to a list. If not then the schema will have an undeclared namespace error" may occur
             MemoryStream memStream = new MemoryStream();
             ValidationEventHandler valEventHandler = new ValidationEventHandler(OnValidationEvent);
             // Copy the xml schema as it is, otherwise we will run into an error stating that multiple schemas cannot have the same compilation id
             xmlSchema.Write(memStream);
             memStream.Position = 0;
+            XmlSchema compiledXmlSchema = XmlSchema.Read(memStream, valEventHandler);
+            memStream.Position = 0;
             XmlSchema tempXmlSchema = XmlSchema.Read(memStream, valEventHandler);
             memStream.Close();
+
+            // The element and type tables are only filled by compilation, so a separate copy is compiled
+            compiledXmlSchema.Compile(valEventHandler, null);
+            BuildSchemaInfoFromElements(compiledXmlSchema, sTargetNamespace, schemaInfo);
+            BuildSchemaInfoFromSchemaTypes(compiledXmlSchema.SchemaTypes, sTargetNamespace, schemaInfo);
+
             schemaInfo.SchemaList.Add(tempXmlSchema);
            
 
