@@ -13,8 +13,8 @@ namespace AlraLios.Data
 			if (adoPlusType != null)
 			{
 				// Array types other than byte[] and SqlBytes also keep BSTR; SqlByte is checked
-				// here too, yet as a non-array it reaches the later TinyInt branch.
-				if (adoPlusType.IsArray)
+				// here too, yet as a non-array it reaches the later UnsignedTinyInt branch.
+				if (adoPlusType.IsArray || (adoPlusType == typeof(System.Data.SqlTypes.SqlBytes)))
 				{
 					if (adoPlusType == typeof(byte)  || (adoPlusType == typeof(byte[])) ||
 						(adoPlusType == typeof(System.Data.SqlTypes.SqlByte))  || (adoPlusType == typeof(System.Data.SqlTypes.SqlBytes)))
@@ -46,11 +46,11 @@ namespace AlraLios.Data
 				{
 					dbType = System.Data.OleDb.OleDbType.Decimal;
 				}
-				else if (adoPlusType == typeof(byte))	
+				else if (adoPlusType == typeof(byte) || (adoPlusType == typeof(System.Data.SqlTypes.SqlByte)))	
 				{
 					dbType = System.Data.OleDb.OleDbType.UnsignedTinyInt;	
 				}
-				else if (adoPlusType == typeof(sbyte) || (adoPlusType == typeof(System.Data.SqlTypes.SqlByte)))	
+				else if (adoPlusType == typeof(sbyte))	
 				{
 					dbType = System.Data.OleDb.OleDbType.TinyInt;	
 				}
