@@ -30,23 +30,22 @@ namespace AlraLios.Data
                 System.Reflection.PropertyInfo[] sTmpProperties = fieldType.GetProperties();
                 int nLen = sTmpProperties.GetLength(0);
                 // With two or fewer properties no children are listed; for 5 properties
-                // nProperties is 3.
+                // including IsNull and Null, nProperties is 3.
                 if (nLen > 2)
                 {
-                    //-2 because the first property is said to be "IsNull" and the last property is always "Null".
-                    nProperties = nLen - 2;	
-                    fieldProperties = new System.Reflection.PropertyInfo[(nProperties)];
+                    // "IsNull" and "Null" properties are skipped, so the count is known after the loop.
+                    fieldProperties = new System.Reflection.PropertyInfo[nLen];
                     int i = 0;
                     foreach (System.Reflection.PropertyInfo pi in sTmpProperties)
                     {
-                        // The slots assume exactly one IsNull and one Null property; if neither
-                        // exists, the third kept property overruns the array and throws.
+                        // Every property other than IsNull and Null is kept as a child.
                         if (pi.Name.CompareTo("IsNull") != 0 && pi.Name.CompareTo("Null") != 0)
                         {
                             fieldProperties[i] = pi;
                             i++;
                         }
                     }
+                    nProperties = i;
                 }
             }
 
