@@ -18,9 +18,9 @@ namespace AlraLios.Data
 											  String assemblyName   )
 		{
 
-			// The argument is treated as a type name; when it cannot be resolved fieldType is
+			// The class name is qualified with the assembly name; when it cannot be resolved fieldType is
 			// null, which gives no children and the BSTR data type.
-			Type fieldType = Type.GetType(assemblyName);
+			Type fieldType = Type.GetType(String.IsNullOrEmpty(assemblyName) ? udtClassName : udtClassName + ", " + assemblyName);
 			UDTFieldInfo udtFieldInfo = new UDTFieldInfo();
 			udtFieldInfo.initialize(fieldType, udtField, udtSize);
 			return udtFieldInfo;
