@@ -815,7 +815,7 @@ namespace AlraLios.Shared
                 subreportName = String.Empty;
             // Scans in list order and returns the first match. Add performs no duplicate check, so
             // when duplicates exist the later ones are never found by name.
-            for (int i = 0 ; i < Count ; ++i)
+            for (int i = 0 ; i < base.Count ; ++i)
             {
                 ParameterField field = (ParameterField)base[i];
                 // String.Compare with ignoreCase true compares under the current culture.
@@ -1086,7 +1086,7 @@ namespace AlraLios.Shared
                     return -1;
                 }
 
-                for (int i = count - 1; i >= 0; i--)
+                for (int i = startIndex; i > startIndex - count; i--)
                 {
                     if (m_Parameters[i].Equals(value))
                     {
@@ -1126,7 +1126,7 @@ namespace AlraLios.Shared
             }
             else
             {
-                return LastIndexOf(value, startIndex, m_Parameters.Count);
+                return LastIndexOf(value, startIndex, startIndex + 1);
             }
         }
         //
@@ -1150,7 +1150,7 @@ namespace AlraLios.Shared
             }
             else
             {
-                return LastIndexOf(value, 0, m_Parameters.Count);
+                return LastIndexOf(value, m_Parameters.Count - 1, m_Parameters.Count);
             }
         }
 
