@@ -307,7 +307,7 @@ namespace AlraLios.Web.HtmlReportRender{
 				// Spaces become &nbsp; so the name does not wrap or collapse in the cell. Together
 				// with the padding above, a 6-character SubreportName with an empty display string
 				// writes six &nbsp; entities.
-				rptName = rptName.Replace(" ", "&nbsp;");
+				rptName = HttpUtility.HtmlEncode(rptName).Replace(" ", "&nbsp;");
 				writer.Write(rptName);
 				if(topRender.EnableDrilldown)
 				{
