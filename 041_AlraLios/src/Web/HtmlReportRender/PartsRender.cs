@@ -176,7 +176,7 @@ namespace AlraLios.Web.HtmlReportRender
 					writer.AddAttribute(HtmlTextWriterAttribute.Cellpadding, "0");
 					writer.RenderBeginTag(HtmlTextWriterTag.Td);
 					writer.RenderBeginTag(HtmlTextWriterTag.B);
-					writer.Write(reportTitle);
+					writer.Write(HttpUtility.HtmlEncode(reportTitle));
 					writer.RenderEndTag();
 					writer.RenderEndTag();
 					writer.RenderEndTag();
