@@ -21,6 +21,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ASectionWithoutAStyleSheetShowsItsBackColour()
+        {
+            PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());
+
+            string html = new ReportPageRender().Render(page);
+
+            Assert.Matches("<div style=\"z-index:3;[^\"]*background-color:#FFFFFF", html);
+        }
+
+        [Fact]
         public void RendersAPageAsXhtmlAndItsPartsAsCompactHtml()
         {
             PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page().Stream());
