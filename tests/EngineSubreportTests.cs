@@ -120,6 +120,18 @@ namespace AlraLios.Tests
             }
         }
 
+        [Fact]
+        public void AnOnDemandSubreportsLinkTextIsHtmlEncoded()
+        {
+            using (IReportSource source = Open())
+            {
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 }));
+                ((SubreportObjectInstance)Detail(page, 2)).DisplayString = "Orders & returns";
+
+                Assert.Contains("Orders&nbsp;&amp;&nbsp;returns</a>", new ReportPageRender().Render(page));
+            }
+        }
+
         /// <summary>Orders of a database that asks for a logon (Sales.data.xml), each with its amount in place.</summary>
         [Fact]
         public void AnInPlaceSubreportOfASecuredDatabaseShowsItsRowsOnceTheRequestLogsOn()
