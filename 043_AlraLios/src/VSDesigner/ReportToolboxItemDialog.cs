@@ -891,7 +891,7 @@ namespace AlraLios.VSDesigner
 			{
 				string fullName = projItem.get_FileNames((short)1);
 				int i = fullName.LastIndexOf('\\');
-				projPath = fullName.Substring(0, i);
+				projPath = i >= 0 ? fullName.Substring(0, i) : fullName;
 			}
 			return projPath;
 		}
