@@ -374,7 +374,7 @@ namespace AlraLios.Enterprise.WebControls {
 					return LogonInternal(ticket, String.Empty, this.System, "secLDAP", throwLogonExceptions);
 				} catch (LogonFailedException logonFailedException) {
 					if (throwLogonExceptions) {
-						string message = string.Format("Failed to log user on with SiteMinder session ticket \"{0}\".", ticket);
+						string message = "Failed to log user on with SiteMinder session ticket.";
 						TokenLogonFailedException exception = new TokenLogonFailedException(
 							message, logonFailedException, this.System, "secLDAP", ticket
 						);
@@ -420,7 +420,7 @@ namespace AlraLios.Enterprise.WebControls {
 					return true;
 				} catch (LogonFailedException logonFailedException) {
 					if (throwLogonExceptions) {
-						string message = String.Format("Failed to log user on with SAP SSO session ticket \"{0}\" and logical system \"{1}\".", ticket, logicalSystem);
+						string message = String.Format("Failed to log user on with SAP SSO session ticket and logical system \"{0}\".", logicalSystem);
 						TokenLogonFailedException exception = new TokenLogonFailedException(
 							message, logonFailedException, this.System, "secSAPR3", ticket, logicalSystem
 						);
@@ -447,7 +447,7 @@ namespace AlraLios.Enterprise.WebControls {
 					return LogonInternal(ticket, String.Empty, this.System, "secWinAD", throwLogonExceptions);
 				} catch (LogonFailedException logonFailedException) {
 					if (throwLogonExceptions) {
-						string message = string.Format("Failed to log user on with SiteMinder session ticket \"{0}\".", ticket);
+						string message = "Failed to log user on with SiteMinder session ticket.";
 						TokenLogonFailedException exception = new TokenLogonFailedException(
 							message, logonFailedException, this.System, "secWinAD", ticket
 						);
