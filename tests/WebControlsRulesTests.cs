@@ -49,6 +49,15 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AnExtraConstraintOfTwoBracketedTermsStaysWithinTheFolder()
+        {
+            var items = new AlraLios.Enterprise.WebControls.EnterpriseItems();
+            items.ParentItemID = "23";
+            items.ExtraConstraint = "(SI_KIND='Folder') OR (SI_KIND='CrystalReport')";
+            Assert.Contains("AND ((SI_KIND='Folder') OR (SI_KIND='CrystalReport'))", items.Query);
+        }
+
+        [Fact]
         public void ImageHandlerServesOnlyIconsAndThumbnailsAndNeedsAToken()
         {
             var browser = new WebControlsBrowser(_site);
