@@ -525,10 +525,11 @@ namespace AlraLios.Web.Components
                     {
                         String rawZoomVal = evtArgs.GetString("value");
                         // Non-numeric zoom values are ignored, so the zoom factor stays unchanged.
+                        int zoomFactor;
                         if (rawZoomVal == null
-                            || !isNumericValue(rawZoomVal))
+                            || !isNumericValue(rawZoomVal) || !int.TryParse(rawZoomVal, out zoomFactor))
                             return;
-                        ZoomPage(int.Parse(rawZoomVal));
+                        ZoomPage(zoomFactor);
                         break;
                     }
                 case CMD_DRILLUP:
