@@ -282,7 +282,7 @@ namespace AlraLios.Windows.Forms
             availExportFormats = ir.GetAvailableExportFormats(context);
 
             if(!ir.IsRPTR)  // do not allow crystal format when viewing a pre-generated document
-              availExportFormats = availExportFormats ^ 256;
+              availExportFormats = availExportFormats & ~256;
           }
         }
       }catch(Exception)
