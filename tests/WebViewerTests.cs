@@ -66,6 +66,15 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AZoomValueTooLargeForANumberLeavesTheZoomAsItWas()
+        {
+            string page1 = Text(_site.Get("Default.aspx"));
+            string zoomed = Text(Event(page1, "{\"tb\":\"zoom\",\"value\":\"99999999999\"}"));
+            Assert.Contains("\"initialZoom\":100", zoomed);
+            Assert.Contains("Alpine", zoomed);
+        }
+
+        [Fact]
         public void DrillsIntoAGroupOfTheGroupTree()
         {
             string page1 = Text(_site.Get("Default.aspx"));
