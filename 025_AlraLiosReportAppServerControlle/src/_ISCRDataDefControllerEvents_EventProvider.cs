@@ -533,6 +533,17 @@ namespace AlraLios.ReportAppServer.Controllers
 
     public void Dispose()
     {
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          foreach (_ISCRDataDefControllerEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+          if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+          m_aEventSinkHelpers = null;
+        }
+      }
       // Runs Finalize now, then tells the GC not to run it a second time.
       typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
       GC.SuppressFinalize((object) this);
