@@ -25,7 +25,12 @@ using System;
         public IEnumerator GetEnumerator ( )
         {
             IEnumerator enumerator = m_Impl . GetEnumerator ( ) ;
-            return enumerator ;
+            ArrayList items = new ArrayList ( ) ;
+            while ( enumerator . MoveNext ( ) )
+            {
+                items . Add ( new DrillBarObject ( ( IDrillBarObject ) enumerator . Current ) ) ;
+            }
+            return items . GetEnumerator ( ) ;
         }
         public virtual void Dispose ( )
         {
