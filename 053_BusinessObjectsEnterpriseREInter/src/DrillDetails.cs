@@ -26,7 +26,12 @@ namespace BusinessObjects.Enterprise.RE.Internal
         public IEnumerator GetEnumerator ( )
         {
             IEnumerator enumerator = m_Impl.GetEnumerator();
-            return enumerator ;
+            ArrayList items = new ArrayList ( ) ;
+            while ( enumerator . MoveNext ( ) )
+            {
+                items . Add ( new DrillDetail ( ( IDrillDetail ) enumerator . Current ) ) ;
+            }
+            return items . GetEnumerator ( ) ;
         }
         /// <summary>
         /// The null check guards against releasing the COM object twice when both Dispose and the
