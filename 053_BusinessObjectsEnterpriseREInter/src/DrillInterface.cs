@@ -896,10 +896,15 @@ namespace BusinessObjects.Enterprise.RE.Internal
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// The enumerator comes straight from the COM object. It yields raw COM hierarchies,
-			// and its errors are not converted.
+			// Each raw COM hierarchy is wrapped in a DrillHierarchy; errors of the COM enumerator
+			// are not converted.
 			System.Collections.IEnumerator impl = m_Impl.GetEnumerator();
-			return impl;
+			ArrayList items = new ArrayList();
+			while (impl.MoveNext())
+			{
+				items.Add(new DrillHierarchy((IDrillHierarchy)impl.Current));
+			}
+			return items.GetEnumerator();
 		}
 
 		
@@ -1696,10 +1701,15 @@ namespace BusinessObjects.Enterprise.RE.Internal
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// The enumerator comes straight from the COM object. It yields raw COM dimensions, and
-			// its errors are not converted.
+			// Each raw COM dimension is wrapped in a DrillDimension; errors of the COM enumerator
+			// are not converted.
 			System.Collections.IEnumerator impl = m_Impl.GetEnumerator();
-			return impl;
+			ArrayList items = new ArrayList();
+			while (impl.MoveNext())
+			{
+				items.Add(new DrillDimension((IDrillDimension)impl.Current));
+			}
+			return items.GetEnumerator();
 		}
 
 		
