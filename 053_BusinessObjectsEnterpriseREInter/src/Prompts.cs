@@ -25,7 +25,12 @@ using System;
         public IEnumerator GetEnumerator ( )
         {
             IEnumerator enumerator = m_Impl . GetEnumerator ( ); 
-            return enumerator ;
+            ArrayList items = new ArrayList ( ) ;
+            while ( enumerator . MoveNext ( ) )
+            {
+                items . Add ( new Prompt ( ( IPrompt ) enumerator . Current ) ) ;
+            }
+            return items . GetEnumerator ( ) ;
         }
         /// <summary>
         /// Releasing this collection only drops this wrapper's reference. Prompt wrappers already
