@@ -147,10 +147,14 @@ namespace BusinessObjects.Enterprise.RE.Internal
 		public System.Collections.IEnumerator GetEnumerator()
 		{
 			// The enumerator comes straight from COM without going through the exception
-			// conversion, so a COMException can escape here, and items come back unwrapped rather
-			// than as Report objects.
+			// conversion, so a COMException can escape here; each item is wrapped in a Report.
 			System.Collections.IEnumerator result = (System.Collections.IEnumerator)m_Impl.GetEnumerator();
-			return(result);
+			System.Collections.ArrayList items = new System.Collections.ArrayList();
+			while (result.MoveNext())
+			{
+				items.Add(new Report((IReport)result.Current));
+			}
+			return(items.GetEnumerator());
 		}
 
         public virtual void Dispose()
@@ -714,10 +718,14 @@ namespace BusinessObjects.Enterprise.RE.Internal
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// Raw enumerator from COM: its items are not wrapped in Block, and errors are not
-			// converted.
+			// Each item of the COM enumerator is wrapped in a Block; errors are not converted.
 			System.Collections.IEnumerator result = (System.Collections.IEnumerator)m_Impl.GetEnumerator();
-			return(result);
+			System.Collections.ArrayList items = new System.Collections.ArrayList();
+			while (result.MoveNext())
+			{
+				items.Add(new Block((IBlock)result.Current));
+			}
+			return(items.GetEnumerator());
 		}
 
         public virtual void Dispose()
