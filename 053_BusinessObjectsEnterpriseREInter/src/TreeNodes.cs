@@ -40,13 +40,18 @@ internal class TreeNodes : System.MarshalByRefObject, BusinessObjects.Enterprise
   #region Standard Methods
  
   /// <summary>
-  /// The COM enumerator is handed out unwrapped, so its errors are not converted and its items are
-  /// raw COM nodes.
+  /// The COM enumerator's errors are not converted; each raw COM node is wrapped in a TreeNode
+  /// before it is returned.
   /// </summary>
   public IEnumerator GetEnumerator() 
   {
     IEnumerator enumerator = m_Impl.GetEnumerator();
-    return enumerator;
+    ArrayList items = new ArrayList();
+    while (enumerator.MoveNext())
+    {
+      items.Add(new TreeNode((ITreeNode)enumerator.Current));
+    }
+    return items.GetEnumerator();
   }
   
   /// <summary>
