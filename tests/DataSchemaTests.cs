@@ -46,6 +46,15 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AUserDefinedTypeIsFoundInItsAssemblyAndListsItsProperties()
+        {
+            IUDTFieldInfo field = new UDTSchemaReader().GetUDTFieldInfo("Location", "System.Drawing.Point", 8, typeof(System.Drawing.Point).Assembly.FullName);
+
+            Assert.Equal(132, field.GetDataType());
+            Assert.Equal(3, field.GetNumOfChildFields());
+        }
+
+        [Fact]
         public void SchemaThatIsNoXmlGivesNoTables()
         {
             var reader = new XMLSchemaReader();

@@ -39,6 +39,18 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheHtmlViewsStreamSeeksFromItsEndAndTellsItsPosition()
+        {
+            Stream stream = Engine().OpenDocument(WriteDocument()).GetView(OutputFormatType.Html).GetStream();
+            var tail = new byte[7];
+
+            Assert.Equal(stream.Length - 7, stream.Seek(-7, SeekOrigin.End));
+            Assert.Equal(7, stream.Read(tail, 0, 7));
+            Assert.Equal("</html>", System.Text.Encoding.UTF8.GetString(tail));
+            Assert.Equal(stream.Length, stream.Position);
+        }
+
+        [Fact]
         public void ADocumentIsFoundAgainByItsStorageTokenUntilItIsClosed()
         {
             ReportEngine engine = Engine();
