@@ -48,12 +48,20 @@ namespace AlraLios.Enterprise.Desktop
 
         /// <summary>
         /// Works only when impl is an ActualServiceConfigProperties, otherwise the cast throws. The
-        /// COM reference is shared with the source wrapper, so disposing either releases it for
-        /// both.
+        /// new wrapper holds its own reference to the COM object, so disposing either one leaves
+        /// the other usable.
         /// </summary>
         public ActualServiceConfigProperties(IActualServiceConfigProperties impl)
         {
-            m_Impl = ((ActualServiceConfigProperties)impl).COM_INTERFACE;
+            Internal.IActualServiceConfigProperties src = ((ActualServiceConfigProperties)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.IActualServiceConfigProperties)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~ActualServiceConfigProperties()
