@@ -47,12 +47,20 @@ namespace AlraLios.Enterprise.Desktop
         #region construction/destruction
 
         /// <summary>
-        /// Works only when impl is an ActualServiceContainerConfigProperties. The COM reference is
-        /// shared with the source wrapper, so disposing either releases it for both.
+        /// Works only when impl is an ActualServiceContainerConfigProperties. The new wrapper holds
+        /// its own reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public ActualServiceContainerConfigProperties(IActualServiceContainerConfigProperties impl)
         {
-            m_Impl = ((ActualServiceContainerConfigProperties)impl).COM_INTERFACE;
+            Internal.IActualServiceContainerConfigProperties src = ((ActualServiceContainerConfigProperties)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.IActualServiceContainerConfigProperties)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~ActualServiceContainerConfigProperties()
