@@ -73,7 +73,15 @@ namespace AlraLios.Enterprise.Desktop
 			// This reuses the COM object held by another wrapper of this class instead of creating
 			// a new one. Any other implementation of the interface fails the cast with
 			// InvalidCastException, and a null argument throws NullReferenceException.
-			m_Impl = ((Desktop.ServiceContainerConfigProperty) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperty src = ((Desktop.ServiceContainerConfigProperty)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperty)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		/// <summary>
@@ -431,7 +439,15 @@ namespace AlraLios.Enterprise.Desktop
 			// This only accepts an ActualServiceContainerConfigProperty instance, because any
 			// other implementation fails the cast. The COM object is reused from that wrapper, not
 			// copied.
-			m_Impl = ((Desktop.ActualServiceContainerConfigProperty) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IActualServiceContainerConfigProperty src = ((Desktop.ActualServiceContainerConfigProperty)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IActualServiceContainerConfigProperty)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		/// <summary>
@@ -710,7 +726,15 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			// This only accepts a ConfiguredFactory instance, because any other implementation
 			// fails the cast. The COM object is reused from that wrapper, not copied.
-			m_Impl = ((Desktop.ConfiguredFactory) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IConfiguredFactory src = ((Desktop.ConfiguredFactory)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IConfiguredFactory)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		/// <summary>
