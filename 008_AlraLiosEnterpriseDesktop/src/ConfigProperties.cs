@@ -49,12 +49,20 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// Only another ConfigProperties is accepted; both wrappers then share the native
-		/// collection.
+		/// Only another ConfigProperties is accepted. The new wrapper holds its own reference to
+		/// the COM object, so disposing either one leaves the other usable.
 		/// </summary>
 		public ConfigProperties(IConfigProperties impl)
 		{
-			m_Impl=((ConfigProperties)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IConfigProperties src = ((ConfigProperties)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IConfigProperties)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~ConfigProperties()
