@@ -48,12 +48,21 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// Requires a ConfigProperty instance; the cast throws for other implementations, and both
-		/// wrappers share one native reference.
+		/// Requires a ConfigProperty instance; the cast throws for other implementations. The new
+		/// wrapper holds its own reference to the COM object, so disposing either one leaves the
+		/// other usable.
 		/// </summary>
 		public ConfigProperty(IConfigProperty impl)
 		{
-			m_Impl=((ConfigProperty)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IConfigProperty src = ((ConfigProperty)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IConfigProperty)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~ConfigProperty()
