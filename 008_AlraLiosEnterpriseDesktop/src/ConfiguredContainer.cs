@@ -58,7 +58,15 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			// Shares the native object with the source wrapper, so whichever is disposed first
 			// releases it for both.
-			m_Impl=((ConfiguredContainer)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IConfiguredContainer src = ((ConfiguredContainer)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IConfiguredContainer)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		/// <summary>
