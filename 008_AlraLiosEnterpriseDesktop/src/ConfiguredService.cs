@@ -244,12 +244,20 @@ namespace AlraLios.Enterprise.Desktop
             return new ConfiguredService(existingObject);
         }
         /// <summary>
-        /// Works only when impl is a ConfiguredService. The COM reference is shared with the source
-        /// wrapper, so disposing either releases it for both.
+        /// Works only when impl is a ConfiguredService. The new wrapper holds its own reference to
+        /// the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public ConfiguredService(IConfiguredService impl)
         {
-            m_Impl = ((ConfiguredService)impl).COM_INTERFACE;
+            Internal.IConfiguredService src = ((ConfiguredService)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.IConfiguredService)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~ConfiguredService()
