@@ -56,12 +56,20 @@ namespace AlraLios.Enterprise.Desktop
         #region construction/destruction
 
         /// <summary>
-        /// Works only when impl is a ServiceConfigProperties. The new wrapper shares its COM
-        /// reference with the source, so disposing either one releases it for both.
+        /// Works only when impl is a ServiceConfigProperties. The new wrapper holds its own
+        /// reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public ServiceConfigProperties(IServiceConfigProperties impl)
         {
-            m_Impl = ((ServiceConfigProperties)impl).COM_INTERFACE;
+            Internal.IServiceConfigProperties src = ((ServiceConfigProperties)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.IServiceConfigProperties)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~ServiceConfigProperties()
