@@ -334,12 +334,20 @@ namespace AlraLios.Enterprise.Desktop
 
         /// <summary>
         /// Works only when impl is really a ServiceConfigProperty. Any other implementation of the
-        /// interface throws InvalidCastException. The new wrapper shares the same COM reference as
-        /// the source, so disposing either one releases it for both.
+        /// interface throws InvalidCastException. The new wrapper holds its own reference to the
+        /// COM object, so disposing either one leaves the other usable.
         /// </summary>
         public ServiceConfigProperty(IServiceConfigProperty impl)
         {
-            m_Impl = ((ServiceConfigProperty)impl).COM_INTERFACE;
+            Internal.IServiceConfigProperty src = ((ServiceConfigProperty)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.IServiceConfigProperty)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
         /// <summary>
         /// The finalizer runs Dispose as a safety net, so a wrapper that is never disposed still
