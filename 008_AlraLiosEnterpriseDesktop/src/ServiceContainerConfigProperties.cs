@@ -47,7 +47,15 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public ServiceContainerConfigProperties(AlraLios.Enterprise.Desktop.IServiceContainerConfigProperties impl)
     {
-      this.m_Impl = ((AlraLios.Enterprise.Desktop.ServiceContainerConfigProperties) impl).COM_INTERFACE;
+      AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperties src = ((AlraLios.Enterprise.Desktop.ServiceContainerConfigProperties)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+      {
+          System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+          src = (AlraLios.Enterprise.Desktop.Internal.IServiceContainerConfigProperties)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+          System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      this.m_Impl = src;
     }
 
     ~ServiceContainerConfigProperties()
