@@ -34,12 +34,20 @@ namespace AlraLios.Enterprise.Desktop
         #region construction/destruction
 
         /// <summary>
-        /// Works only when impl is a ServiceDeploymentConfig. The COM reference is shared with the
-        /// source wrapper, so disposing either releases it for both.
+        /// Works only when impl is a ServiceDeploymentConfig. The new wrapper holds its own
+        /// reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public ServiceDeploymentConfig(IServiceDeploymentConfig impl)
         {
-            m_Impl = ((ServiceDeploymentConfig)impl).COM_INTERFACE;
+            Internal.IServiceDeploymentConfig src = ((ServiceDeploymentConfig)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.IServiceDeploymentConfig)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
         ~ServiceDeploymentConfig()
         {
