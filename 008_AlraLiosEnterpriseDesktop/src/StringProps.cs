@@ -47,7 +47,15 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public StringProps(AlraLios.Enterprise.Desktop.IStringProps impl)
     {
-      this.m_Impl = ((AlraLios.Enterprise.Desktop.StringProps) impl).COM_INTERFACE;
+      AlraLios.Enterprise.Desktop.Internal.IStringProps src = ((AlraLios.Enterprise.Desktop.StringProps)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+      {
+          System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+          src = (AlraLios.Enterprise.Desktop.Internal.IStringProps)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+          System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      this.m_Impl = src;
     }
 
     ~StringProps()
