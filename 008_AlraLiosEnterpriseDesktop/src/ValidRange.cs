@@ -47,12 +47,20 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// Only another ValidRange is accepted; the cast throws otherwise, and the native range is
-		/// shared.
+		/// Only another ValidRange is accepted; the cast throws otherwise. The new wrapper holds its
+		/// own reference to the COM object, so disposing either one leaves the other usable.
 		/// </summary>
 		public ValidRange(IValidRange impl)
 		{
-			m_Impl=((ValidRange)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IValidRange src = ((ValidRange)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IValidRange)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~ValidRange()
