@@ -47,11 +47,20 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// Only another ValidRanges is accepted; the native object is shared, not copied.
+		/// Only another ValidRanges is accepted. The new wrapper holds its own reference to the COM
+		/// object, so disposing either one leaves the other usable.
 		/// </summary>
 		public ValidRanges(IValidRanges impl)
 		{
-			m_Impl=((ValidRanges)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.IValidRanges src = ((ValidRanges)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.IValidRanges)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~ValidRanges()
