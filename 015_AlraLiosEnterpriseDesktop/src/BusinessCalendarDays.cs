@@ -84,13 +84,21 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// impl must be a BusinessCalendarDays, or the cast throws InvalidCastException. Both
-		/// wrappers then hold one COM object, and disposing either calls ReleaseComObject on what
-		/// the other still uses.
+		/// impl must be a BusinessCalendarDays, or the cast throws InvalidCastException. The new
+		/// wrapper holds its own reference to the COM object, so disposing either one leaves the
+		/// other usable.
 		/// </summary>
 		public BusinessCalendarDays(ISBusinessCalendarDays impl)
 		{
-			m_Impl = ((BusinessCalendarDays)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays src = ((BusinessCalendarDays)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~BusinessCalendarDays()
