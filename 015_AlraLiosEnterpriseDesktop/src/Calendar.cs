@@ -60,12 +60,20 @@ namespace AlraLios.Enterprise.Desktop
 		}
 
 		/// <summary>
-		/// impl must be a Calendar, or the cast throws InvalidCastException; the new wrapper shares
-		/// its COM object.
+		/// impl must be a Calendar, or the cast throws InvalidCastException. The new wrapper holds
+		/// its own reference to the COM object, so disposing either one leaves the other usable.
 		/// </summary>
 		public Calendar(ISCalendar impl) : base((ISInfoObject) impl)
 		{
-			m_Impl = ((Calendar)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.ISCalendar src = ((Calendar)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISCalendar)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 
