@@ -42,12 +42,20 @@ namespace AlraLios.Enterprise.Desktop
 
 
 		/// <summary>
-		/// impl must be a GroupIDs instance, or the cast throws; the new wrapper shares the same
-		/// COM reference.
+		/// impl must be a GroupIDs instance, or the cast throws. The new wrapper holds its own
+		/// reference to the COM object, so disposing either one leaves the other usable.
 		/// </summary>
 		public GroupIDs(ISGroupIDs impl) 
 		{
-			m_Impl = ((GroupIDs)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.ISGroupIDs src = ((GroupIDs)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISGroupIDs)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~GroupIDs()
