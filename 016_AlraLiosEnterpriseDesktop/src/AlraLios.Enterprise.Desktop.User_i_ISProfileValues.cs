@@ -26,12 +26,21 @@ namespace AlraLios.Enterprise.Desktop
             m_Impl = impl;
         }
         /// <summary>
-        /// Expects a UserProfileValues; any other implementation throws InvalidCastException. Both
-        /// wrappers share the native object.
+        /// Expects a UserProfileValues; any other implementation throws InvalidCastException. The
+        /// new wrapper holds its own reference to the COM object, so disposing either one leaves
+        /// the other usable.
         /// </summary>
         public UserProfileValues(AlraLios.Enterprise.Desktop.ISProfileValues impl)
         {
-            m_Impl = ((UserProfileValues)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISProfileValues src = ((UserProfileValues)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISProfileValues)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~UserProfileValues()
