@@ -30,12 +30,20 @@ namespace AlraLios.Enterprise.Desktop
         }
         /// <summary>
         /// Only accepts another RecentDocuments; any other implementation of the interface fails
-        /// the cast with InvalidCastException. Both wrappers then share one native object, so
-        /// disposing either one cuts off the other.
+        /// the cast with InvalidCastException. The new wrapper holds its own reference to the COM
+        /// object, so disposing either one leaves the other usable.
         /// </summary>
         public RecentDocuments(AlraLios.Enterprise.Desktop.ISRecentDocuments impl)
         {
-            m_Impl = ((RecentDocuments)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISRecentDocuments src = ((RecentDocuments)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISRecentDocuments)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         /// <summary>
