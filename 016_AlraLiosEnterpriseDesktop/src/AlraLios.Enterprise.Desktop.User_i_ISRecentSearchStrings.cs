@@ -27,12 +27,21 @@ namespace AlraLios.Enterprise.Desktop
             m_Impl = impl;
         }
         /// <summary>
-        /// The argument must be a RecentSearchStrings, otherwise the cast throws. The native object
-        /// is shared, so disposing either wrapper affects both.
+        /// The argument must be a RecentSearchStrings, otherwise the cast throws. The new wrapper
+        /// holds its own reference to the COM object, so disposing either one leaves the other
+        /// usable.
         /// </summary>
         public RecentSearchStrings(AlraLios.Enterprise.Desktop.ISRecentSearchStrings impl)
         {
-            m_Impl = ((RecentSearchStrings)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISRecentSearchStrings src = ((RecentSearchStrings)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISRecentSearchStrings)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         /// <summary>
