@@ -50,7 +50,15 @@ namespace AlraLios.Enterprise.Desktop
 		/// </summary>
 		public UserProfileValueItems(ISProfileValueItems impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.Desktop.UserProfileValueItems)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems src = ((AlraLios.Enterprise.Desktop.UserProfileValueItems)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 		
 		~UserProfileValueItems()
