@@ -39,7 +39,15 @@ namespace AlraLios.Enterprise.Dest
     /// </summary>
     public SMTPAddresses( ISSMTPAddresses impl )
     {
-      this.m_Impl = ((SMTPAddresses)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses src = ((SMTPAddresses)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+      {
+          System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+          src = (AlraLios.Enterprise.Dest.Internal.ISSMTPAddresses)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+          System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      this.m_Impl = src;
     }
 
     /// <summary>
