@@ -58,7 +58,15 @@ namespace AlraLios.Enterprise.Desktop
             // implementation of the interface throws InvalidCastException, and null throws
             // NullReferenceException. The new wrapper shares the same COM object as the argument
             // rather than taking its own reference.
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportPrinterOptions)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions src = ((AlraLios.Enterprise.Desktop.ReportPrinterOptions)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
@@ -480,7 +488,15 @@ namespace AlraLios.Enterprise.Desktop
         // Constructor.
         public ReportHyperlink(AlraLios.Enterprise.Desktop.ISReportHyperlink impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportHyperlink)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportHyperlink src = ((AlraLios.Enterprise.Desktop.ReportHyperlink)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportHyperlink)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
@@ -598,7 +614,15 @@ namespace AlraLios.Enterprise.Desktop
         // Constructor.
         public ReportHyperlinks(AlraLios.Enterprise.Desktop.ISReportHyperlinks impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportHyperlinks)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks src = ((AlraLios.Enterprise.Desktop.ReportHyperlinks)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinks)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
@@ -757,7 +781,15 @@ namespace AlraLios.Enterprise.Desktop
         // Constructor.
         public ReportHyperlinkResolve(AlraLios.Enterprise.Desktop.ISReportHyperlinkResolve impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportHyperlinkResolve)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve src = ((AlraLios.Enterprise.Desktop.ReportHyperlinkResolve)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolve)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
@@ -874,7 +906,15 @@ namespace AlraLios.Enterprise.Desktop
         // Constructor.
         public ReportHyperlinkResolves(AlraLios.Enterprise.Desktop.ISReportHyperlinkResolves impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportHyperlinkResolves)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves src = ((AlraLios.Enterprise.Desktop.ReportHyperlinkResolves)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportHyperlinkResolves)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
@@ -1077,7 +1117,15 @@ namespace AlraLios.Enterprise.Desktop
         // Constructor.
         public ProcessingExtension(AlraLios.Enterprise.Desktop.ISProcessingExtension impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ProcessingExtension)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISProcessingExtension src = ((AlraLios.Enterprise.Desktop.ProcessingExtension)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISProcessingExtension)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
@@ -1206,7 +1254,15 @@ namespace AlraLios.Enterprise.Desktop
         // Constructor.
         public ProcessingExtensions(AlraLios.Enterprise.Desktop.ISProcessingExtensions impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ProcessingExtensions)(impl)).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISProcessingExtensions src = ((AlraLios.Enterprise.Desktop.ProcessingExtensions)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISProcessingExtensions)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         // Destructor.
