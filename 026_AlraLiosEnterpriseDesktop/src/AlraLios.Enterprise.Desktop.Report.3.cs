@@ -102,7 +102,15 @@ namespace AlraLios.Enterprise.Desktop
         public Report(AlraLios.Enterprise.Desktop.ISReport impl)
             : base((ISInfoObject)impl)
         {
-            m_Impl = ((Report)impl).COM_INTERFACE;
+            Internal.ISReport src = ((Report)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (Internal.ISReport)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         /// <summary>
