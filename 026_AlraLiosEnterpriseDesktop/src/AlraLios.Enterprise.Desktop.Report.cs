@@ -51,7 +51,15 @@ namespace AlraLios.Enterprise.Desktop
             // Only a TablePrefix instance is accepted here; any other ISTablePrefix implementation
             // fails the cast with InvalidCastException. The new wrapper shares the COM object with
             // the argument, so disposing either one releases it for both.
-            m_Impl = ((AlraLios.Enterprise.Desktop.TablePrefix)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISTablePrefix src = ((AlraLios.Enterprise.Desktop.TablePrefix)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISTablePrefix)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
@@ -131,7 +139,15 @@ namespace AlraLios.Enterprise.Desktop
 
         public TablePrefixes(AlraLios.Enterprise.Desktop.ISTablePrefixes impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.TablePrefixes)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes src = ((AlraLios.Enterprise.Desktop.TablePrefixes)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISTablePrefixes)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~TablePrefixes()
@@ -264,7 +280,15 @@ namespace AlraLios.Enterprise.Desktop
         {
             // Only a ReportLogon instance is accepted, and the two wrappers then share one COM
             // object, so disposing either one invalidates the other.
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportLogon)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportLogon src = ((AlraLios.Enterprise.Desktop.ReportLogon)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportLogon)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
@@ -458,7 +482,15 @@ namespace AlraLios.Enterprise.Desktop
 
         public ReportLogons(AlraLios.Enterprise.Desktop.ISReportLogons impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportLogons)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportLogons src = ((AlraLios.Enterprise.Desktop.ReportLogons)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportLogons)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~ReportLogons()
@@ -579,7 +611,15 @@ namespace AlraLios.Enterprise.Desktop
 
         public ReportParameter(AlraLios.Enterprise.Desktop.ISReportParameter impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Desktop.ReportParameter)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportParameter src = ((AlraLios.Enterprise.Desktop.ReportParameter)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportParameter)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
