@@ -38,7 +38,15 @@ m_Impl = impl;
 public ExcelDataOnlyFormat(ISExcelDataOnlyFormat impl)
 {
 // Requires an ExcelDataOnlyFormat instance, because the cast is unchecked.
-m_Impl = ((ExcelDataOnlyFormat) impl).COM_INTERFACE;
+AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat src = ((ExcelDataOnlyFormat)impl).COM_INTERFACE;
+// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+{
+    System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+    src = (AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+    System.Runtime.InteropServices.Marshal.Release(unk);
+}
+m_Impl = src;
 }
 ~ExcelDataOnlyFormat()
 {
