@@ -43,7 +43,15 @@ public ExcelFormat(ISExcelFormat impl)
 {
 // Only an ExcelFormat instance can be unwrapped here; other implementations throw
 // InvalidCastException.
-m_Impl = ((ExcelFormat) impl).COM_INTERFACE;
+AlraLios.Enterprise.Desktop.Internal.ISExcelFormat src = ((ExcelFormat)impl).COM_INTERFACE;
+// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+{
+    System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+    src = (AlraLios.Enterprise.Desktop.Internal.ISExcelFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+    System.Runtime.InteropServices.Marshal.Release(unk);
+}
+m_Impl = src;
 }
 ~ExcelFormat()
 {
