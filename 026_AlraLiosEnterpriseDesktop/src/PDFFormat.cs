@@ -62,12 +62,20 @@ namespace AlraLios.Enterprise.Desktop
         internal PDFFormat(AlraLios.Enterprise.Desktop.Internal.ISPDFFormat impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Only a PDFFormat instance can be passed here, or the cast throws. The two wrappers share
-        /// one native reference, so disposing one invalidates the other.
+        /// Only a PDFFormat instance can be passed here, or the cast throws. The new wrapper holds
+        /// its own reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public PDFFormat( ISPDFFormat impl)
         {
-            this.m_Impl = ((PDFFormat)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISPDFFormat src = ((PDFFormat)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISPDFFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
