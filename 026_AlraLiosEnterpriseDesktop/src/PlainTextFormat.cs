@@ -61,12 +61,20 @@ namespace AlraLios.Enterprise.Desktop
         internal PlainTextFormat( AlraLios.Enterprise.Desktop.Internal.ISPlainTextFormat impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Only a PlainTextFormat instance is accepted. Both wrappers then share one native
-        /// reference.
+        /// Only a PlainTextFormat instance is accepted. The new wrapper holds its own reference to
+        /// the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public PlainTextFormat( ISPlainTextFormat impl)
         {
-            this.m_Impl = ((PlainTextFormat)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISPlainTextFormat src = ((PlainTextFormat)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISPlainTextFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         ~PlainTextFormat()
