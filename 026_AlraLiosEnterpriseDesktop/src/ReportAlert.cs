@@ -44,7 +44,15 @@ namespace AlraLios.Enterprise.Desktop
         {
             // Requires a ReportAlert wrapper, otherwise InvalidCastException; the shared m_Impl
             // means disposing either wrapper disables both.
-            m_Impl = ((ReportAlert)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportAlert src = ((ReportAlert)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportAlert)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
         ~ReportAlert()
         {
