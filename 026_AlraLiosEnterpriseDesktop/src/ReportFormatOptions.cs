@@ -45,7 +45,16 @@ namespace AlraLios.Enterprise.Desktop {
     /// Works only for a ReportFormatOptions argument, since the cast rejects other
     /// ISReportFormatOptions implementations.
     /// </summary>
-    public ReportFormatOptions(ISReportFormatOptions impl) { m_Impl=((ReportFormatOptions)impl).COM_INTERFACE;}
+    public ReportFormatOptions(ISReportFormatOptions impl) {
+      AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions src = ((ReportFormatOptions)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Desktop.Internal.ISReportFormatOptions)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
+    }
     ~ReportFormatOptions() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
