@@ -65,7 +65,15 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			// Only another ReportGlobal wrapper is accepted; the two then share m_Impl, so
 			// disposing one releases the COM object under the other.
-			m_Impl = ((ReportGlobal)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.ISReportGlobal src = ((ReportGlobal)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISReportGlobal)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
         ~ReportGlobal()
         {
