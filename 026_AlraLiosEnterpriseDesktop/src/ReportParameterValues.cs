@@ -20,7 +20,15 @@ m_Impl = impl;
 public ReportParameterValues(ISReportParameterValues impl)
 {
 // The argument must really be a ReportParameterValues, since the cast is not checked first.
-m_Impl = ((ReportParameterValues) impl).COM_INTERFACE;
+AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues src = ((ReportParameterValues)impl).COM_INTERFACE;
+// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+{
+    System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+    src = (AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+    System.Runtime.InteropServices.Marshal.Release(unk);
+}
+m_Impl = src;
 }
 ~ReportParameterValues()
 {
