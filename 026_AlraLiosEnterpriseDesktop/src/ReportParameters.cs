@@ -23,7 +23,15 @@ public ReportParameters(ISReportParameters impl)
 {
 // Only accepts a ReportParameters instance; any other ISReportParameters implementation fails the
 // cast with InvalidCastException.
-m_Impl = ((ReportParameters) impl).COM_INTERFACE;
+AlraLios.Enterprise.Desktop.Internal.ISReportParameters src = ((ReportParameters)impl).COM_INTERFACE;
+// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+{
+    System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+    src = (AlraLios.Enterprise.Desktop.Internal.ISReportParameters)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+    System.Runtime.InteropServices.Marshal.Release(unk);
+}
+m_Impl = src;
 }
 ~ReportParameters()
 {
