@@ -47,7 +47,15 @@ namespace AlraLios.Enterprise.Desktop
             // The argument must be a ReportRefreshOptions wrapper; any other
             // ISReportRefreshOptions implementation throws InvalidCastException. Both wrappers
             // then share one COM reference, so disposing either one leaves the other unusable.
-            m_Impl = ((ReportRefreshOptions)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions src = ((ReportRefreshOptions)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
         ~ReportRefreshOptions()
         {
