@@ -29,7 +29,16 @@ namespace AlraLios.Enterprise.Desktop {
     /// Needs a ReportXMLItem instance, because it copies that instance's COM_INTERFACE. A disposed
     /// source yields a wrapper whose members throw ObjectDisposedException.
     /// </summary>
-    public ReportXMLItem(ISReportXMLItem impl) { m_Impl=((ReportXMLItem)impl).COM_INTERFACE;}
+    public ReportXMLItem(ISReportXMLItem impl) {
+      AlraLios.Enterprise.Desktop.Internal.ISReportXMLItem src = ((ReportXMLItem)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Desktop.Internal.ISReportXMLItem)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
+    }
     ~ReportXMLItem() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
