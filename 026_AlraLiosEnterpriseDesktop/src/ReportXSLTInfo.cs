@@ -25,7 +25,16 @@ namespace AlraLios.Enterprise.Desktop {
       get{return m_Impl;}
     }
     internal ReportXSLTInfo(AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo impl) { m_Impl=impl;}
-    public ReportXSLTInfo(ISReportXSLTInfo impl) { m_Impl=((ReportXSLTInfo)impl).COM_INTERFACE;}
+    public ReportXSLTInfo(ISReportXSLTInfo impl) {
+      AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo src = ((ReportXSLTInfo)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Desktop.Internal.ISReportXSLTInfo)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
+    }
     ~ReportXSLTInfo() { Dispose(); }
     /// <summary>
     /// Has no disposal check, unlike the other members. After Dispose, m_Impl is null and the call
