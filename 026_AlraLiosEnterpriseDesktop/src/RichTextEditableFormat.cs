@@ -62,12 +62,20 @@ namespace AlraLios.Enterprise.Desktop
         internal RichTextEditableFormat(AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Only another RichTextEditableFormat wrapper is accepted. Both then share m_Impl, so
-        /// disposing one makes the other throw ObjectDisposedException.
+        /// Only another RichTextEditableFormat wrapper is accepted. The new wrapper holds its own
+        /// reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public RichTextEditableFormat( ISRichTextEditableFormat impl)
         {
-            this.m_Impl = ((RichTextEditableFormat)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat src = ((RichTextEditableFormat)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISRichTextEditableFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
