@@ -63,12 +63,21 @@ namespace AlraLios.Enterprise.Desktop
         internal RichTextFormat(AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Requires a RichTextFormat instance, and any other implementation fails the cast. The
-        /// native reference is shared, so disposing either wrapper affects both.
+        /// Requires a RichTextFormat instance, and any other implementation fails the cast. The new
+        /// wrapper holds its own reference to the COM object, so disposing either one leaves the
+        /// other usable.
         /// </summary>
         public RichTextFormat( ISRichTextFormat impl)
         {
-            this.m_Impl = ((RichTextFormat)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat src = ((RichTextFormat)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISRichTextFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
