@@ -63,12 +63,20 @@ namespace AlraLios.Enterprise.Desktop
         internal TextFormatCharacterSeparated(AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Only accepts a TextFormatCharacterSeparated instance. The shared m_Impl means disposing
-        /// either wrapper breaks the other.
+        /// Only accepts a TextFormatCharacterSeparated instance. The new wrapper holds its own
+        /// reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public TextFormatCharacterSeparated( ISTextFormatCharacterSeparated impl)
         {
-            this.m_Impl = ((TextFormatCharacterSeparated)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated src = ((TextFormatCharacterSeparated)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISTextFormatCharacterSeparated)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
