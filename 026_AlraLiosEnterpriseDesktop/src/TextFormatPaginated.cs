@@ -61,12 +61,20 @@ namespace AlraLios.Enterprise.Desktop
         internal TextFormatPaginated(AlraLios.Enterprise.Desktop.Internal.ISTextFormatPaginated impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Requires a TextFormatPaginated instance. The native reference is shared, so disposing
-        /// one wrapper invalidates the other.
+        /// Requires a TextFormatPaginated instance. The new wrapper holds its own reference to the
+        /// COM object, so disposing either one leaves the other usable.
         /// </summary>
         public TextFormatPaginated( ISTextFormatPaginated impl)
         {
-            this.m_Impl = ((TextFormatPaginated)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISTextFormatPaginated src = ((TextFormatPaginated)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISTextFormatPaginated)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         ~TextFormatPaginated()
