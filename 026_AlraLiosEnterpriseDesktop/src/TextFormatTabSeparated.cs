@@ -61,12 +61,20 @@ namespace AlraLios.Enterprise.Desktop
         internal TextFormatTabSeparated(AlraLios.Enterprise.Desktop.Internal.ISTextFormatTabSeparated impl) { this.m_Impl = impl; }
 
         /// <summary>
-        /// Only a TextFormatTabSeparated instance works here. The two wrappers share one native
-        /// reference.
+        /// Only a TextFormatTabSeparated instance works here. The new wrapper holds its own
+        /// reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public TextFormatTabSeparated( ISTextFormatTabSeparated impl)
         {
-            this.m_Impl = ((TextFormatTabSeparated)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISTextFormatTabSeparated src = ((TextFormatTabSeparated)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISTextFormatTabSeparated)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
