@@ -66,12 +66,20 @@ namespace AlraLios.Enterprise.Desktop
 
         /// <summary>
         /// Only accepts another WordFormat wrapper. Any other ISWordFormat implementation fails the
-        /// cast with InvalidCastException. Both wrappers then share one native reference, so
-        /// disposing either one invalidates the other.
+        /// cast with InvalidCastException. The new wrapper holds its own reference to the COM
+        /// object, so disposing either one leaves the other usable.
         /// </summary>
         public WordFormat( ISWordFormat impl)
         {
-            this.m_Impl = ((WordFormat)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Desktop.Internal.ISWordFormat src = ((WordFormat)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISWordFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
