@@ -31,7 +31,16 @@ namespace AlraLios.Enterprise.Desktop {
     /// Only accepts an XMLFormat. Any other ISXMLFormat fails the cast with InvalidCastException,
     /// and a disposed one passes its null m_Impl straight through.
     /// </summary>
-    public XMLFormat(ISXMLFormat impl) { m_Impl=((XMLFormat)impl).COM_INTERFACE;}
+    public XMLFormat(ISXMLFormat impl) {
+      AlraLios.Enterprise.Desktop.Internal.ISXMLFormat src = ((XMLFormat)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Desktop.Internal.ISXMLFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
+    }
     /// <summary>
     /// The finalizer reuses Dispose. m_Impl is set to null after release, so a later explicit
     /// Dispose will not release the native object a second time.
@@ -105,7 +114,16 @@ namespace AlraLios.Enterprise.Desktop {
     /// The argument must be a PaginatedTextFormat, since the cast throws for any other
     /// implementation.
     /// </summary>
-    public PaginatedTextFormat(ISPaginatedTextFormat impl) { m_Impl=((PaginatedTextFormat)impl).COM_INTERFACE;}
+    public PaginatedTextFormat(ISPaginatedTextFormat impl) {
+      AlraLios.Enterprise.Desktop.Internal.ISPaginatedTextFormat src = ((PaginatedTextFormat)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Desktop.Internal.ISPaginatedTextFormat)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
+    }
     ~PaginatedTextFormat() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
