@@ -31,7 +31,17 @@ namespace AlraLios.Enterprise.Dest
 			public AlraLios.Enterprise.Dest.Internal.FtpDestFiles COM_CLASS {get{return (AlraLios.Enterprise.Dest.Internal.FtpDestFiles)m_Impl;} }
 			public AlraLios.Enterprise.Dest.Internal.ISDestinationFiles COM_INTERFACE {get{return m_Impl;} }
 			internal FtpDestFiles(AlraLios.Enterprise.Dest.Internal.ISDestinationFiles impl){m_Impl=impl;}
-			public FtpDestFiles(AlraLios.Enterprise.Dest.ISDestinationFiles impl) {m_Impl = ((AlraLios.Enterprise.Dest.FtpDestFiles)impl).COM_INTERFACE;}
+			public FtpDestFiles(AlraLios.Enterprise.Dest.ISDestinationFiles impl) {
+				AlraLios.Enterprise.Dest.Internal.ISDestinationFiles src = ((AlraLios.Enterprise.Dest.FtpDestFiles)impl).COM_INTERFACE;
+				// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+				if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+				{
+					System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+					src = (AlraLios.Enterprise.Dest.Internal.ISDestinationFiles)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+					System.Runtime.InteropServices.Marshal.Release(unk);
+				}
+				m_Impl = src;
+			}
 			#endregion
 
 			#region Destructor
