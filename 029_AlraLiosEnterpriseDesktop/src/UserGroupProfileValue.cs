@@ -56,12 +56,20 @@ public partial class UserGroupProfileValue : System.MarshalByRefObject, System.I
         }
 
     /// <summary>
-    /// Throws InvalidCastException unless the argument is a UserGroupProfileValue, and shares its
-    /// COM reference.
+    /// Throws InvalidCastException unless the argument is a UserGroupProfileValue. The new wrapper
+    /// holds its own reference to the COM object, so disposing either one leaves the other usable.
     /// </summary>
     public UserGroupProfileValue(AlraLios.Enterprise.Desktop.ISProfileValue impl)
         {
-        m_Impl = ((UserGroupProfileValue)impl).COM_INTERFACE;
+        AlraLios.Enterprise.Desktop.Internal.ISProfileValue src = ((UserGroupProfileValue)impl).COM_INTERFACE;
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+        {
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISProfileValue)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
+        }
+        m_Impl = src;
         }
 
     ~UserGroupProfileValue()
