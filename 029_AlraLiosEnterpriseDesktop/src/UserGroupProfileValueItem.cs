@@ -56,12 +56,21 @@ public partial class UserGroupProfileValueItem : System.MarshalByRefObject, Syst
         }
 
     /// <summary>
-    /// Throws InvalidCastException unless the argument is a UserGroupProfileValueItem, and shares
-    /// its COM reference, so disposing either wrapper releases it for both.
+    /// Throws InvalidCastException unless the argument is a UserGroupProfileValueItem. The new
+    /// wrapper holds its own reference to the COM object, so disposing either one leaves the other
+    /// usable.
     /// </summary>
     public UserGroupProfileValueItem(AlraLios.Enterprise.Desktop.ISProfileValueItem impl)
         {
-        m_Impl = ((UserGroupProfileValueItem)impl).COM_INTERFACE;
+        AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem src = ((UserGroupProfileValueItem)impl).COM_INTERFACE;
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+        {
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
+        }
+        m_Impl = src;
         }
 
     ~UserGroupProfileValueItem()
