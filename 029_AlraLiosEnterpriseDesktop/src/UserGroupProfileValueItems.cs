@@ -101,12 +101,21 @@ public partial class UserGroupProfileValueItems : System.MarshalByRefObject, Sys
         }
 
     /// <summary>
-    /// Throws InvalidCastException unless the argument is a UserGroupProfileValueItems, and shares
-    /// its COM reference.
+    /// Throws InvalidCastException unless the argument is a UserGroupProfileValueItems. The new
+    /// wrapper holds its own reference to the COM object, so disposing either one leaves the other
+    /// usable.
     /// </summary>
     public UserGroupProfileValueItems(AlraLios.Enterprise.Desktop.ISProfileValueItems impl)
         {
-        m_Impl = ((UserGroupProfileValueItems)impl).COM_INTERFACE;
+        AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems src = ((UserGroupProfileValueItems)impl).COM_INTERFACE;
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+        {
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
+        }
+        m_Impl = src;
         }
 
     ~UserGroupProfileValueItems()
