@@ -41,7 +41,15 @@ namespace AlraLios.Enterprise.Desktop {
 			{ 
 				// The cast requires a ServerGroupAssociates wrapper; other implementations throw
 				// InvalidCastException.
-				m_Impl = ((AlraLios.Enterprise.Desktop.ServerGroupAssociates) impl).COM_INTERFACE; 
+				AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates src = ((AlraLios.Enterprise.Desktop.ServerGroupAssociates)impl).COM_INTERFACE;
+				// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+				if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+				{
+					System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+					src = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+					System.Runtime.InteropServices.Marshal.Release(unk);
+				}
+				m_Impl = src;
 			}
 		~ServerGroupAssociates()
 			{
