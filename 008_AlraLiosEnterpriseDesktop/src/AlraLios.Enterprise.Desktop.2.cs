@@ -16,7 +16,7 @@ namespace AlraLios.Enterprise.Desktop
         /// reference.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.InternalCall), DispId(0x60020000)]
-        void CopyTo([In, MarshalAs(UnmanagedType.Interface)] ref ISProperties ppIProperties);
+        void CopyTo([In, Out, MarshalAs(UnmanagedType.Interface)] ref ISProperties ppIProperties);
     }
 
 
