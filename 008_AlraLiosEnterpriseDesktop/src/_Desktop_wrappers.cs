@@ -64,12 +64,20 @@ public partial class ActualConfigProperty: MarshalByRefObject, IDisposable,
 	
 	/// <summary>
 	/// The argument must be an ActualConfigProperty wrapper. Any other implementation of the
-	/// interface makes this cast throw InvalidCastException. The new wrapper shares the native
-	/// object with the one passed in.
+	/// interface makes this cast throw InvalidCastException. The new wrapper holds its own
+	/// reference to the COM object, so disposing either one leaves the other usable.
 	/// </summary>
 	public ActualConfigProperty(IActualConfigProperty impl)
 	{
-		m_Impl = ((ActualConfigProperty)(Object)impl).COM_INTERFACE;
+		AlraLios.Enterprise.Desktop.Internal.IActualConfigProperty src = ((ActualConfigProperty)(Object)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Desktop.Internal.IActualConfigProperty)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 
 	/// <summary>
@@ -501,7 +509,15 @@ public partial class NameValuePairs: MarshalByRefObject, IDisposable,
 	/// </summary>
 	public NameValuePairs(INameValuePairs impl)
 	{
-		m_Impl = ((NameValuePairs)(Object)impl).COM_INTERFACE;
+		AlraLios.Enterprise.Desktop.Internal.INameValuePairs src = ((NameValuePairs)(Object)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Desktop.Internal.INameValuePairs)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 
 	~NameValuePairs()
@@ -712,7 +728,15 @@ public partial class Server: InfoObject, IDisposable,
 	/// </summary>
 	public Server(ISServer impl): base((ISInfoObject)(Object)impl)
 	{
-		m_Impl = ((Server)(Object)impl).COM_INTERFACE;
+		AlraLios.Enterprise.Desktop.Internal.ISServer src = ((Server)(Object)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Desktop.Internal.ISServer)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 
 	~Server()
@@ -1336,7 +1360,15 @@ public partial class ActualServiceConfigProperty: MarshalByRefObject, IDisposabl
 	/// </summary>
 	public ActualServiceConfigProperty(IActualServiceConfigProperty impl)
 	{
-		m_Impl = ((ActualServiceConfigProperty)(Object)impl).COM_INTERFACE;
+		AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperty src = ((ActualServiceConfigProperty)(Object)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Desktop.Internal.IActualServiceConfigProperty)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 
 	~ActualServiceConfigProperty()
