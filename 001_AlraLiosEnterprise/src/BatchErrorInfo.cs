@@ -47,12 +47,15 @@ namespace AlraLios.Enterprise
 		}
 		
 		/// <summary>
-		/// impl must be a BatchErrorInfo wrapper; the native object is shared between both
-		/// wrappers.
+		/// impl must be a BatchErrorInfo wrapper; the new wrapper holds its own
+		/// reference to the same native object.
 		/// </summary>
 		public BatchErrorInfo(ISExtBatchErrInfo impl)
 		{
-			this.m_Impl = ((BatchErrorInfo)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExtBatchErrInfo source = ((BatchErrorInfo)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISExtBatchErrInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
