@@ -47,12 +47,15 @@ namespace AlraLios.Enterprise
 		}
 		
 		/// <summary>
-		/// impl must be this wrapper type; the new instance shares, and on Dispose releases, the
-		/// same native object.
+		/// impl must be this wrapper type; the new instance holds, and on Dispose releases, its own
+		/// reference to the same native object.
 		/// </summary>
 		public EnterpriseLogonInformation(ISEnterpriseLogonInformation impl)
 		{
-			this.m_Impl = ((EnterpriseLogonInformation)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEnterpriseLogonInformation source = ((EnterpriseLogonInformation)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISEnterpriseLogonInformation)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
