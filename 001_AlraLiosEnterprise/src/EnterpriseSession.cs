@@ -52,12 +52,15 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
    }
 
    /// <summary>
-   /// The argument must be an EnterpriseSession wrapper, or the cast throws. The new wrapper shares
-   /// its COM interface.
+   /// The argument must be an EnterpriseSession wrapper, or the cast throws. The new wrapper holds
+   /// its own reference to the same COM object.
    /// </summary>
    public EnterpriseSession (ISEnterpriseSession impl)
    {
-      m_Impl = ((EnterpriseSession)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Internal.ISEnterpriseSession source = ((EnterpriseSession)impl).COM_INTERFACE;
+      System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+      m_Impl = (AlraLios.Enterprise.Internal.ISEnterpriseSession)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+      System.Runtime.InteropServices.Marshal.Release(unknown);
    }
    
    /// <summary>
