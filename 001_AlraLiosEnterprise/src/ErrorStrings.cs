@@ -53,7 +53,10 @@ public partial class ErrorStrings: MarshalByRefObject, IDisposable, IEnumerable,
 
    public ErrorStrings(ISErrorStringsEnum impl)
    {
-      m_Impl = ((ErrorStrings)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Internal.ISErrorStringsEnum source = ((ErrorStrings)impl).COM_INTERFACE;
+      System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+      m_Impl = (AlraLios.Enterprise.Internal.ISErrorStringsEnum)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+      System.Runtime.InteropServices.Marshal.Release(unknown);
    }
    
    /// <summary>
