@@ -50,7 +50,10 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		public ExtendedErrorHelper(ISExtendedErrorHelper impl)
 		{
-			this.m_Impl = ((ExtendedErrorHelper)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExtendedErrorHelper source = ((ExtendedErrorHelper)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISExtendedErrorHelper)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
