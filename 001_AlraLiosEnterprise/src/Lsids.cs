@@ -47,7 +47,10 @@ namespace AlraLios.Enterprise
 		
 		public Lsids(ISLsids impl)
 		{
-			this.m_Impl = ((Lsids)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISLsids source = ((Lsids)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISLsids)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
