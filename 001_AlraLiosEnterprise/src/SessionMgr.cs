@@ -70,12 +70,15 @@ namespace AlraLios.Enterprise
 		
 		/// <summary>
 		/// impl must be a SessionMgr wrapper; any other implementation of the interface throws
-		/// InvalidCastException. The new wrapper shares the same native object, so disposing either
-		/// one disposes the other's m_Impl.
+		/// InvalidCastException. The new wrapper holds its own reference to the same native object, so
+		/// disposing either one leaves the other usable.
 		/// </summary>
 		public SessionMgr(ISSessionMgr impl)
 		{
-			this.m_Impl = ((SessionMgr)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISSessionMgr source = ((SessionMgr)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISSessionMgr)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
