@@ -54,7 +54,10 @@ public partial class Strings: MarshalByRefObject,IDisposable, IEnumerable, ISStr
 
    public Strings(ISStringEnum impl)
    {
-      m_Impl = ((Strings)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Internal.ISStringEnum source = ((Strings)impl).COM_INTERFACE;
+      System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+      m_Impl = (AlraLios.Enterprise.Internal.ISStringEnum)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+      System.Runtime.InteropServices.Marshal.Release(unknown);
    }
    
    /// <summary>
