@@ -53,7 +53,10 @@ public partial class SystemInfoProperties: MarshalByRefObject, IDisposable, IEnu
 
       public SystemInfoProperties(ISSystemInfoProperties impl)
       {
-         m_Impl = ((SystemInfoProperties)impl).COM_INTERFACE;
+         AlraLios.Enterprise.Internal.ISSystemInfoProperties source = ((SystemInfoProperties)impl).COM_INTERFACE;
+         System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+         m_Impl = (AlraLios.Enterprise.Internal.ISSystemInfoProperties)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+         System.Runtime.InteropServices.Marshal.Release(unknown);
       }
    
       /// <summary>
