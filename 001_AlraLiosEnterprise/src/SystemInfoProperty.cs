@@ -44,7 +44,10 @@ namespace AlraLios.Enterprise
 		
 		public SystemInfoProperty(ISSystemInfoProperty impl)
 		{
-			this.m_Impl = ((SystemInfoProperty)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISSystemInfoProperty source = ((SystemInfoProperty)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISSystemInfoProperty)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
