@@ -47,12 +47,15 @@ namespace AlraLios.Enterprise
 		}
 		
 		/// <summary>
-		/// impl must be a TrustedPrincipal wrapper, otherwise the cast throws; both wrappers then
-		/// share one native object.
+		/// impl must be a TrustedPrincipal wrapper, otherwise the cast throws; the new wrapper
+		/// holds its own reference to the same native object.
 		/// </summary>
 		public TrustedPrincipal(ISTrustedPrincipal impl)
 		{
-			this.m_Impl = ((TrustedPrincipal)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISTrustedPrincipal source = ((TrustedPrincipal)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISTrustedPrincipal)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
