@@ -51,12 +51,15 @@ public partial class UserInfo: MarshalByRefObject, IDisposable, ISUserInfo
 
       /// <summary>
       /// This constructor accepts only an object that is a UserInfo wrapper; any other
-      /// implementation of the interface fails the cast. The new wrapper shares that wrapper's COM
-      /// interface rather than copying it.
+      /// implementation of the interface fails the cast. The new wrapper holds its own reference
+      /// to that wrapper's COM object.
       /// </summary>
       public UserInfo(ISUserInfo impl)
       {
-         m_Impl = ((UserInfo)impl).COM_INTERFACE;
+         AlraLios.Enterprise.Internal.ISUserInfo source = ((UserInfo)impl).COM_INTERFACE;
+         System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+         m_Impl = (AlraLios.Enterprise.Internal.ISUserInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+         System.Runtime.InteropServices.Marshal.Release(unknown);
       }
    
       /// <summary>
