@@ -35,7 +35,10 @@ namespace AlraLios.Enterprise
         /// </summary>
         public Action(AlraLios.Enterprise.ISAction impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Action)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISAction source = ((AlraLios.Enterprise.Action)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISAction)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~Action()
         {
