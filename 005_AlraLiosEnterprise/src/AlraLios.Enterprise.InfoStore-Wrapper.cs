@@ -253,8 +253,11 @@ namespace AlraLios.Enterprise
         public PubDocumentVariableMapping(AlraLios.Enterprise.ISPubDocumentVariableMapping impl)
         {
             // Throws InvalidCastException unless impl is a PubDocumentVariableMapping wrapper. The
-            // new wrapper shares the same COM reference.
-            this.m_Impl = ((AlraLios.Enterprise.PubDocumentVariableMapping)impl).COM_INTERFACE;
+            // new wrapper takes its own reference to the same COM object.
+            AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping source = ((AlraLios.Enterprise.PubDocumentVariableMapping)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
 
         // Summary:
@@ -432,7 +435,10 @@ namespace AlraLios.Enterprise
         {
             // Only a PubDocumentVariableMappings wrapper is accepted. Any other implementation
             // throws InvalidCastException.
-            this.m_Impl = ((AlraLios.Enterprise.PubDocumentVariableMappings)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings source = ((AlraLios.Enterprise.PubDocumentVariableMappings)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
 
         // Summary:
