@@ -51,9 +51,12 @@ namespace AlraLios.Enterprise
 		public DynamicRecipientProfileValues(ISDynamicRecipientProfileValues impl)
 		{
 			// The argument must be an instance of this wrapper class; any other implementation of
-			// the interface makes the cast throw InvalidCastException. The new wrapper shares the
-			// native object with the one passed in, so disposing either releases it for both.
-			m_Impl = ((DynamicRecipientProfileValues)impl).COM_INTERFACE;
+			// the interface makes the cast throw InvalidCastException. The new wrapper takes its
+			// own reference to the native object, so disposing either leaves the other usable.
+			AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues source = ((DynamicRecipientProfileValues)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -256,8 +259,11 @@ namespace AlraLios.Enterprise
 		public DynamicRecipientProfileValue(ISDynamicRecipientProfileValue impl)
 		{
 			// The argument must be a DynamicRecipientProfileValue, or the cast throws. The new
-			// wrapper shares the native object with the one passed in.
-			m_Impl = ((DynamicRecipientProfileValue)impl).COM_INTERFACE;
+			// wrapper takes its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue source = ((DynamicRecipientProfileValue)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -393,8 +399,11 @@ namespace AlraLios.Enterprise
 		public DynamicRecipientInfo(ISDynamicRecipientInfo impl)
 		{
 			// The argument must be a DynamicRecipientInfo, or the cast throws. The new wrapper
-			// shares the native object with the one passed in.
-			m_Impl = ((DynamicRecipientInfo)impl).COM_INTERFACE;
+			// takes its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISDynamicRecipientInfo source = ((DynamicRecipientInfo)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISDynamicRecipientInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -525,9 +534,12 @@ namespace AlraLios.Enterprise
 		// "Impl" from the wrapper and use the Impl interface
 		public ScopeProfileValue(ISScopeProfileValue impl)
 		{
-			// The argument must be a ScopeProfileValue, or the cast throws. The new wrapper shares
-			// the native object with the one passed in.
-			m_Impl = ((ScopeProfileValue)impl).COM_INTERFACE;
+			// The argument must be a ScopeProfileValue, or the cast throws. The new wrapper takes
+			// its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISScopeProfileValue source = ((ScopeProfileValue)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISScopeProfileValue)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -705,8 +717,11 @@ namespace AlraLios.Enterprise
 		public ScopeProfileValueItems(ISProfileValueItems impl)
 		{
 			// The argument must be a ScopeProfileValueItems, or the cast throws. The new wrapper
-			// shares the native object with the one passed in.
-			m_Impl = ((ScopeProfileValueItems)impl).COM_INTERFACE;
+			// takes its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISProfileValueItems source = ((ScopeProfileValueItems)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISProfileValueItems)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -891,8 +906,11 @@ namespace AlraLios.Enterprise
 		public ScopeProfileValueItem(ISProfileValueItem impl)
 		{
 			// The argument must be a ScopeProfileValueItem, or the cast throws. The new wrapper
-			// shares the native object with the one passed in.
-			m_Impl = ((ScopeProfileValueItem)impl).COM_INTERFACE;
+			// takes its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISProfileValueItem source = ((ScopeProfileValueItem)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISProfileValueItem)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -984,9 +1002,12 @@ namespace AlraLios.Enterprise
 		// "Impl" from the wrapper and use the Impl interface
 		public ScopeBatchScopes(ISScopeBatchScopes impl)
 		{
-			// The argument must be a ScopeBatchScopes, or the cast throws. The new wrapper shares
-			// the native object with the one passed in.
-			m_Impl = ((ScopeBatchScopes)impl).COM_INTERFACE;
+			// The argument must be a ScopeBatchScopes, or the cast throws. The new wrapper takes
+			// its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISScopeBatchScopes source = ((ScopeBatchScopes)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISScopeBatchScopes)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
@@ -1200,8 +1221,11 @@ namespace AlraLios.Enterprise
 		public DynamicRecipientProfileValueMapping(ISDynamicRecipientProfileValueMapping impl)
 		{
 			// The argument must be a DynamicRecipientProfileValueMapping, or the cast throws. The
-			// new wrapper shares the native object with the one passed in.
-			m_Impl = ((DynamicRecipientProfileValueMapping)impl).COM_INTERFACE;
+			// new wrapper takes its own reference to the native object of the one passed in.
+			AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping source = ((DynamicRecipientProfileValueMapping)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		// Destructor
