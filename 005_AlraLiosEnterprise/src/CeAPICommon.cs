@@ -55,9 +55,12 @@ namespace AlraLios.Enterprise
 		{ 
 			// Only a FileOpOptionalInfo passes this cast; any other implementation of the
 			// interface throws InvalidCastException, and a null argument throws
-			// NullReferenceException. The new wrapper shares the same underlying reference, so
-			// disposing either one releases it for both.
-			m_Impl = ((FileOpOptionalInfo)impl).COM_INTERFACE;
+			// NullReferenceException. The new wrapper takes its own reference to the same object, so
+			// disposing either one leaves the other usable.
+			AlraLios.Enterprise.Internal.ISFileOpOptionalInfo source = ((FileOpOptionalInfo)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISFileOpOptionalInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
@@ -273,7 +276,10 @@ namespace AlraLios.Enterprise
 
 		public StreamingUploadFile(ISStreamingUploadFile impl) 
 		{ 
-			m_Impl = ((StreamingUploadFile)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISStreamingUploadFile source = ((StreamingUploadFile)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISStreamingUploadFile)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~StreamingUploadFile()
@@ -347,7 +353,10 @@ m_Impl.PutContent(pBytes);
 
 		public Events(ISEvents impl) 
 		{ 
-			m_Impl = ((Events)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEvents source = ((Events)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISEvents)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~Events()
@@ -471,7 +480,10 @@ m_Impl.Delete(eventToDelete);
 
 		public CalendarDays(ISCalendarDays impl) 
 		{ 
-			m_Impl = ((CalendarDays)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISCalendarDays source = ((CalendarDays)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISCalendarDays)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~CalendarDays()
@@ -665,7 +677,10 @@ m_Impl.Delete(dayToDelete);
 
 		public Notifications(ISNotifications impl) 
 		{ 
-			m_Impl = ((Notifications)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISNotifications source = ((Notifications)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISNotifications)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~Notifications()
@@ -783,7 +798,10 @@ m_Impl.Delete(dayToDelete);
 
 		public ObjectRelativeIDs(ISObjectRelativeIDs impl) 
 		{ 
-			m_Impl = ((ObjectRelativeIDs)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISObjectRelativeIDs source = ((ObjectRelativeIDs)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISObjectRelativeIDs)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~ObjectRelativeIDs()
@@ -909,7 +927,10 @@ m_Impl.Add(newId );
 
 		public Destinations(ISDestinations impl) 
 		{ 
-			m_Impl = ((Destinations)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISDestinations source = ((Destinations)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISDestinations)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~Destinations()
@@ -1096,9 +1117,12 @@ m_Impl.Delete(itemToDelete);
 
 		public CalendarDay(ISCalendarDay impl) 
 		{ 
-			// The argument must be a CalendarDay; the new wrapper shares its underlying reference,
-			// so disposing one invalidates the other.
-			m_Impl = ((CalendarDay)impl).COM_INTERFACE;
+			// The argument must be a CalendarDay; the new wrapper takes its own reference to the
+			// same object, so disposing one leaves the other usable.
+			AlraLios.Enterprise.Internal.ISCalendarDay source = ((CalendarDay)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISCalendarDay)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~CalendarDay()
