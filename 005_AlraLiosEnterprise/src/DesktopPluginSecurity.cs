@@ -47,11 +47,14 @@ namespace AlraLios.Enterprise
 			}
 		}
 		/// <summary>
-		/// Accepts only another DesktopPluginSecurity and shares its COM reference.
+		/// Accepts only another DesktopPluginSecurity and takes its own reference to its COM object.
 		/// </summary>
 		public DesktopPluginSecurity (ISDesktopPluginSecurity impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.DesktopPluginSecurity) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISDesktopPluginSecurity source = ((AlraLios.Enterprise.DesktopPluginSecurity)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISDesktopPluginSecurity)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~DesktopPluginSecurity(){Dispose();}
