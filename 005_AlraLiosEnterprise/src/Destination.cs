@@ -63,9 +63,12 @@ namespace AlraLios.Enterprise
 		/// <param name="impl"><see cref="AlraLios.Enterprise.ISDestination"/> to use for implementation</param>
 		public Destination(ISDestination impl)
 		{ 
-			// Throws InvalidCastException unless impl is this wrapper class; the wrappers then
-			// share m_Impl, so disposing either one breaks the other.
-			this.m_Impl = ((Destination)impl).COM_INTERFACE; 
+			// Throws InvalidCastException unless impl is this wrapper class; the new wrapper
+			// takes its own reference, so disposing either one leaves the other usable.
+			AlraLios.Enterprise.Internal.ISDestination source = ((Destination)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISDestination)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 		
 		~Destination(){ 
