@@ -21,10 +21,10 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		internal DestinationFormats(AlraLios.Enterprise.Internal.ISDestinationFormats impl) { m_Impl = impl; }
 		/// <summary>
-		/// impl must be a DestinationFormats instance; the shared COM object is then released by
-		/// whichever wrapper is disposed first.
+		/// impl must be a DestinationFormats instance; the new wrapper holds its own reference to
+		/// the same COM object.
 		/// </summary>
-		public DestinationFormats(ISDestinationFormats impl) { m_Impl=((DestinationFormats)impl).COM_INTERFACE; }
+		public DestinationFormats(ISDestinationFormats impl) { AlraLios.Enterprise.Internal.ISDestinationFormats source = ((DestinationFormats)impl).COM_INTERFACE; System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source); m_Impl = (AlraLios.Enterprise.Internal.ISDestinationFormats)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source); System.Runtime.InteropServices.Marshal.Release(unknown); }
 		~DestinationFormats() { Dispose(); }
 		#endregion
 		#region Additional methods
