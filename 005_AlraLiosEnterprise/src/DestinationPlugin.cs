@@ -34,7 +34,7 @@ namespace AlraLios.Enterprise
 		/// Only accepts a DestinationPlugin instance; any other ISDestinationPlugin implementation
 		/// fails the cast with InvalidCastException.
 		/// </summary>
-		public DestinationPlugin(ISDestinationPlugin impl) : base((ISInfoObject)impl) { m_Impl=((DestinationPlugin)impl).COM_INTERFACE; }
+		public DestinationPlugin(ISDestinationPlugin impl) : base((ISInfoObject)impl) { AlraLios.Enterprise.Internal.ISDestinationPlugin source = ((DestinationPlugin)impl).COM_INTERFACE; System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source); m_Impl = (AlraLios.Enterprise.Internal.ISDestinationPlugin)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source); System.Runtime.InteropServices.Marshal.Release(unknown); }
 		/// <summary>
 		/// Runs Dispose on the finalizer thread when the caller never disposed, so the COM
 		/// reference is still released.
