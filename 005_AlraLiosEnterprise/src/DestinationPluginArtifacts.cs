@@ -21,10 +21,10 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		public DestinationPluginArtifacts(AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts impl) { m_Impl = impl; }
 		/// <summary>
-		/// The cast requires a DestinationPluginArtifacts instance; the new wrapper shares the same
-		/// COM interface, so disposing either one releases it for both.
+		/// The cast requires a DestinationPluginArtifacts instance; the new wrapper holds its own
+		/// reference to the same COM object, so disposing either one leaves the other usable.
 		/// </summary>
-		public DestinationPluginArtifacts(ISDestinationPluginArtifacts impl) { m_Impl=((DestinationPluginArtifacts)impl).COM_INTERFACE; }
+		public DestinationPluginArtifacts(ISDestinationPluginArtifacts impl) { AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts source = ((DestinationPluginArtifacts)impl).COM_INTERFACE; System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source); m_Impl = (AlraLios.Enterprise.Internal.ISDestinationPluginArtifacts)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source); System.Runtime.InteropServices.Marshal.Release(unknown); }
 		/// <summary>
 		/// Finalizer fallback that releases the COM object when Dispose was never called.
 		/// </summary>
