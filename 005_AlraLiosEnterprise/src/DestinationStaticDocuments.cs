@@ -21,10 +21,10 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		internal DestinationStaticDocuments(AlraLios.Enterprise.Internal.ISDestinationStaticDocuments impl) { m_Impl = impl; }
 		/// <summary>
-		/// Works only when impl is a DestinationStaticDocuments; both wrappers then share one COM
-		/// interface.
+		/// Works only when impl is a DestinationStaticDocuments; the new wrapper holds its own
+		/// reference to the same COM object.
 		/// </summary>
-		public DestinationStaticDocuments(ISDestinationStaticDocuments impl) { m_Impl=((DestinationStaticDocuments)impl).COM_INTERFACE; }
+		public DestinationStaticDocuments(ISDestinationStaticDocuments impl) { AlraLios.Enterprise.Internal.ISDestinationStaticDocuments source = ((DestinationStaticDocuments)impl).COM_INTERFACE; System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source); m_Impl = (AlraLios.Enterprise.Internal.ISDestinationStaticDocuments)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source); System.Runtime.InteropServices.Marshal.Release(unknown); }
 		~DestinationStaticDocuments() { Dispose(); }
 		#endregion
 		#region Additional methods
