@@ -47,11 +47,14 @@ namespace AlraLios.Enterprise
 			}
 		}
 		/// <summary>
-		/// Accepts only the concrete EffectiveCheckRight and shares its COM reference with it.
+		/// Accepts only the concrete EffectiveCheckRight and takes its own reference to its COM object.
 		/// </summary>
 		public EffectiveCheckRight (ISEffectiveRight impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.EffectiveCheckRight) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEffectiveRight source = ((AlraLios.Enterprise.EffectiveCheckRight)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISEffectiveRight)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~EffectiveCheckRight(){Dispose();}
