@@ -53,7 +53,10 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		public EffectivePrincipal (ISEffectivePrincipal impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.EffectivePrincipal) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEffectivePrincipal source = ((AlraLios.Enterprise.EffectivePrincipal)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISEffectivePrincipal)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~EffectivePrincipal(){Dispose();}
