@@ -48,7 +48,10 @@ namespace AlraLios.Enterprise
 		}
 		public EffectiveRights (ISEffectiveRights impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.EffectiveRights) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEffectiveRights source = ((AlraLios.Enterprise.EffectiveRights)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISEffectiveRights)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~EffectiveRights(){Dispose();}
