@@ -52,7 +52,10 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		public EffectiveRole (ISEffectiveRole impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.EffectiveRole) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEffectiveRole source = ((AlraLios.Enterprise.EffectiveRole)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISEffectiveRole)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~EffectiveRole(){Dispose();}
