@@ -50,7 +50,10 @@ namespace AlraLios.Enterprise
 		}
 		public EffectiveRoles (ISEffectiveRoles impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.EffectiveRoles) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISEffectiveRoles source = ((AlraLios.Enterprise.EffectiveRoles)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISEffectiveRoles)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~EffectiveRoles(){Dispose();}
