@@ -57,9 +57,12 @@ namespace AlraLios.Enterprise
         /// <param name="impl">Object to wrap</param>
         public Actions(ISActions impl)
         {
-            // Only accepts an Actions instance, otherwise InvalidCastException. Both wrappers then
-            // share the COM object, so disposing one invalidates the other.
-            this.m_Impl = ((Actions)impl).COM_INTERFACE;
+            // Only accepts an Actions instance, otherwise InvalidCastException. The new wrapper
+            // takes its own reference, so disposing one leaves the other usable.
+            AlraLios.Enterprise.Internal.ISActions source = ((Actions)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISActions)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         /// <summary>
         /// Destructor
