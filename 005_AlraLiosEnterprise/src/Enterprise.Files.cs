@@ -68,9 +68,12 @@ namespace AlraLios.Enterprise
         public Files(ISFiles impl)
         {
             // Only works when impl is really a Files instance. Any other ISFiles implementation
-            // makes the cast throw InvalidCastException. Both wrappers then share one COM object,
-            // so disposing either one releases it for both.
-            this.m_Impl = ((Files)impl).COM_INTERFACE;
+            // makes the cast throw InvalidCastException. The new wrapper takes its own reference,
+            // so disposing either one leaves the other usable.
+            AlraLios.Enterprise.Internal.ISFiles source = ((Files)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISFiles)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         /// <summary>
         /// Destructor
