@@ -52,7 +52,10 @@ namespace AlraLios.Enterprise
 		{
 			// Only accepts an ExplicitPrincipal. Any other implementation throws
 			// InvalidCastException.
-			m_Impl = ((ExplicitPrincipal)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitPrincipal source = ((ExplicitPrincipal)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitPrincipal)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~ExplicitPrincipal()
