@@ -90,7 +90,10 @@ namespace AlraLios.Enterprise
 		{
 			// Only accepts an ExplicitPrincipals instance. Any other implementation throws
 			// InvalidCastException.
-			m_Impl = ((ExplicitPrincipals)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitPrincipals source = ((ExplicitPrincipals)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitPrincipals)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~ExplicitPrincipals()
