@@ -54,12 +54,15 @@ namespace AlraLios.Enterprise
 		}
 		/// <summary>
 		/// Only accepts another ExplicitRight; any other implementation of the interface fails the
-		/// cast, and both wrappers then share one COM reference, so disposing either leaves the
-		/// other disposed in effect.
+		/// cast, and the new wrapper takes its own COM reference, so disposing either leaves the
+		/// other usable.
 		/// </summary>
 		public ExplicitRight (ISExplicitRight impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.ExplicitRight) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitRight source = ((AlraLios.Enterprise.ExplicitRight)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitRight)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		/// <summary>
