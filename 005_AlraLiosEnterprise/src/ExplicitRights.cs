@@ -87,7 +87,10 @@ namespace AlraLios.Enterprise
 		{
 			// Only accepts an ExplicitRights instance. Any other implementation throws
 			// InvalidCastException.
-			m_Impl = ((ExplicitRights)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitRights source = ((ExplicitRights)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitRights)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~ExplicitRights()
