@@ -47,11 +47,14 @@ namespace AlraLios.Enterprise
 			}
 		}
 		/// <summary>
-		/// Shares the COM reference of another ExplicitRole; disposing one releases it for both.
+		/// Takes its own COM reference to the object of another ExplicitRole; each is disposed separately.
 		/// </summary>
 		public ExplicitRole (ISExplicitRole impl)
 		{
-			m_Impl = ((AlraLios.Enterprise.ExplicitRole) impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitRole source = ((AlraLios.Enterprise.ExplicitRole)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitRole)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~ExplicitRole(){Dispose();}
