@@ -87,7 +87,10 @@ namespace AlraLios.Enterprise
 		{
 			// Only accepts an ExplicitRoles instance. Any other implementation throws
 			// InvalidCastException.
-			m_Impl = ((ExplicitRoles)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Internal.ISExplicitRoles source = ((ExplicitRoles)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISExplicitRoles)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 
 		~ExplicitRoles()
