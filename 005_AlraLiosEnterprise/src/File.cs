@@ -32,7 +32,10 @@ namespace AlraLios.Enterprise
         }
         public File(AlraLios.Enterprise.ISFile impl)
         {
-            m_Impl = ((AlraLios.Enterprise.File)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISFile source = ((AlraLios.Enterprise.File)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISFile)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~File()
         {
