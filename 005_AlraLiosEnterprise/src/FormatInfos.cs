@@ -20,9 +20,9 @@ namespace AlraLios.Enterprise
 		/// </summary>
 		public FormatInfos(AlraLios.Enterprise.Internal.ISFormatInfos impl) { m_Impl = impl; }
 		/// <summary>
-		/// Requires a FormatInfos instance; both wrappers then share one COM interface.
+		/// Requires a FormatInfos instance; the result holds its own reference to its COM object.
 		/// </summary>
-		public FormatInfos(ISFormatInfos impl) { m_Impl=((FormatInfos)impl).COM_INTERFACE; }
+		public FormatInfos(ISFormatInfos impl) { AlraLios.Enterprise.Internal.ISFormatInfos source = ((FormatInfos)impl).COM_INTERFACE; System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source); m_Impl = (AlraLios.Enterprise.Internal.ISFormatInfos)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source); System.Runtime.InteropServices.Marshal.Release(unknown); }
 		~FormatInfos() { Dispose(); }
 		#endregion
 		#region Additional methods
