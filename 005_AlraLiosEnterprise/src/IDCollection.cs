@@ -39,7 +39,10 @@ namespace AlraLios.Enterprise
         /// </summary>
         public IDCollection(AlraLios.Enterprise.ISIDCollection impl)
         {
-            m_Impl = ((AlraLios.Enterprise.IDCollection)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISIDCollection source = ((AlraLios.Enterprise.IDCollection)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISIDCollection)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         /// <summary>
         /// The finalizer shares Dispose, so a wrapper that is never disposed still releases its COM
