@@ -225,13 +225,15 @@ namespace AlraLios.Enterprise
         }
 
         /// <summary>
-        /// Takes over the COM reference held by another InfoObject. Both wrappers then refer to the
-        /// same runtime callable wrapper, so disposing either one releases it for both. impl must
-        /// be an InfoObject, or the cast throws.
+        /// Takes its own reference to the COM object of another InfoObject, so disposing either one
+        /// leaves the other usable. impl must be an InfoObject, or the cast throws.
         /// </summary>
         public InfoObject (ISInfoObject impl)
 		{
-            m_Impl = ((InfoObject)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISInfoObject source = ((InfoObject)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISInfoObject)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 		/// <summary>
 		/// The finalizer path also releases the COM object, so wrappers that are never disposed
