@@ -517,9 +517,12 @@ namespace AlraLios.Enterprise
 		// Factory function
 		public InfoObjectsCollections(ISInfoObjectsCollection impl)
 		{
-			// Throws InvalidCastException unless impl is an InfoObjects.Collections instance; both
-			// wrappers then share one COM object.
-			m_Impl = ((InfoObjectsCollections)impl).COM_INTERFACE;
+			// Throws InvalidCastException unless impl is an InfoObjects.Collections instance; the new
+			// wrapper then takes its own reference to the COM object.
+			AlraLios.Enterprise.Internal.ISInfoObjectsCollection source = ((InfoObjectsCollections)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			m_Impl = (AlraLios.Enterprise.Internal.ISInfoObjectsCollection)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 		~InfoObjectsCollections()
 		{
