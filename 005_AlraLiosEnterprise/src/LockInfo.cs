@@ -35,7 +35,10 @@ namespace AlraLios.Enterprise
         /// </summary>
         public LockInfo(AlraLios.Enterprise.ISLockInfo impl)
         {
-            m_Impl = ((AlraLios.Enterprise.LockInfo)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISLockInfo source = ((AlraLios.Enterprise.LockInfo)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISLockInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~LockInfo()
         {
