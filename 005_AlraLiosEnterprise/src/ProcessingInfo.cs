@@ -65,8 +65,11 @@ namespace AlraLios.Enterprise
 		public ProcessingInfo(ISProcessingInfo impl)
 		{ 
 			// Throws InvalidCastException for any ISProcessingInfo that is not this wrapper class;
-			// the two wrappers then share one COM object, so disposing one invalidates the other.
-			this.m_Impl = ((ProcessingInfo)impl).COM_INTERFACE; 
+			// the new wrapper takes its own reference, so disposing one leaves the other usable.
+			AlraLios.Enterprise.Internal.ISProcessingInfo source = ((ProcessingInfo)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISProcessingInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 		
 		~ProcessingInfo(){ 
