@@ -35,7 +35,10 @@ namespace AlraLios.Enterprise
         /// </summary>
         public Property(AlraLios.Enterprise.ISProperty impl)
         {
-            m_Impl = ((AlraLios.Enterprise.Property)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISProperty source = ((AlraLios.Enterprise.Property)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISProperty)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~Property()
         {
