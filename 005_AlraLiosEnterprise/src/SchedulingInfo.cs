@@ -79,8 +79,11 @@ namespace AlraLios.Enterprise
 		public SchedulingInfo(ISSchedulingInfo impl)
 		{ 
 			// Throws InvalidCastException unless impl is this wrapper class. The new wrapper
-			// shares the same COM object, so disposing either one breaks the other.
-			this.m_Impl = ((SchedulingInfo)impl).COM_INTERFACE; 
+			// takes its own reference, so disposing either one leaves the other usable.
+			AlraLios.Enterprise.Internal.ISSchedulingInfo source = ((SchedulingInfo)impl).COM_INTERFACE;
+			System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+			this.m_Impl = (AlraLios.Enterprise.Internal.ISSchedulingInfo)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+			System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 		
 		/// <summary>
