@@ -33,7 +33,10 @@ namespace AlraLios.Enterprise
         }
         public StreamingFile(AlraLios.Enterprise.ISStreamingFile impl)
         {
-            m_Impl = ((AlraLios.Enterprise.StreamingFile)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISStreamingFile source = ((AlraLios.Enterprise.StreamingFile)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISStreamingFile)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~StreamingFile()
         {
