@@ -42,7 +42,10 @@ namespace AlraLios.Enterprise
         /// </summary>
         public URIManager(AlraLios.Enterprise.ISURIManager impl)
         {
-            m_Impl = ((AlraLios.Enterprise.URIManager)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISURIManager source = ((AlraLios.Enterprise.URIManager)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISURIManager)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~URIManager()
         {
