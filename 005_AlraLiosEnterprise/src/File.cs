@@ -61,14 +61,14 @@ namespace AlraLios.Enterprise
             System.GC.KeepAlive(m_Impl);
         }
         /// <summary>
-        /// optionalInfo must be a FileOpOptionalInfo wrapper; null or another type fails the cast
-        /// or the member access before the COM call.
+        /// optionalInfo must be a FileOpOptionalInfo wrapper or null; another type fails the cast
+        /// before the COM call. Null is passed on as no optional info.
         /// </summary>
         public void Overwrite(object localData, object optionalInfo)
         {
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(GetType().ToString());
-            m_Impl.Overwrite(localData, (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
+            m_Impl.Overwrite(localData, optionalInfo == null ? null : (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
             System.GC.KeepAlive(m_Impl);
         }
         /// <summary>
@@ -82,14 +82,14 @@ namespace AlraLios.Enterprise
             System.GC.KeepAlive(m_Impl);
         }
         /// <summary>
-        /// Same cast rule as Overwrite: optionalInfo must be a non-null FileOpOptionalInfo.
+        /// Same cast rule as Overwrite: optionalInfo must be a FileOpOptionalInfo or null.
         /// </summary>
         public AlraLios.Enterprise.StreamingUploadFile StreamingOverwrite(int size, object optionalInfo)
         {
             AlraLios.Enterprise.Internal.ISStreamingUploadFile result;
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(GetType().ToString());
-            result = m_Impl.StreamingOverwrite(size, (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
+            result = m_Impl.StreamingOverwrite(size, optionalInfo == null ? null : (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
             System.GC.KeepAlive(m_Impl);
             if (result == null)
                 return null;
