@@ -73,6 +73,40 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AddsAFileWithoutOptionalInfo()
+        {
+            InfoStore store = Logon("alice", "secret");
+            InfoObject report = store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = 201")[1];
+            string local = Path.GetTempFileName();
+            System.IO.File.WriteAllText(local, "no options");
+            object data = null;
+            report.Files.Add(local, 1, null).CopyTo(ref data);
+            Assert.Equal("no options", System.Text.Encoding.UTF8.GetString((byte[])data));
+        }
+
+        sealed class ChunkedFile : AlraLios.Enterprise.Internal.ISStreamingFile
+        {
+            int m_next;
+            readonly byte[][] m_chunks;
+            public ChunkedFile(params string[] chunks) { m_chunks = Array.ConvertAll(chunks, System.Text.Encoding.ASCII.GetBytes); }
+            public void OpenFile() { }
+            public void CloseFile() { }
+            public object NextChunk { get { return m_next < m_chunks.Length ? m_chunks[m_next++] : new byte[0]; } }
+        }
+
+        [Fact]
+        public void ReadsStreamedContentInSmallPiecesWithoutLosingBytes()
+        {
+            InfoObject.StreamContent content = new InfoObject.StreamContent();
+            content.m_sfile = new StreamingFile(new ChunkedFile("0123456789"));
+            byte[] piece = new byte[4];
+            string all = "";
+            for (int read; (read = content.ReadContent(null, piece, 0, piece.Length)) > 0; )
+                all += System.Text.Encoding.ASCII.GetString(piece, 0, read);
+            Assert.Equal("0123456789", all);
+        }
+
+        [Fact]
         public void ReadsAndSetsRightsOnAnObject()
         {
             InfoStore admin = Logon("Administrator", "");
