@@ -58,10 +58,14 @@ namespace AlraLios.Enterprise
 		public DocumentObjects(ISDocumentObjects impl)
 		{
 			object tmpImpl;
-			// The new wrapper takes the same component reference as impl, without calling AddRef.
-			// Both wrappers call ReleaseComObject when disposed, so disposing one can leave the
-			// other pointing at a component that has already been released.
+			// The new wrapper takes a component reference of its own, so each wrapper's
+			// ReleaseComObject on Dispose releases only its own.
 			tmpImpl = ((DocumentObjects)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			m_Impl = (AlraLios.Enterprise.Internal.ISDocumentObjects)tmpImpl;
 		}
 
@@ -279,9 +283,14 @@ namespace AlraLios.Enterprise
         }
         public DocumentObject(ISDocumentObject impl) {
             System.Object tmpImpl;
-			// The cast fails unless impl is a DocumentObject. The component reference is shared
-			// with impl without an AddRef, so the two wrappers do not have independent lifetimes.
+			// The cast fails unless impl is a DocumentObject. The new wrapper takes a component
+			// reference of its own, so the two wrappers have independent lifetimes.
 			tmpImpl = ((DocumentObject)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			this.m_Impl = (AlraLios.Enterprise.Internal.ISDocumentObject)tmpImpl;
         }
         ~DocumentObject() {
@@ -344,8 +353,13 @@ namespace AlraLios.Enterprise
         }
         public DestinationPluginArtifact(ISDestinationPluginArtifact impl) {
             System.Object tmpImpl;
-			// The reference is shared with impl, and both wrappers release it when disposed.
+			// The new wrapper takes a reference of its own, so each wrapper releases only its own.
 			tmpImpl = ((DestinationPluginArtifact)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			this.m_Impl = (AlraLios.Enterprise.Internal.ISDestinationPluginArtifact)tmpImpl;
         }
         ~DestinationPluginArtifact() {
@@ -422,8 +436,13 @@ namespace AlraLios.Enterprise
         }
         public DestinationStaticDocument(ISDestinationStaticDocument impl) {
             System.Object tmpImpl;
-			// The reference is shared with impl without an AddRef.
+			// The new wrapper takes a reference of its own, so each wrapper releases only its own.
 			tmpImpl = ((DestinationStaticDocument)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			this.m_Impl = (AlraLios.Enterprise.Internal.ISDestinationStaticDocument)tmpImpl;
         }
         ~DestinationStaticDocument() {
@@ -484,9 +503,14 @@ namespace AlraLios.Enterprise
         }
         public ObjectPrincipals(ISObjectPrincipals impl) {
             object tmpImpl;
-			// The cast throws for anything other than an ObjectPrincipals. The component reference
-			// is shared, not duplicated.
+			// The cast throws for anything other than an ObjectPrincipals. The new wrapper takes a
+			// component reference of its own.
 			tmpImpl = ((ObjectPrincipals)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			m_Impl = (AlraLios.Enterprise.Internal.ISObjectPrincipals)tmpImpl;
         }
         ~ObjectPrincipals() {
@@ -624,8 +648,13 @@ namespace AlraLios.Enterprise
         }
         public ObjectPrincipal(ISObjectPrincipal impl) {
             object tmpImpl;
-			// Shares impl's component reference, so disposing either wrapper releases it for both.
+			// Takes a component reference of its own, so disposing either wrapper leaves the other usable.
 			tmpImpl = ((ObjectPrincipal)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			m_Impl = (AlraLios.Enterprise.Internal.ISObjectPrincipal)tmpImpl;
         }
         ~ObjectPrincipal() {
@@ -800,8 +829,13 @@ namespace AlraLios.Enterprise
         }
         public SecurityLimits(ISSecurityLimits impl) {
             object tmpImpl;
-			// The reference is shared with impl without an AddRef.
+			// The new wrapper takes a reference of its own, so each wrapper releases only its own.
 			tmpImpl = ((SecurityLimits)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			m_Impl = (AlraLios.Enterprise.Internal.ISSecurityLimits)tmpImpl;
         }
         ~SecurityLimits() {
@@ -959,8 +993,13 @@ namespace AlraLios.Enterprise
         }
         public SecurityRights(ISSecurityRights impl) {
             object tmpImpl;
-			// The reference is shared with impl without an AddRef.
+			// The new wrapper takes a reference of its own, so each wrapper releases only its own.
 			tmpImpl = ((SecurityRights)impl).COM_INTERFACE;
+			if (tmpImpl != null && System.Runtime.InteropServices.Marshal.IsComObject(tmpImpl)) {
+				System.IntPtr tmpUnkPtr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(tmpImpl);
+				tmpImpl = System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(tmpUnkPtr, tmpImpl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(tmpUnkPtr);
+			}
 			m_Impl = (AlraLios.Enterprise.Internal.ISSecurityRights)tmpImpl;
         }
         ~SecurityRights() {
