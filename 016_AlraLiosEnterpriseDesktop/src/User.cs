@@ -16,7 +16,15 @@ namespace AlraLios.Enterprise.Desktop
 
 		public User(PluginInterface existingObject) : base(existingObject)
 		{
-			m_Impl = (Internal.ISUserBase)existingObject.COM_INTERFACE;
+			object src = existingObject.COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl = (Internal.ISUserBase)src;
 		}
 
 		public override void Dispose()
