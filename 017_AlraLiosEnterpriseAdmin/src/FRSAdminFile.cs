@@ -45,11 +45,19 @@ namespace AlraLios.Enterprise.Admin
         }
 
         /// <summary>
-        /// impl must be an FRSAdminFile, or the cast throws; both wrappers then share one RCW.
+        /// impl must be an FRSAdminFile, or the cast throws; the new wrapper takes its own reference to the COM object.
         /// </summary>
         public FRSAdminFile(ISFRSAdminFile impl)
         {
-            this.m_Impl = ((FRSAdminFile)impl).COM_INTERFACE;
+            COMAdmin.ISFRSAdminFile src = ((FRSAdminFile)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (COMAdmin.ISFRSAdminFile)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
@@ -64,8 +72,8 @@ namespace AlraLios.Enterprise.Admin
         {
             if (this.m_Impl != null)
             {
-                // Affects every wrapper that shares this RCW, including ones built from it by the
-                // public constructor.
+                // Affects every holder of this RCW; wrappers built by the public constructor hold
+                // a reference of their own.
                 if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }
