@@ -46,12 +46,20 @@ namespace AlraLios.Enterprise.Admin
         }
 
         /// <summary>
-        /// impl must be an FRSAdminFiles, or the cast throws InvalidCastException. Both wrappers
-        /// then hold one RCW, so Dispose on either releases it for both.
+        /// impl must be an FRSAdminFiles, or the cast throws InvalidCastException. The new wrapper
+        /// takes its own reference to the COM object, so Dispose on either leaves the other usable.
         /// </summary>
         public FRSAdminFiles(ISFRSAdminFiles impl)
         {
-            this.m_Impl = ((FRSAdminFiles)impl).COM_INTERFACE;
+            COMAdmin.ISFRSAdminFiles src = ((FRSAdminFiles)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (COMAdmin.ISFRSAdminFiles)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         ~FRSAdminFiles()
