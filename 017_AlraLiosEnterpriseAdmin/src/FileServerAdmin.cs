@@ -68,12 +68,20 @@ namespace AlraLios.Enterprise.Admin
         }
 
         /// <summary>
-        /// impl must be a FileServerAdmin, or the cast throws InvalidCastException. Both wrappers
-        /// then share one RCW.
+        /// impl must be a FileServerAdmin, or the cast throws InvalidCastException. The new wrapper
+        /// takes its own reference to the COM object.
         /// </summary>
         public FileServerAdmin(ISFileRepositoryServerAdmin impl)
         {
-            this.m_Impl = ((FileServerAdmin)impl).COM_INTERFACE;
+            COMAdmin.ISFileRepositoryServerAdmin src = ((FileServerAdmin)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (COMAdmin.ISFileRepositoryServerAdmin)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
