@@ -64,12 +64,20 @@ public partial class CacheServerAdmin : MarshalByRefObject, System.IDisposable, 
   
   
   /// <summary>
-  /// Only a CacheServerAdmin is accepted. The two wrappers then share one COM reference, so
-  /// disposing either can leave the other unusable.
+  /// Only a CacheServerAdmin is accepted. The new wrapper takes its own COM reference, so
+  /// disposing either leaves the other usable.
   /// </summary>
   public CacheServerAdmin(ISCacheServerAdmin impl)
   {
-    m_Impl = ((CacheServerAdmin)impl).COM_INTERFACE;
+    Internal.ISCacheServerAdmin src = ((CacheServerAdmin)impl).COM_INTERFACE;
+    // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+    if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+    {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (Internal.ISCacheServerAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+    }
+    m_Impl = src;
   }
   
  
