@@ -75,13 +75,20 @@ public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, I
   
   
   /// <summary>
-  /// Only a PageServerAdmin is accepted; any other implementation throws InvalidCastException. Both
-  /// wrappers then share one COM reference, so once either is disposed, calls through the other may
-  /// fail.
+  /// Only a PageServerAdmin is accepted; any other implementation throws InvalidCastException. The
+  /// new wrapper takes its own COM reference, so disposing either leaves the other usable.
   /// </summary>
   public PageServerAdmin(ISPageServerAdmin impl)
   {
-    m_Impl = ((PageServerAdmin)impl).COM_INTERFACE;
+    Internal.ISPageServerAdmin src = ((PageServerAdmin)impl).COM_INTERFACE;
+    // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+    if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+    {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (Internal.ISPageServerAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+    }
+    m_Impl = src;
   }
   
  
@@ -436,12 +443,20 @@ public partial class PageServerConnections : MarshalByRefObject, System.IDisposa
   
   
   /// <summary>
-  /// Only a PageServerConnections is accepted, otherwise InvalidCastException is thrown. Both
-  /// wrappers share one COM reference, so disposing either affects the other.
+  /// Only a PageServerConnections is accepted, otherwise InvalidCastException is thrown. The
+  /// new wrapper takes its own COM reference, so disposing either leaves the other usable.
   /// </summary>
   public PageServerConnections(ISPageServerConnections impl)
   {
-    m_Impl = ((PageServerConnections)impl).COM_INTERFACE;
+    Internal.ISPageServerConnections src = ((PageServerConnections)impl).COM_INTERFACE;
+    // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+    if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+    {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (Internal.ISPageServerConnections)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+    }
+    m_Impl = src;
   }
   
  
