@@ -51,7 +51,15 @@ namespace AlraLios.Enterprise.Admin
     {
       // Only accepts this class; any other implementation of the interface makes the cast throw
       // InvalidCastException.
-      m_Impl = ((AlraLios.Enterprise.Admin.PageServerConnection)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Admin.Internal.ISPageServerConnection src = ((AlraLios.Enterprise.Admin.PageServerConnection)impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+      {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Admin.Internal.ISPageServerConnection)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
     }
     
 		~PageServerConnection()
