@@ -68,7 +68,15 @@ namespace AlraLios.Enterprise.Desktop
 		public PackageComponents(ISPackageComponents impl)
 		{
 			// keep the Implementation object
-			m_Impl = ((PackageComponents)impl).COM_INTERFACE;
+			AlraLios.Enterprise.Desktop.Internal.ISPackageComponents src = ((PackageComponents)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISPackageComponents)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 		#endregion
 
