@@ -78,7 +78,15 @@ namespace AlraLios.Enterprise.Admin
         /// </summary>
         public WebiServerAuditAdmin(AlraLios.Enterprise.Admin.ISWebiServerAuditAdmin impl)
         {
-            this.m_Impl = (AlraLios.Enterprise.Admin.Internal.ISWebiServerAuditAdmin) ((WebiServerAuditAdmin) impl).COM_INTERFACE;
+            AlraLios.Enterprise.Admin.Internal.ISWebiServerAuditAdmin src = ((WebiServerAuditAdmin) impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Admin.Internal.ISWebiServerAuditAdmin)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
