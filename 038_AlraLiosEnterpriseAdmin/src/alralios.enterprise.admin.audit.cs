@@ -129,10 +129,17 @@ public partial class AuditAdmin : System.MarshalByRefObject, IDisposable, AlraLi
 
   /// <summary>
   /// impl must be an AuditAdmin, otherwise the cast throws InvalidCastException. The new wrapper
-  /// shares the COM reference held by impl and takes no reference of its own.
+  /// takes a COM reference of its own, so disposing either leaves the other usable.
   /// </summary>
   public AuditAdmin(AlraLios.Enterprise.Admin.ISAuditAdmin impl) {
-	m_Impl = ((AuditAdmin)impl).COM_INTERFACE;
+	AlraLios.Enterprise.Admin.Internal.ISAuditAdmin src = ((AuditAdmin)impl).COM_INTERFACE;
+	// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+	if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+		System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+		src = (AlraLios.Enterprise.Admin.Internal.ISAuditAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+		System.Runtime.InteropServices.Marshal.Release(unk);
+	}
+	m_Impl = src;
   }
 
 
@@ -326,11 +333,18 @@ public partial class JobServerAuditAdmin : System.MarshalByRefObject, IDisposabl
   }
 
   /// <summary>
-  /// impl must be a JobServerAuditAdmin, otherwise InvalidCastException is thrown. The reference is
-  /// shared with impl, not added.
+  /// impl must be a JobServerAuditAdmin, otherwise InvalidCastException is thrown. The new wrapper
+  /// takes a COM reference of its own.
   /// </summary>
   public JobServerAuditAdmin(AlraLios.Enterprise.Admin.ISJobServerAuditAdmin impl) {
-	m_Impl = ((JobServerAuditAdmin)impl).COM_INTERFACE;
+	AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin src = ((JobServerAuditAdmin)impl).COM_INTERFACE;
+	// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+	if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+		System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+		src = (AlraLios.Enterprise.Admin.Internal.ISJobServerAuditAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+		System.Runtime.InteropServices.Marshal.Release(unk);
+	}
+	m_Impl = src;
   }
 
 
@@ -495,11 +509,18 @@ public partial class CMSAuditAdmin : System.MarshalByRefObject, IDisposable, Alr
   }
 
   /// <summary>
-  /// impl must be a CMSAuditAdmin, otherwise InvalidCastException is thrown. The reference is
-  /// shared with impl.
+  /// impl must be a CMSAuditAdmin, otherwise InvalidCastException is thrown. The new wrapper
+  /// takes a COM reference of its own.
   /// </summary>
   public CMSAuditAdmin(AlraLios.Enterprise.Admin.ISCMSAuditAdmin impl) {
-	m_Impl = ((CMSAuditAdmin)impl).COM_INTERFACE;
+	AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin src = ((CMSAuditAdmin)impl).COM_INTERFACE;
+	// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+	if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+		System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+		src = (AlraLios.Enterprise.Admin.Internal.ISCMSAuditAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+		System.Runtime.InteropServices.Marshal.Release(unk);
+	}
+	m_Impl = src;
   }
 
 
@@ -894,11 +915,18 @@ public partial class EventServerAuditAdmin : System.MarshalByRefObject, IDisposa
   }
 
   /// <summary>
-  /// impl must be an EventServerAuditAdmin, otherwise InvalidCastException is thrown. The reference
-  /// is shared with impl.
+  /// impl must be an EventServerAuditAdmin, otherwise InvalidCastException is thrown. The new wrapper
+  /// takes a COM reference of its own.
   /// </summary>
   public EventServerAuditAdmin(AlraLios.Enterprise.Admin.ISEventServerAuditAdmin impl) {
-	m_Impl = ((EventServerAuditAdmin)impl).COM_INTERFACE;
+	AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin src = ((EventServerAuditAdmin)impl).COM_INTERFACE;
+	// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+	if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+		System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+		src = (AlraLios.Enterprise.Admin.Internal.ISEventServerAuditAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+		System.Runtime.InteropServices.Marshal.Release(unk);
+	}
+	m_Impl = src;
   }
 
 
@@ -1084,10 +1112,17 @@ public partial class ReportApplicationServerAuditAdmin : System.MarshalByRefObje
 
   /// <summary>
   /// impl must be a ReportApplicationServerAuditAdmin, otherwise InvalidCastException is thrown.
-  /// The reference is shared with impl.
+  /// The new wrapper takes a COM reference of its own.
   /// </summary>
   public ReportApplicationServerAuditAdmin(AlraLios.Enterprise.Admin.ISReportApplicationServerAuditAdmin impl) {
-	m_Impl = ((ReportApplicationServerAuditAdmin)impl).COM_INTERFACE;
+	AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin src = ((ReportApplicationServerAuditAdmin)impl).COM_INTERFACE;
+	// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+	if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+		System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+		src = (AlraLios.Enterprise.Admin.Internal.ISReportApplicationServerAuditAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+		System.Runtime.InteropServices.Marshal.Release(unk);
+	}
+	m_Impl = src;
   }
 
 
@@ -1321,11 +1356,18 @@ public partial class CacheServerAuditAdmin : System.MarshalByRefObject, IDisposa
   }
 
   /// <summary>
-  /// impl must be a CacheServerAuditAdmin, otherwise InvalidCastException is thrown. The reference
-  /// is shared with impl.
+  /// impl must be a CacheServerAuditAdmin, otherwise InvalidCastException is thrown. The new wrapper
+  /// takes a COM reference of its own.
   /// </summary>
   public CacheServerAuditAdmin(AlraLios.Enterprise.Admin.ISCacheServerAuditAdmin impl) {
-	m_Impl = ((CacheServerAuditAdmin)impl).COM_INTERFACE;
+	AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin src = ((CacheServerAuditAdmin)impl).COM_INTERFACE;
+	// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+	if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+		System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+		src = (AlraLios.Enterprise.Admin.Internal.ISCacheServerAuditAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+		System.Runtime.InteropServices.Marshal.Release(unk);
+	}
+	m_Impl = src;
   }
 
 
