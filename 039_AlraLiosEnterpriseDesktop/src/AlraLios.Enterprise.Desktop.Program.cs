@@ -55,11 +55,21 @@ public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposab
 
 		/// <summary>
 		/// The argument must really be a BinaryProgram, or the cast throws InvalidCastException.
-		/// The new wrapper shares the same COM interface, so disposing either wrapper releases the
-		/// reference both of them use.
+		/// The new wrapper takes its own reference to the COM interface, so disposing either wrapper
+		/// leaves the other usable.
 		/// </summary>
 		public BinaryProgram(AlraLios.Enterprise.Desktop.ISBinaryProgram impl)
-		{ m_Impl = ((AlraLios.Enterprise.Desktop.BinaryProgram) impl).COM_INTERFACE; }
+		{
+			AlraLios.Enterprise.Desktop.Internal.ISBinaryProgram src = ((AlraLios.Enterprise.Desktop.BinaryProgram) impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISBinaryProgram)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
+		}
 
 		/// <summary>
 		/// The finalizer reuses Dispose. Because m_Impl is set to null after release, a second call
@@ -307,7 +317,17 @@ public partial class JavaProgram : System.MarshalByRefObject, System.IDisposable
 		{ m_Impl = impl; }
 
 		public JavaProgram(AlraLios.Enterprise.Desktop.ISJavaProgram impl)
-		{ m_Impl = ((AlraLios.Enterprise.Desktop.JavaProgram) impl).COM_INTERFACE; }
+		{
+			AlraLios.Enterprise.Desktop.Internal.ISJavaProgram src = ((AlraLios.Enterprise.Desktop.JavaProgram) impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISJavaProgram)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
+		}
 
 		~JavaProgram() { Dispose(); }
 
@@ -512,7 +532,17 @@ public partial class ScriptProgram : System.MarshalByRefObject, System.IDisposab
 		{ m_Impl = impl; }
 
 		public ScriptProgram(AlraLios.Enterprise.Desktop.ISScriptProgram impl)
-		{ m_Impl = ((AlraLios.Enterprise.Desktop.ScriptProgram) impl).COM_INTERFACE; }
+		{
+			AlraLios.Enterprise.Desktop.Internal.ISScriptProgram src = ((AlraLios.Enterprise.Desktop.ScriptProgram) impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISScriptProgram)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
+		}
 
 		~ScriptProgram() { Dispose(); }
 
@@ -703,7 +733,17 @@ public partial class ProgramGlobal : System.MarshalByRefObject, System.IDisposab
 		{ m_Impl = impl; }
 
 		public ProgramGlobal(AlraLios.Enterprise.Desktop.ISProgramGlobal impl)
-		{ m_Impl = ((AlraLios.Enterprise.Desktop.ProgramGlobal) impl).COM_INTERFACE; }
+		{
+			AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal src = ((AlraLios.Enterprise.Desktop.ProgramGlobal) impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISProgramGlobal)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
+		}
 
 		~ProgramGlobal() { Dispose(); }
 
