@@ -77,9 +77,17 @@ namespace AlraLios.Enterprise.Desktop {
         /// </summary>
         public FileEvent(ISFileEvent impl) {
             // The cast throws InvalidCastException for any ISFileEvent that is not a FileEvent.
-            // The new wrapper then holds the same COM interface object as the one it was built
-            // from, with no reference of its own added, so disposing either wrapper affects both.
-            m_Impl = ((FileEvent)impl).COM_INTERFACE;
+            // The new wrapper then takes its own reference to the COM interface object, so
+            // disposing either wrapper leaves the other usable.
+            AlraLios.Enterprise.Desktop.Internal.ISFileEvent src = ((FileEvent)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISFileEvent)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
@@ -213,9 +221,17 @@ namespace AlraLios.Enterprise.Desktop {
         /// </summary>
         public UserEvent(ISUserEvent impl) {
             // The cast throws InvalidCastException for any ISUserEvent that is not a UserEvent.
-            // The new wrapper then shares the COM interface object with the source wrapper, so
-            // disposing either one affects both.
-            m_Impl = ((UserEvent)impl).COM_INTERFACE;
+            // The new wrapper then takes its own reference to the COM interface object, so
+            // disposing either one leaves the other usable.
+            AlraLios.Enterprise.Desktop.Internal.ISUserEvent src = ((UserEvent)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISUserEvent)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
@@ -345,9 +361,17 @@ namespace AlraLios.Enterprise.Desktop {
         /// </summary>
         public ScheduleEvent(ISScheduleEvent impl) {
             // The cast throws InvalidCastException for any ISScheduleEvent that is not a
-            // ScheduleEvent. The new wrapper shares the COM interface object with the source
-            // wrapper, so disposing either one affects both.
-            m_Impl = ((ScheduleEvent)impl).COM_INTERFACE;
+            // ScheduleEvent. The new wrapper takes its own reference to the COM interface
+            // object, so disposing either one leaves the other usable.
+            AlraLios.Enterprise.Desktop.Internal.ISScheduleEvent src = ((ScheduleEvent)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISScheduleEvent)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
@@ -613,9 +637,17 @@ namespace AlraLios.Enterprise.Desktop {
         /// </summary>
         public Event(ISEvent impl)
             : base((ISInfoObject)impl) {
-            // The cast throws InvalidCastException for any ISEvent that is not an Event. Both
-            // wrappers then share one COM interface object, so disposing either one affects both.
-            m_Impl = ((Event)impl).COM_INTERFACE;
+            // The cast throws InvalidCastException for any ISEvent that is not an Event. The new
+            // wrapper then takes its own reference, so disposing either one leaves the other usable.
+            AlraLios.Enterprise.Desktop.Internal.ISEvent src = ((Event)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISEvent)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
 
