@@ -46,7 +46,15 @@ namespace AlraLios.Enterprise.Admin {
         {
             // Only works when impl is a JobServerDestinations; any other implementation of the
             // interface throws InvalidCastException here.
-            m_Impl = ((AlraLios.Enterprise.Admin.JobServerDestinations)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations src = ((AlraLios.Enterprise.Admin.JobServerDestinations)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         /// <summary>
@@ -214,7 +222,15 @@ namespace AlraLios.Enterprise.Admin {
         {
             // Requires impl to be a JobServerAdmin; other implementations throw
             // InvalidCastException.
-            m_Impl = ((AlraLios.Enterprise.Admin.JobServerAdmin)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin src = ((AlraLios.Enterprise.Admin.JobServerAdmin)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~JobServerAdmin ()
@@ -393,7 +409,15 @@ namespace AlraLios.Enterprise.Admin {
         {
             // Requires impl to be a JobServerDestination; other implementations throw
             // InvalidCastException.
-            m_Impl = ((AlraLios.Enterprise.Admin.JobServerDestination)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Admin.Internal.ISJobServerDestination src = ((AlraLios.Enterprise.Admin.JobServerDestination)impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && Marshal.IsComObject(src))
+            {
+                IntPtr unk = Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Admin.Internal.ISJobServerDestination)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
 
         ~JobServerDestination ()
