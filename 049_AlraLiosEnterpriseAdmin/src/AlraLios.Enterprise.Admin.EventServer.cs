@@ -59,9 +59,17 @@ public partial class EventServerAdminFiles
 	{
 		// The argument must be one of these wrapper classes; any other implementation of the
 		// interface fails the cast with InvalidCastException, and a null argument throws
-		// NullReferenceException. The new instance shares the same COM wrapper as impl, so
-		// disposing either releases it for both.
-		m_Impl = ((EventServerAdminFiles)impl).COM_INTERFACE;
+		// NullReferenceException. The new instance takes its own COM reference, so
+		// disposing either leaves the other usable.
+		AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFiles src = ((EventServerAdminFiles)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFiles)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 	~EventServerAdminFiles()
 	{
@@ -247,9 +255,17 @@ public partial class EventServerAdmin
 	/// <param name="impl">Provide an instance of this type that was not created by the .NET runtime.</param>
 	public EventServerAdmin(ISEventServerAdmin impl)
 	{
-		// Only an EventServerAdmin instance passes this cast. Both objects then share one COM
-		// wrapper, and disposing either leaves the other throwing ObjectDisposedException.
-		m_Impl = ((EventServerAdmin)impl).COM_INTERFACE;
+		// Only an EventServerAdmin instance passes this cast. The new object takes its own
+		// COM reference, so disposing either leaves the other usable.
+		AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin src = ((EventServerAdmin)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Admin.Internal.ISEventServerAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 	~EventServerAdmin()
 	{
@@ -260,8 +276,8 @@ public partial class EventServerAdmin
 		// Gracefully handle multiple calls to Dispose()
 		if ((object)m_Impl != null)
 		{
-			// Releases the wrapper that may be shared with other EventServerAdmin instances built
-			// from this one through the public interface constructor.
+			// Releases this instance's reference; instances built from this one through the
+			// public interface constructor hold their own.
 			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
@@ -393,9 +409,17 @@ public partial class EventServerAdminFile
 	/// <param name="impl">Provide an instance of this type that was not created by the .NET runtime.</param>
 	public EventServerAdminFile(ISEventServerAdminFile impl)
 	{
-		// Only an EventServerAdminFile instance passes this cast, and the COM wrapper is shared
-		// with impl afterwards, so disposing either one affects both.
-		m_Impl = ((EventServerAdminFile)impl).COM_INTERFACE;
+		// Only an EventServerAdminFile instance passes this cast, and the new wrapper takes its
+		// own COM reference, so disposing either one leaves the other usable.
+		AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFile src = ((EventServerAdminFile)impl).COM_INTERFACE;
+		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+			src = (AlraLios.Enterprise.Admin.Internal.ISEventServerAdminFile)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
+		m_Impl = src;
 	}
 	~EventServerAdminFile()
 	{
@@ -406,8 +430,8 @@ public partial class EventServerAdminFile
 		// Gracefully handle multiple calls to Dispose()
 		if ((object)m_Impl != null)
 		{
-			// Releases the wrapper, possibly shared with other instances built from this one
-			// through the public interface constructor.
+			// Releases this instance's reference; instances built from this one through the
+			// public interface constructor hold their own.
 			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			m_Impl = null;
 		}
