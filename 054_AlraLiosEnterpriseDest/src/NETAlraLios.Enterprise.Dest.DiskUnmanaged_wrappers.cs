@@ -217,7 +217,15 @@ namespace AlraLios.Enterprise.Dest
         {
             // Accepts only instances of this class; any other implementation of the interface
             // throws InvalidCastException.
-            this.m_Impl = ((DiskUnmanagedDestFiles) impl).COM_INTERFACE;
+            AlraLios.Enterprise.Dest.Internal.ISDestinationFiles src = ((DiskUnmanagedDestFiles) impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Dest.Internal.ISDestinationFiles)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         ~DiskUnmanagedDestFiles()
@@ -339,7 +347,15 @@ namespace AlraLios.Enterprise.Dest
         {
             // Accepts only instances of this class; any other implementation throws
             // InvalidCastException.
-            this.m_Impl = ((DiskUnmanagedOptions) impl).COM_INTERFACE;
+            AlraLios.Enterprise.Dest.Internal.ISDiskUnmanagedOptions src = ((DiskUnmanagedOptions) impl).COM_INTERFACE;
+            // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Dest.Internal.ISDiskUnmanagedOptions)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            this.m_Impl = src;
         }
 
         /// <summary>
