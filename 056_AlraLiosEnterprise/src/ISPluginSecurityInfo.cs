@@ -46,9 +46,17 @@ namespace AlraLios.Enterprise
 		}
 			public PluginSecurityInfo(ISPluginSecurityInfo impl)
 		{
-			// Throws InvalidCastException unless impl is a PluginSecurityInfo. The two wrappers
-			// then share one COM object, so disposing either one releases it.
-			m_Impl	= ((PluginSecurityInfo)impl).COM_INTERFACE;
+			// Throws InvalidCastException unless impl is a PluginSecurityInfo. The new wrapper
+			// takes its own reference to the COM object, so disposing either one leaves the other usable.
+			AlraLios.Enterprise.Internal.ISPluginSecurityInfo src = ((PluginSecurityInfo)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Internal.ISPluginSecurityInfo)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl	= src;
 		}
 
 		/// <summary>
@@ -177,9 +185,17 @@ namespace AlraLios.Enterprise
 		}
 			public RootFolderIDs(ISRootFolderIDs impl)
 		{
-			// Throws InvalidCastException unless impl is a RootFolderIDs, and both wrappers share
-			// the COM object.
-			m_Impl	= ((RootFolderIDs)impl).COM_INTERFACE;
+			// Throws InvalidCastException unless impl is a RootFolderIDs, and the new wrapper takes
+			// its own reference to the COM object.
+			AlraLios.Enterprise.Internal.ISRootFolderIDs src = ((RootFolderIDs)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Internal.ISRootFolderIDs)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl	= src;
 		}
 
 		~RootFolderIDs()
@@ -275,9 +291,17 @@ namespace AlraLios.Enterprise
 		}
 			public PluginRole(ISPluginRole impl)
 		{
-			// Throws InvalidCastException unless impl is a PluginRole, and both wrappers share the
-			// COM object.
-			m_Impl	= ((PluginRole)impl).COM_INTERFACE;
+			// Throws InvalidCastException unless impl is a PluginRole, and the new wrapper takes its
+			// own reference to the COM object.
+			AlraLios.Enterprise.Internal.ISPluginRole src = ((PluginRole)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Internal.ISPluginRole)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl	= src;
 		}
 
 		~PluginRole()
