@@ -103,10 +103,17 @@ namespace AlraLios.Enterprise.Desktop
 
 		public FavoritesFolder(AlraLios.Enterprise.Desktop.ISFavoritesFolder impl):base((AlraLios.Enterprise.ISInfoObject)impl)
 		{			
-			// Unwraps another wrapper's COM interface and does not create a new RCW, so this
-			// instance and the source share one runtime callable wrapper; disposing either one
-			// releases it for both.
-			m_Impl = ((AlraLios.Enterprise.Desktop.FavoritesFolder)impl).COM_INTERFACE;
+			// Takes its own reference to another wrapper's COM interface, so disposing either
+			// one leaves the other usable.
+			AlraLios.Enterprise.Desktop.Internal.ISFavoritesFolder src = ((AlraLios.Enterprise.Desktop.FavoritesFolder)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISFavoritesFolder)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}		
 
 		//------------------------------------------------------------------------------  
@@ -129,9 +136,8 @@ namespace AlraLios.Enterprise.Desktop
 			// test to raise ObjectDisposedException.
 			if (m_Impl != null) 
 			{
-				// ReleaseComObject decrements the runtime callable wrapper's count, so any other
-				// wrapper built over the same RCW, including those from the ISFavoritesFolder
-				// constructor, can no longer use it.
+				// ReleaseComObject decrements the runtime callable wrapper's count by this
+				// wrapper's reference; those from the ISFavoritesFolder constructor hold their own.
 				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}
