@@ -657,11 +657,22 @@ namespace AlraLios.ReportAppServer.CommonControls
 		}
 
 		/// <summary>
-		/// Finalize holds the teardown, and SuppressFinalize then keeps the collector from running
-		/// it a second time.
+		/// Unadvises every sink still connected and releases the connection point; SuppressFinalize
+		/// then keeps the collector from finalizing this provider.
 		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_CrystalGridEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
