@@ -139,6 +139,17 @@ namespace AlraLios.ReportAppServer.CommonControls
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_IRecentFilesEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
