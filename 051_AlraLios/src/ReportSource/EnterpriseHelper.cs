@@ -393,11 +393,14 @@ namespace AlraLios.ReportSource
                                 catch (COMException comEx)
                                 {
                                     // The report has no successful instance yet: the address
-                                    // without the marker is returned as a string, even when docID
-                                    // was a property bag, which is left unchanged.
+                                    // without the marker is taken, written into a property bag
+                                    // and the bag returned, or returned as a string.
                                     if (comEx.ErrorCode == ENTERR_ITEM_NOT_FOUND_INT_COLLECTION)
                                     {
-                                        return currentURI;
+                                        if (!(docID is ReportAppServer.DataDefModel.ISCRPropertyBag))
+                                            return currentURI;
+                                        ((ReportAppServer.DataDefModel.ISCRPropertyBag)docID)[AlraLios.ReportAppServer.EromPropertyBagConstants.DOCUMENT_PATH] = currentURI;
+                                        return docID;
                                     }
                                     else
                                     {
