@@ -505,10 +505,15 @@ namespace BusinessObjects.Enterprise.RE.Internal
 
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// The enumerator comes straight from the COM object. It yields raw COM items, not
-			// DrillElement wrappers, and it is not inside the COMException conversion.
+			// Each raw COM item is wrapped in a DrillElement; errors of the COM enumerator are not
+			// converted.
 			System.Collections.IEnumerator impl = m_Impl.GetEnumerator();
-			return impl;
+			ArrayList items = new ArrayList();
+			while (impl.MoveNext())
+			{
+				items.Add(new DrillElement((IDrillElement)impl.Current));
+			}
+			return items.GetEnumerator();
 		}
 		
 		/// <exclude />
