@@ -52,12 +52,15 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
    }
 
    /// <summary>
-   /// The argument must be an EnterpriseSession wrapper, or the cast throws. The new wrapper shares
-   /// its COM interface.
+   /// The argument must be an EnterpriseSession wrapper, or the cast throws. The new wrapper holds
+   /// its own reference to the same COM object.
    /// </summary>
    public EnterpriseSession (ISEnterpriseSession impl)
    {
-      m_Impl = ((EnterpriseSession)impl).COM_INTERFACE;
+      AlraLios.Enterprise.Internal.ISEnterpriseSession source = ((EnterpriseSession)impl).COM_INTERFACE;
+      System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+      m_Impl = (AlraLios.Enterprise.Internal.ISEnterpriseSession)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+      System.Runtime.InteropServices.Marshal.Release(unknown);
    }
    
    /// <summary>
@@ -576,7 +579,9 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
       
       try
       {
-         m_Impl = sessionMgr.GetSession(info.GetString("a")).COM_INTERFACE;
+         EnterpriseSession session = sessionMgr.GetSession(info.GetString("a"));
+         m_Impl = session.COM_INTERFACE;
+         GC.SuppressFinalize(session);
       }
       catch(System.Runtime.InteropServices.COMException ex)
       {
@@ -587,7 +592,9 @@ public partial class EnterpriseSession: MarshalByRefObject,IDisposable, ISEnterp
             string[] strings = info.GetString("a").Split(new char[]{','});
             // The string needs at least three comma-separated fields. With fewer, indexing
             // strings[2] throws IndexOutOfRangeException.
-            m_Impl = sessionMgr.LogonWithToken(strings[2]).COM_INTERFACE;
+            EnterpriseSession tokenSession = sessionMgr.LogonWithToken(strings[2]);
+            m_Impl = tokenSession.COM_INTERFACE;
+            GC.SuppressFinalize(tokenSession);
          }
       }
       finally

@@ -54,8 +54,12 @@ namespace AlraLios.Enterprise
         {
             // Only a DynamicRecipientProfileValueMappings wrapper is accepted. Any other
             // implementation of the interface throws InvalidCastException, and null throws
-            // NullReferenceException. Both wrappers then hold the same underlying COM reference.
-            this.m_Impl = ((AlraLios.Enterprise.DynamicRecipientProfileValueMappings)impl).COM_INTERFACE;
+            // NullReferenceException. The new wrapper takes its own reference to the same COM object.
+            AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings src = ((AlraLios.Enterprise.DynamicRecipientProfileValueMappings)impl).COM_INTERFACE;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMappings)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+            System.Runtime.InteropServices.Marshal.Release(ptr);
+            System.GC.KeepAlive(impl);
         }
 
         // Summary:
@@ -249,8 +253,11 @@ namespace AlraLios.Enterprise
         public PubDocumentVariableMapping(AlraLios.Enterprise.ISPubDocumentVariableMapping impl)
         {
             // Throws InvalidCastException unless impl is a PubDocumentVariableMapping wrapper. The
-            // new wrapper shares the same COM reference.
-            this.m_Impl = ((AlraLios.Enterprise.PubDocumentVariableMapping)impl).COM_INTERFACE;
+            // new wrapper takes its own reference to the same COM object.
+            AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping source = ((AlraLios.Enterprise.PubDocumentVariableMapping)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISPubDocumentVariableMapping)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
 
         // Summary:
@@ -428,7 +435,10 @@ namespace AlraLios.Enterprise
         {
             // Only a PubDocumentVariableMappings wrapper is accepted. Any other implementation
             // throws InvalidCastException.
-            this.m_Impl = ((AlraLios.Enterprise.PubDocumentVariableMappings)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings source = ((AlraLios.Enterprise.PubDocumentVariableMappings)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            this.m_Impl = (AlraLios.Enterprise.Internal.ISPubDocumentVariableMappings)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
 
         // Summary:

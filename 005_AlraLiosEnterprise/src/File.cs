@@ -32,7 +32,10 @@ namespace AlraLios.Enterprise
         }
         public File(AlraLios.Enterprise.ISFile impl)
         {
-            m_Impl = ((AlraLios.Enterprise.File)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISFile source = ((AlraLios.Enterprise.File)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISFile)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
         }
         ~File()
         {
@@ -58,14 +61,14 @@ namespace AlraLios.Enterprise
             System.GC.KeepAlive(m_Impl);
         }
         /// <summary>
-        /// optionalInfo must be a FileOpOptionalInfo wrapper; null or another type fails the cast
-        /// or the member access before the COM call.
+        /// optionalInfo must be a FileOpOptionalInfo wrapper or null; another type fails the cast
+        /// before the COM call. Null is passed on as no optional info.
         /// </summary>
         public void Overwrite(object localData, object optionalInfo)
         {
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(GetType().ToString());
-            m_Impl.Overwrite(localData, (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
+            m_Impl.Overwrite(localData, optionalInfo == null ? null : (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
             System.GC.KeepAlive(m_Impl);
         }
         /// <summary>
@@ -79,14 +82,14 @@ namespace AlraLios.Enterprise
             System.GC.KeepAlive(m_Impl);
         }
         /// <summary>
-        /// Same cast rule as Overwrite: optionalInfo must be a non-null FileOpOptionalInfo.
+        /// Same cast rule as Overwrite: optionalInfo must be a FileOpOptionalInfo or null.
         /// </summary>
         public AlraLios.Enterprise.StreamingUploadFile StreamingOverwrite(int size, object optionalInfo)
         {
             AlraLios.Enterprise.Internal.ISStreamingUploadFile result;
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(GetType().ToString());
-            result = m_Impl.StreamingOverwrite(size, (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
+            result = m_Impl.StreamingOverwrite(size, optionalInfo == null ? null : (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE);
             System.GC.KeepAlive(m_Impl);
             if (result == null)
                 return null;
@@ -118,14 +121,14 @@ namespace AlraLios.Enterprise
             return new AlraLios.Enterprise.StreamingUploadFile(result);
         }
         /// <summary>
-        /// Unlike Overwrite, optionalInfo goes to COM as given, not unwrapped, so a wrapper passed
-        /// here reaches COM still wrapped.
+        /// A FileOpOptionalInfo wrapper is unwrapped to its COM interface; any other value,
+        /// including null, goes to COM as given.
         /// </summary>
         public void OverwriteML(string bstrLocale, object localData, object optionalInfo)
         {
             if (m_Impl == null)
                 throw new System.ObjectDisposedException(GetType().ToString());
-            m_Impl.OverwriteML(bstrLocale, localData, optionalInfo);
+            m_Impl.OverwriteML(bstrLocale, localData, optionalInfo is AlraLios.Enterprise.FileOpOptionalInfo ? (object)((AlraLios.Enterprise.FileOpOptionalInfo)optionalInfo).COM_INTERFACE : optionalInfo);
             System.GC.KeepAlive(m_Impl);
         }
         public void OverwriteML(string bstrLocale, object localData)

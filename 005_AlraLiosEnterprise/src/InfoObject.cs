@@ -225,13 +225,15 @@ namespace AlraLios.Enterprise
         }
 
         /// <summary>
-        /// Takes over the COM reference held by another InfoObject. Both wrappers then refer to the
-        /// same runtime callable wrapper, so disposing either one releases it for both. impl must
-        /// be an InfoObject, or the cast throws.
+        /// Takes its own reference to the COM object of another InfoObject, so disposing either one
+        /// leaves the other usable. impl must be an InfoObject, or the cast throws.
         /// </summary>
         public InfoObject (ISInfoObject impl)
 		{
-            m_Impl = ((InfoObject)impl).COM_INTERFACE;
+            AlraLios.Enterprise.Internal.ISInfoObject source = ((InfoObject)impl).COM_INTERFACE;
+            System.IntPtr unknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
+            m_Impl = (AlraLios.Enterprise.Internal.ISInfoObject)(System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unknown, source.GetType()) : source);
+            System.Runtime.InteropServices.Marshal.Release(unknown);
 		}
 		/// <summary>
 		/// The finalizer path also releases the COM object, so wrappers that are never disposed
@@ -1253,7 +1255,7 @@ namespace AlraLios.Enterprise
                 // fetched.
                 if (m_buffer != null)
                 {
-                    int bufferSize = m_buffer.Length;
+                    int bufferSize = m_buffer.Length - m_bufferOffset;
                     int readThis = bufferSize > leftToRead ? leftToRead : bufferSize;
                     int start = 0;
 
@@ -1278,7 +1280,7 @@ namespace AlraLios.Enterprise
                     if (bytesRead >= bufferSize)
                         m_buffer = null;
                     else
-                        m_bufferOffset = bytesRead;
+                        m_bufferOffset += bytesRead;
                 }
 
                 int blockSize = 0;
@@ -1307,6 +1309,7 @@ namespace AlraLios.Enterprise
                             if (m_buffer == null)
                                 m_buffer = new byte[leftover];
                             Array.Copy(block, readThis, m_buffer, 0, leftover);
+                            m_bufferOffset = 0;
                         }
                         else	// Everything has been read from this block
                             m_buffer = null;
@@ -1317,7 +1320,7 @@ namespace AlraLios.Enterprise
                 }
                 // The end of the content was reached during this call, so the file is closed and
                 // no leftover bytes are kept.
-                if (blockSize == 0)
+                if (blockSize == 0 && leftToRead > 0)
                 {
                     m_sfile.CloseFile();
                     m_buffer = null;

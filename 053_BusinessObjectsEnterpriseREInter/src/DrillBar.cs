@@ -25,7 +25,12 @@ using System;
         public IEnumerator GetEnumerator ( )
         {
             IEnumerator enumerator = m_Impl . GetEnumerator ( ) ;
-            return enumerator ;
+            ArrayList items = new ArrayList ( ) ;
+            while ( enumerator . MoveNext ( ) )
+            {
+                items . Add ( new DrillBarObject ( ( IDrillBarObject ) enumerator . Current ) ) ;
+            }
+            return items . GetEnumerator ( ) ;
         }
         public virtual void Dispose ( )
         {
@@ -128,7 +133,9 @@ using System;
         {
             try
             {
-                return Remove( index );
+                IDrillBarObject item = m_Impl . Item( index );
+                Remove( (Object) index );
+                return item;
             }
             catch ( COMException x )
             {
@@ -139,7 +146,9 @@ using System;
         {
             try
             {
-                return Remove( objectID );
+                IDrillBarObject item = m_Impl . Item( objectID );
+                Remove( (Object) objectID );
+                return item;
             }
             catch ( COMException x )
             {

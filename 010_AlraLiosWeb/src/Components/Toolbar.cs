@@ -525,10 +525,11 @@ namespace AlraLios.Web.Components
                     {
                         String rawZoomVal = evtArgs.GetString("value");
                         // Non-numeric zoom values are ignored, so the zoom factor stays unchanged.
+                        int zoomFactor;
                         if (rawZoomVal == null
-                            || !isNumericValue(rawZoomVal))
+                            || !isNumericValue(rawZoomVal) || !int.TryParse(rawZoomVal, out zoomFactor))
                             return;
-                        ZoomPage(int.Parse(rawZoomVal));
+                        ZoomPage(zoomFactor);
                         break;
                     }
                 case CMD_DRILLUP:
@@ -609,7 +610,8 @@ namespace AlraLios.Web.Components
 		public override void SaveJsonViewState(JsonViewState jsonViewState)
 		{
 			String currentViewID = jsonViewState.GetCurrentViewID();
-			jsonViewState.SetPageNumber(currentViewID, this.ReportAgent.PageRequestContext.PageNumber);
+			if (this.ReportAgent != null)
+				jsonViewState.SetPageNumber(currentViewID, this.ReportAgent.PageRequestContext.PageNumber);
 			jsonViewState.SetZoomLevel(this.ViewerContainer.PageZoomFactor);
 			jsonViewState.SetZoomFromUI(false);
 			// _searching is set only by HandleSearch in this request, so the text is saved only

@@ -108,10 +108,10 @@ namespace AlraLios.Web.HtmlReportRender{
 				overridden = options.IsOverridden(SectionOptionsProperty.BackColor);
 			}
 
-			// The section background colour is written only when a valid style sheet is set, the
-			// back colour was not overridden in the options, and the colour is a real colour.
+			// The section background colour is written when there is no valid style sheet or the
+			// back colour was overridden in the options, and the colour is a real colour.
 			// Otherwise the colour comes from the class attribute or is left unset.
-			if(validStyleSheet && !overridden && specifyBgColor)
+			if((!validStyleSheet || overridden) && specifyBgColor)
 			{
 				writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, System.Drawing.ColorTranslator.ToHtml(section.BackColor));
 				writer.AddStyleAttribute(AlraLios.Shared.HtmlTextWriterStyle2.CD_CanvasBackgroundColor, System.Drawing.ColorTranslator.ToHtml(section.BackColor));
@@ -307,7 +307,7 @@ namespace AlraLios.Web.HtmlReportRender{
 				// Spaces become &nbsp; so the name does not wrap or collapse in the cell. Together
 				// with the padding above, a 6-character SubreportName with an empty display string
 				// writes six &nbsp; entities.
-				rptName = rptName.Replace(" ", "&nbsp;");
+				rptName = HttpUtility.HtmlEncode(rptName).Replace(" ", "&nbsp;");
 				writer.Write(rptName);
 				if(topRender.EnableDrilldown)
 				{
