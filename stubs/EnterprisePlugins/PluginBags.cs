@@ -9,7 +9,7 @@ using System.Globalization;
 
 namespace AlraLios.Stubs.Enterprise.Plugins
 {
-	public static class B
+	public static class PluginBags
 	{
 		public static T Get<T>(IDictionary<string, object> bag, string name)
 		{

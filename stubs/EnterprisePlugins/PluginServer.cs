@@ -118,7 +118,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 						foreach (XmlElement d in o.SelectNodes("day"))
 						{
 							DateTime start = DateTime.Parse(d.GetAttribute("start"), CultureInfo.InvariantCulture), end = DateTime.Parse(d.GetAttribute("end"), CultureInfo.InvariantCulture);
-							((D.ISBusinessCalendarDays)B.Sub(r.Props, "SI_TEMPLATE_DAYS", () => new DesktopBusinessCalendarDaysStandIn())).Add(start.Day, start.Month, start.Year, end.Day, end.Month, end.Year, CeDayOfWeek.ceDayAll, int.Parse(d.GetAttribute("week"), CultureInfo.InvariantCulture), 0);
+							((D.ISBusinessCalendarDays)PluginBags.Sub(r.Props, "SI_TEMPLATE_DAYS", () => new DesktopBusinessCalendarDaysStandIn())).Add(start.Day, start.Month, start.Year, end.Day, end.Month, end.Year, CeDayOfWeek.ceDayAll, int.Parse(d.GetAttribute("week"), CultureInfo.InvariantCulture), 0);
 						}
 						ObjectRecord existing;
 						if (server.Objects.TryGetValue(r.Id, out existing))
@@ -216,7 +216,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			foreach (PluginBag day in days.Items)
 			{
 				// A run day without dates (year 0) is a weekday of every week, or of the week of the month it names.
-				bool undated = B.Get<int>(day.Values, "SI_STARTYEAR") == 0;
+				bool undated = PluginBags.Get<int>(day.Values, "SI_STARTYEAR") == 0;
 				DateTime from = undated ? begin.Date : Date(day, "START"), to = undated ? begin.Date.AddYears(1) : Date(day, "END");
 				for (DateTime d = from > begin.Date ? from : begin.Date; d <= to; d = d.AddDays(1))
 				{
@@ -248,14 +248,14 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		internal static DateTime Date(PluginBag day, string which)
 		{
-			return new DateTime(B.Get<int>(day.Values, "SI_" + which + "YEAR"), B.Get<int>(day.Values, "SI_" + which + "MONTH"), B.Get<int>(day.Values, "SI_" + which + "DAY"));
+			return new DateTime(PluginBags.Get<int>(day.Values, "SI_" + which + "YEAR"), PluginBags.Get<int>(day.Values, "SI_" + which + "MONTH"), PluginBags.Get<int>(day.Values, "SI_" + which + "DAY"));
 		}
 
 		/// <summary>Whether a calendar day runs on the date: on its weekday (or every day), in its week of the month (or any).</summary>
 		internal static bool RunsOn(PluginBag day, DateTime d)
 		{
-			CeDayOfWeek dow = B.Get<CeDayOfWeek>(day.Values, "SI_DAYOFWEEK");
-			int week = B.Get<int>(day.Values, "SI_WEEKNUMBER");
+			CeDayOfWeek dow = PluginBags.Get<CeDayOfWeek>(day.Values, "SI_DAYOFWEEK");
+			int week = PluginBags.Get<int>(day.Values, "SI_WEEKNUMBER");
 			return (dow == CeDayOfWeek.ceDayAll || (int)dow == (int)d.DayOfWeek + 1) && (week == 0 || (d.Day - 1) / 7 + 1 == week);
 		}
 
@@ -331,7 +331,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			if (instance.Kind == "Report" && instance.Files.Count > 0)
 			{
 				ReportClientDocument report = Rendered(instance);
-				D.ISReportFormatOptions options = B.Sub(instance.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn());
+				D.ISReportFormatOptions options = PluginBags.Sub(instance.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn());
 				KeyValuePair<CrReportExportFormatEnum, string> export;
 				if (!s_exports.TryGetValue(options.Format, out export)) throw new NotSupportedException("The stand-in report engine does not export to " + options.Format + ".");
 				docs[Safe(instance.Name) + "." + export.Value] = report.PrintOutputController.ExportEx(new ExportOptionsClass { ExportFormatType = export.Key, FormatOptions = FormatOptions(options) }).ByteArray;
@@ -411,21 +411,21 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			if (parameters != null)
 				foreach (PluginBag p in parameters.Items)
 				{
-					PluginList current = B.Get<PluginList>(p.Values, "SI_CURRENTVALUES");
+					PluginList current = PluginBags.Get<PluginList>(p.Values, "SI_CURRENTVALUES");
 					if (current == null || current.Items.Count == 0) continue;
 					ValuesClass values = new ValuesClass();
 					foreach (PluginBag v in current.Items)
-						values.Add(new ParameterFieldDiscreteValueClass { Value = B.Get<bool>(v.Values, "SI_ISNULL") ? null : AlraLios.Enterprise.WebControls.ReportParametersUtils.StringToParameterValueObject(B.Get<string>(v.Values, "SI_VALUE"), B.Get<AlraLios.Enterprise.Desktop.CeReportVariableValueType>(p.Values, "SI_VALUETYPE")) });
-					report.DataDefController.ParameterFieldController.SetCurrentValues(B.Get<string>(p.Values, "SI_REPORTNAME") ?? "", B.Get<string>(p.Values, "SI_PARAMETERNAME"), values);
+						values.Add(new ParameterFieldDiscreteValueClass { Value = PluginBags.Get<bool>(v.Values, "SI_ISNULL") ? null : AlraLios.Enterprise.WebControls.ReportParametersUtils.StringToParameterValueObject(PluginBags.Get<string>(v.Values, "SI_VALUE"), PluginBags.Get<AlraLios.Enterprise.Desktop.CeReportVariableValueType>(p.Values, "SI_VALUETYPE")) });
+					report.DataDefController.ParameterFieldController.SetCurrentValues(PluginBags.Get<string>(p.Values, "SI_REPORTNAME") ?? "", PluginBags.Get<string>(p.Values, "SI_PARAMETERNAME"), values);
 				}
 			PluginList logons = instance["SI_REPORTLOGONS"] as PluginList;
 			if (logons != null)
 				foreach (PluginBag l in logons.Items)
 				{
 					// the report's own server and database, or the custom ones the logon names
-					string from = B.Get<bool>(l.Values, "SI_USEORIGINALDATASOURCE") ? "SI_" : "SI_CUSTOM";
-					if (B.Get<string>(l.Values, from + "USERNAME") != null)
-						report.DatabaseController.LogonEx(B.Get<string>(l.Values, from + "SERVERNAME"), B.Get<string>(l.Values, from + "DATABASENAME"), B.Get<string>(l.Values, from + "USERNAME"), B.Get<string>(l.Values, from + "PASSWORD"));
+					string from = PluginBags.Get<bool>(l.Values, "SI_USEORIGINALDATASOURCE") ? "SI_" : "SI_CUSTOM";
+					if (PluginBags.Get<string>(l.Values, from + "USERNAME") != null)
+						report.DatabaseController.LogonEx(PluginBags.Get<string>(l.Values, from + "SERVERNAME"), PluginBags.Get<string>(l.Values, from + "DATABASENAME"), PluginBags.Get<string>(l.Values, from + "USERNAME"), PluginBags.Get<string>(l.Values, from + "PASSWORD"));
 				}
 			return ReportFactoryStandIn.Selected(report, instance);
 		}
@@ -438,7 +438,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		static void Deliver(EnterpriseServer server, ObjectRecord instance, InternalDestinationStandIn destination, Dictionary<string, byte[]> documents)
 		{
-			string name = B.Get<string>(destination.Values, "SI_PROGID") ?? B.Get<string>(destination.Values, "SI_NAME");
+			string name = PluginBags.Get<string>(destination.Values, "SI_PROGID") ?? PluginBags.Get<string>(destination.Values, "SI_NAME");
 			PluginRecord plugin = server.PluginByKind(name ?? "");
 			string kind = plugin != null ? plugin.Kind : name;
 			object options = destination.Values.ContainsKey("SI_OPTIONS") ? destination.Values["SI_OPTIONS"] : null;
@@ -456,7 +456,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 				case "Smtp":
 				{
 					List<string> attachments = new List<string>();
-					foreach (PluginBag a in ((PluginList)((Dest.ISSmtpOptions)options).Attachments).Items) attachments.Add(B.Get<string>(a.Values, "SI_EMBEDNAME"));
+					foreach (PluginBag a in ((PluginList)((Dest.ISSmtpOptions)options).Attachments).Items) attachments.Add(PluginBags.Get<string>(a.Values, "SI_EMBEDNAME"));
 					Mail((Dest.ISSmtpOptions)options, Path.Combine(root, "mail"), Names(attachments, server, instance), documents);
 					break;
 				}
@@ -578,7 +578,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 	public partial class ReportObject
 	{
-		public override In.ISSchedulingInfo SchedulingInfo { get { return B.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
+		public override In.ISSchedulingInfo SchedulingInfo { get { return PluginBags.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
 	}
 
 
@@ -619,7 +619,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 			get
 			{
 				MarkDirty(); // handed out to be changed: the next commit saves it
-				return B.Sub(Record.Props, "SI_REPORTPARAMETERS", () =>
+				return PluginBags.Sub(Record.Props, "SI_REPORTPARAMETERS", () =>
 				{
 					DesktopReportParametersStandIn list = new DesktopReportParametersStandIn();
 					// name[:type], type one of CeReportVariableValueType's names without "ceRV" (Number when none)
@@ -639,16 +639,16 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		}
 
 		// the options objects are handed out to be changed: the next commit saves them
-		D.ISReportFormatOptions D.ISReport.ReportFormatOptions { get { MarkDirty(); return B.Sub(Record.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()); } }
+		D.ISReportFormatOptions D.ISReport.ReportFormatOptions { get { MarkDirty(); return PluginBags.Sub(Record.Props, "SI_REPORTFORMATOPTIONS", () => new DesktopReportFormatOptionsStandIn()); } }
 
-		D.ISReportPrinterOptions D.ISReport.ReportPrinterOptions { get { MarkDirty(); return B.Sub(Record.Props, "SI_REPORTPRINTEROPTIONS", () => new DesktopReportPrinterOptionsStandIn()); } }
+		D.ISReportPrinterOptions D.ISReport.ReportPrinterOptions { get { MarkDirty(); return PluginBags.Sub(Record.Props, "SI_REPORTPRINTEROPTIONS", () => new DesktopReportPrinterOptionsStandIn()); } }
 
 		D.ISReportLogons D.ISReport.ReportLogons
 		{
 			get
 			{
 				MarkDirty(); // handed out to be changed: the next commit saves it
-				return B.Sub(Record.Props, "SI_REPORTLOGONS", () =>
+				return PluginBags.Sub(Record.Props, "SI_REPORTLOGONS", () =>
 				{
 					DesktopReportLogonsStandIn list = new DesktopReportLogonsStandIn();
 					foreach (string logon in (Definition("SI_LOGONS") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
@@ -677,22 +677,22 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 	public partial class ProgramObject
 	{
-		public override In.ISSchedulingInfo SchedulingInfo { get { return B.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
+		public override In.ISSchedulingInfo SchedulingInfo { get { return PluginBags.Sub(Record.Props, "SI_SCHEDULEINFO", () => new InternalSchedulingInfoStandIn()); } }
 	}
 
 	public partial class SmtpObject
 	{
-		object In.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestSmtpOptionsStandIn()); } }
+		object In.ISDestinationPlugin.ScheduleOptions { get { return PluginBags.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestSmtpOptionsStandIn()); } }
 	}
 
 	public partial class FtpObject
 	{
-		object In.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestFtpOptionsStandIn()); } }
+		object In.ISDestinationPlugin.ScheduleOptions { get { return PluginBags.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestFtpOptionsStandIn()); } }
 	}
 
 	public partial class DiskUnmanagedObject
 	{
-		object In.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestDiskUnmanagedOptionsStandIn()); } }
+		object In.ISDestinationPlugin.ScheduleOptions { get { return PluginBags.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new DestDiskUnmanagedOptionsStandIn()); } }
 	}
 
 	public partial class InternalDestinationStandIn
@@ -715,7 +715,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		/// <summary>Drops the settings: the destination stays its plug-in's, which delivers with its own (the server's default) options.</summary>
 		void In.ISDestination.Clear()
 		{
-			object name = B.Get<string>(Values, "SI_NAME");
+			object name = PluginBags.Get<string>(Values, "SI_NAME");
 			Values.Clear();
 			Values["SI_NAME"] = name;
 		}
@@ -797,7 +797,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		{
 			get
 			{
-				In.InfoObjects found = Collection.Store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = " + B.Get<int>(Record.Props, "SI_TARGETID").ToString(CultureInfo.InvariantCulture));
+				In.InfoObjects found = Collection.Store.Query("SELECT * FROM CI_INFOOBJECTS WHERE SI_ID = " + PluginBags.Get<int>(Record.Props, "SI_TARGETID").ToString(CultureInfo.InvariantCulture));
 				return found.Count == 0 ? null : (In.InfoObject)found[1];
 			}
 		}
@@ -833,7 +833,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 
 		PluginBag Admin()
 		{
-			string kind = B.Get<string>(Record.Props, "SI_SERVERKIND") ?? "";
+			string kind = PluginBags.Get<string>(Record.Props, "SI_SERVERKIND") ?? "";
 			PluginBag admin;
 			switch (kind.ToLowerInvariant())
 			{

@@ -30,26 +30,26 @@ namespace BusinessObjects.Enterprise.Dest
 
 		public CeManagedDestinationOption DestinationOption
 		{
-			get { return B.Get<CeManagedDestinationOption>(m_Values, "SI_DESTINATION_OPTION"); }
-			set { B.Put(m_Values, "SI_DESTINATION_OPTION", value); }
+			get { return PluginBags.Get<CeManagedDestinationOption>(m_Values, "SI_DESTINATION_OPTION"); }
+			set { PluginBags.Put(m_Values, "SI_DESTINATION_OPTION", value); }
 		}
 
 		public CeManagedSendOption SendOption
 		{
-			get { return B.Get<CeManagedSendOption>(m_Values, "SI_SEND_OPTION"); }
-			set { B.Put(m_Values, "SI_SEND_OPTION", value); }
+			get { return PluginBags.Get<CeManagedSendOption>(m_Values, "SI_SEND_OPTION"); }
+			set { PluginBags.Put(m_Values, "SI_SEND_OPTION", value); }
 		}
 
 		public string TargetObjectName
 		{
-			get { return B.Get<string>(m_Values, "SI_TARGET_OBJECT_NAME"); }
-			set { B.Put(m_Values, "SI_TARGET_OBJECT_NAME", value); }
+			get { return PluginBags.Get<string>(m_Values, "SI_TARGET_OBJECT_NAME"); }
+			set { PluginBags.Put(m_Values, "SI_TARGET_OBJECT_NAME", value); }
 		}
 
 		/// <summary>The ids of the users and groups whose inboxes receive the document.</summary>
 		public ManagedDestinations Destinations
 		{
-			get { return new ManagedDestinations(B.Sub(m_Values, "SI_DESTINATIONS", () => new PluginList())); }
+			get { return new ManagedDestinations(PluginBags.Sub(m_Values, "SI_DESTINATIONS", () => new PluginList())); }
 		}
 
 		public void Dispose() { }
@@ -79,6 +79,6 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 	{
 		public ManagedObject(InfoObjectsStandIn collection, ObjectRecord record, bool isNew) : base(collection, record, isNew) { }
 
-		object AlraLios.Enterprise.Internal.ISDestinationPlugin.ScheduleOptions { get { return B.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new PluginBag()); } }
+		object AlraLios.Enterprise.Internal.ISDestinationPlugin.ScheduleOptions { get { return PluginBags.Sub(Record.Props, "SI_DEST_SCHEDULEOPTIONS", () => new PluginBag()); } }
 	}
 }
