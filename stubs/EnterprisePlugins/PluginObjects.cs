@@ -890,7 +890,7 @@ namespace AlraLios.Stubs.Enterprise.Plugins
 		void AlraLios.Enterprise.Desktop.Internal.ISUser.SetProfileString(string @PropertyName, string @Value) { throw NotSupported.Here(); }
 		string AlraLios.Enterprise.Desktop.Internal.ISUser.GetSharePointProfileString(string @PropertyName) { throw NotSupported.Here(); }
 		void AlraLios.Enterprise.Desktop.Internal.ISUser.SetSharePointProfileString(string @PropertyName, string @Value) { throw NotSupported.Here(); }
-		void AlraLios.Enterprise.Desktop.Internal.ISUser.set_SecondaryCredentials(string @Name, string @A_2) { PluginBags.Put(Record.Props, "SecondaryCredentials:" + @Name, @A_2); MarkDirty(); }
+		void AlraLios.Enterprise.Desktop.Internal.ISUser.set_SecondaryCredentials(string @Name, string @Value) { PluginBags.Put(Record.Props, "SecondaryCredentials:" + @Name, @Value); MarkDirty(); }
 		void AlraLios.Enterprise.Desktop.Internal.ISUser.RemoveSecondaryCredentials(string @Name) { throw NotSupported.Here(); }
 		bool AlraLios.Enterprise.Desktop.Internal.ISUser.HasSecondaryCredentials(string @Name) { throw NotSupported.Here(); }
 		void AlraLios.Enterprise.Desktop.Internal.ISUser.RemoveProfileString(string @PropertyName) { throw NotSupported.Here(); }
