@@ -4,7 +4,7 @@ using System.Drawing.Printing;
 using AlraLios.ReportAppServer.ReportDefModel;
 using AlraLios.Shared;
 
-using Semaphore = System.Diagnostics.Debug;
+using Debug = System.Diagnostics.Debug;
 using PageMargins = AlraLios.ReportAppServer.ReportDefModel.PageMargins;
 
 namespace AlraLios.ReportAppServer.Utilities
@@ -169,13 +169,13 @@ namespace AlraLios.ReportAppServer.Utilities
 			// check and fails at the index with IndexOutOfRangeException.
 			if ((int)ePaperSize >= sm_PaperKind.Length)
 			{
-				Semaphore.Assert(false);
+				Debug.Assert(false);
 				throw new NotSupportedException();
 			}
 			PaperKind kind = sm_PaperKind[(int)ePaperSize];
 			if ((int)kind < 0)
 			{
-				Semaphore.Assert(false);
+				Debug.Assert(false);
 				throw new NotSupportedException();
 			}
 			return kind;
@@ -189,7 +189,7 @@ namespace AlraLios.ReportAppServer.Utilities
 		{
 			if ((int)kind >= sm_PaperSize.Length)
 			{
-				Semaphore.Assert(false);
+				Debug.Assert(false);
 				// The raw number is cast across unchanged, e.g. a kind of 50 returns Crystal size
 				// 50.
 				return (CrPaperSizeEnum)kind; // regard unknown papers as custom
@@ -197,7 +197,7 @@ namespace AlraLios.ReportAppServer.Utilities
 			CrPaperSizeEnum size = sm_PaperSize[(int)kind];
 			if ((int)size < 0)
 			{
-				Semaphore.Assert(false);
+				Debug.Assert(false);
 				throw new NotSupportedException();
 			}
 			return size;
@@ -299,7 +299,7 @@ namespace AlraLios.ReportAppServer.Utilities
             // negative input has already thrown IndexOutOfRangeException at the lookup.
             if ((int)eRomSource < 0)
             {
-                Semaphore.Assert(false);
+                Debug.Assert(false);
                 throw new NotSupportedException();
             }
             return eRomSource;
@@ -323,7 +323,7 @@ namespace AlraLios.ReportAppServer.Utilities
             // the throw.
             if ((int)dnetPaperSource < 0)
             {
-                Semaphore.Assert(false);
+                Debug.Assert(false);
                 throw new NotSupportedException();
             }
             return dnetPaperSource;
