@@ -465,15 +465,15 @@ namespace AlraLios.Web.HtmlReportRender
                     short startColumnN = label.StartColumnN;
                     // A label spans from its start to its end column and row, both inclusive.
                     // Example: columns 2 to 4 give a span of 3.
-                    short num2 = (short)((label.EndColumnN - label.StartColumnN) + 1);
-                    short num3 = (short)((label.EndRowN - label.StartRowN) + 1);
+                    short colSpan = (short)((label.EndColumnN - label.StartColumnN) + 1);
+                    short rowSpan = (short)((label.EndRowN - label.StartRowN) + 1);
                     // The span is stored on the cell at the label's start position only. A report
                     // object placed at that same row and column later lands in the same cell.
                     if (!this.isColumnAdded(startColumnN))
                     {
                         this.addNewColumn(startColumnN);
                     }
-                    this.getColumn(startColumnN).updateSpans(num3, num2);
+                    this.getColumn(startColumnN).updateSpans(rowSpan, colSpan);
                 }
 
                 public short RowNumber
