@@ -315,25 +315,25 @@ namespace AlraLios.Enterprise.WebControls
                 }
                 case CeReportVariableValueType.ceRVDateTime:
                 {
-                    string str2 = sIn.Trim();
+                    string sTrim = sIn.Trim();
                     // Only text beginning with "DateTime" is parsed; other text is returned as
                     // given.
-                    if (!str2.StartsWith("DateTime"))
+                    if (!sTrim.StartsWith("DateTime"))
                     {
                         return sIn;
                     }
-                    return DateTime.ParseExact(str2, "'DateTime'(yyyy,M,d,H,m,s)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces);
+                    return DateTime.ParseExact(sTrim, "'DateTime'(yyyy,M,d,H,m,s)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces);
                 }
                 case CeReportVariableValueType.ceRVTime:
                 {
-                    string str3 = sIn.Trim();
-                    if (!str3.StartsWith("Time"))
+                    string sTrim = sIn.Trim();
+                    if (!sTrim.StartsWith("Time"))
                     {
                         return sIn;
                     }
                     // NoCurrentDateDefault keeps the date part at its minimum instead of today, so
                     // only the time of day carries meaning.
-                    return DateTime.ParseExact(str3, "'Time'(H,m,s)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault);
+                    return DateTime.ParseExact(sTrim, "'Time'(H,m,s)", CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces | DateTimeStyles.NoCurrentDateDefault);
                 }
             }
             return sIn;
