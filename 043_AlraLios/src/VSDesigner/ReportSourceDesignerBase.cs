@@ -133,15 +133,15 @@ namespace AlraLios.VSDesigner
                         {
                            // A name that matches a component on the page binds to that component;
                            // any other text becomes a quoted data-binding string.
-                           object obj2 = container.Components[objValue];
-                            if (obj2 == null)
+                           object binding = container.Components[objValue];
+                            if (binding == null)
                             {
                                 ProjectItem projectItem = (ProjectItem)GetService(typeof(ProjectItem));
                                 string sNewValue1 = DesignerUtils.AddSlashAndQuotesInDatabinding(projectItem, objValue);
-                                obj2 = sNewValue1;
+                                binding = sNewValue1;
                             }
                         
-                           return obj2;
+                           return binding;
                         }
                     }
                 }
