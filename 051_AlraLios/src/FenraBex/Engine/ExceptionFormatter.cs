@@ -29,7 +29,7 @@ namespace AlraLios.FenraBex.Engine
 		{
 			m_message = message;
 			m_postMessage = postMessage;
-			m_e = e;
+			m_exception = e;
 		}
 
 		/// <summary>
@@ -38,7 +38,7 @@ namespace AlraLios.FenraBex.Engine
 		/// </summary>
 		public virtual void PrepareFormatter()
 		{
-			Exception e = m_e;
+			Exception e = m_exception;
 
 			while(e != null)
 			{
@@ -58,7 +58,7 @@ namespace AlraLios.FenraBex.Engine
 		{
 			get
 			{
-				return m_e;
+				return m_exception;
 			}
 		}
 
@@ -249,7 +249,7 @@ namespace AlraLios.FenraBex.Engine
 		
 		
 		
-		protected Exception m_e = null;
+		protected Exception m_exception = null;
 		protected Exception m_initialException = null;
 		protected string m_fileName = null;
 		protected int m_line = 0;
