@@ -12,8 +12,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.Action((AlraLios.Enterprise.Internal.ISAction)_TypedInterface);
-                return (AlraLios.Enterprise.ISAction)objNew;
+                return new AlraLios.Enterprise.Action((AlraLios.Enterprise.Internal.ISAction)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.Action COM_CLASS {

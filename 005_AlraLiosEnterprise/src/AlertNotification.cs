@@ -13,8 +13,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Releases the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.AlertNotification((AlraLios.Enterprise.Internal.ISAlertNotification)_TypedInterface);
-                return (AlraLios.Enterprise.ISAlertNotification)objNew;
+                return new AlraLios.Enterprise.AlertNotification((AlraLios.Enterprise.Internal.ISAlertNotification)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.AlertNotification COM_CLASS {

@@ -25,8 +25,7 @@ namespace AlraLios.Enterprise
 
 				// Builds a new wrapper around the object obtained from the pointer. The result has
 				// its own Dispose and finalizer, so it is a separate owner from this instance.
-				object obj2 = new DocumentObjects((Internal.ISDocumentObjects) obj);
-				return ((ISDocumentObjects)obj2);
+				return new DocumentObjects((Internal.ISDocumentObjects) obj);
 			}
 		}
 

@@ -21,8 +21,7 @@ namespace AlraLios.Enterprise
 				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
-				object obj = new EffectivePrincipals((Internal.ISEffectivePrincipals) comInt);
-				return (ISEffectivePrincipals) obj;
+				return new EffectivePrincipals((Internal.ISEffectivePrincipals) comInt);
 			}
 		}
 

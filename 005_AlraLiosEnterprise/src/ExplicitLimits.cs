@@ -21,8 +21,7 @@ namespace AlraLios.Enterprise
 				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
-				object obj = new ExplicitLimits((Internal.ISExplicitLimits) comInt);
-				return (ISExplicitLimits) obj;
+				return new ExplicitLimits((Internal.ISExplicitLimits) comInt);
 			}
 		}
 

@@ -19,8 +19,7 @@ namespace AlraLios.Enterprise
 				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
-				object obj = new ExplicitPrincipal((Internal.ISExplicitPrincipal) comInt);
-				return (ISExplicitPrincipal) obj;
+				return new ExplicitPrincipal((Internal.ISExplicitPrincipal) comInt);
 			}
 		}
 

@@ -21,8 +21,7 @@ namespace AlraLios.Enterprise
 				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
-				object obj = new ExplicitPrincipals((Internal.ISExplicitPrincipals) comInt);
-				return (ISExplicitPrincipals) obj;
+				return new ExplicitPrincipals((Internal.ISExplicitPrincipals) comInt);
 			}
 		}
 

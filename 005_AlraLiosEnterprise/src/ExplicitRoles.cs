@@ -21,8 +21,7 @@ namespace AlraLios.Enterprise
 				object comInt = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pComInt, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(pComInt);
 
-				object obj = new ExplicitRoles((Internal.ISExplicitRoles) comInt);
-				return (ISExplicitRoles) obj;
+				return new ExplicitRoles((Internal.ISExplicitRoles) comInt);
 			}
 		}
 

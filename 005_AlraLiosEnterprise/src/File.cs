@@ -12,8 +12,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Releases the reference added by fetching the IUnknown pointer.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.File((AlraLios.Enterprise.Internal.ISFile)_TypedInterface);
-                return (AlraLios.Enterprise.ISFile)objNew;
+                return new AlraLios.Enterprise.File((AlraLios.Enterprise.Internal.ISFile)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.File COM_CLASS {

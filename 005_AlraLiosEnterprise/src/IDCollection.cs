@@ -15,8 +15,7 @@ namespace AlraLios.Enterprise
                 // GetIUnknownForObject adds a reference; releasing it here keeps the count
                 // balanced once the typed object holds its own.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.IDCollection((AlraLios.Enterprise.Internal.ISIDCollection)_TypedInterface);
-                return (AlraLios.Enterprise.ISIDCollection)objNew;
+                return new AlraLios.Enterprise.IDCollection((AlraLios.Enterprise.Internal.ISIDCollection)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.IDCollection COM_CLASS {

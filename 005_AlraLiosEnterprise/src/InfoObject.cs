@@ -1143,8 +1143,7 @@ namespace AlraLios.Enterprise
                 IntPtr myObjectPointer = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(this.m_Impl);
                 Object myObject = (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(myObjectPointer, this.m_Impl.GetType()) : this.m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(myObjectPointer);
-                Object obj = new InfoObject((Internal.ISInfoObject)myObject);
-                return ((ISInfoObject)obj);
+                return new InfoObject((Internal.ISInfoObject)myObject);
             }
         }
 

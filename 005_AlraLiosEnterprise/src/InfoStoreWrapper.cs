@@ -28,8 +28,7 @@ namespace AlraLios.Enterprise
 			  System.Runtime.InteropServices.Marshal.Release( pObj );
 			  // Every read builds a new managed wrapper with its own finalizer and Dispose. The
 			  // caller should dispose it separately from this instance.
-			  object enterpriseClassesObject = new AlraLios.Enterprise.InfoStore( (AlraLios.Enterprise.Internal.ISInfoStore) CSObj );
-			  return (AlraLios.Enterprise.ISInfoStore) enterpriseClassesObject;
+			  return new AlraLios.Enterprise.InfoStore( (AlraLios.Enterprise.Internal.ISInfoStore) CSObj );
 			}
 		}
 		

@@ -12,8 +12,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Drops the extra reference taken when fetching the IUnknown pointer.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.LockInfo((AlraLios.Enterprise.Internal.ISLockInfo)_TypedInterface);
-                return (AlraLios.Enterprise.ISLockInfo)objNew;
+                return new AlraLios.Enterprise.LockInfo((AlraLios.Enterprise.Internal.ISLockInfo)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.LockInfo COM_CLASS {

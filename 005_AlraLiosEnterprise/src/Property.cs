@@ -12,8 +12,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Releases the extra reference from GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.Property((AlraLios.Enterprise.Internal.ISProperty)_TypedInterface);
-                return (AlraLios.Enterprise.ISProperty)objNew;
+                return new AlraLios.Enterprise.Property((AlraLios.Enterprise.Internal.ISProperty)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.Property COM_CLASS {

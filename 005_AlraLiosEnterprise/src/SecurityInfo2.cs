@@ -13,8 +13,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference added by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.SecurityInfo2((AlraLios.Enterprise.Internal.ISSecurityInfo2)_TypedInterface);
-                return (AlraLios.Enterprise.ISSecurityInfo2)objNew;
+                return new AlraLios.Enterprise.SecurityInfo2((AlraLios.Enterprise.Internal.ISSecurityInfo2)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.SecurityInfo2 COM_CLASS {

@@ -22,8 +22,7 @@ namespace AlraLios.Enterprise
 				Marshal.Release(pComInt);
 
 				// Returns an independent wrapper with its own lifetime, separate from this one.
-				object obj = new SecurityLimit((Internal.ISSecurityLimit) comInt);
-				return (ISSecurityLimit) obj;
+				return new SecurityLimit((Internal.ISSecurityLimit) comInt);
 			}
 		}
 

@@ -24,8 +24,7 @@ namespace AlraLios.Enterprise
 
 				// The result is a separate SecurityRight, so disposing it releases its own wrapper
 				// and not the one held by this instance.
-				object obj = new SecurityRight((Internal.ISSecurityRight) comInt);
-				return (ISSecurityRight) obj;
+				return new SecurityRight((Internal.ISSecurityRight) comInt);
 			}
 		}
 

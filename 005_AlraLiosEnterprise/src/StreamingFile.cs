@@ -13,8 +13,7 @@ namespace AlraLios.Enterprise
                 object _TypedInterface = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(_InterfacePointer, m_Impl.GetType()) : m_Impl);
                 // Balances the reference taken by GetIUnknownForObject.
                 System.Runtime.InteropServices.Marshal.Release(_InterfacePointer);
-                object objNew = new AlraLios.Enterprise.StreamingFile((AlraLios.Enterprise.Internal.ISStreamingFile)_TypedInterface);
-                return (AlraLios.Enterprise.ISStreamingFile)objNew;
+                return new AlraLios.Enterprise.StreamingFile((AlraLios.Enterprise.Internal.ISStreamingFile)_TypedInterface);
             }
         }
         public AlraLios.Enterprise.Internal.StreamingFile COM_CLASS {

@@ -18,8 +18,7 @@ namespace AlraLios.Enterprise.Admin {
                 System.Runtime.InteropServices.Marshal.Release(ptr);
                 // Each read of this property builds a new wrapper around the same COM identity.
                 // The wrapper returned is separate from this one and has its own Dispose.
-                System.Object managedObj = new ReportAppServerAdmin((AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin)(obj));
-                return (ISReportAppServerAdmin)managedObj;
+                return new ReportAppServerAdmin((AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin)(obj));
             }
         }
         

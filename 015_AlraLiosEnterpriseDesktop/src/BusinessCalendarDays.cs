@@ -22,8 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 				// Balances the reference count taken by GetIUnknownForObject; the typed object
 				// holds its own.
 				Marshal.Release(p);
-				object newObj = new BusinessCalendarDays((AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays) obj);
-				return (ISBusinessCalendarDays)newObj;
+				return new BusinessCalendarDays((AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDays) obj);
 			}
 		}
 

@@ -19,8 +19,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
 				object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType()) : m_Impl);
 				Marshal.Release(p);
-				object newObj = new Calendar((AlraLios.Enterprise.Desktop.Internal.ISCalendar) obj);
-				return (ISCalendar)newObj;
+				return new Calendar((AlraLios.Enterprise.Desktop.Internal.ISCalendar) obj);
 			}
 		}
 

@@ -30,8 +30,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Every read of this property builds a new Report wrapper around the same
                 // underlying object. Two reads give two wrappers, and each can be disposed
                 // separately.
-                object newObject = new Report(((Internal.ISReport)(interfaceValue)));
-                return (ISReport)newObject;
+                return new Report(((Internal.ISReport)(interfaceValue)));
             }
         }
 

@@ -16,8 +16,7 @@ namespace AlraLios.Enterprise.Desktop {
 					// GetIUnknownForObject added a reference; releasing it here keeps the count
 					// balanced once the typed wrapper holds its own.
 					System.Runtime.InteropServices.Marshal.Release(ip);
-					object temp = new GroupServers((AlraLios.Enterprise.Desktop.Internal.ISGroupServers)obj);
-					return (ISGroupServers)temp;
+					return new GroupServers((AlraLios.Enterprise.Desktop.Internal.ISGroupServers)obj);
 				}
 			}
 		public AlraLios.Enterprise.Desktop.Internal.GroupServers COM_CLASS

@@ -14,8 +14,7 @@ namespace AlraLios.Enterprise.Desktop {
 					System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 					object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType()) : m_Impl);
 					System.Runtime.InteropServices.Marshal.Release(ip);
-					object temp = new ServerGroup((AlraLios.Enterprise.Desktop.Internal.ISServerGroup)obj);
-					return (ISServerGroup)temp;
+					return new ServerGroup((AlraLios.Enterprise.Desktop.Internal.ISServerGroup)obj);
 				}
 			}
 		public AlraLios.Enterprise.Desktop.Internal.ServerGroup COM_CLASS

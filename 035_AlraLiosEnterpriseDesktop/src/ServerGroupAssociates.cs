@@ -15,8 +15,7 @@ namespace AlraLios.Enterprise.Desktop {
 					object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ip, m_Impl.GetType()) : m_Impl);
 					// Balances the reference taken by GetIUnknownForObject.
 					System.Runtime.InteropServices.Marshal.Release(ip);
-					object temp = new ServerGroupAssociates((AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)obj);
-					return (ISGroupAssociates)temp;
+					return new ServerGroupAssociates((AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)obj);
 				}
 			}
 		public AlraLios.Enterprise.Desktop.Internal.ServerGroupAssociates COM_CLASS

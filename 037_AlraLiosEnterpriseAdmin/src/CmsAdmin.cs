@@ -20,8 +20,7 @@ namespace AlraLios.Enterprise.Admin
             System.Runtime.InteropServices.Marshal.Release(unk);
             // Uses the internal constructor, which stores the interface directly without another
             // round trip through IUnknown.
-            object newObj = new AlraLios.Enterprise.Admin.CmsAdmin((AlraLios.Enterprise.Admin.Internal.ISInfoAdmin)obj);
-            return (AlraLios.Enterprise.Admin.ISInfoAdmin)newObj;
+            return new AlraLios.Enterprise.Admin.CmsAdmin((AlraLios.Enterprise.Admin.Internal.ISInfoAdmin)obj);
         }
     }
 
