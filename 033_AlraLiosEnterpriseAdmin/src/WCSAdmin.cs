@@ -42,8 +42,7 @@ namespace AlraLios.Enterprise.Admin
 				IntPtr pUnknown = Marshal.GetIUnknownForObject(m_Impl);
 				Object oWCSAdmin = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(pUnknown, typeof(ISWCSAdmin)) : m_Impl);
 				Marshal.Release(pUnknown);
-				ISWCSAdmin objWCSAdmin = (ISWCSAdmin)oWCSAdmin;
-				return (ISWCSAdmin)objWCSAdmin;
+				return (ISWCSAdmin)oWCSAdmin;
             }
         } 
 		
