@@ -751,8 +751,7 @@ namespace AlraLios.VSDesigner.Windows.Forms
 		{
 			IUIService uiService = (IUIService)GetService(typeof(IUIService));
 			// Assumes the IUIService is available; a null service throws here.
-			DialogResult result = (DialogResult)uiService.ShowDialog(form);
-			return result;
+			return uiService.ShowDialog(form);
 		}
 
 		/// <summary>
