@@ -132,8 +132,7 @@ namespace AlraLios.Web.HtmlReportRender
             if (val == null || val.Equals(PARAM_EMPTY))
                 return null;
 
-            bool temp = (val.Equals("-1")) ? true : false;
-            return temp;
+            return val.Equals("-1");
         }
 
         /// <summary>
