@@ -137,8 +137,7 @@ namespace AlraLios.VSDesigner
                             if (binding == null)
                             {
                                 ProjectItem projectItem = (ProjectItem)GetService(typeof(ProjectItem));
-                                string sNewValue1 = DesignerUtils.AddSlashAndQuotesInDatabinding(projectItem, objValue);
-                                binding = sNewValue1;
+                                binding = DesignerUtils.AddSlashAndQuotesInDatabinding(projectItem, objValue);
                             }
                         
                            return binding;
