@@ -363,8 +363,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
                 // This null check covers only the COM result; createView can still return null for
                 // a format it does not handle.
                 ViewBase view = new ViewBase(obj);
-                IViewBase result = view.createView(outputFormat); 
-				return(result);
+                return view.createView(outputFormat);
 			}
 			catch (COMException e) { throw REException.ConvertInteropToREException(e); }
 		}
@@ -384,8 +383,7 @@ namespace BusinessObjects.Enterprise.RE.Internal
                     return (null);
                 }
                 ViewBase view = new ViewBase(obj);
-                IViewBase result = view.createView(outputFormat);
-                return (result);
+                return view.createView(outputFormat);
 
         }
 			catch (COMException e) { throw REException.ConvertInteropToREException(e); }
