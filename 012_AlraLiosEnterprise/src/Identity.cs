@@ -975,8 +975,7 @@ namespace AlraLios.Enterprise
 				// itemType is placed inside the quotes as given. Callers pass fixed type names.
 				String query = String.Format("{0}='{1}'", "SI_PROGID", itemType);
 				EnterpriseQuery iQuery = new EnterpriseQuery("CI_SYSTEMOBJECTS", "SI_ID", topN, false, query, "SI_NAME");
-				InfoObjects result = iQuery.Execute(_identityState.InfoStore, _traceCategory);
-				return result;
+				return iQuery.Execute(_identityState.InfoStore, _traceCategory);
 			}
 			finally
 			{
@@ -1018,8 +1017,7 @@ namespace AlraLios.Enterprise
 				int maxItems = ids.Count;
 				string query = String.Format("{0} in ({1})", "SI_ID", sb.ToString());
 				EnterpriseQuery iQuery = new EnterpriseQuery("CI_SYSTEMOBJECTS", props, maxItems, false, query, "SI_NAME");
-				InfoObjects result = iQuery.Execute(_identityState.InfoStore, _traceCategory);
-				return result;
+				return iQuery.Execute(_identityState.InfoStore, _traceCategory);
 			}
 			finally
 			{
@@ -1109,8 +1107,7 @@ namespace AlraLios.Enterprise
 				String searchTextEscaped = EnterpriseQuery.ValueEscape(searchText, true);
 				String query = String.Format("{0}='{1}' AND {2} LIKE '%{3}%'", "SI_PROGID", itemType, "SI_NAME", searchTextEscaped);
 				EnterpriseQuery iQuery = new EnterpriseQuery("CI_SYSTEMOBJECTS", "SI_ID", topN, false, query, "SI_NAME");
-				InfoObjects result = iQuery.Execute(_identityState.InfoStore, _traceCategory);
-				return result;
+				return iQuery.Execute(_identityState.InfoStore, _traceCategory);
 			}
 			finally
 			{
