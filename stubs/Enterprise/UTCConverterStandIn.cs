@@ -39,7 +39,7 @@ namespace AlraLios.Stubs.Enterprise
 			TimeZoneInfo zone;
 			string name = Enum.GetName(typeof(CeTimeZone), CurrentTimeZone);
 			string id;
-			if ((int)CurrentTimeZone == 0) zone = TimeZoneInfo.Local; // the default zone: this machine's
+			if (CurrentTimeZone == CeTimeZone.ceTimeZoneDefault) zone = TimeZoneInfo.Local; // the default zone: this machine's
 			else if (name != null && s_zones.TryGetValue(name.Substring("ceTimeZone".Length), out id)) zone = TimeZoneInfo.FindSystemTimeZoneById(id);
 			else throw new ArgumentException("Unknown time zone " + (int)CurrentTimeZone + ".", "CurrentTimeZone");
 			DateTime utc = TimeZoneInfo.ConvertTimeToUtc(DateTime.SpecifyKind(DateTime, DateTimeKind.Unspecified), zone);
