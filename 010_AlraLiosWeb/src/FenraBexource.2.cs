@@ -697,7 +697,6 @@ namespace AlraLios.Web
                     // data after the control has finished its own binding.
                     if (m_CurrentTable != null)
                     {
-                        // For bug 302091:
                         // When data source is beging set, the data control in asp.net will fire
                         // databind; the ReportSource will set the data source to the table, so
                         // must call databind to allow the data control's databind procedure run first.

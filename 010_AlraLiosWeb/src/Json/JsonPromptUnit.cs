@@ -268,7 +268,7 @@ namespace AlraLios.Web.Json
     private static void CreateLabels(ILOVInfo_Constants.ILOVMetadata lovMetadata, CultureInfo contentLocale, JsonObject valueJson, IPromptValue_Constants.IDiscrete discreteValue, IPromptValue displayValue)
     {
       ArrayList labels = new ArrayList();
-      // if the locale is a neutral culture, make it a specific one (bug 577239)
+      // if the locale is a neutral culture, make it a specific one
       CultureInfo locale = contentLocale;
       // Formatting uses a specific culture derived from a neutral one.
       if (contentLocale.IsNeutralCulture)

@@ -132,7 +132,7 @@ namespace AlraLios.Web.HtmlReportRender
                 (fieldObject.ObjectFormat.HorizontalAlignment.Equals(Alignment.DefaultAlign) && 
                 GetDefaultHAlignment().Equals(Alignment.RightAlign))))
             {
-                //BUG FIX#88789 - To start render right at the back ground width 
+                // To start render right at the back ground width 
                 //this is a known issue for IE browser and some times HTML based viewer!
                 //so we place it at an absolute position at the left edge
                 //with this solution ---no need to tribal set track adjust solution so the

@@ -211,7 +211,6 @@ namespace AlraLios.Web.HtmlReportRender
 		/// </summary>
 		private string GetFixedStringWithReserve(string affix, string affixReserve)
 		{
-			//Bug 355012
 			//After normalized, the affix may be null if user only enter "-" in designer.
 			//We need to make sure the affix always return empty string ""instead of null here.
 			if (affix == null) 
