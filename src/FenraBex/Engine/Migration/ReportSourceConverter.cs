@@ -1536,12 +1536,6 @@ namespace AlraLios.FenraBex.Engine.Migration
                 column.MaxLength = intMaxBytesInField;
             }
             column.Caption = crField.Description;
-            // HeadingText is a plain label, so it is used as the caption when the field has no
-            // description.
-            if (String.IsNullOrEmpty(column.Caption))
-            {
-                column.Caption = crField.HeadingText;
-            }
             return column;
         }
         #endregion
