@@ -19,8 +19,7 @@ namespace AlraLios.Enterprise
 				// object holds its own reference, so skipping it keeps the underlying object alive
 				// for the life of the process.
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.FileOpOptionalInfo((AlraLios.Enterprise.Internal.ISFileOpOptionalInfo)cType);
-				return (ISFileOpOptionalInfo)retVal;
+				return new AlraLios.Enterprise.FileOpOptionalInfo((AlraLios.Enterprise.Internal.ISFileOpOptionalInfo)cType);
 
 			}
 		}
@@ -247,8 +246,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.StreamingUploadFile((AlraLios.Enterprise.Internal.ISStreamingUploadFile)cType);
-				return (ISStreamingUploadFile)retVal;
+				return new AlraLios.Enterprise.StreamingUploadFile((AlraLios.Enterprise.Internal.ISStreamingUploadFile)cType);
 
 			}
 		}
@@ -324,8 +322,7 @@ m_Impl.PutContent(pBytes);
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.Events((AlraLios.Enterprise.Internal.ISEvents)cType);
-				return (ISEvents)retVal;
+				return new AlraLios.Enterprise.Events((AlraLios.Enterprise.Internal.ISEvents)cType);
 
 			}
 		}
@@ -451,8 +448,7 @@ m_Impl.Delete(eventToDelete);
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.CalendarDays((AlraLios.Enterprise.Internal.ISCalendarDays)cType);
-				return (ISCalendarDays)retVal;
+				return new AlraLios.Enterprise.CalendarDays((AlraLios.Enterprise.Internal.ISCalendarDays)cType);
 
 			}
 		}
@@ -648,8 +644,7 @@ m_Impl.Delete(dayToDelete);
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.Notifications((AlraLios.Enterprise.Internal.ISNotifications)cType);
-				return (ISNotifications)retVal;
+				return new AlraLios.Enterprise.Notifications((AlraLios.Enterprise.Internal.ISNotifications)cType);
 
 			}
 		}
@@ -771,8 +766,7 @@ m_Impl.Delete(dayToDelete);
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.ObjectRelativeIDs((AlraLios.Enterprise.Internal.ISObjectRelativeIDs)cType);
-				return (ISObjectRelativeIDs)retVal;
+				return new AlraLios.Enterprise.ObjectRelativeIDs((AlraLios.Enterprise.Internal.ISObjectRelativeIDs)cType);
 
 			}
 		}
@@ -898,8 +892,7 @@ m_Impl.Add(newId );
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.Destinations((AlraLios.Enterprise.Internal.ISDestinations)cType);
-				return (ISDestinations)retVal;
+				return new AlraLios.Enterprise.Destinations((AlraLios.Enterprise.Internal.ISDestinations)cType);
 
 			}
 		}
@@ -1088,8 +1081,7 @@ m_Impl.Delete(itemToDelete);
 				System.IntPtr iFace = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object cType = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iFace, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(iFace);
-				object retVal = new AlraLios.Enterprise.CalendarDay((AlraLios.Enterprise.Internal.ISCalendarDay)cType);
-				return (ISCalendarDay)retVal;
+				return new AlraLios.Enterprise.CalendarDay((AlraLios.Enterprise.Internal.ISCalendarDay)cType);
 
 			}
 		}

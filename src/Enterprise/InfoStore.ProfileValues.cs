@@ -18,8 +18,7 @@ namespace AlraLios.Enterprise
 				// GetIUnknownForObject adds a reference to the pointer; releasing it here keeps
 				// the reference count balanced once the typed object holds its own reference.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new DynamicRecipientProfileValues((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues)typed);
-				return (ISDynamicRecipientProfileValues)wrapper;
+				return new DynamicRecipientProfileValues((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValues)typed);
 			}
 		}
 
@@ -226,8 +225,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new DynamicRecipientProfileValue((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue)typed);
-				return (ISDynamicRecipientProfileValue)wrapper;
+				return new DynamicRecipientProfileValue((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValue)typed);
 			}
 		}
 
@@ -366,8 +364,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new DynamicRecipientInfo((AlraLios.Enterprise.Internal.ISDynamicRecipientInfo)typed);
-				return (ISDynamicRecipientInfo)wrapper;
+				return new DynamicRecipientInfo((AlraLios.Enterprise.Internal.ISDynamicRecipientInfo)typed);
 			}
 		}
 
@@ -502,8 +499,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new ScopeProfileValue((AlraLios.Enterprise.Internal.ISScopeProfileValue)typed);
-				return (ISScopeProfileValue)wrapper;
+				return new ScopeProfileValue((AlraLios.Enterprise.Internal.ISScopeProfileValue)typed);
 			}
 		}
 
@@ -680,8 +676,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new ScopeProfileValueItems((AlraLios.Enterprise.Internal.ISProfileValueItems)typed);
-				return (ISProfileValueItems)wrapper;
+				return new ScopeProfileValueItems((AlraLios.Enterprise.Internal.ISProfileValueItems)typed);
 			}
 		}
 
@@ -873,8 +868,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new ScopeProfileValueItem((AlraLios.Enterprise.Internal.ISProfileValueItem)typed);
-				return (ISProfileValueItem)wrapper;
+				return new ScopeProfileValueItem((AlraLios.Enterprise.Internal.ISProfileValueItem)typed);
 			}
 		}
 
@@ -966,8 +960,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new ScopeBatchScopes((AlraLios.Enterprise.Internal.ISScopeBatchScopes)typed);
-				return (ISScopeBatchScopes)wrapper;
+				return new ScopeBatchScopes((AlraLios.Enterprise.Internal.ISScopeBatchScopes)typed);
 			}
 		}
 
@@ -1188,8 +1181,7 @@ namespace AlraLios.Enterprise
 				System.IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object typed = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object wrapper = new DynamicRecipientProfileValueMapping((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping)typed);
-				return (ISDynamicRecipientProfileValueMapping)wrapper;
+				return new DynamicRecipientProfileValueMapping((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValueMapping)typed);
 			}
 		}
 

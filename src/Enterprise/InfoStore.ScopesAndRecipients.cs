@@ -23,8 +23,7 @@ namespace AlraLios.Enterprise
         // Balances the reference taken by GetIUnknownForObject. Without it, each read of Interface
         // would add one native reference that is never released.
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new OuterInfoObject((AlraLios.Enterprise.Internal.ISDesktopPluginEx)obj);
-        return (ISDesktopPluginEx)temp_ImplWrapper;
+        return new OuterInfoObject((AlraLios.Enterprise.Internal.ISDesktopPluginEx)obj);
       }
     }
     public AlraLios.Enterprise.Internal.OuterInfoObject COM_CLASS
@@ -210,8 +209,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new CategoryContent((AlraLios.Enterprise.Internal.ISCategoryContent)obj);
-        return (ISCategoryContent)temp_ImplWrapper;
+        return new CategoryContent((AlraLios.Enterprise.Internal.ISCategoryContent)obj);
       }
     }
     public AlraLios.Enterprise.Internal.CategoryContent COM_CLASS
@@ -322,8 +320,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new ScopeBatchScopePrincipals((AlraLios.Enterprise.Internal.ISScopeBatchScopePrincipals)obj);
-        return (ISScopeBatchScopePrincipals)temp_ImplWrapper;
+        return new ScopeBatchScopePrincipals((AlraLios.Enterprise.Internal.ISScopeBatchScopePrincipals)obj);
       }
     }
     public AlraLios.Enterprise.Internal.ScopeBatchScopePrincipals COM_CLASS
@@ -432,8 +429,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new DynamicRecipientProfileValuesSet((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValuesSet)obj);
-        return (ISDynamicRecipientProfileValuesSet)temp_ImplWrapper;
+        return new DynamicRecipientProfileValuesSet((AlraLios.Enterprise.Internal.ISDynamicRecipientProfileValuesSet)obj);
       }
     }
     public AlraLios.Enterprise.Internal.DynamicRecipientProfileValuesSet COM_CLASS
@@ -588,8 +584,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new DynamicRecipientInfos((AlraLios.Enterprise.Internal.ISDynamicRecipientInfos)obj);
-        return (ISDynamicRecipientInfos)temp_ImplWrapper;
+        return new DynamicRecipientInfos((AlraLios.Enterprise.Internal.ISDynamicRecipientInfos)obj);
       }
     }
     public AlraLios.Enterprise.Internal.DynamicRecipientInfos COM_CLASS
@@ -749,8 +744,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new ScopeProfileValues((AlraLios.Enterprise.Internal.ISScopeProfileValues)obj);
-        return (ISScopeProfileValues)temp_ImplWrapper;
+        return new ScopeProfileValues((AlraLios.Enterprise.Internal.ISScopeProfileValues)obj);
       }
     }
     public AlraLios.Enterprise.Internal.ScopeProfileValues COM_CLASS
@@ -898,8 +892,7 @@ namespace AlraLios.Enterprise
         IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
         object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(punk, m_Impl.GetType()) : m_Impl);
         System.Runtime.InteropServices.Marshal.Release(punk);
-        object temp_ImplWrapper = new ScopeBatchScope((AlraLios.Enterprise.Internal.ISScopeBatchScope)obj);
-        return (ISScopeBatchScope)temp_ImplWrapper;
+        return new ScopeBatchScope((AlraLios.Enterprise.Internal.ISScopeBatchScope)obj);
       }
     }
     public AlraLios.Enterprise.Internal.ScopeBatchScope COM_CLASS

@@ -20,8 +20,7 @@ namespace AlraLios.Enterprise.Admin {
 	            // GetIUnknownForObject added a reference; releasing it here leaves only the count
 	            // held by the new typed object.
 	            Marshal.Release(iptr);
-	            object wrapper = new JobServerDestinations((AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations)obj);
-	            return (AlraLios.Enterprise.Admin.ISJobServerDestinations)wrapper;
+	            return new JobServerDestinations((AlraLios.Enterprise.Admin.Internal.ISJobServerDestinations)obj);
             }
         }
 
@@ -175,8 +174,7 @@ namespace AlraLios.Enterprise.Admin {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
 	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            Marshal.Release(iptr);
-	            object wrapper = new JobServerAdmin((AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin)obj);
-	            return (AlraLios.Enterprise.Admin.ISJobServerAdmin)wrapper;
+	            return new JobServerAdmin((AlraLios.Enterprise.Admin.Internal.ISJobServerAdmin)obj);
             }
         }
 
@@ -383,8 +381,7 @@ namespace AlraLios.Enterprise.Admin {
 	            IntPtr iptr = Marshal.GetIUnknownForObject(m_Impl);
 	            object obj = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(iptr, m_Impl.GetType()) : m_Impl);
 	            Marshal.Release(iptr);
-	            object wrapper = new JobServerDestination((AlraLios.Enterprise.Admin.Internal.ISJobServerDestination)obj);
-	            return (AlraLios.Enterprise.Admin.ISJobServerDestination)wrapper;
+	            return new JobServerDestination((AlraLios.Enterprise.Admin.Internal.ISJobServerDestination)obj);
             }
         }
 

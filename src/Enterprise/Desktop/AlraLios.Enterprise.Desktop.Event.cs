@@ -37,8 +37,7 @@ namespace AlraLios.Enterprise.Desktop {
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
-                object retval = new FileEvent((Internal.ISFileEvent)impl);
-                return (ISFileEvent)retval;
+                return new FileEvent((Internal.ISFileEvent)impl);
             }
 
         }
@@ -183,8 +182,7 @@ namespace AlraLios.Enterprise.Desktop {
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
-                object retval = new UserEvent((Internal.ISUserEvent)impl);
-                return (ISUserEvent)retval;
+                return new UserEvent((Internal.ISUserEvent)impl);
             }
 
         }
@@ -323,8 +321,7 @@ namespace AlraLios.Enterprise.Desktop {
                 IntPtr parent = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 object impl = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(parent, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(parent);
-                object retval = new ScheduleEvent((Internal.ISScheduleEvent)impl);
-                return (ISScheduleEvent)retval;
+                return new ScheduleEvent((Internal.ISScheduleEvent)impl);
             }
 
         }
@@ -571,8 +568,7 @@ namespace AlraLios.Enterprise.Desktop {
                 // Releasing earlier could drop the last reference while the pointer is still in
                 // use.
                 System.Runtime.InteropServices.Marshal.Release(parent);
-                object retval = new Event((Internal.ISEvent)impl);
-                return (ISEvent)retval;
+                return new Event((Internal.ISEvent)impl);
             }
 
         }

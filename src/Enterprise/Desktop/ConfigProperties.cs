@@ -22,8 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
 				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
-				object wrapper = new ConfigProperties((AlraLios.Enterprise.Desktop.Internal.IConfigProperties)re_created);
-				return (IConfigProperties)wrapper;
+				return new ConfigProperties((AlraLios.Enterprise.Desktop.Internal.IConfigProperties)re_created);
 			}
 		}
 

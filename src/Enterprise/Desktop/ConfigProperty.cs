@@ -21,8 +21,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
 				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
-				object wrapper = new ConfigProperty((AlraLios.Enterprise.Desktop.Internal.IConfigProperty)re_created);
-				return (IConfigProperty)wrapper;
+				return new ConfigProperty((AlraLios.Enterprise.Desktop.Internal.IConfigProperty)re_created);
 			}
 		}
 

@@ -24,8 +24,7 @@ namespace AlraLios.Enterprise.Desktop
 				Marshal.Release(ptr);
 				// The new wrapper owns re_created and releases it on its own Dispose or
 				// finalization.
-				object wrapper = new ConfiguredContainer((AlraLios.Enterprise.Desktop.Internal.IConfiguredContainer)re_created);
-				return (IConfiguredContainer)wrapper;
+				return new ConfiguredContainer((AlraLios.Enterprise.Desktop.Internal.IConfiguredContainer)re_created);
 			}
 		}
 

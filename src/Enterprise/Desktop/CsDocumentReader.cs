@@ -25,8 +25,7 @@ namespace AlraLios.Enterprise.Desktop
          IntPtr p = Marshal.GetIUnknownForObject(m_Impl);
          object o = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(p, m_Impl.GetType()) : m_Impl);
          Marshal.Release(p);
-         object a = new DocumentReader((Internal.IDocumentReader) o);
-         return (IDocumentReader) a;
+         return new DocumentReader((Internal.IDocumentReader) o);
          }
        }
 

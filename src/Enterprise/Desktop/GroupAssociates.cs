@@ -31,8 +31,7 @@ public partial class GroupAssociates : System.MarshalByRefObject, System.IDispos
             Type type = m_Impl.GetType();
             object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new GroupAssociates((AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)obj);
-            return (AlraLios.Enterprise.Desktop.ISGroupAssociates)ret;
+            return new GroupAssociates((AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)obj);
             }
         }
 

@@ -15,8 +15,7 @@ namespace AlraLios.Enterprise.Desktop
                 System.Runtime.InteropServices.Marshal.Release(iit);
                 // Returns a separately owned wrapper built from a new runtime callable wrapper
                 // over the same locale list.
-                object retVal = new Locales((AlraLios.Enterprise.Desktop.Internal.ISLocales)xx);
-                return (ISLocales)retVal;
+                return new Locales((AlraLios.Enterprise.Desktop.Internal.ISLocales)xx);
             }
         }
 

@@ -18,8 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object oRet = new RecentDocument((AlraLios.Enterprise.Desktop.Internal.ISRecentDocument)oIf);
-				return (ISRecentDocument)oRet;			
+				return new RecentDocument((AlraLios.Enterprise.Desktop.Internal.ISRecentDocument)oIf);			
 			}
 		}
 

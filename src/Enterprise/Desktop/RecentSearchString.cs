@@ -18,8 +18,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr pUnk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
 				object oIf = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pUnk, m_Impl.GetType()) : m_Impl);
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object oRet = new RecentSearchString((AlraLios.Enterprise.Desktop.Internal.ISRecentSearchString)oIf);
-				return (ISRecentSearchString)oRet;			
+				return new RecentSearchString((AlraLios.Enterprise.Desktop.Internal.ISRecentSearchString)oIf);			
 			}
 		}
 

@@ -17,8 +17,7 @@ namespace AlraLios.Enterprise.Desktop
                 // Balances the reference added by GetIUnknownForObject; without it the COM object
                 // would never be freed.
                 System.Runtime.InteropServices.Marshal.Release(iit);
-                object retVal = new ReportAlert((AlraLios.Enterprise.Desktop.Internal.ISReportAlert)xx);
-                return (ISReportAlert)retVal;
+                return new ReportAlert((AlraLios.Enterprise.Desktop.Internal.ISReportAlert)xx);
             }
         }
 

@@ -15,8 +15,7 @@ namespace AlraLios.Enterprise.Desktop
                 System.Runtime.InteropServices.Marshal.Release(iit);
                 // Returns a separately owned wrapper over the same collection, built from a new
                 // runtime callable wrapper.
-                object retVal = new ReportAlerts((AlraLios.Enterprise.Desktop.Internal.ISReportAlerts)xx);
-                return (ISReportAlerts)retVal;
+                return new ReportAlerts((AlraLios.Enterprise.Desktop.Internal.ISReportAlerts)xx);
             }
         }
 

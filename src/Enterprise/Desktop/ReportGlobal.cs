@@ -15,8 +15,7 @@ namespace AlraLios.Enterprise.Desktop
                 System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);
                 object xx = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, m_Impl.GetType()) : m_Impl);
                 System.Runtime.InteropServices.Marshal.Release(iit);
-                object retVal = new ReportGlobal((AlraLios.Enterprise.Desktop.Internal.ISReportGlobal)xx);
-                return (ISReportGlobal)retVal;
+                return new ReportGlobal((AlraLios.Enterprise.Desktop.Internal.ISReportGlobal)xx);
             }
         }
 

@@ -15,8 +15,7 @@ namespace AlraLios.Enterprise.Desktop {
 				System.Runtime.InteropServices.Marshal.Release(comPtr);
 				// Each read returns a new wrapper over a separate COM object, so the caller owns
 				// it and should dispose it independently of this instance.
-				object ret = new AlraLios.Enterprise.Desktop.ReportParameterRangeValue((AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue)obj);
-				return (AlraLios.Enterprise.Desktop.ISReportParameterRangeValue)ret;
+				return new AlraLios.Enterprise.Desktop.ReportParameterRangeValue((AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue)obj);
 			}
 		}
 	

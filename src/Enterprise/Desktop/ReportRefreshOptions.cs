@@ -19,8 +19,7 @@ namespace AlraLios.Enterprise.Desktop
                 // GetIUnknownForObject adds a COM reference, so it is released here once the typed
                 // object holds its own.
                 System.Runtime.InteropServices.Marshal.Release(iit);
-                object retVal = new ReportRefreshOptions((AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions)xx);
-                return (ISReportRefreshOptions)retVal;
+                return new ReportRefreshOptions((AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions)xx);
             }
         }
 

@@ -22,8 +22,7 @@ namespace AlraLios.Enterprise.Desktop
 				// GetIUnknownForObject added a reference; releasing it here keeps the native count
 				// balanced once the typed object holds its own.
 				System.Runtime.InteropServices.Marshal.Release(pUnk);
-				object oRet = new UserAlias((AlraLios.Enterprise.Desktop.Internal.ISAlias)oIf);
-				return (ISAlias)oRet;			
+				return new UserAlias((AlraLios.Enterprise.Desktop.Internal.ISAlias)oIf);			
 			}
 		}
 

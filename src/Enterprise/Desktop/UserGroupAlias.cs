@@ -32,8 +32,7 @@ public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposa
             // GetIUnknownForObject added a reference to the pointer, so it is released here once
             // the typed object exists; skipping this leaks one COM reference per call.
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new UserGroupAlias((AlraLios.Enterprise.Desktop.Internal.ISAlias)obj);
-            return (AlraLios.Enterprise.Desktop.ISAlias)ret;
+            return new UserGroupAlias((AlraLios.Enterprise.Desktop.Internal.ISAlias)obj);
             }
         }
 

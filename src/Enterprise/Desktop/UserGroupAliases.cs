@@ -75,8 +75,7 @@ public partial class UserGroupAliases : System.MarshalByRefObject, System.IDispo
             Type type = m_Impl.GetType();
             object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new UserGroupAliases((AlraLios.Enterprise.Desktop.Internal.ISGroupAliases)obj);
-            return (AlraLios.Enterprise.Desktop.ISGroupAliases)ret;
+            return new UserGroupAliases((AlraLios.Enterprise.Desktop.Internal.ISGroupAliases)obj);
             }
         }
 

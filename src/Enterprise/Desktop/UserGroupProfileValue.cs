@@ -29,8 +29,7 @@ public partial class UserGroupProfileValue : System.MarshalByRefObject, System.I
             Type type = m_Impl.GetType();
             object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new UserGroupProfileValue((AlraLios.Enterprise.Desktop.Internal.ISProfileValue)obj);
-            return (AlraLios.Enterprise.Desktop.ISProfileValue)ret;
+            return new UserGroupProfileValue((AlraLios.Enterprise.Desktop.Internal.ISProfileValue)obj);
             }
         }
 

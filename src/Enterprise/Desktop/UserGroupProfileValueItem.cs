@@ -29,8 +29,7 @@ public partial class UserGroupProfileValueItem : System.MarshalByRefObject, Syst
             Type type = m_Impl.GetType();
             object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new UserGroupProfileValueItem((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem)obj);
-            return (AlraLios.Enterprise.Desktop.ISProfileValueItem)ret;
+            return new UserGroupProfileValueItem((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItem)obj);
             }
         }
 

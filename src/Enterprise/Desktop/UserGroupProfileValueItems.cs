@@ -74,8 +74,7 @@ public partial class UserGroupProfileValueItems : System.MarshalByRefObject, Sys
             Type type = m_Impl.GetType();
             object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new UserGroupProfileValueItems((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)obj);
-            return (AlraLios.Enterprise.Desktop.ISProfileValueItems)ret;
+            return new UserGroupProfileValueItems((AlraLios.Enterprise.Desktop.Internal.ISProfileValueItems)obj);
             }
         }
 

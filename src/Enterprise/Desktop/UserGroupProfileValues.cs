@@ -73,8 +73,7 @@ public partial class UserGroupProfileValues : System.MarshalByRefObject, System.
             Type type = m_Impl.GetType();
             object obj = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, type) : m_Impl);
             System.Runtime.InteropServices.Marshal.Release(ptr);
-            object ret = new UserGroupProfileValues((AlraLios.Enterprise.Desktop.Internal.ISProfileValues)obj);
-            return (AlraLios.Enterprise.Desktop.ISProfileValues)ret;
+            return new UserGroupProfileValues((AlraLios.Enterprise.Desktop.Internal.ISProfileValues)obj);
             }
         }
 

@@ -20,8 +20,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
 				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
-				object wrapper = new ValidRanges((AlraLios.Enterprise.Desktop.Internal.IValidRanges)re_created);
-				return (IValidRanges)wrapper;
+				return new ValidRanges((AlraLios.Enterprise.Desktop.Internal.IValidRanges)re_created);
 			}
 		}
 

@@ -20,8 +20,7 @@ namespace AlraLios.Enterprise.Desktop
 				IntPtr ptr = Marshal.GetIUnknownForObject(m_Impl);
 				object re_created = (Marshal.IsComObject(m_Impl) ? Marshal.GetTypedObjectForIUnknown(ptr,m_Impl.GetType()) : m_Impl);
 				Marshal.Release(ptr);
-				object wrapper = new ValidValues((AlraLios.Enterprise.Desktop.Internal.IValidValues)re_created);
-				return (IValidValues)wrapper;
+				return new ValidValues((AlraLios.Enterprise.Desktop.Internal.IValidValues)re_created);
 			}
 		}
 
