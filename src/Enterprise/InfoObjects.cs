@@ -393,8 +393,8 @@ namespace AlraLios.Enterprise
 			SessionMgr mgr = new SessionMgr();
 			try
 			{
-				// Restoring the session can fail with a COMException, in which case m_Impl stays
-				// null and every later member throws ObjectDisposedException.
+				// Restoring the session can fail with COM error 0x80040817, in which case m_Impl
+				// stays null and every later member throws ObjectDisposedException.
 				EnterpriseSession session = mgr.GetSession(info.GetString("serialsess"));
 				InfoStore infostore = (InfoStore)session.GetService("","InfoStore");
 				InfoObjects newify = infostore.NewInfoObjectCollection();
@@ -407,10 +407,7 @@ namespace AlraLios.Enterprise
 				// Any COM error with this code is swallowed, leaving m_Impl either null or a fresh
 				// collection holding none of the serialized objects; every other COM error is
 				// rethrown.
-				if (e.ErrorCode == unchecked((int)0x80040817))
-				{   // This error is ignored.
-				}
-				else
+				if (e.ErrorCode != unchecked((int)0x80040817))
 				{
 					throw;
 				}

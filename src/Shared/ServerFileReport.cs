@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Security.Permissions;
 using System.Runtime.Serialization;
 using System.Text;
-using System.Web;
 
 namespace AlraLios.Shared
 {

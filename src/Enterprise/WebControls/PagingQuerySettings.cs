@@ -79,20 +79,10 @@ internal sealed class PagingQuerySettings : QuerySettings, ISerializable
 
 			if (QueryInternal != null)
 			{
-				if (_allowPaging)
-				{
-					QueryInternal.EnablePaging = _allowPaging;
-					// Changing a paging setting discards paging state already loaded, so pages are
-					// fetched again with the new values.
-					QueryInternal.ResetLoadedPagingState ();
-				}
-				else
-				{
-					// Turning paging off clears the paging flag on the live query and discards its
-					// loaded paging state.
-					QueryInternal.EnablePaging = _allowPaging;
-					QueryInternal.ResetLoadedPagingState ();
-				}
+				QueryInternal.EnablePaging = _allowPaging;
+				// Changing a paging setting, on or off, discards paging state already loaded, so pages
+				// are fetched again with the new values.
+				QueryInternal.ResetLoadedPagingState ();
 			}
 
 			OnQuerySettingsChanged (EventArgs.Empty);

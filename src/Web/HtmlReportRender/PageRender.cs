@@ -235,22 +235,10 @@ namespace AlraLios.Web.HtmlReportRender
             newTopY = line.TopLeft.Y - topMargin;
             newBottomY = line.BottomRight.Y - topMargin;
 
-            if (line.TopLeft.Y == line.BottomRight.Y)
+            bSkip = (line.TopLeft.Y <= topMargin && line.BottomRight.Y <= topMargin) ||
+                    (line.TopLeft.Y >= bottomMargin && line.BottomRight.Y >= bottomMargin);
+            if (line.TopLeft.Y != line.BottomRight.Y)
             {
-                if ((line.TopLeft.Y <= topMargin && line.BottomRight.Y <= topMargin) ||
-                    (line.TopLeft.Y >= bottomMargin && line.BottomRight.Y >= bottomMargin))
-                {
-                    bSkip = true;
-                }
-                else
-                {
-                    bSkip = false;
-                }
-            }
-            else
-            {
-                bSkip = (line.TopLeft.Y <= topMargin && line.BottomRight.Y <= topMargin) ||
-                        (line.TopLeft.Y >= bottomMargin && line.BottomRight.Y >= bottomMargin);
                 if (!(line.TopLeft.Y > topMargin))
                 {
                     newTopY = 0;

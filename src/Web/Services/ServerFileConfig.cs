@@ -54,11 +54,7 @@ namespace AlraLios.Web.Services
             {
                 // If the section exists but has no rootDirectory key, the default reports dir
                 // is used instead.
-                config.RootDirectory = section[CONFIG_ROOT_DIR];
-                if (config.RootDirectory == null)
-                {
-                    config.RootDirectory = GetDefaultReportsDir();
-                }
+                config.RootDirectory = section[CONFIG_ROOT_DIR] ?? GetDefaultReportsDir();
             }
 
             return config;

@@ -155,18 +155,9 @@ namespace BusinessObjects.Enterprise.RE.Internal
                 position = this.Length - 1;
             }
 
-            IntPtr ip = Marshal.AllocHGlobal(8);
-            try
-            {
-                m_stream.Seek(position, BEGIN_POS, ip);
-
-                long lReturn = Marshal.ReadInt64(ip);
-                return lReturn ;
-            }
-            finally
-            {
-                Marshal.FreeHGlobal(ip);
-            }
+            // The stream lands where it is sent, so the new position needs no reading back.
+            m_stream.Seek(position, BEGIN_POS, IntPtr.Zero);
+            return position;
         }
 
         public override long Length
