@@ -165,7 +165,7 @@ namespace AlraLios.ReportAppServer.StandIn
         static DataTable ObjectRows(System.Collections.IEnumerable list)
         {
             var items = list.Cast<object>().ToList();
-            var type = list.GetType().GetInterfaces().Concat(new[] { list.GetType() }).FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0] ?? items.FirstOrDefault()?.GetType() ?? typeof(object);
+            var type = list.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0] ?? items.FirstOrDefault()?.GetType() ?? typeof(object);
             var properties = type.GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToList();
             var table = new DataTable();
             foreach (var p in properties) table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
@@ -223,7 +223,7 @@ namespace AlraLios.ReportAppServer.StandIn
         {
             var fields = new FieldsClass();
             foreach (DataColumn c in t.Columns)
-                fields.Add(new DBFieldClass { Name = c.ColumnName, TableAlias = alias, HeadingText = c.ColumnName, FormulaForm = "{" + alias + "." + c.ColumnName + "}", Kind = CrFieldKindEnum.crFieldKindDatabase, Type = ValueType(c.DataType) });
+                fields.Add(new DBFieldClass { Name = c.ColumnName, TableAlias = alias, HeadingText = c.ColumnName, FormulaForm = "{" + alias + "." + c.ColumnName + "}", Type = ValueType(c.DataType) });
             return fields;
         }
 

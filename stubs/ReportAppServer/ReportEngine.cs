@@ -43,12 +43,13 @@ namespace AlraLios.ReportAppServer.StandIn
             DataTable result = null;
             var joined = new List<string>();
             var tables = doc.Db.Tables.Cast<ISCRTable>().ToList();
-            bool Linked(ISCRTable t) => doc.Db.TableLinks.Cast<TableLink>().Any(l =>
-                (l.TargetTableAlias == (t.Alias ?? t.Name) && joined.Contains(l.SourceTableAlias)) || (l.SourceTableAlias == (t.Alias ?? t.Name) && joined.Contains(l.TargetTableAlias)));
+            // The link between a table and those joined already, if any.
+            TableLink LinkTo(string alias) => doc.Db.TableLinks.Cast<TableLink>().FirstOrDefault(l =>
+                (l.TargetTableAlias == alias && joined.Contains(l.SourceTableAlias)) || (l.SourceTableAlias == alias && joined.Contains(l.TargetTableAlias)));
             while (tables.Count > 0)
             {
                 // Next comes a table linked to those joined already (else the next listed): the links, not the tables' order, join them.
-                var t = tables.FirstOrDefault(Linked) ?? tables[0];
+                var t = tables.FirstOrDefault(x => LinkTo(x.Alias ?? x.Name) != null) ?? tables[0];
                 tables.Remove(t);
                 var alias = t.Alias ?? t.Name;
                 var src = doc.Data.Tables[t.Name] ?? doc.Data.Tables[alias]
@@ -61,8 +62,7 @@ namespace AlraLios.ReportAppServer.StandIn
                     joined.Add(alias);
                     continue;
                 }
-                var link = doc.Db.TableLinks.Cast<TableLink>().FirstOrDefault(l =>
-                    (l.TargetTableAlias == alias && joined.Contains(l.SourceTableAlias)) || (l.SourceTableAlias == alias && joined.Contains(l.TargetTableAlias)));
+                var link = LinkTo(alias);
                 var next = result.Clone();
                 foreach (DataColumn c in src.Columns) next.Columns.Add(alias + "." + c.ColumnName, c.DataType);
                 var pairs = new List<Tuple<string, string>>();

@@ -156,9 +156,10 @@ bobj.crv.builders = {
     },
     newSearchPanel: function (a, c, id) { return ''; },
     newParameterPanel: function (a, c, id) {
-        var state = document.getElementById(id + '__state'), fields = [];
-        try { fields = ((JSON.parse(state.value).vs || {}).common || {}).parameterFields || []; } catch (e) { fields = []; }
-        try { bobj.crv.params._opts = JSON.parse(state.value).vs.common.paramOpts || {}; } catch (e) { bobj.crv.params._opts = {}; }
+        var state = document.getElementById(id + '__state'), common = {};
+        try { common = (JSON.parse(state.value).vs || {}).common || {}; } catch (e) { common = {}; }
+        var fields = common.parameterFields || [];
+        bobj.crv.params._opts = common.paramOpts || {};
         var h = '<div class="crvParamPanel"><div class="crvPanelLabel">' + bobj.crv.esc(a.label) + '</div>';
         for (var i = 0; i < fields.length; i++) {
             // a discrete value comes as {value, desc}; a date, time or date-time value as {y, m, d, h, min, s, ms}
