@@ -218,9 +218,8 @@ namespace AlraLios.ReportSource
         public override void Refresh(RequestContext request)
         {
             // The data is read again with the logons and parameter values of the request's report state, as a page is.
-            R.ReportStateInfo state = ReportSourceConverter.DotNetReportStateToEromReportState(request.ReportState);
-            Source.LogOnDatabases(state.DatabaseLogOnInfos);
-            Source.SetParameterFieldCurrentValues(state.ParameterFields);
+            Source.LogOnDatabases(ReportSourceConverter.DotNetLogOnsToEromDatabaseLogOns(request.ReportState.LogOnInfo));
+            Source.SetParameterFieldCurrentValues(ReportSourceConverter.DotNetParameterFieldsToEromParameterFields(request.ReportState.ParameterFieldInfo));
             Source.Refresh();
         }
 

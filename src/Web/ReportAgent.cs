@@ -327,7 +327,7 @@ namespace AlraLios.Web
             render.RenderingDPI = m_RenderingDPI;
 
             m_HtmlContent = new HtmlContent();
-            m_HtmlContent.Body = render.Render(page);
+            System.Text.StringBuilder body = new System.Text.StringBuilder(render.Render(page));
             while (!bSeparatePages && !page.LastPage)
             {
                 render.PageYOffset += page.Size.Height;
@@ -335,8 +335,9 @@ namespace AlraLios.Web
                 using (Stream epf = m_ReportSource.GetPage(request))
                     page = new PageObjectFactory().GetPage(epf);
                 render.PageNumber = page.PageNumber;
-                m_HtmlContent.Body += render.Render(page);
+                body.Append(render.Render(page));
             }
+            m_HtmlContent.Body = body.ToString();
             return m_HtmlContent;
         }
 
