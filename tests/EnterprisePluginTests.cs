@@ -19,9 +19,9 @@ namespace AlraLios.Tests
             Environment.SetEnvironmentVariable("AlraLios.EnterpriseServer.Output", Output);
         }
 
-        static InfoStore Logon()
+        static InfoStore Logon(string user = "Administrator", string password = "")
         {
-            EnterpriseSession session = new SessionMgr().Logon("Administrator", "", "localhost", "secEnterprise");
+            EnterpriseSession session = new SessionMgr().Logon(user, password, "localhost", "secEnterprise");
             return new InfoStore(session.GetService("", "InfoStore"));
         }
 
@@ -293,12 +293,13 @@ namespace AlraLios.Tests
         /// <summary>A user with the password "pw", created and committed by the Administrator.</summary>
         static User NewUser(string name)
         {
-            InfoObjects users = Logon().NewInfoObjectCollection();
+            InfoStore store = Logon();
+            InfoObjects users = store.NewInfoObjectCollection();
             User user = (User)users.Add("WeltaRen.User");
             user.Title = name;
             user.ParentID = 1;
             user.NewPassword = "pw";
-            Logon().Commit(users);
+            store.Commit(users);
             return user;
         }
 
@@ -308,7 +309,7 @@ namespace AlraLios.Tests
             NewUser("erin");
             foreach (string name in new[] { "erin", "Guest" })
             {
-                InfoStore store = new InfoStore(new SessionMgr().Logon(name, name == "erin" ? "pw" : "", "localhost", "secEnterprise").GetService("", "InfoStore"));
+                InfoStore store = Logon(name, name == "erin" ? "pw" : "");
                 InfoObjects objects = store.NewInfoObjectCollection();
                 objects.Add("WeltaRen.Folder").Title = "Note for " + name;
                 store.DeliverToInbox(objects);
@@ -320,7 +321,7 @@ namespace AlraLios.Tests
         public void ANewUserIsInEveryoneAndViewsWhatEveryoneMay()
         {
             User gina = NewUser("gina");
-            InfoStore store = new InfoStore(new SessionMgr().Logon("gina", "pw", "localhost", "secEnterprise").GetService("", "InfoStore"));
+            InfoStore store = Logon("gina", "pw");
             Assert.Equal(1, store.Query("SELECT SI_ID FROM CI_INFOOBJECTS WHERE SI_ID = 201").Count);
             UserGroup everyone = (UserGroup)store.Query("SELECT * FROM CI_SYSTEMOBJECTS WHERE SI_NAME = 'Everyone'")[1];
             Assert.Contains(gina.ID, System.Linq.Enumerable.Cast<int>(everyone.Users));

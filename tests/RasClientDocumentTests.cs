@@ -51,7 +51,7 @@ namespace AlraLios.Tests
         static object[][] Rows(ReportClientDocument doc) =>
             doc.RowsetController.GetRowset(new GroupPathClass(), null).Records.Cast<ISCRRecord>().Select(r => r.Cast<object>().ToArray()).ToArray();
 
-        static void Group(ReportClientDocument doc, string formulaForm) =>
+        internal static void Group(ReportClientDocument doc, string formulaForm) =>
             doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = Field(doc, formulaForm) });
 
         [Fact]

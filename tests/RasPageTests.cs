@@ -105,7 +105,7 @@ namespace AlraLios.Tests
             doc.New();
             doc.DatabaseController.SetDataSource(new AlraLios.ReportAppServer.DataSetConversion.AdoNetDataSetWrapper { DotNetDataSet = data }, "", "");
             doc.DatabaseController.AddTable(new TableClass { Name = "Visits" }, null);
-            doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = RasClientDocumentTests.Field(doc, "{Visits.Arrived}") });
+            RasClientDocumentTests.Group(doc, "{Visits.Arrived}");
             ((IReportClientDocumentInternal)doc).GetInternalReportSource(out var source);
 
             TotallerTree tree = new TotallerTreeFactory().GetTotallerTree(Bytes(source.GetTotaller(new TotallerRequestContextClass())));

@@ -16,9 +16,9 @@ namespace AlraLios.Tests
     {
         static readonly string Folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/ReportConsole"));
 
-        static IReportSource Open(string projectDirectory = null)
+        static IReportSource Open(string projectDirectory = null, string file = "Orders.rptx")
         {
-            IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource("Orders.rptx", null, false, false);
+            IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource(file, null, false, false);
             source.ProjectDirectory = projectDirectory ?? Folder;
             return source;
         }
@@ -200,9 +200,8 @@ namespace AlraLios.Tests
         [Fact]
         public void RefreshesWithTheLogonAndValuesOfTheRequestsReportState()
         {
-            using (IReportSource source = ReportSourceFactoryBase.CreateFactory("").CreateReportSource("OrdersOver.rptx", null, false, false))
+            using (IReportSource source = Open(Path.Combine(Folder, "../WebSite/Reports"), "OrdersOver.rptx"))
             {
-                source.ProjectDirectory = Path.Combine(Folder, "../WebSite/Reports");
                 // a viewer's refresh on a postback: the report opened anew, the logon and value only in the request
                 var request = new PageRequestContext { PageNumber = 1 };
                 request.ReportState.LogOnInfo.Add(new TableLogOnInfo { ConnectionInfo = new ConnectionInfo { UserID = "sales", Password = "secret" } });
