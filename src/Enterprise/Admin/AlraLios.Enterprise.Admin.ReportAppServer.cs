@@ -92,11 +92,13 @@ namespace AlraLios.Enterprise.Admin {
             // Only a ReportAppServerAdmin wrapper can be passed here; any other implementation of
             // the managed interface throws InvalidCastException. This wrapper takes its own
             // reference, so each wrapper's Dispose releases only its own.
-            AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin existing = ((ReportAppServerAdmin)(impl)).COM_INTERFACE;
-            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(existing);
-            System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(existing) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, existing.GetType()) : existing);
-            System.Runtime.InteropServices.Marshal.Release(ptr);
-            m_Impl = ((AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin)(obj));
+            AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin src = ((ReportAppServerAdmin)(impl)).COM_INTERFACE;
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src)) {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = ((AlraLios.Enterprise.Admin.Internal.ISReportAppServerAdmin)(System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType())));
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
         
         

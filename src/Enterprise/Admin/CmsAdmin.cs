@@ -86,11 +86,14 @@ namespace AlraLios.Enterprise.Admin
     /// </summary>
     public CmsAdmin(AlraLios.Enterprise.Admin.ISInfoAdmin impl)
     {
-      AlraLios.Enterprise.Admin.Internal.ISInfoAdmin other = ((AlraLios.Enterprise.Admin.CmsAdmin)impl).COM_INTERFACE;
-      System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(other);
-      object obj = (System.Runtime.InteropServices.Marshal.IsComObject(other) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, other.GetType()) : other);
-      System.Runtime.InteropServices.Marshal.Release(unk);
-      m_Impl = (AlraLios.Enterprise.Admin.Internal.ISInfoAdmin)obj;
+      AlraLios.Enterprise.Admin.Internal.ISInfoAdmin src = ((AlraLios.Enterprise.Admin.CmsAdmin)impl).COM_INTERFACE;
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+      {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Admin.Internal.ISInfoAdmin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
+      }
+      m_Impl = src;
     }
 
     /// <summary>

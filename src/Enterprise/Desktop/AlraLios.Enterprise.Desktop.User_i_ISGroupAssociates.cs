@@ -32,15 +32,16 @@ namespace AlraLios.Enterprise.Desktop
         /// </summary>
         public Groups(AlraLios.Enterprise.Desktop.ISGroupAssociates impl)
         {
-            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(((Groups)impl).COM_INTERFACE);
-            try
+            AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates src = ((Groups)impl).COM_INTERFACE;
+            // A COM object gets a runtime-callable wrapper of its own, so each wrapper's Dispose
+            // releases only its own.
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
             {
-                m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)(System.Runtime.InteropServices.Marshal.IsComObject(((Groups)impl).COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(unk) : ((Groups)impl).COM_INTERFACE);
-            }
-            finally
-            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(unk);
                 System.Runtime.InteropServices.Marshal.Release(unk);
             }
+            m_Impl = src;
         }
 
         ~Groups()

@@ -47,9 +47,14 @@ namespace AlraLios.Enterprise.Desktop
 		/// </summary>
 		public BusinessCalendarDay(ISBusinessCalendarDay impl) 
 		{
-			IntPtr iUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(((BusinessCalendarDay)impl).COM_INTERFACE);
-			m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay)(System.Runtime.InteropServices.Marshal.IsComObject(((BusinessCalendarDay)impl).COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(iUnknown) : ((BusinessCalendarDay)impl).COM_INTERFACE);
-			System.Runtime.InteropServices.Marshal.Release(iUnknown);
+			AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay src = ((BusinessCalendarDay)impl).COM_INTERFACE;
+			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+			{
+				IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Desktop.Internal.ISBusinessCalendarDay)System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(unk);
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		/// <summary>

@@ -32,9 +32,14 @@ namespace AlraLios.Enterprise.Desktop
      public DocumentReader(AlraLios.Enterprise.Desktop.IDocumentReader impl)
        {
        Internal.IDocumentReader src = ((DocumentReader) impl).COM_INTERFACE;
-       IntPtr p = Marshal.GetIUnknownForObject(src);
-       m_Impl = (Internal.IDocumentReader) (Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(p, src.GetType()) : src);
-       Marshal.Release(p);
+       // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+       if(src != null && Marshal.IsComObject(src))
+         {
+         IntPtr unk = Marshal.GetIUnknownForObject(src);
+         src = (Internal.IDocumentReader) Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+         Marshal.Release(unk);
+         }
+       m_Impl = src;
        }
 
      ~DocumentReader()

@@ -68,11 +68,14 @@ namespace AlraLios.Enterprise.Desktop
 			// Only works when impl is a Folder; any other ISFolder implementation throws
 			// InvalidCastException. A fresh wrapper is made so that releasing it in Dispose does
 			// not tear down the wrapper still held by impl.
-			Internal.ISFolder existing = ((Folder)impl).COM_INTERFACE;
-			IntPtr ppv = Marshal.GetIUnknownForObject(existing);
-			object oNew = (Internal.ISFolder)(Marshal.IsComObject(existing) ? Marshal.GetTypedObjectForIUnknown(ppv, existing.GetType()) : existing);
-			Marshal.Release(ppv);
-			m_Impl = (Internal.ISFolder)oNew;
+			Internal.ISFolder src = ((Folder)impl).COM_INTERFACE;
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (Internal.ISFolder)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 
 		~Folder()

@@ -63,12 +63,14 @@ public partial class GroupAssociates : System.MarshalByRefObject, System.IDispos
     public GroupAssociates(AlraLios.Enterprise.Desktop.ISGroupAssociates impl)
         {
         AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates src = ((GroupAssociates)impl).COM_INTERFACE;
-        if (src != null)
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
             {
-            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
-            System.Runtime.InteropServices.Marshal.Release(ptr);
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISGroupAssociates)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
             }
+        m_Impl = src;
         }
 
     ~GroupAssociates()

@@ -41,15 +41,16 @@ namespace AlraLios.Enterprise.Desktop {
 			{ 
 				// Only accepts a GroupServers wrapper; any other ISGroupServers implementation
 				// fails the cast with InvalidCastException.
-				System.IntPtr ip = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE);
-				try
+				AlraLios.Enterprise.Desktop.Internal.ISGroupServers src = ((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE;
+				// A COM object gets a runtime-callable wrapper of its own, so each wrapper's Dispose
+				// releases only its own.
+				if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
 				{
-					m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupServers)(System.Runtime.InteropServices.Marshal.IsComObject(((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE) ? System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(ip) : ((AlraLios.Enterprise.Desktop.GroupServers) impl).COM_INTERFACE);
+					System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+					src = (AlraLios.Enterprise.Desktop.Internal.ISGroupServers)System.Runtime.InteropServices.Marshal.GetUniqueObjectForIUnknown(unk);
+					System.Runtime.InteropServices.Marshal.Release(unk);
 				}
-				finally
-				{
-					System.Runtime.InteropServices.Marshal.Release(ip);
-				}
+				m_Impl = src;
 			}
 		/// <summary>
 		/// The finalizer reuses Dispose, so the COM object is still released if the caller never

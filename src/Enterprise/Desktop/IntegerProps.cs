@@ -47,19 +47,15 @@ namespace AlraLios.Enterprise.Desktop
     /// </summary>
     public IntegerProps(AlraLios.Enterprise.Desktop.IIntegerProps impl)
     {
-      AlraLios.Enterprise.Desktop.Internal.IIntegerProps other = ((AlraLios.Enterprise.Desktop.IntegerProps) impl).COM_INTERFACE;
-      if (other != null)
+      AlraLios.Enterprise.Desktop.Internal.IIntegerProps src = ((AlraLios.Enterprise.Desktop.IntegerProps) impl).COM_INTERFACE;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
       {
-        IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(other);
-        try
-        {
-          this.m_Impl = (AlraLios.Enterprise.Desktop.Internal.IIntegerProps)(System.Runtime.InteropServices.Marshal.IsComObject(other) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, other.GetType()) : other);
-        }
-        finally
-        {
-          System.Runtime.InteropServices.Marshal.Release(unk);
-        }
+        IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+        src = (AlraLios.Enterprise.Desktop.Internal.IIntegerProps)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+        System.Runtime.InteropServices.Marshal.Release(unk);
       }
+      this.m_Impl = src;
     }
 
     ~IntegerProps()

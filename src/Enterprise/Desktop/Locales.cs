@@ -42,15 +42,13 @@ namespace AlraLios.Enterprise.Desktop
             // Requires a Locales wrapper, otherwise InvalidCastException; this instance then
             // holds its own reference to the same locale list.
             AlraLios.Enterprise.Desktop.Internal.ISLocales src = ((Locales)impl).COM_INTERFACE;
-            System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-            try
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
             {
-                m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISLocales)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, src.GetType()) : src);
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISLocales)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
             }
-            finally
-            {
-                System.Runtime.InteropServices.Marshal.Release(iit);
-            }
+            m_Impl = src;
         }
         ~Locales()
         {

@@ -41,10 +41,13 @@ namespace AlraLios.Enterprise.Desktop
         {
             // Only a ReportAlerts wrapper is accepted; this instance takes its own reference to the collection.
             AlraLios.Enterprise.Desktop.Internal.ISReportAlerts src = ((ReportAlerts)impl).COM_INTERFACE;
-            System.IntPtr iit = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISReportAlerts)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(iit, src.GetType()) : src);
-            System.Runtime.InteropServices.Marshal.Release(iit);
-            System.GC.KeepAlive(src);
+            if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+                src = (AlraLios.Enterprise.Desktop.Internal.ISReportAlerts)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
+            m_Impl = src;
         }
         ~ReportAlerts()
         {

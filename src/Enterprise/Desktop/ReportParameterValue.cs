@@ -33,12 +33,14 @@ public ReportParameterValue(ISReportParameterValue impl)
 // Unwraps an existing ReportParameterValue. The cast fails for any other implementation of the
 // interface.
 AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue src = ((ReportParameterValue) impl).COM_INTERFACE;
-if (src != null)
+// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
 {
-IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue) (System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, src.GetType()) : src);
-System.Runtime.InteropServices.Marshal.Release(unk_ptr);
+IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+src = (AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue) System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+System.Runtime.InteropServices.Marshal.Release(unk);
 }
+m_Impl = src;
 }
 ~ReportParameterValue()
 {

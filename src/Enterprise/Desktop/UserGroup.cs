@@ -105,10 +105,14 @@ namespace AlraLios.Enterprise.Desktop
 			// The incoming impl must actually be a UserGroup, because any other implementation of
 			// ISUserGroup fails this cast. m_Impl gets its own wrapper obtained through IUnknown,
 			// so disposing either one leaves the other usable.
-			Internal.ISUserGroup source = ((UserGroup)impl).COM_INTERFACE;
-			IntPtr iunk = Marshal.GetIUnknownForObject(source);
-			m_Impl = (Internal.ISUserGroup)(Marshal.IsComObject(source) ? Marshal.GetTypedObjectForIUnknown(iunk, source.GetType()) : source);
-			Marshal.Release(iunk);
+			Internal.ISUserGroup src = ((UserGroup)impl).COM_INTERFACE;
+			if (src != null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (Internal.ISUserGroup)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl = src;
 		}
 		/// <summary>
 		/// The finalizer goes through the same Dispose path, so a group that is never disposed

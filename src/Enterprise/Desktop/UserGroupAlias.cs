@@ -68,14 +68,15 @@ public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposa
     /// </summary>
     public UserGroupAlias(AlraLios.Enterprise.Desktop.ISAlias impl)
         {
-        object source = ((UserGroupAlias)impl).COM_INTERFACE;
-        if (source != null)
+        AlraLios.Enterprise.Desktop.Internal.ISAlias src = ((UserGroupAlias)impl).COM_INTERFACE;
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
             {
-            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
-            object obj = (System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, source.GetType()) : source);
-            System.Runtime.InteropServices.Marshal.Release(ptr);
-            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISAlias)obj;
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISAlias)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
             }
+        m_Impl = src;
         }
 
     /// <summary>

@@ -107,15 +107,14 @@ public partial class UserGroupAliases : System.MarshalByRefObject, System.IDispo
     public UserGroupAliases(AlraLios.Enterprise.Desktop.ISGroupAliases impl)
         {
         AlraLios.Enterprise.Desktop.Internal.ISGroupAliases src = ((UserGroupAliases)impl).COM_INTERFACE;
-        System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-        try
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
             {
-            m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISGroupAliases)(System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISGroupAliases)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
             }
-        finally
-            {
-            System.Runtime.InteropServices.Marshal.Release(ptr);
-            }
+        m_Impl = src;
         }
 
     ~UserGroupAliases()

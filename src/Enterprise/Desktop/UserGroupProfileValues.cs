@@ -105,15 +105,14 @@ public partial class UserGroupProfileValues : System.MarshalByRefObject, System.
     public UserGroupProfileValues(AlraLios.Enterprise.Desktop.ISProfileValues impl)
         {
         AlraLios.Enterprise.Desktop.Internal.ISProfileValues src = ((UserGroupProfileValues)impl).COM_INTERFACE;
-        if (src == null)
+        // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+        if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
             {
-            m_Impl = null;
-            return;
+            System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+            src = (AlraLios.Enterprise.Desktop.Internal.ISProfileValues)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+            System.Runtime.InteropServices.Marshal.Release(unk);
             }
-        System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-        object obj = (System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
-        System.Runtime.InteropServices.Marshal.Release(ptr);
-        m_Impl = (AlraLios.Enterprise.Desktop.Internal.ISProfileValues)obj;
+        m_Impl = src;
         }
 
     ~UserGroupProfileValues()

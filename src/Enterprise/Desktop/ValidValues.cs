@@ -50,10 +50,15 @@ namespace AlraLios.Enterprise.Desktop
 		/// </summary>
 		public ValidValues(IValidValues impl)
 		{
-			AlraLios.Enterprise.Desktop.Internal.IValidValues other=((ValidValues)impl).COM_INTERFACE;
-			IntPtr ptr = Marshal.GetIUnknownForObject(other);
-			m_Impl=(AlraLios.Enterprise.Desktop.Internal.IValidValues)(Marshal.IsComObject(other) ? Marshal.GetTypedObjectForIUnknown(ptr, other.GetType()) : other);
-			Marshal.Release(ptr);
+			AlraLios.Enterprise.Desktop.Internal.IValidValues src=((ValidValues)impl).COM_INTERFACE;
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if(src!=null && Marshal.IsComObject(src))
+			{
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src=(AlraLios.Enterprise.Desktop.Internal.IValidValues)Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
+			}
+			m_Impl=src;
 		}
 
 		~ValidValues()

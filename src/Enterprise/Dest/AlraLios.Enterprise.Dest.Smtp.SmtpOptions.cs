@@ -60,10 +60,14 @@ namespace AlraLios.Enterprise.Dest
     public SmtpOptions( ISSmtpOptions impl )
     {
       AlraLios.Enterprise.Dest.Internal.ISSmtpOptions src = ((SmtpOptions)impl).COM_INTERFACE;
-      System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( src );
-      System.Object obj = (System.Runtime.InteropServices.Marshal.IsComObject(src) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(ptr, src.GetType()) : src);
-      System.Runtime.InteropServices.Marshal.Release( ptr );
-      this.m_Impl = ( AlraLios.Enterprise.Dest.Internal.ISSmtpOptions ) obj;
+      // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+      if ( src != null && System.Runtime.InteropServices.Marshal.IsComObject( src ) )
+      {
+        System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject( src );
+        src = ( AlraLios.Enterprise.Dest.Internal.ISSmtpOptions ) System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown( unk, src.GetType() );
+        System.Runtime.InteropServices.Marshal.Release( unk );
+      }
+      this.m_Impl = src;
     }
 
     /// <summary>

@@ -46,12 +46,12 @@ namespace AlraLios.Enterprise.Dest
 			// Only an Attachments instance is accepted here; any other ISAttachments
 			// implementation throws InvalidCastException on this cast.
 			AlraLios.Enterprise.Dest.Internal.ISAttachments src = ((Attachments)impl).COM_INTERFACE;
-			if (src != null)
+			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+			if (src != null && Marshal.IsComObject(src))
 			{
-				// Takes a reference of its own, so each wrapper releases only its own.
-				IntPtr p = Marshal.GetIUnknownForObject(src);
-				src = (AlraLios.Enterprise.Dest.Internal.ISAttachments) (Marshal.IsComObject(src) ? Marshal.GetTypedObjectForIUnknown(p, src.GetType()) : src);
-				Marshal.Release(p);
+				IntPtr unk = Marshal.GetIUnknownForObject(src);
+				src = (AlraLios.Enterprise.Dest.Internal.ISAttachments) Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+				Marshal.Release(unk);
 			}
 			m_Impl = src;
 		}

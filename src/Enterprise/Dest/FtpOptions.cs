@@ -52,11 +52,15 @@ namespace AlraLios.Enterprise.Dest
 			/// </summary>
 			public FtpOptions(AlraLios.Enterprise.Dest.ISFtpOptions impl)
 			{
-					AlraLios.Enterprise.Dest.Internal.ISFtpOptions source = ((AlraLios.Enterprise.Dest.FtpOptions)impl).COM_INTERFACE;
-					System.IntPtr pIUnknown = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(source);
-					object unknownObject = (System.Runtime.InteropServices.Marshal.IsComObject(source) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(pIUnknown, source.GetType()) : source);
-					System.Runtime.InteropServices.Marshal.Release(pIUnknown);
-					m_Impl = (AlraLios.Enterprise.Dest.Internal.ISFtpOptions)unknownObject;
+					AlraLios.Enterprise.Dest.Internal.ISFtpOptions src = ((AlraLios.Enterprise.Dest.FtpOptions)impl).COM_INTERFACE;
+					// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
+					if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
+					{
+							System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
+							src = (AlraLios.Enterprise.Dest.Internal.ISFtpOptions)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
+							System.Runtime.InteropServices.Marshal.Release(unk);
+					}
+					m_Impl = src;
 			}
 			#endregion
 
