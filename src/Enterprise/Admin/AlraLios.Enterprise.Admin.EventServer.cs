@@ -96,9 +96,8 @@ public partial class EventServerAdminFiles
 		// Gracefully handle multiple calls to Dispose()
 		if ((object)m_Impl != null)
 		{
-			// ReleaseComObject drops the runtime callable wrapper's count, which touches every
-			// .NET object sharing this wrapper, including those built by the public constructor
-			// taking an interface.
+			// Releases this instance's reference; instances built from this one through the
+			// public interface constructor hold their own.
 			if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 			// Clearing the field is what makes later member calls throw ObjectDisposedException
 			// and makes a second Dispose do nothing.

@@ -111,8 +111,8 @@ namespace AlraLios.Enterprise.Admin
     {
       if (m_Impl != null)
       {
-        // Releases the runtime-callable wrapper's reference. Wrappers sharing this same interface
-        // see a released object afterwards.
+        // Releases this wrapper's reference to the runtime-callable wrapper; wrappers built by the
+        // public constructor hold their own.
         if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         // A null m_Impl is the disposed marker that every property checks before use.
         m_Impl = null;

@@ -83,8 +83,8 @@ namespace AlraLios.Enterprise.Admin {
         public virtual void Dispose ()
         {
             if (m_Impl != null) {
-                // ReleaseComObject drops the runtime wrapper's reference; other wrappers sharing
-                // the same runtime object become unusable too.
+                // ReleaseComObject drops this wrapper's reference to the runtime wrapper; wrappers
+                // built by the public constructor hold their own.
                 if (Marshal.IsComObject((object)m_Impl)) Marshal.ReleaseComObject((object)m_Impl);
                 m_Impl = null;
             }

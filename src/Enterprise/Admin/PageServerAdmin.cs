@@ -108,8 +108,8 @@ public partial class PageServerAdmin : MarshalByRefObject, System.IDisposable, I
   {
     if (m_Impl != null)
     {
-      // This releases the runtime callable wrapper itself, which any other wrapper built on the
-      // same m_Impl also uses.
+      // This releases this wrapper's reference to the runtime callable wrapper; wrappers built
+      // by the public constructor hold their own.
       if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
       m_Impl = null;
     }

@@ -102,8 +102,8 @@ namespace AlraLios.Enterprise.Admin
         {
             if (this.m_Impl != null)
             {
-                // ReleaseComObject drops the runtime callable wrapper's count, so any other
-                // wrapper sharing the same runtime callable wrapper loses its COM object too.
+                // ReleaseComObject drops the runtime callable wrapper's count by this wrapper's
+                // reference; wrappers built by the public constructor hold their own.
                 if (Marshal.IsComObject(this.m_Impl)) Marshal.ReleaseComObject(this.m_Impl);
                 this.m_Impl = null;
             }

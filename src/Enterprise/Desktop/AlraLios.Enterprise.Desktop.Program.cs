@@ -81,9 +81,8 @@ public partial class BinaryProgram : System.MarshalByRefObject, System.IDisposab
 		{
 			if (m_Impl != null)
 			{
-				// ReleaseComObject drops the wrapper's reference count, which ends the COM object
-				// for every managed wrapper sharing it, including wrappers made by the public copy
-				// constructor.
+				// ReleaseComObject drops the wrapper's reference count by this wrapper's reference;
+				// wrappers built by the public copy constructor hold their own.
 				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}

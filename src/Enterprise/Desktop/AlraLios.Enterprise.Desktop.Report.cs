@@ -49,8 +49,8 @@ namespace AlraLios.Enterprise.Desktop
         public TablePrefix(AlraLios.Enterprise.Desktop.ISTablePrefix impl)
         {
             // Only a TablePrefix instance is accepted here; any other ISTablePrefix implementation
-            // fails the cast with InvalidCastException. The new wrapper shares the COM object with
-            // the argument, so disposing either one releases it for both.
+            // fails the cast with InvalidCastException. The new wrapper holds its own reference to
+            // the COM object, so disposing either one leaves the other usable.
             AlraLios.Enterprise.Desktop.Internal.ISTablePrefix src = ((AlraLios.Enterprise.Desktop.TablePrefix)impl).COM_INTERFACE;
             // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
             if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
@@ -278,8 +278,8 @@ namespace AlraLios.Enterprise.Desktop
 
         public ReportLogon(AlraLios.Enterprise.Desktop.ISReportLogon impl)
         {
-            // Only a ReportLogon instance is accepted, and the two wrappers then share one COM
-            // object, so disposing either one invalidates the other.
+            // Only a ReportLogon instance is accepted. The new wrapper holds its own reference to
+            // the COM object, so disposing either one leaves the other usable.
             AlraLios.Enterprise.Desktop.Internal.ISReportLogon src = ((AlraLios.Enterprise.Desktop.ReportLogon)impl).COM_INTERFACE;
             // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
             if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))

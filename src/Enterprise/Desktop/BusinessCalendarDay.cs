@@ -74,9 +74,8 @@ namespace AlraLios.Enterprise.Desktop
 		{			
 			if(m_Impl != null)
 			{
-				// ReleaseComObject decrements the runtime-callable wrapper's count, which every
-				// managed holder of this COM object shares, including wrappers made by the public
-				// constructor.
+				// ReleaseComObject decrements this runtime-callable wrapper's count; wrappers built
+				// by the public constructor hold their own.
 				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			} 

@@ -55,8 +55,8 @@ namespace AlraLios.Enterprise.Desktop
 		/// </summary>
 		public ConfiguredContainer(IConfiguredContainer impl)
 		{
-			// Shares the native object with the source wrapper, so whichever is disposed first
-			// releases it for both.
+			// The new wrapper holds its own reference to the COM object, so disposing either one
+			// leaves the other usable.
 			AlraLios.Enterprise.Desktop.Internal.IConfiguredContainer src = ((ConfiguredContainer)impl).COM_INTERFACE;
 			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
 			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
@@ -85,8 +85,8 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			if(m_Impl!=null)
 			{
-				// ReleaseComObject drops the wrapper's reference; any other managed wrapper
-				// sharing this object becomes unusable.
+				// ReleaseComObject drops this wrapper's reference; wrappers built by the public
+				// constructor hold their own.
 				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl=null;
 			}

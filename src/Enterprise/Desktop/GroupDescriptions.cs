@@ -79,8 +79,8 @@ namespace AlraLios.Enterprise.Desktop
 		{			
 			if(m_Impl != null)
 			{
-				// Because one runtime-callable wrapper is shared, this release can invalidate
-				// other wrappers over the same object.
+				// Releases this wrapper's reference to the runtime-callable wrapper; wrappers built
+				// by the public constructor hold their own.
 				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			} 

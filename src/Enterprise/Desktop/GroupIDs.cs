@@ -79,8 +79,8 @@ namespace AlraLios.Enterprise.Desktop
 		{			
 			if(m_Impl != null)
 			{
-				// Releasing here also affects any wrapper built from this one through the public
-				// constructor.
+				// Releases this wrapper's reference; wrappers built by the public constructor hold
+				// their own.
 				if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			} 

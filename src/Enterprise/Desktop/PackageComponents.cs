@@ -106,8 +106,8 @@ namespace AlraLios.Enterprise.Desktop
 			// release implementation object
 			if (m_Impl != null)
 			{
-				// ReleaseComObject drops this RCW's reference count; other wrappers sharing the
-				// same RCW see it as released too.
+				// ReleaseComObject drops this RCW's reference count by this wrapper's reference;
+				// wrappers built by the public constructor hold their own.
 				if (Marshal.IsComObject(m_Impl)) Marshal.ReleaseComObject(m_Impl);
 				m_Impl = null;
 			}

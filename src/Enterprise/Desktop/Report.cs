@@ -95,8 +95,8 @@ namespace AlraLios.Enterprise.Desktop
 
         /// <summary>
         /// The argument must be a Report instance, because the body reads its COM_INTERFACE. Any
-        /// other ISReport implementation throws InvalidCastException. The new wrapper shares the
-        /// same underlying interface as the argument.
+        /// other ISReport implementation throws InvalidCastException. The new wrapper holds its own
+        /// reference to the COM object, so disposing either one leaves the other usable.
         /// </summary>
         public Report(AlraLios.Enterprise.Desktop.ISReport impl)
             : base((ISInfoObject)impl)

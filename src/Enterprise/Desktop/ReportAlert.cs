@@ -41,8 +41,8 @@ namespace AlraLios.Enterprise.Desktop
         }
         public ReportAlert(ISReportAlert impl)
         {
-            // Requires a ReportAlert wrapper, otherwise InvalidCastException; the shared m_Impl
-            // means disposing either wrapper disables both.
+            // Requires a ReportAlert wrapper, otherwise InvalidCastException. The new wrapper holds
+            // its own reference to the COM object, so disposing either one leaves the other usable.
             AlraLios.Enterprise.Desktop.Internal.ISReportAlert src = ((ReportAlert)impl).COM_INTERFACE;
             // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
             if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))

@@ -62,8 +62,8 @@ namespace AlraLios.Enterprise.Desktop
         }
 		public ReportGlobal(ISReportGlobal impl)
 		{
-			// Only another ReportGlobal wrapper is accepted; the two then share m_Impl, so
-			// disposing one releases the COM object under the other.
+			// Only another ReportGlobal wrapper is accepted. The new wrapper holds its own reference
+			// to the COM object, so disposing either one leaves the other usable.
 			AlraLios.Enterprise.Desktop.Internal.ISReportGlobal src = ((ReportGlobal)impl).COM_INTERFACE;
 			// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
 			if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))

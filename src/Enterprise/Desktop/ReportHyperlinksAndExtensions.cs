@@ -56,8 +56,8 @@ namespace AlraLios.Enterprise.Desktop
         {
             // The cast requires the argument to be this concrete wrapper type. Any other
             // implementation of the interface throws InvalidCastException, and null throws
-            // NullReferenceException. The new wrapper shares the same COM object as the argument
-            // rather than taking its own reference.
+            // NullReferenceException. The new wrapper holds its own reference to the COM object, so
+            // disposing either one leaves the other usable.
             AlraLios.Enterprise.Desktop.Internal.ISReportPrinterOptions src = ((AlraLios.Enterprise.Desktop.ReportPrinterOptions)impl).COM_INTERFACE;
             // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
             if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
@@ -86,9 +86,8 @@ namespace AlraLios.Enterprise.Desktop
         {
             if ((m_Impl != null))
             {
-                // ReleaseComObject lowers the wrapper's reference count. Any other managed wrapper
-                // built on the same m_Impl, such as one made through the public constructor, then
-                // points at a released object.
+                // ReleaseComObject lowers the wrapper's reference count by this wrapper's reference;
+                // wrappers built by the public constructor hold their own.
                 if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
                 m_Impl = null;
             }

@@ -44,8 +44,9 @@ namespace AlraLios.Enterprise.Desktop
         public ReportRefreshOptions(ISReportRefreshOptions impl)
         {
             // The argument must be a ReportRefreshOptions wrapper; any other
-            // ISReportRefreshOptions implementation throws InvalidCastException. Both wrappers
-            // then share one COM reference, so disposing either one leaves the other unusable.
+            // ISReportRefreshOptions implementation throws InvalidCastException. The new wrapper
+            // holds its own reference to the COM object, so disposing either one leaves the other
+            // usable.
             AlraLios.Enterprise.Desktop.Internal.ISReportRefreshOptions src = ((ReportRefreshOptions)impl).COM_INTERFACE;
             // A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
             if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))

@@ -82,8 +82,8 @@ namespace AlraLios.Enterprise.Desktop
     {
       if (this.m_Impl != null)
       {
-        // ReleaseComObject decrements the shared runtime callable wrapper, so any other holder of
-        // the same COM_INTERFACE reference sees a released object afterwards.
+        // ReleaseComObject decrements the runtime callable wrapper by this wrapper's reference;
+        // wrappers built by the public constructor hold their own.
         if (System.Runtime.InteropServices.Marshal.IsComObject(this.m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_Impl);
         this.m_Impl = null;
       }

@@ -95,8 +95,8 @@ public partial class UserGroupAlias : System.MarshalByRefObject, System.IDisposa
         // after an explicit call.
         if (m_Impl != null)
             {
-            // ReleaseComObject affects every managed wrapper sharing this runtime callable
-            // wrapper, not just this instance.
+            // ReleaseComObject drops this wrapper's reference; wrappers built by the public
+            // constructor hold their own.
             if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
             m_Impl = null;
             }

@@ -101,8 +101,8 @@ public partial class UserGroupAliases : System.MarshalByRefObject, System.IDispo
         }
 
     /// <summary>
-    /// Throws InvalidCastException unless the argument is a UserGroupAliases, and shares its COM
-    /// reference.
+    /// Throws InvalidCastException unless the argument is a UserGroupAliases. The new wrapper
+    /// holds its own reference to the COM object, so disposing either one leaves the other usable.
     /// </summary>
     public UserGroupAliases(AlraLios.Enterprise.Desktop.ISGroupAliases impl)
         {

@@ -48,8 +48,8 @@ namespace AlraLios.Enterprise.Desktop {
     ~XMLFormat() { Dispose(); }
     public virtual void Dispose() {
       if (m_Impl!=null) {
-        // ReleaseComObject lowers the runtime callable wrapper count shared by every wrapper
-        // holding this same object. Other wrappers over it can then stop working.
+        // ReleaseComObject lowers the runtime callable wrapper count by this wrapper's
+        // reference; wrappers built by the public constructor hold their own.
         if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl)) System.Runtime.InteropServices.Marshal.ReleaseComObject(m_Impl);
         m_Impl=null;
       }

@@ -33,8 +33,8 @@ namespace AlraLios.Enterprise.Dest
       this.m_Impl = impl;
     }
     /// <summary>
-    /// Shares the other Attachment's COM object; disposing either one releases it for both. A
-    /// non-Attachment argument throws InvalidCastException.
+    /// A non-Attachment argument throws InvalidCastException. The new wrapper holds its own
+    /// reference to the COM object, so disposing either one leaves the other usable.
     /// </summary>
     public Attachment( ISAttachment impl )
     {

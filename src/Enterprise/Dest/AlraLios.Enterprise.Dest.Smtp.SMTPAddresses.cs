@@ -77,8 +77,8 @@ namespace AlraLios.Enterprise.Dest
     {
       if ( m_Impl != null )
       {
-        // ReleaseComObject drops the shared wrapper's count; any other wrapper built from the same
-        // m_Impl through the public constructor stops working after this.
+        // ReleaseComObject drops this wrapper's reference; wrappers built by the public
+        // constructor hold their own.
         if (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl )) System.Runtime.InteropServices.Marshal.ReleaseComObject( m_Impl );
         m_Impl = null;
       }
