@@ -26,8 +26,7 @@ namespace AlraLios.Enterprise.Auth
                 System.Runtime.InteropServices.Marshal.Release(pUnk);
                 // The internal constructor is used so the base class is built from the same COM
                 // pointer, without converting through PluginInterface again.
-                object temp = new secWindowsNT(((Internal.ISsecWindowsNT)(obj)));
-                return ((ISsecWindowsNT)(temp));
+                return new secWindowsNT(((Internal.ISsecWindowsNT)(obj)));
             }
         }
         

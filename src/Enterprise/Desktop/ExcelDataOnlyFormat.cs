@@ -5,7 +5,7 @@ namespace AlraLios.Enterprise.Desktop
 public partial class ExcelDataOnlyFormat : MarshalByRefObject, IDisposable, ISExcelDataOnlyFormat
 {
 private AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat m_Impl;
-internal ISExcelDataOnlyFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ExcelDataOnlyFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat) new_int); return (ISExcelDataOnlyFormat) new_cls;}}
+internal ISExcelDataOnlyFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); return new ExcelDataOnlyFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat) new_int);}}
 
 public AlraLios.Enterprise.Desktop.Internal.ExcelDataOnlyFormat COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ExcelDataOnlyFormat) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISExcelDataOnlyFormat COM_INTERFACE {get { return m_Impl;}}

@@ -9,7 +9,7 @@ private AlraLios.Enterprise.Desktop.Internal.ISExcelFormat m_Impl;
 /// Returns a new wrapper that shares this COM object. The IUnknown obtained on the way is released
 /// right away to keep the reference count balanced.
 /// </summary>
-internal ISExcelFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ExcelFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelFormat) new_int); return (ISExcelFormat) new_cls;}}
+internal ISExcelFormat Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); return new ExcelFormat((AlraLios.Enterprise.Desktop.Internal.ISExcelFormat) new_int);}}
 
 public AlraLios.Enterprise.Desktop.Internal.ExcelFormat COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ExcelFormat) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISExcelFormat COM_INTERFACE {get { return m_Impl;}}

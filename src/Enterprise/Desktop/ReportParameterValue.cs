@@ -9,7 +9,7 @@ private AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue m_Impl;
 /// Wraps the same COM object a second time, and the extra IUnknown reference is released at once.
 /// Disposing either wrapper calls ReleaseComObject on the shared runtime wrapper.
 /// </summary>
-internal ISReportParameterValue Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ReportParameterValue((AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue) new_int); return (ISReportParameterValue) new_cls;}}
+internal ISReportParameterValue Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); return new ReportParameterValue((AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue) new_int);}}
 
 public AlraLios.Enterprise.Desktop.Internal.ReportParameterValue COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ReportParameterValue) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue COM_INTERFACE {get { return m_Impl;}}

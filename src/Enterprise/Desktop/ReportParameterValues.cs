@@ -9,7 +9,7 @@ private AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues m_Impl;
 /// Shares the same COM object as this wrapper. The temporary IUnknown reference is released before
 /// returning, so the native reference count does not grow.
 /// </summary>
-internal ISReportParameterValues Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ReportParameterValues((AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues) new_int); return (ISReportParameterValues) new_cls;}}
+internal ISReportParameterValues Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); return new ReportParameterValues((AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues) new_int);}}
 
 public AlraLios.Enterprise.Desktop.Internal.ReportParameterValues COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ReportParameterValues) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISReportParameterValues COM_INTERFACE {get { return m_Impl;}}

@@ -11,7 +11,7 @@ private AlraLios.Enterprise.Desktop.Internal.ISReportParameters m_Impl;
 /// into a typed object and its extra reference released at once. So the result shares the COM
 /// object and does not hold one more native reference.
 /// </summary>
-public ISReportParameters Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); object new_cls = new ReportParameters((AlraLios.Enterprise.Desktop.Internal.ISReportParameters) new_int); return (ISReportParameters) new_cls;}}
+public ISReportParameters Interface { get { IntPtr unk_ptr = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(m_Impl);  object new_int = (System.Runtime.InteropServices.Marshal.IsComObject(m_Impl) ? System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk_ptr, m_Impl.GetType()) : m_Impl); System.Runtime.InteropServices.Marshal.Release(unk_ptr); return new ReportParameters((AlraLios.Enterprise.Desktop.Internal.ISReportParameters) new_int);}}
 
 public AlraLios.Enterprise.Desktop.Internal.ReportParameters COM_CLASS {get { return (AlraLios.Enterprise.Desktop.Internal.ReportParameters) m_Impl;}}
 public AlraLios.Enterprise.Desktop.Internal.ISReportParameters COM_INTERFACE {get { return m_Impl;}}
