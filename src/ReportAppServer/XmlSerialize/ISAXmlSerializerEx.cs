@@ -26,6 +26,28 @@ namespace AlraLios.ReportAppServer.XmlSerialize
       /// These repeat ISAXmlSerializer's signatures, so a signature change in one must be made in
       /// the other.
       /// </summary>
+      [DispId(1610678272)]
+
+      ICRXmlObjectCreator ObjectCreater
+
+      {
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+
+        [return: MarshalAs(UnmanagedType.Interface)]
+
+        get;
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+
+        [param: In]
+
+        [param: MarshalAs(UnmanagedType.Interface)]
+
+        set;
+
+      }
+
       [MethodImpl(MethodImplOptions.InternalCall)]
 
       [return: MarshalAs(UnmanagedType.Interface)]

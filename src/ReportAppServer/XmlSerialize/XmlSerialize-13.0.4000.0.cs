@@ -179,6 +179,18 @@ namespace AlraLios.ReportAppServer.XmlSerialize
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		public virtual extern void Reserved9();
 
+		/// <summary>C++: ICRXmlObjectCreator* ISAXmlSerializerEx::ObjectCreater;</summary>
+		extern ICRXmlObjectCreator ISAXmlSerializerEx.ObjectCreater
+		{
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+			get;
+			[MethodImplAttribute(MethodImplOptions.InternalCall)]
+			[param: In]
+			[param: MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+			set;
+		}
+
 		/// <summary>C++: ICRXmlObjectCreator* ObjectCreater;</summary>
 		extern ICRXmlObjectCreator ISAXmlSerializer.ObjectCreater
 		{
