@@ -108,6 +108,20 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void ADiscreteValueKeepsItsAncestorsThroughXml()
+        {
+            ParameterDiscreteValue value = new ParameterDiscreteValue { Value = "Seattle" };
+            value.Ancestors = new System.Collections.Generic.List<ParameterDiscreteValue> { new ParameterDiscreteValue { Value = "USA" } };
+
+            System.Xml.Serialization.XmlSerializer xml = new System.Xml.Serialization.XmlSerializer(typeof(ParameterDiscreteValue));
+            StringWriter text = new StringWriter();
+            xml.Serialize(text, value);
+            ParameterDiscreteValue back = (ParameterDiscreteValue)xml.Deserialize(new StringReader(text.ToString()));
+
+            Assert.Equal("USA", back.Ancestors[0].Value);
+        }
+
+        [Fact]
         public void JsonTellsAnExplicitNullFromAValue()
         {
             JsonObject json = new JsonObject("{'a': null, 'b': [1, 2.5, \"x\\u0041\"], 'c': true}");

@@ -1060,12 +1060,12 @@ namespace AlraLios.Shared
         }
 
         /// <summary>
-        /// This non-public property carries Ancestors through XML, because the public property is
+        /// This property carries Ancestors through XML, because the Ancestors property is
         /// an IList, which XmlSerializer cannot handle. The cast returns null for any IList that is
         /// not a List&lt;ParameterDiscreteValue&gt;, so such ancestors are not written out.
         /// </summary>
         [XmlElement("Ancestors")]
-        internal List<ParameterDiscreteValue> Internal_Ancestors
+        public List<ParameterDiscreteValue> Internal_Ancestors
         {
             get
             {

@@ -152,7 +152,7 @@ namespace AlraLios.Shared
         // Need to add the internal_Ancestors as it is the only way to get XmlSerializer to
         // serialize correctly
         [XmlElement("Ancestors")]
-        internal List <ParameterDiscreteValue> Internal_Ancestors
+        public List <ParameterDiscreteValue> Internal_Ancestors
         {
             // Only a List<ParameterDiscreteValue> shows here; an Ancestors value of any other
             // IList type reads as null.
