@@ -652,14 +652,14 @@ namespace AlraLios.Shared
             else
             {
                 // In wrap mode a count below 1 or above the number of parameters gives -1.
-                // Otherwise the scan runs backward from count - 1 down to 0.
+                // Otherwise the scan runs backward from startIndex over count entries.
                 if (count < 1 || count > m_Parameters.Count)
                 {
                     return -1;
                 }
                 else
                 {
-                    for (int i = count - 1; i >= 0; --i)
+                    for (int i = startIndex; i > startIndex - count; --i)
                     {
                         if (m_Parameters[i].Equals(value))
                         {
@@ -692,7 +692,7 @@ namespace AlraLios.Shared
             }
             else
             {
-                return LastIndexOf(value, 0, m_Parameters.Count);
+                return LastIndexOf(value, m_Parameters.Count - 1, m_Parameters.Count);
             }
         }
 
