@@ -1321,6 +1321,7 @@ namespace AlraLios.Web
             writer.RenderEndTag();
             writer.RenderEndTag();
             writer.RenderEndTag();
+            writer.RenderEndTag();
 
         }
 
@@ -1611,7 +1612,6 @@ namespace AlraLios.Web
             writer.RenderEndTag();
             writer.RenderEndTag();
             writer.RenderEndTag();
-            writer.RenderEndTag();
 
             RenderDropDownArrow();
 
@@ -1675,7 +1675,6 @@ namespace AlraLios.Web
             writer.RenderBeginTag(HtmlTextWriterTag.Img);
             writer.RenderEndTag();
 
-            writer.RenderEndTag();
             writer.RenderEndTag();
             writer.RenderEndTag();
             writer.RenderEndTag();
