@@ -62,6 +62,16 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void Html32ColumnsWithNoEdgesSortToNothing()
+        {
+            PageTableColumns32 columns = new PageTableColumns32();
+
+            columns.Sort();
+
+            Assert.Equal(0, columns.Count);
+        }
+
+        [Fact]
         public void WmlPartsWriteTheReservedDollarSignTwice()
         {
             PageObject page = new PageObjectFactory().GetPage(PageStreamTests.Page("$1,234.50").Stream());

@@ -24,13 +24,13 @@ namespace AlraLios.Web.HtmlReportRender
 
         /// <summary>
         /// Each width is given as a percent of the last offset. Example: offsets 0, 2000, 8000 give
-        /// 25 and 75. The last entry is read before the Count check, so an empty list fails on it.
+        /// 25 and 75. An empty list is left as it is.
         /// </summary>
         public override void Sort()
         {
             base.Sort();
 
-            double TotalOffset = this[Count - 1].Offset;
+            double TotalOffset = Count > 0 ? this[Count - 1].Offset : 0;
 
             if (Count > 0)
             {
