@@ -673,8 +673,8 @@ namespace AlraLios.Web.Components
             {
                 log.Error("Unable to search text", e);
             }
-            // After a match, or a finished wrap, the box text becomes "Search End"; otherwise the
-            // text typed is kept.
+            // SearchText returns true when the search has ended (no further match, or a finished
+            // wrap); then the box text becomes "Search End". After a match the text typed is kept.
             if (bFound)
                 _searchText = Globalization.ViewerSys.GetString("ID_SearchEnd");
             else

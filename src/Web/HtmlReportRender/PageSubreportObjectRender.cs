@@ -69,7 +69,7 @@ namespace AlraLios.Web.HtmlReportRender
 				subRtpTabName = subreportObject.SubreportName;
 			}
 
-			//Get the report object name.
+			//Get the tab text; the album reads the last field as the new tab's caption.
 			string objName = subreportObject.TabText;
 			if (objName == null || objName.Equals(string.Empty))
 			{
