@@ -484,13 +484,13 @@ namespace AlraLios.FenraBex.Engine.Migration {
         /// </summary>
         private static AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum[] sm_eromRangeValueBoundTypes = new AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum[] {
                 AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum.crRangeValueBoundTypeNoBound, 
-                AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum.crRangeValueBoundTypeInclusive, 
-                AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum.crRangeValueBoundTypeExclusive};
+                AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum.crRangeValueBoundTypeExclusive, 
+                AlraLios.ReportAppServer.DataDefModel.CrRangeValueBoundTypeEnum.crRangeValueBoundTypeInclusive};
         
         private static AlraLios.Shared.RangeBoundType[] sm_dnetRangeBoundTypes = new AlraLios.Shared.RangeBoundType[] {
                 AlraLios.Shared.RangeBoundType.NoBound, 
-                AlraLios.Shared.RangeBoundType.BoundInclusive, 
-                AlraLios.Shared.RangeBoundType.BoundExclusive};
+                AlraLios.Shared.RangeBoundType.BoundExclusive, 
+                AlraLios.Shared.RangeBoundType.BoundInclusive};
         
         /// <summary>
         /// The position in this array is the numeric value of ParameterValueKind. The last entry,
