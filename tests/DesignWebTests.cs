@@ -209,5 +209,31 @@ namespace AlraLios.Tests
                 Environment.SetEnvironmentVariable("ALRALIOS_RAS_REPORTS", null);
             }
         }
+
+        [Fact]
+        public void AReportNodeComesBackWholeFromItsSerializedState()
+        {
+            string path = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../examples/WebSite/Reports/Orders.rptx"));
+            var uid = new AlraLios.ReportAppServer.DataDefModel.PropertyBagClass();
+            uid[AlraLios.ReportAppServer.EromPropertyBagConstants.DOCUMENT_PATH] = path;
+            uid[AlraLios.ReportAppServer.EromPropertyBagConstants.DOCUMENT_IS_REMOTE] = false;
+            var node = new AlraLios.VSDesigner.ServerExplorer.ReportAppServerReportNode { MachineName = "localhost" };
+            node.DirectoryItem = new AlraLios.ReportAppServer.DataDefModel.DirectoryItemClass
+            {
+                Name = "Orders.rptx", Type = AlraLios.ReportAppServer.DataDefModel.CrDirectoryItemTypeEnum.CrDirectoryItemTypeReport, IsLeaf = true, UserName = "sales", UID = uid
+            };
+
+            var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+            var stream = new MemoryStream();
+            formatter.Serialize(stream, node);
+            stream.Position = 0;
+            var copy = (AlraLios.VSDesigner.ServerExplorer.ReportAppServerReportNode)formatter.Deserialize(stream);
+
+            Assert.Equal("Orders.rptx", copy.Label);
+            Assert.True(copy.DirectoryItem.IsLeaf);
+            Assert.Equal(AlraLios.ReportAppServer.DataDefModel.CrDirectoryItemTypeEnum.CrDirectoryItemTypeReport, copy.DirectoryItem.Type);
+            Assert.Equal("sales", copy.DirectoryItem.UserName);
+            Assert.Equal(path, copy.ReportDocument.FileName);
+        }
     }
 }

@@ -413,7 +413,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 
 						sPptyID = sTag.Substring(TAG_UID_PREFIX.Length);
 						oValue  = enumerator.Value;
-						sStrValue = (string) oValue;
+						sStrValue = oValue as string;
 
 						if (string.Compare(sPptyID, EromPropertyBagConstants.CE_PASSWORD, true, CultureInfo.InvariantCulture) == 0)
 						{
@@ -422,22 +422,22 @@ namespace AlraLios.VSDesigner.ServerExplorer
 						}
 						else if (string.Compare(sPptyID, EromPropertyBagConstants.DOCUMENT_OPEN_READONLY, true, CultureInfo.InvariantCulture) == 0)
 						{
-							bool bOpenReadOnly = Boolean.Parse(sStrValue);
+							bool bOpenReadOnly = Convert.ToBoolean(oValue);
 							oValue = bOpenReadOnly;
 						}
 						else if (string.Compare(sPptyID, EromPropertyBagConstants.DOCUMENT_TIMESTAMP, true, CultureInfo.InvariantCulture) == 0)
 						{
-							DateTime dt = DateTime.Parse(sStrValue);
+							DateTime dt = Convert.ToDateTime(oValue);
 							oValue = dt;
 						}
 						else if (string.Compare(sPptyID, EromPropertyBagConstants.DOCUMENT_IS_REMOTE, true, CultureInfo.InvariantCulture) == 0)
 						{
-							bool bIsRemote = Boolean.Parse(sStrValue);
+							bool bIsRemote = Convert.ToBoolean(oValue);
 							oValue = bIsRemote;
 						}
 						else if (string.Compare(sPptyID, EromPropertyBagConstants.DIRECTORY_MANAGER_OPTIONS, true, CultureInfo.InvariantCulture) == 0)
 						{
-							int iOptions = Int32.Parse(sStrValue);
+							int iOptions = Convert.ToInt32(oValue);
 							oValue = iOptions;
 						}
 
@@ -451,8 +451,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 					else if (string.Equals(sTag, TAG_ISLEAF))
 					{
 						oValue = enumerator.Value;
-						sStrValue = (string) oValue;
-						bool bIsLeaf = Boolean.Parse(sStrValue);
+						bool bIsLeaf = Convert.ToBoolean(oValue);
 
 						dirItem.IsLeaf = bIsLeaf;
 					}
@@ -469,8 +468,7 @@ namespace AlraLios.VSDesigner.ServerExplorer
 					else if (string.Equals(sTag, TAG_TYPE))
 					{
 						oValue = enumerator.Value;
-						sStrValue = (string) oValue;
-						int iType = Int32.Parse(sStrValue);
+						int iType = Convert.ToInt32(oValue);
 
 						dirItem.Type = (CrDirectoryItemTypeEnum) iType;
 					}
