@@ -374,6 +374,23 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void AGroupTreeWithNoBeforeExpandListenerExpandsAGroupAndKeepsItExpandedOnARebuild()
+        {
+            TotallerTreeNode uk = new TotallerTreeNode { GroupName = "UK" };
+            uk.SubGroupNodes.Add(new TotallerTreeNode { GroupName = "London" });
+            TotallerTree tree = new TotallerTree { TreeRoot = new TotallerTreeNode() };
+            tree.TreeRoot.SubGroupNodes.Add(uk);
+            ReportGroupTree groupTree = new ReportGroupTree();
+            form.Controls.Add(groupTree);
+            TotallerTreeView view = (TotallerTreeView)Find(groupTree, typeof(TotallerTreeView));
+            view.Update(tree);
+
+            view.Nodes[0].Expand();
+            view.Update(tree);
+            Assert.True(view.Nodes[0].IsExpanded);
+        }
+
+        [Fact]
         public void AReportFileNotFoundIsReportedAsSuch()
         {
             viewer.ReportSource = Path.Combine(Path.GetTempPath(), "no-such-report.rptx");

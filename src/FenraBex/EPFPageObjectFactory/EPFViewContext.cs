@@ -23,14 +23,14 @@ namespace AlraLios.FenraBex.EPFPageObjectFactory
                                       
         internal string GroupPath
         {
-            get { return m_sGroupName; }
-            set { m_sGroupName = value; }
+            get { return m_sGroupPath; }
+            set { m_sGroupPath = value; }
         }
 
         internal string GroupName
         {
-            get { return m_sGroupPath; }
-            set { m_sGroupPath = value; }
+            get { return m_sGroupName; }
+            set { m_sGroupName = value; }
         }
 
         internal short DrillDownLevel

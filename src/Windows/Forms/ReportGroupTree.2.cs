@@ -97,7 +97,8 @@ namespace AlraLios.Windows.Forms
 
         private void treeView_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
-            BeforeExpandEventHandler(sender, e);
+            if (BeforeExpandEventHandler != null)
+                BeforeExpandEventHandler(sender, e);
         }
 
 		protected override void Dispose(bool disposeManaged)
@@ -753,19 +754,19 @@ namespace AlraLios.Windows.Forms
 
 
 		/// <summary>
-		/// AfterExpand passes false and AfterCollapse passes true, and nodeExpanded stores the
+		/// AfterExpand passes true and AfterCollapse passes false, and nodeExpanded stores the
 		/// value it is given.
 		/// </summary>
 		protected override void OnAfterExpand(TreeViewEventArgs e)
 		{
-			this.nodeExpanded(e, false);
+			this.nodeExpanded(e, true);
 			base.OnAfterExpand(e);
 		}
 
 
 		protected override void OnAfterCollapse(TreeViewEventArgs e)
 		{
-			this.nodeExpanded(e, true);
+			this.nodeExpanded(e, false);
 			base.OnAfterCollapse(e);
 		}
 

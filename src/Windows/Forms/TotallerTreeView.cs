@@ -167,13 +167,13 @@ namespace AlraLios.Windows.Forms
 
 		protected override void OnAfterExpand(TreeViewEventArgs e) 
 		{
-			nodeExpanded(e, false);
+			nodeExpanded(e, true);
 			base.OnAfterExpand(e);
 		}
 
 		protected override void OnAfterCollapse(TreeViewEventArgs e) 
 		{
-			nodeExpanded(e, true);
+			nodeExpanded(e, false);
 			base.OnAfterCollapse(e);
 		}
 
