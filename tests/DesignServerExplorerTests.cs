@@ -147,6 +147,13 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheReportServiceSaysWhyAnObjectOpensNoReport()
+        {
+            var page = _site.Get("EnterpriseReportService.asmx/TestGetPage?sApsServer=localhost&webServer=localhost&username=alice&password=secret&authType=secEnterprise&objID=350&pageNumber=1");
+            Assert.Contains("The report object 350 has no report file.", System.Text.Encoding.UTF8.GetString(page.Body));
+        }
+
+        [Fact]
         public void TheReportManagersTestMethodNamesTheReportServicesUrl()
         {
             string answer = new System.Net.WebClient().DownloadString(_site.BaseUrl + "EnterpriseReportManager.asmx/TestListChildObjectsEnterprise?server=localhost&parentID=200");

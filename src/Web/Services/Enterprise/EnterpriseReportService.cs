@@ -74,6 +74,8 @@ namespace AlraLios.Web.Services.Enterprise
             }
             catch(Exception)
             {
+                aSession.Dispose();
+                throw;
             }
             return oRetVal;
         }
