@@ -98,6 +98,21 @@ namespace AlraLios.Tests
         }
 
         [Fact]
+        public void TheReportSourceDialogWithoutADesignerHandsBackTheFileChosen()
+        {
+            using (var dialog = new AlraLios.Web.Design.Microsoft.ConfigureReportSourceDialog())
+            {
+                dialog.Shown += delegate
+                {
+                    Find<ComboBox>(dialog, "m_ReportFileList").Text = "Orders.rptx";
+                    Find<Button>(dialog, "m_OKButton").PerformClick();
+                };
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.Equal("Orders.rptx", dialog.FileName);
+            }
+        }
+
+        [Fact]
         public void TheParametersEditorOffersTheReportsDiscreteParametersInUseAndKeepsWhatIsSet()
         {
             string report = Path.Combine(Folder(), "Params.rptx");

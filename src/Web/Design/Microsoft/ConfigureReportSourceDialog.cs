@@ -60,8 +60,8 @@ namespace AlraLios.Web.Design.Microsoft
 
 
         /// <summary>
-        /// Without a designer, InitializeComponent dereferences m_designer.ReportSource when
-        /// building the title.
+        /// Without a designer the title names no report source, and OK leaves the choice in
+        /// FileName.
         /// </summary>
         public ConfigureReportSourceDialog ()
         {
@@ -169,7 +169,7 @@ namespace AlraLios.Web.Design.Microsoft
 
             string dialogTitle = VSShellSys.GetString ("IDS_CONFIGURE_REPORTSOURCE_DIALOG_TITLE");
 
-			this.Text = String.Format(dialogTitle, m_designer.ReportSource.ID);
+			this.Text = String.Format(dialogTitle, ReportSource != null ? ReportSource.ID : null);
 
 			this.ResumeLayout(false);
         }
@@ -193,7 +193,7 @@ namespace AlraLios.Web.Design.Microsoft
             
             if (FileNameValidator.Validate(this.m_ReportFileList.Text, true, true))
             {
-                if (this.m_ReportFileList.Text.Length != 0 && this.m_ReportFileList.Text.CompareTo(BROWSE_REPORT) != 0 && this.m_ReportFileList.Text.CompareTo(oldReportFileName)!=0)
+                if (m_designer != null && this.m_ReportFileList.Text.Length != 0 && this.m_ReportFileList.Text.CompareTo(BROWSE_REPORT) != 0 && this.m_ReportFileList.Text.CompareTo(oldReportFileName)!=0)
                     m_designer.Report.FileName = this.m_ReportFileList.Text;
             }
             this.Close ();
