@@ -574,7 +574,7 @@ namespace AlraLios.Web.Mobile
 			// SetToDefaultDrilldownIfNeeded may swap in a part other than the one clicked. When
 			// the first resulting part differs from the clicked name, the parts sit one level
 			// below, so a child data context is derived from the clicked one.
-			if (m_objCurrentParts.Count > 0 && !strReportPartName.Equals(m_objCurrentParts[0].ObjectName))
+			if (m_objCurrentParts.Count > 0 && !String.Equals(strReportPartName, m_objCurrentParts[0].ObjectName))
 			{
 				//make a new data context if necessary.
 				strDataContextValue = SharedUtils.MakeDataContextForChildParts(strDataContextValue);
