@@ -58,6 +58,7 @@ namespace AlraLios.Web.Mobile
 		public static readonly String VIEWSTATE_BASE = "Base";
 		public static readonly String VIEWSTATE_VIEWERBASE = "ViewerBase";
 		public static readonly String VIEWSTATE_OBJECTLIST = "ObjectList";
+		public static readonly String VIEWSTATE_PAGING = "Paging";
 
 		public static readonly String INITVIEWSTATE_BATCHSIZE = "BatchSize";
 		public static readonly String INITVIEWSTATE_ISDISPLAYHEADINGS = "IsDisplayHeadings";
@@ -71,6 +72,11 @@ namespace AlraLios.Web.Mobile
 		/// Whether to automatically data bind
 		/// </summary>
 		private bool bAutoDataBind=false;
+
+		/// <summary>
+		/// The agent's batch from the last request, given back to it in OnLoad
+		/// </summary>
+		private object savedPaging=null;
 
 		/// <summary>
 		/// ctor
@@ -595,6 +601,7 @@ namespace AlraLios.Web.Mobile
 						// Loading view state may replace the core's agent, so the list is
 						// re-pointed at the same one.
 						ReportAgent = (ReportPartsAgent)reportCore.ReportAgent;
+						savedPaging = stateTable[VIEWSTATE_PAGING];
 					}
 					catch (Exception e)
 					{
@@ -628,6 +635,7 @@ namespace AlraLios.Web.Mobile
 				{
 					stateTable[VIEWSTATE_BASE] = base.SaveViewState();
 					stateTable[VIEWSTATE_VIEWERBASE] = this.reportCore.SaveViewStateInternal();
+					stateTable[VIEWSTATE_PAGING] = ReportAgent.SavePaging();
 				}
 				catch (Exception e)
 				{
@@ -693,6 +701,10 @@ namespace AlraLios.Web.Mobile
 				// Auto data bind on the first request.
 				if (!this.Page.IsPostBack)
 					AutoDataBindIfNeeded();
+
+				// Setting the report source starts the agent at the first batch, so the batch kept
+				// in view state goes back to it here, before the list reads its parts.
+				ReportAgent.LoadPaging(savedPaging);
 
 				try 
 				{
