@@ -6,7 +6,7 @@ using Xunit;
 namespace AlraLios.Tests
 {
     /// <summary>
-    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, ReportFormat on a PDF report after another control's post, Schedule's
+    /// 002's Path over a folder below the root, ReportPrint on a report with no printer set, ReportFormat on a PDF report after another control's post and its rich text and Excel options read back, Schedule's
     /// weekly and calendar kinds, and the image handler's icon and thumbnail, on the example site against the stand-in server.
     /// </summary>
     [Collection("WebSite")]
@@ -70,6 +70,28 @@ namespace AlraLios.Tests
             browser.Post(url, new Dictionary<string, string> { { "format$SubmitButton", "Submit" } });
             Assert.Equal(200, browser.Status);
             Assert.Contains("<option selected=\"selected\" value=\"AdobeAcrobat\">", browser.Page);
+        }
+
+        [Fact]
+        public void SetAReportsRichTextAndExcelOptionsAndReadThemBack()
+        {
+            const string url = "EnterpriseReport.aspx?id=202";
+            var browser = Administrator();
+            browser.Get(url);
+            browser.Post(url, new Dictionary<string, string> { { "format$ctl01", "RichText" }, { "__EVENTTARGET", "format$ctl01" } });
+            browser.Post(url, new Dictionary<string, string> { { "format$ctl02", "on" }, { "__EVENTTARGET", "format$ctl02" } });
+            browser.Post(url, new Dictionary<string, string> { { "format$SubmitButton", "Submit" } });
+            string richText = Between(Administrator().Get(url), "<h3>Format</h3>", "<h3>Filters</h3>");
+            Assert.Contains("<option selected=\"selected\" value=\"RichText\">", richText);
+            Assert.Contains("name=\"format$ctl02\" checked=\"checked\"", richText);
+
+            // column widths by the second group's footer
+            browser.Post(url, new Dictionary<string, string> { { "format$ctl01", "MicrosoftExcel" }, { "__EVENTTARGET", "format$ctl01" } });
+            browser.Post(url, new Dictionary<string, string> { { "format$ctl04$WidthGroup", "ctl03" }, { "__EVENTTARGET", "format$ctl04$ctl03" } });
+            browser.Post(url, new Dictionary<string, string> { { "format$ctl04$ctl04", "1" }, { "format$ctl04$NumberT", "2" }, { "format$SubmitButton", "Submit" } });
+            string excel = Between(Administrator().Get(url), "<h3>Format</h3>", "<h3>Filters</h3>");
+            Assert.Contains("<option selected=\"selected\" value=\"1\">IDS_GROUP_FOOTER</option>", excel);
+            Assert.Contains("value=\"2\" name=\"format$ctl04$NumberT\"", excel);
         }
 
         [Fact]

@@ -1600,7 +1600,7 @@ namespace AlraLios.Enterprise.WebControls {
                                     // Every other case stores "1".
                                     if (!this.AlwaysConstWidth &&
                                         ((this.SectionType == Desktop.CeSectionType.ceGroupHeader) ||
-                                         (this.SectionType == Desktop.CeSectionType.ceGroupHeader))) {
+                                         (this.SectionType == Desktop.CeSectionType.ceGroupFooter))) {
                                         this.GroupNumber = excelFormat.BaseAreaGroupNum.ToString();
                                     } else {
                                         this.GroupNumber = 1.ToString();
@@ -1635,7 +1635,7 @@ namespace AlraLios.Enterprise.WebControls {
                                     this.SectionType = (this.AlwaysConstWidth) ?
                                         Desktop.CeSectionType.ceReportHeader : excelDataOnlyFormat.BaseAreaType;
                                     if (!this.AlwaysConstWidth &&
-                                        ((this.SectionType == Desktop.CeSectionType.ceGroupHeader) || (this.SectionType == Desktop.CeSectionType.ceGroupHeader))) {
+                                        ((this.SectionType == Desktop.CeSectionType.ceGroupHeader) || (this.SectionType == Desktop.CeSectionType.ceGroupFooter))) {
                                         this.GroupNumber = excelDataOnlyFormat.BaseAreaGroupNum.ToString();
                                     } else {
                                         this.GroupNumber = 1.ToString();
@@ -1880,12 +1880,9 @@ namespace AlraLios.Enterprise.WebControls {
             }
         }
 
-        /// <summary>
-        /// Unlike the other writers, this one does not write the UseOptionsInReportFile flag. Only
-        /// the page range is guarded by the local value.
-        /// </summary>
         private void UpdateRichTextFormat(Desktop.ReportFormatOptions formatOpt) {
             formatOpt.Format = Desktop.CeReportFormat.ceFormatRTF;
+            formatOpt.UseOptionsInReportFile = this.UseOptionsInReport;
             if(!this.UseOptionsInReport) {
                 using (Desktop.RichTextFormat textOpt = formatOpt.RichTextFormat)
                 {
@@ -1994,7 +1991,7 @@ namespace AlraLios.Enterprise.WebControls {
                         excelOpt.BaseAreaType = this.SectionType;
                         // The group number is written only for group-based areas and must fit
                         // Int16.
-                        if (this.SectionType == Desktop.CeSectionType.ceGroupHeader || this.SectionType == Desktop.CeSectionType.ceGroupHeader)
+                        if (this.SectionType == Desktop.CeSectionType.ceGroupHeader || this.SectionType == Desktop.CeSectionType.ceGroupFooter)
                             excelOpt.BaseAreaGroupNum = Convert.ToInt16(this.GroupNumber);
                     }
                     excelOpt.ExportAllPages = this.AllPages;
@@ -2026,7 +2023,7 @@ namespace AlraLios.Enterprise.WebControls {
                     else {
                         excelDataOpt.BaseAreaType = this.SectionType;
                         if(this.SectionType == Desktop.CeSectionType.ceGroupHeader ||
-                            this.SectionType == Desktop.CeSectionType.ceGroupHeader)
+                            this.SectionType == Desktop.CeSectionType.ceGroupFooter)
                             excelDataOpt.BaseAreaGroupNum = Convert.ToInt16(this.GroupNumber);
                     }
                 }
