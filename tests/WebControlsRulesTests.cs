@@ -48,6 +48,45 @@ namespace AlraLios.Tests
             Assert.Equal(AlraLios.Enterprise.WebControls.SortDirection.Ascending, items.SortBy.SortDirection);
         }
 
+        private sealed class BoundSchedule : AlraLios.Enterprise.WebControls.Schedule
+        {
+            public void Bind() { PopulateDataModelFromDataSource(); }
+        }
+
+        [Fact]
+        public void AStoredScheduleOfAHiddenKindLeavesTheDefaults()
+        {
+            // the control in a request of its own (session and a web application path) against the in-process stand-in server
+            var context = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://127.0.0.1/EnterpriseReport.aspx", ""), new System.Web.HttpResponse(new System.IO.StringWriter()));
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(context, new System.Web.SessionState.HttpSessionStateContainer("s",
+                new System.Web.SessionState.SessionStateItemCollection(), new System.Web.HttpStaticObjectsCollection(), 20, true,
+                System.Web.HttpCookieMode.UseCookies, System.Web.SessionState.SessionStateMode.InProc, false));
+            System.AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            System.AppDomain.CurrentDomain.SetData(".appPath", System.IO.Path.GetFullPath(".") + "/");
+            System.Web.HttpContext.Current = context;
+            try
+            {
+                var identity = new AlraLios.Enterprise.WebControls.Identity();
+                Assert.True(identity.Logon("Administrator", "", "localhost", "secEnterprise"));
+                var item = new AlraLios.Enterprise.WebControls.EnterpriseItem { Identity = identity, ItemID = "201" };
+                using (AlraLios.Enterprise.SchedulingInfo info = item.InfoObject.SchedulingInfo)
+                {
+                    info.Type = AlraLios.Enterprise.CeScheduleType.ceScheduleTypeDaily;
+                    info.IntervalDays = 3;
+                }
+                var schedule = new BoundSchedule { ItemSource = item, VisibleSchedules = "Hourly,Now" };
+                schedule.Bind();
+                Assert.Equal("1", schedule.Hours);
+                Assert.Equal("0", schedule.Minutes);
+            }
+            finally
+            {
+                System.Web.HttpContext.Current = null;
+                System.AppDomain.CurrentDomain.SetData(".appVPath", null);
+                System.AppDomain.CurrentDomain.SetData(".appPath", null);
+            }
+        }
+
         [Fact]
         public void AnExtraConstraintOfTwoBracketedTermsStaysWithinTheFolder()
         {

@@ -472,7 +472,7 @@ namespace AlraLios.Enterprise.WebControls
 			}
 			set
 			{
-				if (DefaultScheduleType==value)
+				if (value.Equals(ViewState["DefaultScheduleType"]))
 				{
 					return;
 				}
@@ -1063,7 +1063,7 @@ namespace AlraLios.Enterprise.WebControls
 			// If the stored schedule type is hidden by VisibleSchedules, the data model keeps the
 			// defaults from populateDefault and the stored details are not loaded.
 			// DefaultScheduleType's getter then maps the hidden type to the first visible option.
-			if (!SelectedDropDownListOptions.Contains(DefaultScheduleType))
+			if (!SelectedDropDownListOptions.Contains(ViewState["DefaultScheduleType"]))
 			{
 				return;
 			}
