@@ -59,17 +59,21 @@ namespace AlraLios.Tests
 
         /// <summary>
         /// Shows the shop report of the report application server tests, grouped by country with a
-        /// page per country (UK, US), from its file through the stand-in engine.
+        /// page per country (UK, US), from its file through the stand-in engine; the fields given
+        /// group it further within each country.
         /// </summary>
-        private void Open()
+        private void Open(params string[] subgroups)
         {
             ReportClientDocument doc = RasClientDocumentTests.NewReport();
             doc.DataDefController.GroupController.Add(-1, new GroupClass { ConditionField = RasClientDocumentTests.Field(doc, "{Customers.Country}") });
-            string dir = reportDirectory = Path.Combine(Path.GetTempPath(), "WinFormsViewerTests-" + Guid.NewGuid().ToString("N"));
+            foreach (string field in subgroups)
+                RasClientDocumentTests.Group(doc, field);
+            string dir = reportDirectory = reportDirectory ?? Path.Combine(Path.GetTempPath(), "WinFormsViewerTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             object folder = dir;
-            doc.SaveAs("Shop.rptx", ref folder, 0);
-            string file = Path.Combine(dir, "Shop.rptx");
+            string name = "Shop" + subgroups.Length + ".rptx";
+            doc.SaveAs(name, ref folder, 0);
+            string file = Path.Combine(dir, name);
             XmlDocument x = new XmlDocument();
             x.Load(file);
             XmlDocumentFragment layout = x.CreateDocumentFragment();
@@ -388,6 +392,38 @@ namespace AlraLios.Tests
             view.Nodes[0].Expand();
             view.Update(tree);
             Assert.True(view.Nodes[0].IsExpanded);
+        }
+
+        /// <summary>
+        /// A lazily loaded group tree: a report three groups deep loads its third level when a
+        /// country is expanded; the next report, two groups deep, is loaded whole, and expanding a
+        /// country in it rebuilds the tree from that whole tree.
+        /// </summary>
+        [Fact]
+        public void ALazyGroupTreeRebuildsAShallowReportShownAfterADeepOne()
+        {
+            viewer.LazyLoadTotallerTree = true;
+            ReportGroupTree groupTree = (ReportGroupTree)Find(viewer, typeof(ReportGroupTree));
+            TotallerTreeView view = (TotallerTreeView)Find(groupTree, typeof(TotallerTreeView));
+            Open("{Customers.Id}", "{Orders.Amount}");
+            view.Nodes[0].Expand();
+            WaitForGroupTree(groupTree);
+
+            Open("{Customers.Id}");
+            TreeNode shown = view.Nodes[0];
+            view.Nodes[0].Expand();
+            WaitForGroupTree(groupTree);
+            Assert.NotSame(shown, view.Nodes[0]);
+            Assert.True(view.Nodes[0].IsExpanded);
+            Assert.Empty(errors);
+        }
+
+        private static void WaitForGroupTree(ReportGroupTree groupTree)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (groupTree.expanding && DateTime.Now < end)
+                Application.DoEvents();
+            Assert.False(groupTree.expanding);
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace AlraLios.Windows.Forms
 			totallerFinished = false;	// a flag of totaller status
 			newQueryNeededForChildren = false;
 			levelIsHierarchical = false;
+			_printDialog = null;
 		}
 
 		///
@@ -1227,8 +1228,8 @@ namespace AlraLios.Windows.Forms
 			}
 			else
 			{
-				// The dialog is built once and then reused. If no dialog can be built, Print does
-				// nothing.
+				// The dialog is built once and then reused until Reset. If no dialog can be built,
+				// Print does nothing.
 				if (_printDialog == null)
 					_printDialog = CreatePrintDialog();
 

@@ -161,7 +161,8 @@ namespace AlraLios.Windows.Forms
 
 					// Lazy loading applies only when the default level is below the report's
 					// deepest group level. Once ExpandLevel reaches MaxGroupLevel, no "loading..."
-					// placeholders are added.
+					// placeholders are added. Any other report gets the whole tree.
+					this.treeView.m_partialUpdate = false;
 					if ( rdBase.Viewer.LazyLoadTotallerTree && m_DefaultExpandLevel < source.MaxGroupLevel )
 					{
 						bool hasNextLevel = true;

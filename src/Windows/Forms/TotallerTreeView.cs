@@ -35,6 +35,7 @@ namespace AlraLios.Windows.Forms
                     m_fontTreeView = null;
                 }
             }
+            base.Dispose(disposeManaged);
         }
 
         private void InitTotallerTreeView()
