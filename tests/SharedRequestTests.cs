@@ -163,6 +163,37 @@ namespace AlraLios.Tests
             Assert.False(value.IsRange);
         }
 
+        /// <summary>
+        /// A report's own parameter set, which a ParameterFields wraps (test use only).
+        /// </summary>
+        private class ReportParameters : ParameterFields, IParameters { }
+
+        [Fact]
+        public void MergedAnswersReplaceTheFieldsOfAWrappedParameterSet()
+        {
+            ReportParameters report = new ReportParameters();
+            report.Add("Least", ParameterValueKind.NumberParameter, DiscreteOrRangeKind.DiscreteValue, "");
+            ParameterFields answers = new ParameterFields();
+            ParameterField least = answers.Add("Least", ParameterValueKind.NumberParameter, DiscreteOrRangeKind.DiscreteValue, "");
+            least.CurrentValues.AddValue(200);
+
+            new ParameterFields((IParameters)report).Merge(answers);
+
+            Assert.Equal(1, report.Count);
+            Assert.Same(least, report[0]);
+        }
+
+        [Fact]
+        public void AWrappedParameterSetBindsByPosition()
+        {
+            ReportParameters report = new ReportParameters();
+            report.Add("Least", ParameterValueKind.NumberParameter, DiscreteOrRangeKind.DiscreteValue, "");
+
+            System.Windows.Forms.BindingSource binding = new System.Windows.Forms.BindingSource(new ParameterFields((IParameters)report), null);
+
+            Assert.Equal("Least", ((ParameterField)binding.Current).ParameterFieldName);
+        }
+
         [Fact]
         public void AServerFileReportKeepsItsPathInItsUri()
         {

@@ -15,7 +15,7 @@ namespace AlraLios.Shared
     /// </summary>
     [CLSCompliant(true)]
     [XmlInclude(typeof(ParameterField))]
-    public class ParameterFields : ArrayList
+    public class ParameterFields : ArrayList, IList
     {
         /// <summary>
         /// Null selects own-storage mode. Only the constructors assign it, so an instance never
@@ -207,6 +207,33 @@ namespace AlraLios.Shared
                     return (ParameterField)value;
                 }
                 return m_Parameters[index];
+            }
+        }
+
+        /// <summary>
+        /// Reads and writes by index through an IList reference, as data binding does, in either
+        /// mode. ArrayList's own indexer cannot be overridden beside the typed one above.
+        /// </summary>
+        object IList.this[int index]
+        {
+            get
+            {
+                if (m_Parameters == null)
+                {
+                    return base[index];
+                }
+                return m_Parameters[index];
+            }
+            set
+            {
+                if (m_Parameters == null)
+                {
+                    base[index] = value;
+                }
+                else
+                {
+                    ((IList)m_Parameters)[index] = value;
+                }
             }
         }
 
@@ -815,9 +842,9 @@ namespace AlraLios.Shared
                 subreportName = String.Empty;
             // Scans in list order and returns the first match. Add performs no duplicate check, so
             // when duplicates exist the later ones are never found by name.
-            for (int i = 0 ; i < base.Count ; ++i)
+            for (int i = 0 ; i < Count ; ++i)
             {
-                ParameterField field = (ParameterField)base[i];
+                ParameterField field = this[i];
                 // String.Compare with ignoreCase true compares under the current culture.
                 if (String.Compare(name, field.ParameterFieldName, true) == 0)
                 {
@@ -1184,8 +1211,8 @@ namespace AlraLios.Shared
                 // If it does exist, replace it
                 else
                 {
-                    // Writes the local list directly, bypassing the overridden members.
-                    base[index] = sourceField;
+                    // Writes through the IList indexer, which reaches the wrapped set in wrapped mode.
+                    ((IList)this)[index] = sourceField;
                 }
             }
         }
