@@ -34,7 +34,7 @@ namespace AlraLios.Shared
     //that the IReportDocument maintains.
     [CLSCompliant (true)]
     [XmlInclude(typeof(ParameterField))]
-    public class ParameterFields : ArrayList
+    public class ParameterFields : ArrayList, IList
     {
         //Internal member to hold a IParameters if possible
         private IParameters m_Parameters = null;
@@ -189,6 +189,34 @@ namespace AlraLios.Shared
                 else
                 {
                     return m_Parameters[index];
+                }
+            }
+        }
+
+        //Indexer for IList references, as data binding uses, in either mode. ArrayList's own
+        //indexer cannot be overridden beside the typed one above.
+        object IList.this[int index]
+        {
+            get
+            {
+                if (m_Parameters == null)
+                {
+                    return base[index];
+                }
+                else
+                {
+                    return m_Parameters[index];
+                }
+            }
+            set
+            {
+                if (m_Parameters == null)
+                {
+                    base[index] = value;
+                }
+                else
+                {
+                    ((IList)m_Parameters)[index] = value;
                 }
             }
         }
@@ -530,13 +558,11 @@ namespace AlraLios.Shared
             name = (name == null) ? String.Empty : name;
             subreportName = (subreportName == null) ? String.Empty : subreportName;
             
-            // We iterate through the base ArrayList rather than through
-            // the indexer property.
-            for (int Index=0; Index < base.Count; ++Index)
+            // We iterate through the indexer property, which reaches the wrapped parameters
+            // when there are any.
+            for (int Index=0; Index < Count; ++Index)
             {
-                // This reads the base list directly because it runs only on the local path. Going
-                // through the indexer would reach the wrapped parameters instead.
-                ParameterField pf = (ParameterField)base[Index];
+                ParameterField pf = this[Index];
 
                 if (String.Compare(name, pf.ParameterFieldName, true) == 0)
                 {
@@ -710,13 +736,13 @@ namespace AlraLios.Shared
                 {
                     // Merge replaces a field in place when a field with the same name and report
                     // already exists, ignoring case, and appends the field otherwise. Only the
-                    // first match is replaced. Because FindIndexOf and base[] touch only the base
-                    // list, an existing match is found only on the local path.
-                    base[indx] = sourceParamField;
+                    // first match is replaced, through the IList indexer, which reaches the
+                    // wrapped parameters when there are any.
+                    ((IList)this)[indx] = sourceParamField;
                 }
                 else
                 {
-                    // With no local match the field is appended through Add, which on a wrapping
+                    // With no match the field is appended through Add, which on a wrapping
                     // list forwards to the wrapped parameters.
                     this.Add(sourceParamField);
                 }
