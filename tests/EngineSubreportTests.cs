@@ -132,6 +132,18 @@ namespace AlraLios.Tests
             }
         }
 
+        [Fact]
+        public void AnOnDemandSubreportsLinkTableTakesTheObjectsWidth()
+        {
+            using (IReportSource source = Open())
+            {
+                PageObject page = new PageObjectFactory().GetPage(source.GetPage(new PageRequestContext { PageNumber = 1 }));
+
+                // 1800 twips at 96 dpi
+                Assert.Contains("<table width=\"120\" border=\"0\"", new ReportPageRender().Render(page));
+            }
+        }
+
         /// <summary>Orders of a database that asks for a logon (Sales.data.xml), each with its amount in place.</summary>
         [Fact]
         public void AnInPlaceSubreportOfASecuredDatabaseShowsItsRowsOnceTheRequestLogsOn()

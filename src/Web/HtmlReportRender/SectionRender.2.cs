@@ -252,7 +252,7 @@ namespace AlraLios.Web.HtmlReportRender{
 				RenderDetailTagEvent detailEvent = new RenderDetailTagEvent(writer, true);
 				OnBeforeRenderDetailTag(detailEvent);
 				
-				writer.writeAttributeInPixels(AlraLios.Shared.HtmlTextWriterStyle2.CD_CanvasBackgroundColor, width);
+				writer.writeAttributeInPixels(HtmlTextWriterAttribute.Width, width);
 				writer.AddAttribute(AlraLios.Shared.HtmlTextWriterStyle2.CD_Border, "0");
 				writer.AddAttribute(HtmlTextWriterAttribute.Cellpadding, "0");
 				writer.AddAttribute(HtmlTextWriterAttribute.Cellspacing, "0");
