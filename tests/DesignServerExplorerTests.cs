@@ -93,6 +93,18 @@ namespace AlraLios.Tests
             }
         }
 
+        [Fact]
+        public void CopyCUIDOnACloneCopiesTheClonesCUID()
+        {
+            var folder = new EnterpriseFolderNode();
+            folder.EnterpriseObjectInfo.ObjectCUID = "AaFolderCuid";
+            var clone = (EnterpriseFolderNode)folder.Clone();
+            clone.EnterpriseObjectInfo = new EnterpriseReport { ObjectCUID = "AbCloneCuid" };
+
+            clone.GetContextMenuItems()[5].Click(clone); // Copy CUID
+            Assert.Equal("AbCloneCuid", Clipboard.GetText());
+        }
+
         /// <summary>The user reads the next message box (its caption and Mono's text field) and closes it.</summary>
         static Func<string> ReadMessageBox()
         {

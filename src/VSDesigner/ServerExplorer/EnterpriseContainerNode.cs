@@ -153,9 +153,6 @@ namespace AlraLios.VSDesigner.ServerExplorer
 			newNode.m_sUpBookmark = m_sUpBookmark;
 			newNode.m_sDownBookmark = m_sDownBookmark;
 			newNode.m_ePagingState = m_ePagingState;
-			newNode.m_PreviousBatchMenuItem = m_PreviousBatchMenuItem;
-			newNode.m_NextBatchMenuItem = m_NextBatchMenuItem;
-			newNode.m_CopyCUIDMenuItem = m_CopyCUIDMenuItem;
 
 			return newNode;
 		}
