@@ -953,11 +953,21 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 		}
 
 		/// <summary>
-		/// The same impl is handed to the InfoObject base and kept here, so both of them release it
-		/// on Dispose.
+		/// The same COM object is handed to the InfoObject base and kept here, each with a reference
+		/// of its own that it releases on Dispose.
 		/// </summary>
 		internal Program(AlraLios.Enterprise.Desktop.Internal.ISProgram impl) : base((AlraLios.Enterprise.Internal.ISInfoObject) impl)
-		{ m_Impl = impl; }
+		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Desktop.Internal.ISProgram)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = impl;
+		}
 
 		~Program() { Dispose(); }
 

@@ -79,6 +79,14 @@ namespace AlraLios.Enterprise.Desktop
 		{
 			// Takes ownership of impl: Dispose will call ReleaseComObject on it, so the caller
 			// must not release or reuse it afterwards.
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Desktop.Internal.ISExcel)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			this.m_Impl = impl;
 		}
 

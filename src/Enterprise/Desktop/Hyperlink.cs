@@ -62,6 +62,14 @@ namespace AlraLios.Enterprise.Desktop
 		/// </summary>
 		internal Hyperlink(AlraLios.Enterprise.Desktop.Internal.ISHyperlink impl) : base((AlraLios.Enterprise.Internal.ISInfoObject)impl)
 		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Desktop.Internal.ISHyperlink)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl=impl;
 		}
 

@@ -31,6 +31,14 @@ namespace AlraLios.Enterprise.Desktop {
 	
 	
 		internal ReportParameterRangeValue(AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue impl) : base((AlraLios.Enterprise.Desktop.Internal.ISReportParameterValue)impl) {
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Desktop.Internal.ISReportParameterRangeValue)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 		/// <summary>

@@ -32,11 +32,19 @@ namespace AlraLios.Enterprise.Desktop
 			}
 		}
 		/// <summary>
-		/// The base is handed the same COM object, so base and derived share one reference, and
+		/// The base is handed the same COM object and this class takes a reference of its own, and
 		/// base.Dispose runs after this class releases its own.
 		/// </summary>
 		internal ReportParameterSingleValue(Internal.ISReportParameterSingleValue impl) : base(impl)
 		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (Internal.ISReportParameterSingleValue)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 		/// <summary>
@@ -143,6 +151,14 @@ namespace AlraLios.Enterprise.Desktop
 		}
 		internal ReportParameterRangeValue(ISReportParameterRangeValue impl) : base(impl)
 		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (ISReportParameterRangeValue)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 		~ReportParameterRangeValue()

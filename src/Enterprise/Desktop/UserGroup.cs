@@ -98,6 +98,14 @@ namespace AlraLios.Enterprise.Desktop
 		} //CLASS operator ()
 		public UserGroup(Internal.ISUserGroup impl): base((AlraLios.Enterprise.Internal.ISInfoObject)impl) //constructor
 		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (Internal.ISUserGroup)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 		public UserGroup(ISUserGroup impl): base((ISInfoObject)impl) //constructor

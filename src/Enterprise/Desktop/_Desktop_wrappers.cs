@@ -719,6 +719,14 @@ public partial class Server: InfoObject, IDisposable,
 	// Overload Super class ctor
 	public Server(AlraLios.Enterprise.Desktop.Internal.ISServer impl): base((AlraLios.Enterprise.Internal.ISInfoObject)(Object)impl)
 	{
+		// The base keeps impl itself; a COM object gets a reference of its own here, so each
+		// Dispose releases only its own.
+		if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+		{
+			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+			impl = (AlraLios.Enterprise.Desktop.Internal.ISServer)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+			System.Runtime.InteropServices.Marshal.Release(unk);
+		}
 		m_Impl = impl;
 	}
 	
