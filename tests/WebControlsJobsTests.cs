@@ -58,6 +58,32 @@ namespace AlraLios.Tests
             Assert.Contains("<option selected=\"selected\" value=\"cePrintCollateTypeCollated\">", print);
         }
 
+        private class ScriptPage : System.Web.UI.Page
+        {
+            public string Script = "";
+#pragma warning disable 618
+            public override void RegisterClientScriptBlock(string key, string script) { Script += script; }
+#pragma warning restore 618
+        }
+        private class ContentArea : System.Web.UI.Control, System.Web.UI.INamingContainer { }
+        private class PrintInContentArea : AlraLios.Enterprise.WebControls.ReportPrint
+        {
+            public void Register() { RegisterClientScript(); }
+        }
+
+        [Fact]
+        public void CheckTheCustomPrinterBoxByItsRenderedIdInsideAContentArea()
+        {
+            // as in a master page's content area: the box renders as Content_print_PrinterTextBox
+            var page = new ScriptPage();
+            var content = new ContentArea { ID = "Content" };
+            page.Controls.Add(content);
+            var print = new PrintInContentArea { ID = "print" };
+            content.Controls.Add(print);
+            print.Register();
+            Assert.Contains("document.all['Content_print_PrinterTextBox']", page.Script);
+        }
+
         [Fact]
         public void SetAPdfReportsFormatAfterItsPrintOptions()
         {

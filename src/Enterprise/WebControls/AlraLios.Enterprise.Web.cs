@@ -367,12 +367,12 @@ public class ChangePassword : BaseControl, IIdentityConsumer
 			builder.Append("<!--\n");
 			builder.AppendFormat("function {0}(source, e)\n", CLIENT_VALIDATION_FUNCTION);
 			builder.Append("{\n");
-			// The client looks the fields up by "<ID>_NewPasswordText" and "<ID>_ConfirmText", so
-			// it depends on the IDs set on the new and confirmation text boxes in
-			// CreateControlHierarchyFromDataModel and on this control's own ID. Renaming either
-			// side stops the browser check from finding the fields.
-			builder.AppendFormat("value1 = document.all['{0}_{1}'].value;\n", this.ID, NEW_PASSWORD_TEXT_ID);
-			builder.AppendFormat("value2 = document.all['{0}_{1}'].value;\n", this.ID, CONFIRM_TEXT_ID);
+			// The client looks the fields up by "<client id>_NewPasswordText" and
+			// "<client id>_ConfirmText", so it depends on the IDs set on the new and confirmation
+			// text boxes in CreateControlHierarchyFromDataModel and on this control's client id.
+			// Renaming either side stops the browser check from finding the fields.
+			builder.AppendFormat("value1 = document.all['{0}_{1}'].value;\n", this.ClientID, NEW_PASSWORD_TEXT_ID);
+			builder.AppendFormat("value2 = document.all['{0}_{1}'].value;\n", this.ClientID, CONFIRM_TEXT_ID);
 			// Matching entries leave e.IsValid as the validator framework set it. Only a mismatch
 			// clears it.
 			builder.Append("if (value1 != value2) {e.IsValid=false;}");

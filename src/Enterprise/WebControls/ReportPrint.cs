@@ -1061,7 +1061,7 @@ namespace AlraLios.Enterprise.WebControls
                     + "PRINTER_TEXTBOX_REQUIRED_VALIDATION";
 
                 // The block is keyed by assembly name, so with several controls on a page only the
-                // first registers it, using that control's ID.
+                // first registers it, using that control's client id.
                 if (Page.IsClientScriptBlockRegistered(printerClientScriptFunctionNamesKey))
                     return;
 
@@ -1072,9 +1072,9 @@ namespace AlraLios.Enterprise.WebControls
 
                 functionDefBuilder.AppendFormat("function {0}(source, e)\n", PRINTER_TEXTBOX_REQUIRED_VALIDATION);
                 functionDefBuilder.Append("{\n");
-                // The client id is built as "<ID>_PrinterTextBox", which matches the rendered id
-                // only if this control sits directly in a naming container with no prefix.
-                functionDefBuilder.AppendFormat("tb = document.all['{0}_{1}'];\n", ID, PrinterTextBoxID);
+                // The text box renders as "<client id>_PrinterTextBox", this control being its
+                // naming container.
+                functionDefBuilder.AppendFormat("tb = document.all['{0}_{1}'];\n", ClientID, PrinterTextBoxID);
                 functionDefBuilder.Append("if (!tb.disabled && tb.value.length == 0) {e.IsValid=false;}");
                 functionDefBuilder.Append("}\n");
 

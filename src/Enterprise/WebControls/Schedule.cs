@@ -1160,8 +1160,8 @@ namespace AlraLios.Enterprise.WebControls
 		{
 			base.RegisterClientScript();
 			// The key combines the assembly name with the script key, so the weekly validation
-			// script is registered once per page. The script looks up checkboxes by this.ID, so it
-			// is built for the first Schedule control that registers it.
+			// script is registered once per page. The script looks up checkboxes by this.ClientID, so
+			// it is built for the first Schedule control that registers it.
 			string clientValidationKey = System.Reflection.Assembly.GetExecutingAssembly().FullName + AlraLios.Enterprise.WebControls.RecurringUIGenerator.WEEKLY_CLIENT_VALIDATION_SCRIPT_KEY;
 			if (this.Page.IsClientScriptBlockRegistered(clientValidationKey))
 			{
@@ -1171,13 +1171,13 @@ namespace AlraLios.Enterprise.WebControls
 			script.Append("<script language=\"javascript\">\n");
 			script.AppendFormat("function {0}(source, e)\n", AlraLios.Enterprise.WebControls.RecurringUIGenerator.WEEKLY_CLIENT_VALIDATION_FUNCTION);
 			script.Append("{\n");
-			script.AppendFormat("monday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.MONDAY_CHECKBOX_ID);
-			script.AppendFormat("tuesday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.TUESDAY_CHECKBOX_ID);
-			script.AppendFormat("wednesday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.WEDNESDAY_CHECKBOX_ID);
-			script.AppendFormat("thursday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.THURSDAY_CHECKBOX_ID);
-			script.AppendFormat("friday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.FRIDAY_CHECKBOX_ID);
-			script.AppendFormat("saturday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.SATURDAY_CHECKBOX_ID);
-			script.AppendFormat("sunday_checked = document.all['{0}_{1}'].checked;\n", this.ID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.SUNDAY_CHECKBOX_ID);
+			script.AppendFormat("monday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.MONDAY_CHECKBOX_ID);
+			script.AppendFormat("tuesday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.TUESDAY_CHECKBOX_ID);
+			script.AppendFormat("wednesday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.WEDNESDAY_CHECKBOX_ID);
+			script.AppendFormat("thursday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.THURSDAY_CHECKBOX_ID);
+			script.AppendFormat("friday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.FRIDAY_CHECKBOX_ID);
+			script.AppendFormat("saturday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.SATURDAY_CHECKBOX_ID);
+			script.AppendFormat("sunday_checked = document.all['{0}_{1}'].checked;\n", this.ClientID, AlraLios.Enterprise.WebControls.RecurringUIGenerator.SUNDAY_CHECKBOX_ID);
 			script.Append("if (!monday_checked && !tuesday_checked && !wednesday_checked && \n");
 			script.Append("    !thursday_checked && !friday_checked && !saturday_checked && !sunday_checked)\n");
 			// The client check fails when no weekday box is ticked.
