@@ -35,31 +35,14 @@ public partial class LicenseKey : InfoObject, System.IDisposable, ISLicenseKey {
 		return new LicenseKey(existingObject);
 	}
 	public LicenseKey(Internal.ISLicenseKey impl) : base((AlraLios.Enterprise.Internal.ISInfoObject) impl) { 
-		// The base keeps impl itself; a COM object gets a reference of its own here, so each
-		// Dispose releases only its own.
-		if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
-		{
-			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
-			impl = (Internal.ISLicenseKey)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
-			System.Runtime.InteropServices.Marshal.Release(unk);
-		}
 		m_Impl = impl;
 	}
 	/// <summary>
 	/// Only a LicenseKey instance is accepted here. Any other implementation of ISLicenseKey throws
-	/// InvalidCastException. The new wrapper holds its own reference to the COM object, so disposing
-	/// either one leaves the other usable.
+	/// InvalidCastException.
 	/// </summary>
 	public LicenseKey(ISLicenseKey impl) : base((ISInfoObject) impl) {
-		Internal.ISLicenseKey src = ((LicenseKey)impl).COM_INTERFACE;
-		// A COM object gets a reference of its own, so each wrapper's Dispose releases only its own.
-		if (src != null && System.Runtime.InteropServices.Marshal.IsComObject(src))
-		{
-			System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(src);
-			src = (Internal.ISLicenseKey)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, src.GetType());
-			System.Runtime.InteropServices.Marshal.Release(unk);
-		}
-		m_Impl = src;
+		m_Impl = ((LicenseKey)impl).COM_INTERFACE;
 	}
 	/// <summary>
 	/// The finalizer only runs if Dispose was never called, because Dispose suppresses
