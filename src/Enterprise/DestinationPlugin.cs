@@ -29,7 +29,18 @@ namespace AlraLios.Enterprise
 			this.m_Impl = (AlraLios.Enterprise.Internal.ISDestinationPlugin)__typedObject__;
 		}
 		public static explicit operator DestinationPlugin(PluginInterface existingObject) { return new DestinationPlugin(existingObject); }
-		public DestinationPlugin(AlraLios.Enterprise.Internal.ISDestinationPlugin impl) : base((AlraLios.Enterprise.Internal.ISInfoObject)impl) { m_Impl = impl; }
+		public DestinationPlugin(AlraLios.Enterprise.Internal.ISDestinationPlugin impl) : base((AlraLios.Enterprise.Internal.ISInfoObject)impl)
+		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Internal.ISDestinationPlugin)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
+			m_Impl = impl;
+		}
 		/// <summary>
 		/// Only accepts a DestinationPlugin instance; any other ISDestinationPlugin implementation
 		/// fails the cast with InvalidCastException.

@@ -265,7 +265,8 @@ namespace AlraLios.Shared
         public override int Add(object parameterField)
         {
             // Anything that is not a ParameterField is rejected, so the local list only ever holds
-            // ParameterField items, which the casts in the indexer and in FindIndexOf rely on.
+            // ParameterField items, which the cast in the indexer, that FindIndexOf reads through,
+            // relies on.
             if (parameterField is ParameterField)
             {
                 if (m_Parameters == null)

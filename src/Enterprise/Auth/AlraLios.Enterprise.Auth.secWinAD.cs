@@ -329,6 +329,14 @@ namespace AlraLios.Enterprise.Auth
 
         // Constructor used by managed developers as a way to initiate calling into the COM Interface through this proxy
         internal secWinAD(AlraLios.Enterprise.Auth.Internal.ISsecWinAD impl):base((AlraLios.Enterprise.Internal.ISInfoObject)impl) {
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Auth.Internal.ISsecWinAD)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 		/// <summary>

@@ -84,6 +84,14 @@ namespace AlraLios.Enterprise.Auth
 		/// </summary>
 		internal secLDAP(AlraLios.Enterprise.Auth.Internal.ISsecLDAP impl) : base((ISInfoObject)impl)
 		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Auth.Internal.ISsecLDAP)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 		#endregion

@@ -50,12 +50,20 @@ namespace AlraLios.Enterprise.Auth
 
 		
 		/// <summary>
-		/// Takes ownership of impl as it is: Dispose will call ReleaseComObject on it, so callers
-		/// must not keep using impl afterward.
+		/// The base takes ownership of impl as it is, and this class takes a reference of its own:
+		/// Dispose calls ReleaseComObject for both, so callers must not keep using impl afterward.
 		/// </summary>
 		internal secEnterprise(AlraLios.Enterprise.Auth.Internal.ISsecEnterprise impl)
 			: base((AlraLios.Enterprise.Internal.ISInfoObject)impl)
 		{
+			// The base keeps impl itself; a COM object gets a reference of its own here, so each
+			// Dispose releases only its own.
+			if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+			{
+				System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+				impl = (AlraLios.Enterprise.Auth.Internal.ISsecEnterprise)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+				System.Runtime.InteropServices.Marshal.Release(unk);
+			}
 			m_Impl = impl;
 		}
 

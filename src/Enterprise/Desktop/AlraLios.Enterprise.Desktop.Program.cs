@@ -973,8 +973,8 @@ public partial class Program : InfoObject, System.IDisposable, ISProgram
 
 		/// <summary>
 		/// This releases the program's own COM reference first and then lets the InfoObject base
-		/// release its reference. Both run because the internal constructor hands the same impl to
-		/// the base and also keeps it in m_Impl.
+		/// release its reference. Both run because the internal constructor hands the COM object to
+		/// the base and keeps a reference of its own in m_Impl.
 		/// </summary>
 		public override void Dispose()
 		{

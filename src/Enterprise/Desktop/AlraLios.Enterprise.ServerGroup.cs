@@ -13,9 +13,9 @@ namespace AlraLios.Enterprise.Desktop;
 internal interface ISServerGroupBase
 {
     [DispId(102)]
-    Internal.GroupServers Servers { [MethodImpl(MethodImplOptions.InternalCall)][DispId(102)][return: MarshalAs(UnmanagedType.Interface)] get; }
+    Internal.ISGroupServers Servers { [MethodImpl(MethodImplOptions.InternalCall)][DispId(102)][return: MarshalAs(UnmanagedType.Interface)] get; }
     [DispId(103)]
-    Internal.ServerGroupAssociates SubGroups { [MethodImpl(MethodImplOptions.InternalCall)][DispId(103)][return: MarshalAs(UnmanagedType.Interface)] get; }
+    Internal.ISGroupAssociates SubGroups { [MethodImpl(MethodImplOptions.InternalCall)][DispId(103)][return: MarshalAs(UnmanagedType.Interface)] get; }
     [DispId(104)]
-    Internal.ServerGroupAssociates ServerIDs { [MethodImpl(MethodImplOptions.InternalCall)][DispId(104)][return: MarshalAs(UnmanagedType.Interface)] get; }
+    Internal.ISGroupAssociates ServerIDs { [MethodImpl(MethodImplOptions.InternalCall)][DispId(104)][return: MarshalAs(UnmanagedType.Interface)] get; }
 }

@@ -45,7 +45,18 @@ namespace AlraLios.Enterprise.Dest
 			/// The FTP interface is cast to the general destination-plugin interface so the base
 			/// class shares the same underlying object.
 			/// </summary>
-			internal Ftp(AlraLios.Enterprise.Dest.Internal.ISFtp impl) : base((AlraLios.Enterprise.Internal.ISDestinationPlugin)impl){m_Impl=impl;}
+			internal Ftp(AlraLios.Enterprise.Dest.Internal.ISFtp impl) : base((AlraLios.Enterprise.Internal.ISDestinationPlugin)impl)
+			{
+				// The base keeps impl itself; a COM object gets a reference of its own here, so each
+				// Dispose releases only its own.
+				if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+				{
+					System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+					impl = (AlraLios.Enterprise.Dest.Internal.ISFtp)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+					System.Runtime.InteropServices.Marshal.Release(unk);
+				}
+				m_Impl=impl;
+			}
 			#endregion
 
 			#region Destructor

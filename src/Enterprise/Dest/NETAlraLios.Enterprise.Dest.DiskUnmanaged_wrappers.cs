@@ -31,6 +31,14 @@ namespace AlraLios.Enterprise.Dest
         /// </summary>
         internal DiskUnmanaged(AlraLios.Enterprise.Dest.Internal.ISDiskUnmanaged impl) : base((AlraLios.Enterprise.Internal.ISDestinationPlugin) impl)
         {
+            // The base keeps impl itself; a COM object gets a reference of its own here, so each
+            // Dispose releases only its own.
+            if (impl != null && System.Runtime.InteropServices.Marshal.IsComObject(impl))
+            {
+                System.IntPtr unk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(impl);
+                impl = (AlraLios.Enterprise.Dest.Internal.ISDiskUnmanaged)System.Runtime.InteropServices.Marshal.GetTypedObjectForIUnknown(unk, impl.GetType());
+                System.Runtime.InteropServices.Marshal.Release(unk);
+            }
             this.m_Impl = impl;
         }
 
